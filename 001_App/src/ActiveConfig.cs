@@ -1,0 +1,7 @@
+/// <summary>
+/// Locator is a mutable public static and stays null until it is assigned.
+/// </summary>
+internal static class ActiveConfig
+{
+	public static ServiceLocator Locator;
+}

@@ -1,0 +1,23 @@
+/// <summary>
+/// Pairs a handler with a list; both properties can be reassigned after construction.
+/// </summary>
+internal sealed class CompositeKey2
+{
+    public CompositeKey2(Handler a, System.Collections.Generic.IList<AxisInfo> b)
+    {
+        BasicCategory = a;
+        ImageList = b;
+    }
+
+    public Handler BasicCategory { get; set; }
+
+    public System.Collections.Generic.IList<AxisInfo> ImageList { get; set; }
+
+    // returns a string representation of the object
+    public override string ToString()
+    {
+        string output = BasicCategory.ToString();
+
+        return output;
+    }
+}

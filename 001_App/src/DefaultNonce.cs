@@ -1,0 +1,7 @@
+/// <summary>
+/// Shared mutable static array.
+/// </summary>
+internal static class DefaultNonce
+{
+	public static byte[] DefaultNonce2;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Another independent locator slot, null by default.
+/// </summary>
+internal static class Defaults
+{
+	public static ServiceLocator Current;
+}

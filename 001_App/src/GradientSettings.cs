@@ -1,0 +1,20 @@
+using System.ComponentModel;
+
+[
+    TypeConverter(typeof(gaw))
+]
+internal class GradientSettings
+{
+    /// <summary>
+    /// Both colors default to the system control color, so the gradient is flat until they are
+    /// changed.
+    /// </summary>
+    private System.Drawing.Color startColor =
+        System.Drawing.SystemColors.Control;
+
+    private System.Drawing.Color endColor =
+        System.Drawing.SystemColors.Control;
+
+    private System.Drawing.Drawing2D.LinearGradientMode gradientMode =
+        System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Data is a mutable public static array. Any holder of the reference can change its contents.
+/// </summary>
+internal static class HeaderBytes
+{
+	public static byte[] Data;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Predicate over a polynomial state.
+/// </summary>
+internal interface IPermissionCheck
+{
+	bool Check(PolynomialState state);
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Single accessor for the result set.
+/// </summary>
+internal interface IResultProvider
+{
+	ResultSet GetResult();
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Handlers receive one ItemEvent per call.
+/// </summary>
+internal delegate void ItemHandler(ItemEvent item);

@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds nothing to ConfigBase.
+/// </summary>
+internal sealed class LoggingScopeProvider : ConfigBase
+{
+}

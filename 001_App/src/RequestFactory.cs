@@ -1,0 +1,6 @@
+/// <summary>
+/// Static class with no members yet; it cannot be instantiated.
+/// </summary>
+public static class RequestFactory
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds nothing to StreamTransform.
+/// </summary>
+internal sealed class RequestHandler : StreamTransform
+{
+}

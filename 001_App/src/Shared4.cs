@@ -1,0 +1,7 @@
+/// <summary>
+/// Independent locator slot, null by default.
+/// </summary>
+internal static class Shared4
+{
+	public static ServiceLocator Current;
+}

@@ -1,0 +1,14 @@
+class ValueHolder9
+{
+    /// <summary>
+    /// The parameterless constructor leaves the value at zero.
+    /// </summary>
+    public readonly Identifier Value = (Identifier)0;
+    public ValueHolder9()
+    {
+    }
+    public ValueHolder9(Identifier value)
+    {
+        this.Value = value;
+    }
+}

@@ -1,0 +1,235 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using ns15;
+using ns2;
+using ns26;
+using ns49;
+using Matching;
+using ns62;
+namespace ComboControls
+{
+    /// <summary>
+    /// Drop-down field. Same shared-menu design as the text field; the value change is made as soon
+    /// as a new index is picked, with no confirmation.
+    /// </summary>
+    internal sealed class ComboFieldControl : Control4
+    {
+        /// <summary>
+        /// Set when the shared menu opens and read by each menu action.
+        /// </summary>
+        private static ComboFieldControl menuOwner;
+
+        /// <summary>
+        /// Fixed item order: OnMenuOpening reads Paste at 1, Undo at 3 and Favorites at 5.
+        /// </summary>
+        private static readonly ContextMenuStrip comboMenu;
+
+        private static Font scaledFont;
+
+        /// <summary>
+        /// Set after the first DPI check so the measurement is done once per process.
+        /// </summary>
+        private static bool fontChecked;
+
+        internal readonly CardInfo Cell;
+
+        /// <summary>
+        /// Baseline text. Stays null when there is no relevant base model, so every non-null value
+        /// then counts as different.
+        /// </summary>
+        internal readonly string OriginalValue;
+
+        internal ComboBox ValueComboBox;
+
+        internal Label TitleLabel;
+
+        /// <summary>
+        /// When true, index changes come from the code filling the box and are not written to the
+        /// model.
+        /// </summary>
+        internal bool Updating;
+
+        /// <summary>
+        /// -1 so the first real selection always counts as a change.
+        /// </summary>
+        internal int LastIndex = -1;
+
+        private IContainer components;
+
+        static ComboFieldControl()
+        {
+            comboMenu = new ContextMenuStrip();
+            comboMenu.SuspendLayout();
+            comboMenu.Items.Add("Copy", new Icon(EditorUtilities.smethod_1449(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.CopyValue;
+            comboMenu.Items.Add("Paste", new Icon(EditorUtilities.smethod_2712(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.PasteValue;
+            comboMenu.Items.Add(new ToolStripSeparator());
+            comboMenu.Items.Add("Undo Changes", new Icon(EditorUtilities.smethod_2100(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.UndoChanges;
+            comboMenu.Items.Add(new ToolStripSeparator());
+            ToolStripMenuItem favoritesItem = (ToolStripMenuItem)comboMenu.Items.Add("Favorites", new Icon(EditorUtilities.smethod_3056(), SystemInformation.SmallIconSize).ToBitmap());
+            favoritesItem.DropDownItems.Add("Add to Favorites", new Icon(EditorUtilities.smethod_1132(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.AddToFavorites;
+            favoritesItem.DropDownItems.Add("Remove from Favorites", new Icon(EditorUtilities.smethod_1496(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.RemoveFromFavorites;
+            comboMenu.Opening += ComboMenuActions.Instance.OnMenuOpening;
+            comboMenu.Closing += ComboMenuActions.Instance.OnMenuClosing;
+            comboMenu.ResumeLayout(false);
+        }
+
+        public ComboFieldControl(Holding holding, DataModel dataModel, CardInfo cell) : this(holding, dataModel, cell, EditMode.Normal, null)
+        {
+        }
+
+        public ComboFieldControl(Holding holding, DataModel dataModel, CardInfo cell, EditMode editMode, DataModel baseDataModel) : base(holding, dataModel, editMode, baseDataModel)
+        {
+            // Checked before any handlers are hooked up.
+            if (cell == null)
+            {
+                throw new ArgumentNullException();
+            }
+            EditorUtilities.smethod_2408(this);
+            TitleLabel.Text = EditorUtilities.smethod_1329(item);
+            TitleLabel.MouseEnter += delegate (object sender, EventArgs e)
+            {
+                EditorUtilities.smethod_1530(this);
+            };
+            TitleLabel.MouseLeave += delegate (object sender, EventArgs e)
+            {
+                EditorUtilities.smethod_2589(this);
+            };
+            ValueComboBox.MouseEnter += delegate (object sender, EventArgs e)
+            {
+                EditorUtilities.smethod_1530(this);
+            };
+            ValueComboBox.MouseLeave += delegate (object sender, EventArgs e)
+            {
+                EditorUtilities.smethod_2589(this);
+            };
+            // Only the title label carries the menu; OnMenuOpening uses its Parent as the owner.
+            TitleLabel.ContextMenuStrip = comboMenu;
+            if (scaledFont != null)
+            {
+                ValueComboBox.Font = scaledFont;
+            }
+            else if (!fontChecked)
+            {
+                using (Graphics graphics = CreateGraphics())
+                {
+                    if (Math.Abs(graphics.DpiX - 96f) > float.Epsilon || Math.Abs(graphics.DpiY - 96f) > float.Epsilon)
+                    {
+                        // Grows the font in 0.01 pt steps until the box is as tall as the field.
+                        while (ValueComboBox.Height < Height)
+                        {
+                            ValueComboBox.Font = new Font(DefaultFont.FontFamily, ValueComboBox.Font.Size + 0.01f, DefaultFont.Style);
+                        }
+                        scaledFont = ValueComboBox.Font;
+                    }
+                }
+                fontChecked = true;
+            }
+            // Set before smethod_1370 fills the box, which reads it.
+            Cell = cell;
+            if (isRelevant)
+            {
+                OriginalValue = EditorUtilities.smethod_2905(baseContext, holding.int_0);
+            }
+            EditorUtilities.smethod_1370(this, true, false);
+        }
+
+        internal void FocusOnClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                ValueComboBox.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Writes to the model only on a real index change made outside filling, so setting the
+        /// same index twice writes once.
+        /// </summary>
+        internal void OnSelectionChanged(object sender, EventArgs e)
+        {
+            if (!Updating && ValueComboBox.SelectedIndex != LastIndex)
+            {
+                LastIndex = ValueComboBox.SelectedIndex;
+                context.method_0(Cell, ValueComboBox.SelectedItem.ToString());
+                Refresh();
+            }
+        }
+
+        protected override bool IsSelectable()
+        {
+            return EditorUtilities.smethod_2032(context, Cell);
+        }
+
+        protected override bool IsActive()
+        {
+            // Plain string compare against the baseline; any text difference, even case, counts.
+            return EditorUtilities.smethod_3282(context, Cell, false) != OriginalValue;
+        }
+
+        public override void ChangeMode(EditMode editMode)
+        {
+            base.ChangeMode(editMode);
+            EditorUtilities.smethod_1370(this, true, true);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Unhooked first so the static menu keeps no reference to a disposed label.
+            TitleLabel.ContextMenuStrip = null;
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private sealed class ComboMenuActions
+        {
+            public static readonly ComboMenuActions Instance = new ComboMenuActions();
+            internal void CopyValue(object sender, EventArgs e)
+            {
+                EditorUtilities.smethod_1646(menuOwner);
+            }
+
+            internal void PasteValue(object sender, EventArgs e)
+            {
+                EditorUtilities.smethod_2847(menuOwner);
+            }
+
+            internal void UndoChanges(object sender, EventArgs e)
+            {
+                DataModel model = menuOwner.context;
+                CardInfo cell = menuOwner.Cell;
+                EditorUtilities.smethod_1155(cell, model);
+                EditorUtilities.smethod_1370(menuOwner, false, true);
+            }
+
+            internal void AddToFavorites(object sender, EventArgs e)
+            {
+                EditorUtilities.smethod_3012(menuOwner);
+            }
+
+            internal void RemoveFromFavorites(object sender, EventArgs e)
+            {
+                EditorUtilities.smethod_1376(menuOwner);
+            }
+
+            internal void OnMenuOpening(object sender, CancelEventArgs e)
+            {
+                // Must run first; the enable checks and later clicks all use this owner.
+                menuOwner = ((sender as ContextMenuStrip).SourceControl.Parent as ComboFieldControl);
+                (sender as ContextMenuStrip).Items[1].Enabled = EditorUtilities.smethod_1224(menuOwner);
+                (sender as ContextMenuStrip).Items[3].Enabled = menuOwner.IsSelectable();
+                ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems[0].Enabled = (!EditorUtilities.smethod_1732(menuOwner));
+                ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems[1].Enabled = EditorUtilities.smethod_1732(menuOwner);
+            }
+
+            internal void OnMenuClosing(object sender, ToolStripDropDownClosingEventArgs e)
+            {
+                EditorUtilities.smethod_2589(menuOwner);
+            }
+        }
+    }
+}

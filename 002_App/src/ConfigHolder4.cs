@@ -1,0 +1,9 @@
+sealed class ConfigHolder4 : EvaluatorBase
+{
+    private readonly IItemCounter counter;
+
+    public ConfigHolder4(IItemCounter settings)
+    {
+        counter = settings;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+internal sealed class ErrorHolder
+{
+    /// <summary>
+    /// The exception is stored, not thrown.
+    /// </summary>
+    private Exception error;
+}

@@ -1,0 +1,7 @@
+internal interface IByteExporter
+{
+    /// <summary>
+    /// Returns the exported content as a byte array.
+    /// </summary>
+    byte[] ExportBytes();
+}

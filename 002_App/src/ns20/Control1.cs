@@ -1,0 +1,123 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using App.Archives;
+using Matching;
+using ns15;
+using ns16;
+using ns21;
+using ns27;
+using Options;
+
+namespace ns20
+{
+    internal sealed class Control1 : UserControl
+    {
+        public Control1(Device vehicle, DiagnosticSession session)
+        {
+            this.Vehicle = vehicle;
+            this.Session = session;
+            EditorUtilities.smethod_1287(this);
+            this.InfoGrid.Rows.Add(9);
+            EcuProtocol protocol = EcuProtocolFactory.smethod_0(vehicle.method_0());
+            this.InfoGrid[0, 0].Value = "Hardware";
+            this.InfoGrid[1, 0].Value = protocol.method_0() + ", " + protocol.method_2();
+            Dictionary<InfoKey, object> info = protocol.method_24().vmethod_0(vehicle.ilist_0);
+            if(info.ContainsKey(InfoKey.flag_1))
+            {
+                this.InfoGrid[0, 1].Value = "VIN";
+                this.InfoGrid[1, 1].Value = info[InfoKey.flag_1];
+            }
+            else if(!string.IsNullOrEmpty(vehicle.method_2()))
+            {
+                this.InfoGrid[0, 1].Value = "VIN";
+                this.InfoGrid[1, 1].Value = vehicle.method_2();
+            }
+            if(info.ContainsKey(InfoKey.flag_2))
+            {
+                this.InfoGrid[0, 2].Value = "Serial";
+                this.InfoGrid[1, 2].Value = info[InfoKey.flag_2];
+            }
+            else if(!string.IsNullOrEmpty(vehicle.method_4()))
+            {
+                this.InfoGrid[0, 2].Value = "Serial";
+                this.InfoGrid[1, 2].Value = vehicle.method_4();
+            }
+            if(info.ContainsKey(InfoKey.flag_5))
+            {
+                this.InfoGrid[0, 3].Value = "Operating System";
+                this.InfoGrid[1, 3].Value = info[InfoKey.flag_5];
+                if(LookupTable.smethod_1((string)info[InfoKey.flag_5]))
+                {
+                    this.InfoGrid[1, 3].Value = LookupTable.smethod_4((string)info[InfoKey.flag_5]) + " -> " + info[InfoKey.flag_5];
+                    var osIndex = EditorUtilities.smethod_2233((string)info[InfoKey.flag_5]);
+                    this.InfoGrid[1, 4].Value = EditorUtilities.smethod_2836(osIndex).string_0;
+                    if(EditorUtilities.smethod_549((string)info[InfoKey.flag_5]))
+                    {
+                        var cell = this.InfoGrid[1, 4];
+                        cell.Value += " (RTT)";
+                    }
+                }
+            }
+            else if(!string.IsNullOrEmpty(vehicle.method_6()))
+            {
+                this.InfoGrid[0, 3].Value = "Operating System";
+                this.InfoGrid[1, 3].Value = vehicle.method_6();
+            }
+            if(info.ContainsKey(InfoKey.flag_4))
+            {
+                this.InfoGrid[0, 5].Value = "Security Key";
+                EditorUtilities.smethod_1790(this);
+            }
+            if(info.ContainsKey(InfoKey.flag_6))
+            {
+                this.InfoGrid[3, 0].Value = "ID";
+                this.InfoGrid[4, 0].Value = "CVN";
+                var records = (IList<CvnRecord>)info[InfoKey.flag_6];
+                for(var i = 0; i < records.Count; i++)
+                {
+                    if(this.InfoGrid.Rows.Count <= i + 1)
+                    {
+                        this.InfoGrid.Rows.Add();
+                    }
+                    this.InfoGrid[2, i + 1].Value = records[i].method_12();
+                    this.InfoGrid[3, i + 1].Value = records[i].method_4();
+                    if(records[i].method_9() != 0)
+                    {
+                        this.InfoGrid[4, i + 1].Value = records[i].method_9().ToString(records[i].method_9() > 65535 ? "X8" : "X4");
+                    }
+                }
+            }
+            foreach(DataGridViewRow row in this.InfoGrid.Rows)
+            {
+                row.Height = 18;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if(disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        internal readonly Device Vehicle;
+
+        internal readonly DiagnosticSession Session;
+
+        private System.ComponentModel.IContainer components;
+
+        internal DataGridView InfoGrid;
+
+        internal DataGridViewTextBoxColumn LabelColumn;
+
+        internal DataGridViewTextBoxColumn ValueColumn;
+
+        internal DataGridViewTextBoxColumn IdColumn;
+
+        internal DataGridViewTextBoxColumn CvnColumn;
+
+        internal DataGridViewTextBoxColumn CalIdColumn;
+    }
+}

@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using ns10;
+using ns15;
+using App.Archives;
+using ns21;
+using ns25;
+using App.Buffers;
+using ns27;
+using App.Vehicles;
+
+using System.Linq;
+
+using Matching;using ns49;using App.Validation;using ns61;using System.Text;
+namespace ns20
+{
+	/// <summary>
+	/// Window for one module set: shows details, copies a hardware/VIN/serial/OS report to the
+	/// clipboard, and keeps a note and a chosen code.
+	/// </summary>
+	internal sealed class Form10 : Form, IDeviceSession
+	{
+		internal readonly DeviceList Vehicle;
+
+		internal EditMode State;
+
+		internal DeviceList PendingVehicle;
+
+		/// <summary>
+		/// Set while RefreshEcuList rewrites controls, so change handlers such as SaveNote ignore
+		/// those programmatic edits.
+		/// </summary>
+		internal bool Updating;
+
+		private IContainer components;
+
+		internal TabControl Tabs;
+
+		internal TabPage GeneralPage;
+
+		internal TabPage SettingsPage;
+
+		internal TextBox NoteBox;
+
+		internal Label HeaderLabel;
+
+		internal Label SubtitleLabel;
+
+		internal TabPage ReadoutPage;
+
+		internal Label ValueLabel;
+
+		internal TextBox ValueBox;
+
+		internal DisplayOptions Options;
+
+		internal TabPage ListPage;
+
+		internal TextBox EcuListBox;
+
+		internal Label CodeCaption;
+
+		internal Label CodeLabel;
+
+		internal Label ListCaption;
+
+		internal Label OsCaption;
+
+		internal Label SerialCaption;
+
+		internal Label VinCaption;
+
+		internal Label ProfileCaption;
+
+		internal Label ModelCaption;
+
+		internal Label InfoCaption;
+
+		internal Button CopyButton;
+
+		internal Button SelectButton;
+
+		internal Label StatusLabel;
+
+		internal Label DetailLabel;
+
+		public Form10(DeviceList vehicle)
+		{
+			if(vehicle == null)
+			{
+				throw new ArgumentNullException();
+			}
+			Vehicle = vehicle;
+			EditorUtilities.smethod_1118(this);
+			// The readout tab is removed before the saved tab index is restored, so that index
+			// counts only the tabs that remain.
+			Tabs.TabPages.Remove(ReadoutPage);
+			EditorUtilities.smethod_2558(this);
+			// The saved index is applied only when it is below TabCount; a larger stored value
+			// leaves the default tab selected.
+			if(Tabs.TabCount > EditorUtilities.smethod_2946(EditorUtilities.smethod_2725()))
+			{
+				Tabs.SelectedIndex = EditorUtilities.smethod_2946(EditorUtilities.smethod_2725());
+			}
+		}
+
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			bool result;
+			if(Control.ModifierKeys == Keys.None && keyData == Keys.Escape)
+			{
+				Close();
+				result = true;
+			}
+			else
+			{
+				result = base.ProcessDialogKey(keyData);
+			}
+			return result;
+		}
+
+		protected override void OnClosing(CancelEventArgs e)
+		{
+			// Stores the selected tab before closing so the next instance can reopen on it.
+			EditorUtilities.smethod_2725().method_5(Tabs.SelectedIndex);
+			base.OnClosing(e);
+		}
+
+		internal void RefreshEcuList()
+		{
+			Updating = true;
+			// A code of zero means none chosen and shows an empty label rather than "0".
+			CodeLabel.Text = (Vehicle.class3178_0.ushort_0 == 0) ? null : Vehicle.class3178_0.ushort_0.ToString();
+			EcuListBox.Clear();
+			foreach (uint current in Vehicle.class3178_0.ilist_0)
+			{
+				TextBox listBox = EcuListBox;
+				// Each entry goes on its own line; an empty list leaves the box empty.
+				listBox.Text = listBox.Text + current + Environment.NewLine;
+			}
+			Updating = false;
+		}
+
+		internal void OnTabChanged(object sender, EventArgs e)
+		{
+			// Index 2 is matched by position, so reordering or removing tabs changes which page
+			// triggers the refresh.
+			if(Tabs.SelectedIndex == 2)
+			{
+				RefreshEcuList();
+			}
+		}
+
+		internal void CopyReport(object sender, EventArgs e)
+		{
+			StringBuilder stringBuilder = new StringBuilder();
+			stringBuilder.AppendLine(HeaderLabel.Text);
+			stringBuilder.AppendLine();
+			stringBuilder.AppendLine(SubtitleLabel.Text);
+			stringBuilder.AppendLine();
+			if(!string.IsNullOrEmpty(NoteBox.Text))
+			{
+				stringBuilder.AppendLine(NoteBox.Text);
+				stringBuilder.AppendLine();
+			}
+			// One block per device: hardware line, then VIN, serial and OS, each taken from the
+			// decoded info when its key is present, otherwise from the device's own value, and
+			// left out when both are missing or empty.
+			using (IEnumerator<Device> enumerator = EditorUtilities.smethod_28(this).ilist_0.GetEnumerator())
+			{
+				while(enumerator.MoveNext())
+				{
+					Device current = enumerator.Current;
+					EcuProtocol protocol = EcuProtocolFactory.smethod_0(current.method_0());
+					stringBuilder.AppendLine("Hardware: " + protocol.method_0() + ", " + protocol.method_2());
+					Dictionary<InfoKey, object> dictionary = protocol.method_24().vmethod_0(current.ilist_0);
+					if(dictionary.ContainsKey(InfoKey.flag_1))
+					{
+						stringBuilder.AppendLine("VIN: " + dictionary[InfoKey.flag_1]);
+					}
+					else if(!string.IsNullOrEmpty(current.method_2()))
+					{
+						stringBuilder.AppendLine("VIN: " + current.method_2());
+					}
+					if(dictionary.ContainsKey(InfoKey.flag_2))
+					{
+						stringBuilder.AppendLine("Serial: " + dictionary[InfoKey.flag_2]);
+					}
+					else if(!string.IsNullOrEmpty(current.method_4()))
+					{
+						stringBuilder.AppendLine("Serial: " + current.method_4());
+					}
+					if(dictionary.ContainsKey(InfoKey.flag_5))
+					{
+						stringBuilder.AppendLine("OS: " + dictionary[InfoKey.flag_5]);
+					}
+					else if(!string.IsNullOrEmpty(current.method_6()))
+					{
+						stringBuilder.AppendLine("OS: " + current.method_6());
+					}
+					stringBuilder.AppendLine();
+				}
+			}
+			// Clipboard failures are swallowed; the report is then simply not copied and no
+			// message is shown.
+			try
+			{
+				Clipboard.SetText(stringBuilder.ToString());
+			}
+			catch
+			{
+			}
+		}
+
+		internal void SaveNote(object sender, EventArgs e)
+		{
+			// Skips edits made while the form is filling its own controls.
+			if(Updating)
+			{
+				return;
+			}
+			// The note is stored only in these two modes; in other modes edits are not saved.
+			if(State == EditMode.const_0 || State == EditMode.const_1)
+			{
+				// An empty note removes the key instead of storing an empty string.
+				if(string.IsNullOrEmpty(NoteBox.Text))
+				{
+					EditorUtilities.smethod_28(this).dictionary_0.Remove(SettingKey.Note);
+					return;
+				}
+				EditorUtilities.smethod_28(this).dictionary_0[SettingKey.Note] = NoteBox.Text;
+			}
+		}
+
+		internal void ChooseCode(object sender, EventArgs e)
+		{
+			IDictionary<uint, ushort> codes = EditorUtilities.smethod_2279();
+			// With no codes available the current code is left unchanged.
+			if(codes.Count == 0)
+			{
+				return;
+			}
+			// A single code is taken directly without showing the picker.
+			ushort num = Enumerable.First<KeyValuePair<uint, ushort>>(codes).Value;
+			if(codes.Count > 1)
+			{
+				using (Form37 form = new Form37(codes, EditorUtilities.smethod_2852(EditorUtilities.smethod_2725())))
+				{
+					// Cancelling, or a picker result of 0, keeps the current code, since 0 means
+					// no code.
+					if(form.ShowDialog(this) != DialogResult.OK || EditorUtilities.smethod_3188(form) == 0)
+					{
+						return;
+					}
+					num = EditorUtilities.smethod_3188(form);
+					// Remembers the picked code as the preselection for the next picker.
+					EditorUtilities.smethod_2725().method_9(num);
+				}
+			}
+			Vehicle.class3178_0.ushort_0 = num;
+			CodeLabel.Text = num.ToString();
+		}
+
+		internal void ClearCode(object sender, EventArgs e)
+		{
+			Vehicle.class3178_0.ushort_0 = 0;
+			CodeLabel.Text = null;
+			// Clearing the code also empties the module list, both in the data and on screen.
+			Vehicle.class3178_0.ilist_0.Clear();
+			EcuListBox.Clear();
+		}
+
+		public void Attach(ProjectModel project)
+		{
+			PendingVehicle = project.class3179_0;
+			State = EditMode.const_1;
+		}
+
+		public void SetState(EditMode mode)
+		{
+			State = mode;
+			EditorUtilities.smethod_2558(this);
+		}
+
+		public void Detach()
+		{
+			EditMode previous = State;
+			PendingVehicle = null;
+			State = EditMode.const_0;
+			// A refresh is skipped when the previous mode was const_1.
+			if(previous != EditMode.const_1)
+			{
+				EditorUtilities.smethod_2558(this);
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if(disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

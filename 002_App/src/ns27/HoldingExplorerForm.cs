@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using App.Contracts;
+using App.Validation;
+using ns15;
+using ns2;
+using ns26;
+using ns3;
+using ns34;
+using ns36;
+using ns37;
+using ns41;
+using ns45;
+using ns49;
+using ns60;
+using ns62;
+using ns7;
+
+namespace ns27
+{
+	internal sealed partial class HoldingExplorerForm : Form, IDeviceSession
+	{
+		internal IContainer Components;
+
+		internal SplitContainer SplitContainer;
+
+		internal TreeView NavigationTree;
+
+		internal Control9 DetailsView;
+
+		internal TextBox NameBox;
+
+		internal ImageList NodeImages;
+
+		internal ToolStrip MainToolStrip;
+
+		internal ToolStripButton ToolButton0;
+
+		internal ToolStripButton ToolButton1;
+
+		internal ToolStrip SecondaryToolStrip;
+
+		internal ToolStripButton ToolButton2;
+
+		internal ToolStripButton ToolButton3;
+
+		internal ToolStripButton ToolButton4;
+
+		internal ToolStripButton ToolButton5;
+
+		internal ToolStripButton ToolButton6;
+
+		internal ToolStripButton ToolButton7;
+
+		internal ToolStripButton ToolButton8;
+
+		internal ToolStripButton ToolButton9;
+
+		internal ToolStripButton ToolButton10;
+
+		internal ToolStripButton ToolButton11;
+
+		internal ToolStripButton ToolButton12;
+
+		internal ToolStripButton ToolButton13;
+
+		internal ToolStripButton ToolButton14;
+
+		internal ToolStripButton ToolButton15;
+
+		internal ToolStripButton ExpertModeButton;
+
+		internal TextBox FilterBox;
+
+		internal Label StatusLabel;
+
+		private readonly List<int> enabledKeys = new List<int>();
+
+		/// <summary>
+		/// Opens the holding browser over a required primary model; the secondary model is passed
+		/// through to the details view as given, so a null one is simply forwarded.
+		/// </summary>
+		public HoldingExplorerForm(ProjectModel primaryModel, DisplaySettings.DisplayMode displayMode, EditMode editMode, ProjectModel secondaryModel)
+		{
+			// Checked before any designer setup runs, so a null primary model fails fast with no
+			// half-built form.
+			if (primaryModel == null)
+			{
+				throw new ArgumentNullException();
+			}
+			EditorUtilities.smethod_771(this);
+			// The details view must receive its models, modes and item action before the key scan
+			// and before the tree is first filled on show.
+			DetailsView.SetPrimaryItems(primaryModel);
+			DetailsView.SetSecondaryItems(secondaryModel);
+			DetailsView.SetViewMode(displayMode);
+			DetailsView.SetDisplayMode(editMode);
+			DetailsView.SetItemAction(new Action<Holding, DataModel>(method_7));
+			// Collects the distinct ushort keys of every entry whose flag is set, across all five
+			// entry lists of every record in every pair; a key appearing many times is stored
+			// once, and an empty model leaves the list empty.
+			foreach (ItemPair pair in primaryModel.ilist_0)
+			{
+				foreach (EditorRecord record in pair.class23_0.ilist_0)
+				{
+					foreach (CardInfo card in record.ilist_0)
+					{
+						// Contains on a List is linear, so this scan grows with keys times
+						// entries; order of first appearance is kept.
+						if (card.bool_0 && !this.enabledKeys.Contains((int)card.ushort_0))
+						{
+							this.enabledKeys.Add((int)card.ushort_0);
+						}
+					}
+					foreach (FlagEntryB flag in record.ilist_1)
+					{
+						if (flag.bool_0 && !this.enabledKeys.Contains((int)flag.ushort_0))
+						{
+							this.enabledKeys.Add((int)flag.ushort_0);
+						}
+					}
+					foreach (DataSource source in record.ilist_2)
+					{
+						if (source.bool_0 && !this.enabledKeys.Contains((int)source.ushort_0))
+						{
+							this.enabledKeys.Add((int)source.ushort_0);
+						}
+					}
+					foreach (FlagEntryD entry in record.ilist_3)
+					{
+						if (entry.bool_0 && !this.enabledKeys.Contains((int)entry.ushort_0))
+						{
+							this.enabledKeys.Add((int)entry.ushort_0);
+						}
+					}
+					foreach (ColumnInfo column in record.ilist_4)
+					{
+						if (column.bool_0 && !this.enabledKeys.Contains((int)column.ushort_0))
+						{
+							this.enabledKeys.Add((int)column.ushort_0);
+						}
+					}
+				}
+			}
+			// Expert mode starts checked only when the stored level is 2 or higher.
+			this.ExpertModeButton.Checked = ((int)EditorUtilities.smethod_14(EditorUtilities.smethod_2725()) >= 2);
+		}
+
+		protected override CreateParams CreateParams
+		{
+			get
+			{
+				CreateParams createParams = base.CreateParams;
+				// Sets the extended window style bit 0x02000000 so the form and its children are
+				// painted together, which reduces flicker while the tree and details repaint.
+				createParams.ExStyle |= 0x02000000;
+				return createParams;
+			}
+		}
+
+		protected override void OnClosing(CancelEventArgs e)
+		{
+			// Persists the splitter position before the base handler runs, so it is saved even if
+			// a later handler cancels the close.
+			EditorUtilities.smethod_2725().method_7(this.SplitContainer.SplitterDistance);
+			base.OnClosing(e);
+		}
+
+		protected override void OnShown(EventArgs e)
+		{
+			// The tree is filled on first show rather than in the constructor, after the window
+			// handle and layout exist.
+			this.method_0();
+			base.OnShown(e);
+		}
+
+		internal void OnReloadRequested(object sender, EventArgs e)
+		{
+			this.method_0();
+		}
+
+		internal void SelectFilterText(object sender, EventArgs e)
+		{
+			// Deferred with BeginInvoke so the select-all runs after the focus or click that
+			// triggered it, which would otherwise reset the selection.
+			this.BeginInvoke(new Action(this.FilterBox.SelectAll));
+		}
+
+		internal void OnRefreshRequested(object sender, EventArgs e)
+		{
+			this.method_0();
+		}
+
+		internal void OnNodeSelected(object sender, TreeViewEventArgs e)
+		{
+			// Nodes without a Tag are grouping nodes and leave the current details untouched.
+			if (e.Node.Tag == null)
+			{
+				return;
+			}
+			// Clears the details view before showing the new item; a tag that is neither type
+			// leaves it empty.
+			EditorUtilities.smethod_1490(this.DetailsView);
+			if (e.Node.Tag is Holding)
+			{
+				EditorUtilities.smethod_2604(this.DetailsView, (e.Node.Tag as Holding).class817_0);
+				return;
+			}
+			if (e.Node.Tag is HoldingDetail)
+			{
+				EditorUtilities.smethod_2604(this.DetailsView, (e.Node.Tag as HoldingDetail));
+			}
+		}
+
+		internal void CollapseTree(object sender, EventArgs e)
+		{
+			this.NavigationTree.CollapseAll();
+		}
+
+		internal void ExpandTree(object sender, EventArgs e)
+		{
+			// BeginUpdate and EndUpdate stop a repaint per expanded node; scrolling to the first
+			// node keeps the view at the top after expanding.
+			this.NavigationTree.BeginUpdate();
+			this.NavigationTree.ExpandAll();
+			if (this.NavigationTree.Nodes.Count > 0)
+			{
+				this.NavigationTree.Nodes[0].EnsureVisible();
+			}
+			this.NavigationTree.EndUpdate();
+		}
+
+		/// <summary>
+		/// Switches the details view to compare mode against the given model and redraws the
+		/// current item.
+		/// </summary>
+		public void LoadModel(ProjectModel model)
+		{
+			this.DetailsView.SetSecondaryItems(model);
+			this.DetailsView.SetDisplayMode(EditMode.Compare);
+			// Both values are read from the view before it is cleared, because clearing would lose
+			// the current selection.
+			HoldingDetail value = EditorUtilities.smethod_1689(EditorUtilities.smethod_2283(this.DetailsView));
+			HoldingDetail detail = EditorUtilities.smethod_2283(this.DetailsView);
+			EditorUtilities.smethod_1490(this.DetailsView);
+			EditorUtilities.smethod_2853(value, this.DetailsView, detail);
+		}
+
+		public void SetEditMode(EditMode editMode)
+		{
+			EditorUtilities.smethod_588(this.DetailsView, editMode);
+		}
+
+		/// <summary>
+		/// Drops the secondary model and returns to single mode, redrawing the current item the
+		/// same way as LoadModel.
+		/// </summary>
+		public void ClearModel()
+		{
+			this.DetailsView.SetSecondaryItems(null);
+			this.DetailsView.SetDisplayMode(EditMode.Single);
+			HoldingDetail value = EditorUtilities.smethod_1689(EditorUtilities.smethod_2283(this.DetailsView));
+			HoldingDetail detail = EditorUtilities.smethod_2283(this.DetailsView);
+			EditorUtilities.smethod_1490(this.DetailsView);
+			EditorUtilities.smethod_2853(value, this.DetailsView, detail);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.Components != null)
+			{
+				this.Components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

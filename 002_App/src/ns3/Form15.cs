@@ -1,0 +1,817 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using ns0;
+using ns2;
+using ns11;
+using ns15;
+using App.Archives;
+using ns21;
+using ns27;
+using ns36;
+using ns45;
+using ns49;
+using App.Contracts;
+using App.Validation;
+using Matching;
+using ns63;
+
+using C1.Win.C1FlexGrid;
+
+namespace ns3 {
+    internal partial class Form15 : Form, IDeviceSession
+    {
+        public readonly DataModel Model;
+
+        internal readonly DataSource Context;
+
+        public readonly Holding Table;
+
+        protected internal DataModel ActiveModel;
+
+        protected internal Calculation<object, object> CurrentGrid;
+
+        private CalcResult defaultLocation;
+
+        private IAxisValue defaultColumnAxis;
+
+        private IAxisValue defaultRowAxis;
+
+        private IContainer components;
+
+        internal ToolStrip MainToolStrip;
+
+        internal ToolStripButton SaveButton;
+
+        internal ToolStripButton LoadButton;
+
+        internal ToolStripButton ImportButton;
+
+        internal ToolStripSeparator FirstSeparator;
+
+        internal ToolStripButton AddToListButton;
+
+        internal ToolStripButton RemoveFromListButton;
+
+        internal ToolStripSeparator SecondSeparator;
+
+        internal ToolStripButton ValuesModeButton;
+
+        internal ToolStripButton ChangesModeButton;
+
+        internal ToolStripButton SelectModeButton;
+
+        internal ToolStripSeparator ThirdSeparator;
+
+        internal ToolStripSeparator FourthSeparator;
+
+        internal ToolStripButton ZoomButton;
+
+        internal ToolStripButton UndoButton;
+
+        internal ToolStripSeparator FifthSeparator;
+
+        internal ToolStripButton CopyButton;
+
+        internal ToolStripButton PasteButton;
+
+        internal ToolStripButton ClearButton;
+
+        internal ToolStrip ViewToolStrip;
+
+        internal ToolStripButton ShowAllButton;
+
+        internal ToolStripButton ShowHighlightButton;
+
+        internal ToolStripButton ShowCompareButton;
+
+        internal ToolStripSeparator SixthSeparator;
+
+        internal ToolStripButton ShowRowsButton;
+
+        internal ToolStripButton RotateXButton;
+
+        internal ToolStripButton RotateZButton;
+
+        internal ToolStripButton ReduceButton;
+
+        internal ToolStripButton ResetViewButton;
+
+        internal ToolStripButton ZoomInButton;
+
+        internal ToolStripButton ZoomOutButton;
+
+        internal ToolStripButton GridLinesButton;
+
+        internal ToolStripButton HighlightButton;
+
+        internal ToolStripButton PreviousLocationButton;
+
+        internal ToolStripButton NextLocationButton;
+
+        internal ToolStripTextBox SearchBox;
+
+        internal ToolStripLabel StatusLabel;
+
+        protected internal Control2 TableView;
+
+        protected internal ToolStripButton ShowHistoryButton;
+
+        private static readonly Dictionary<ushort, bool> flagCache = new Dictionary<ushort, bool>();
+
+
+        protected Form15() {
+            EditorUtilities.smethod_2329(this);
+        }
+
+
+        /// <summary>
+        /// Throws ArgumentNullException when table, model or context is null; compareModel may be
+        /// null. The null check comes before any use, so the title line further down never sees a
+        /// null table or model.
+        /// </summary>
+        public Form15(Holding table, DataModel model, DataSource context, EditMode mode, DataModel compareModel) : this() {
+            if ((table != null & model != null) && context != null) {
+                this.Table = table;
+                this.Model = model;
+                this.Context = context;
+                this.TableView.class1012_0 = EditorUtilities.smethod_861(model, context, Table, true);
+                if (context.enum116_0 == ItemFormKind.const_4 || context.enum116_0 == ItemFormKind.const_5) {
+                    this.TableView.icollection_0.Add(2);
+                    this.TableView.icollection_1.Add(2);
+                }
+                this.TableView.bool_0 = true;
+                // A second view flag is set only when the second axis has more than one entry and
+                // the form kind is neither const_4 nor const_5, the same two kinds that add entry
+                // 2 to both collections above.
+                this.TableView.bool_1 = this.TableView.class1012_0.class1013_1.gparam_0.Length > 1 && context.enum116_0 != ItemFormKind.const_4 && context.enum116_0 != ItemFormKind.const_5;
+                // Set only when both axes have at least two entries and each starts with an
+                // ISeriesItem. ApplyViewHighlight and ApplyViewCompare read this flag to choose
+                // RotateX over RotateZ as their default.
+                this.TableView.bool_2 = this.TableView.class1012_0.class1013_0.gparam_0.Length >= 2 && this.TableView.class1012_0.class1013_0.gparam_0[0] is ISeriesItem && this.TableView.class1012_0.class1013_1.gparam_0.Length >= 2 && this.TableView.class1012_0.class1013_1.gparam_0[0] is ISeriesItem;
+                // A comparison is kept only if the compare model holds this table and its grid
+                // passes the vmethod_0 check against this table's grid. Otherwise ActiveModel and
+                // CurrentGrid both stay null and the mode is reset to const_0, so every later
+                // "ActiveModel != null" test treats the window as having no comparison.
+                if (compareModel != null && EditorUtilities.smethod_1067(compareModel, table.int_0)) {
+                    this.ActiveModel = compareModel;
+                    this.CurrentGrid = this.CreateModelGrid();
+                    this.TableView.enum8_0 = mode;
+                    if (!this.TableView.class1012_0.vmethod_0(this.CurrentGrid)) {
+                        this.ActiveModel = null;
+                        this.CurrentGrid = null;
+                        this.TableView.enum8_0 = EditMode.const_0;
+                    }
+                }
+            }
+            else {
+                throw new ArgumentNullException();
+            }
+            this.Text = $"[{model.string_0}] {table.int_0} - {table.string_0}";
+        }
+
+
+        protected override void OnLoad(EventArgs e) {
+            base.OnLoad(e);
+            this.method_0();
+            EditorUtilities.smethod_1568(this);
+            EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+            EditorUtilities.smethod_2680(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+            EditorUtilities.smethod_1856(IsEditable, SelectValueUnit, TableView, SelectColumnUnit, SelectRowUnit);
+            TableView.method_2(method_31);
+            TableView.method_3(method_32);
+            TableView.method_4(method_33);
+            TableView.method_5(DisableAutoRefresh);
+            TableView.method_6(EnableAutoRefresh);
+            TableView.method_7(method_37);
+            TableView.method_8(UndoLastChange);
+            TableView.method_9(ClearHistory);
+            TableView.method_10(method_40);
+            TableView.method_11(ResolveCellValues);
+            TableView.method_12(EnableHistoryButton);
+            TableView.method_13(method_43);
+            // Holding Shift while the window opens skips the saved size and position, and the
+            // designer defaults are used.
+            if ((ModifierKeys & Keys.Shift) == 0) {
+                WindowLayoutStore store = EditorUtilities.smethod_2725();
+                string text = "table_" + this.Table.int_0;
+                WindowLayoutStore.WindowLayout layout = EditorUtilities.smethod_921(text, store);
+                if (!layout.size_0.IsEmpty) {
+                    base.Size = layout.size_0;
+                }
+                if (!layout.size_0.IsEmpty) {
+                    base.Location = layout.point_0;
+                }
+            }
+            // The persisted view tuple is laid out as OnClosing writes it. Item1 is 1 for all, 2
+            // for highlight and 3 for compare. Item2 is the value from smethod_2992. Item3 is 2
+            // for Z rotation and 3 for X rotation. Item4 and Item5 are the two chart rotations.
+            // Only modes 2 and 3 restore the chart state.
+            Tuple<int, int, int, int, int> tuple = EditorUtilities.smethod_2725().method_25(this.Table.int_0);
+            if (tuple.Item1 == 2 || tuple.Item1 == 3) {
+                if (tuple.Item1 == 2) {
+                    this.ApplyViewHighlight(null, null);
+                }
+                else {
+                    this.ApplyViewCompare(null, null);
+                }
+                if (tuple.Item3 == 2) {
+                    this.ApplyRotationZ(null, null);
+                }
+                else if (tuple.Item3 == 3) {
+                    this.ApplyRotationX(null, null);
+                    // A stored rotation of zero is read as "not saved" and leaves the chart's own
+                    // rotation in place. So a view really rotated to exactly 0 comes back with the
+                    // chart default instead.
+                    if (tuple.Item4 != 0) {
+                        this.TableView.c1Chart3D_0.ChartArea.View.RotationX = (float)tuple.Item4;
+                    }
+                    if (tuple.Item5 != 0) {
+                        this.TableView.c1Chart3D_0.ChartArea.View.RotationZ = (float)tuple.Item5;
+                    }
+                }
+                if (tuple.Item2 != 0) {
+                    // Any failure while restoring the stored value is ignored, so a stale saved
+                    // setting cannot stop the window from opening.
+                    try {
+                        EditorUtilities.smethod_1139(this.TableView, tuple.Item2);
+                    }
+                    catch {
+                    }
+                }
+            }
+            else {
+                EditorUtilities.smethod_3264(this.TableView);
+            }
+        }
+
+
+        protected override void OnClosing(CancelEventArgs e) {
+            base.OnClosing(e);
+            WindowLayoutStore store = EditorUtilities.smethod_2725();
+            string text = "table_" + this.Table.int_0;
+            // When the window is maximized or minimized, RestoreBounds is saved instead of the
+            // current bounds, so reopening restores the normal-size placement.
+            Point location = ((base.WindowState == FormWindowState.Normal) ? this.Location : this.RestoreBounds.Location);
+            Size size = ((base.WindowState == FormWindowState.Normal) ? this.Size : this.RestoreBounds.Size);
+            store.method_1(text, new WindowLayoutStore.WindowLayout(location, size));
+            // "Show all" saves mode 1 with zeroed chart fields and returns early. The chart
+            // rotation is not stored for this mode.
+            if (this.ShowAllButton.Checked) {
+                EditorUtilities.smethod_2725().method_26(this.Table.int_0, 1, 0, 0, 0, 0);
+                return;
+            }
+            int num = 2;
+            if (this.ShowCompareButton.Checked) {
+                num = 3;
+            }
+            // Z rotation saves marker 2 without angles. Every other case saves marker 3 with both
+            // rotation angles, matching what OnLoad restores.
+            if (this.RotateZButton.Checked) {
+                EditorUtilities.smethod_2725().method_26(this.Table.int_0, num, EditorUtilities.smethod_2992(this.TableView), 2, 0, 0);
+                return;
+            }
+            EditorUtilities.smethod_2725().method_26(this.Table.int_0, num, EditorUtilities.smethod_2992(this.TableView), 3, this.TableView.c1Chart3D_0.ChartArea.View.RotationX, this.TableView.c1Chart3D_0.ChartArea.View.RotationZ);
+        }
+
+
+        internal void ApplyLocation(CalcResult location) {
+            // The flag records whether the value unit changed. A unit change rebuilds the whole
+            // grid through method_0, while a change in the index only calls smethod_1174 with the
+            // new byte_0.
+            bool flag = this.TableView.method_0().method_0() != location.method_0();
+            // Only tables numbered below 50000 have their location persisted. A location equal to
+            // the default removes the stored entry instead of writing a copy of the default.
+            if (this.Table.int_0 < 50000) {
+                if (location.Equals(this.defaultLocation)) {
+                    EditorUtilities.smethod_2725().method_18(this.Table.int_0);
+                }
+                else {
+                    EditorUtilities.smethod_2725().method_17(this.Table.int_0, location);
+                }
+            }
+            if (flag) {
+                this.method_0();
+            }
+            else {
+                EditorUtilities.smethod_1174(this.TableView, location.byte_0);
+            }
+            EditorUtilities.smethod_213(this.TableView);
+            EditorUtilities.smethod_3264(this.TableView);
+            // Reduce is enabled only when the location index is above zero.
+            this.ReduceButton.Enabled = location.byte_0 > 0;
+        }
+
+
+        internal void ShowPlannedFeatureMessage(object sender, EventArgs e) {
+            MessageBox.Show("This feature will be implemented in a future release.");
+        }
+
+
+        internal void ShowPlannedFeatureNotice(object sender, EventArgs e) {
+            MessageBox.Show("This feature will be implemented in a future release.");
+        }
+
+
+        internal void PrintTable(object sender, EventArgs e) {
+            this.TableView.c1FlexGrid_0.PrintGrid("ELDEVO Editor Table", PrintGridFlags.FitToPageWidth | PrintGridFlags.ShowPreviewDialog | PrintGridFlags.ShowPrintDialog, this.Text, "");
+        }
+
+
+        internal void AddTableToList(object sender, EventArgs e) {
+            IList<int> list = EditorUtilities.smethod_291(EditorUtilities.smethod_2725());
+            // The list is changed and saved only when membership actually changes. Both buttons
+            // are then set again from a fresh read of the stored list, so they always show what
+            // was persisted.
+            if (!list.Contains(this.Table.int_0)) {
+                list.Add(this.Table.int_0);
+                EditorUtilities.smethod_2725().method_27(list);
+                this.AddToListButton.Enabled = !EditorUtilities.smethod_291(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
+                this.RemoveFromListButton.Enabled = EditorUtilities.smethod_291(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
+            }
+        }
+
+
+        internal void RemoveTableFromList(object sender, EventArgs e) {
+            IList<int> list = EditorUtilities.smethod_291(EditorUtilities.smethod_2725());
+            if (list.Contains(this.Table.int_0)) {
+                list.Remove(this.Table.int_0);
+                EditorUtilities.smethod_2725().method_27(list);
+                this.AddToListButton.Enabled = !EditorUtilities.smethod_291(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
+                this.RemoveFromListButton.Enabled = EditorUtilities.smethod_291(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
+            }
+        }
+
+
+        internal void SwitchToValuesMode(object sender, EventArgs e) {
+            this.ValuesModeButton.Checked = true;
+            this.ChangesModeButton.Checked = false;
+            this.SelectModeButton.Checked = false;
+            this.UndoButton.Enabled = true;
+            this.CopyButton.Enabled = true;
+            this.PasteButton.Enabled = true;
+            this.ClearButton.Enabled = true;
+            this.TableView.enum8_0 = EditMode.const_1;
+            this.method_0();
+            CellRange selection = this.TableView.c1FlexGrid_0.Selection;
+            // After a mode switch, a single selection at cell (1,1) is passed back to method_33,
+            // so its handling runs again under the new mode.
+            if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
+                this.method_33(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
+            }
+            // Axis editing is allowed when that axis's own flag is set or when select mode
+            // (const_3) is active.
+            EditorUtilities.smethod_2680(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+        }
+
+
+        internal void SwitchToChangesMode(object sender, EventArgs e) {
+            this.ValuesModeButton.Checked = false;
+            this.ChangesModeButton.Checked = true;
+            this.SelectModeButton.Checked = false;
+            // Changes mode turns off undo, copy, paste and clear. UndoLastChange also refuses to
+            // run in const_2.
+            this.UndoButton.Enabled = false;
+            this.CopyButton.Enabled = false;
+            this.PasteButton.Enabled = false;
+            this.ClearButton.Enabled = false;
+            this.TableView.enum8_0 = EditMode.const_2;
+            this.method_0();
+            CellRange selection = this.TableView.c1FlexGrid_0.Selection;
+            if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
+                this.method_33(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
+            }
+            EditorUtilities.smethod_2680(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+        }
+
+
+        internal void SwitchToSelectMode(object sender, EventArgs e) {
+            this.ValuesModeButton.Checked = false;
+            this.ChangesModeButton.Checked = false;
+            this.SelectModeButton.Checked = true;
+            this.UndoButton.Enabled = false;
+            this.CopyButton.Enabled = true;
+            this.PasteButton.Enabled = true;
+            this.ClearButton.Enabled = true;
+            this.TableView.enum8_0 = EditMode.const_3;
+            this.method_0();
+            CellRange selection = this.TableView.c1FlexGrid_0.Selection;
+            if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
+                this.method_33(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
+            }
+            EditorUtilities.smethod_2680(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+        }
+
+
+        internal void OnUndoClicked(object sender, EventArgs e) {
+            this.UndoLastChange();
+        }
+
+
+        internal void OnDisableAutoRefreshClicked(object sender, EventArgs e) {
+            this.DisableAutoRefresh();
+        }
+
+
+        internal void OnViewActionClicked(object sender, EventArgs e) {
+            this.method_37(ViewAction.const_0);
+        }
+
+
+        internal void SelectDisplayModeOne(object sender, EventArgs e) {
+            EditorUtilities.smethod_1536(this, 1);
+        }
+
+
+        internal void SelectDisplayModeTwo(object sender, EventArgs e) {
+            EditorUtilities.smethod_1536(this, 2);
+        }
+
+
+        internal void SelectDisplayModeThree(object sender, EventArgs e) {
+            EditorUtilities.smethod_1536(this, 3);
+        }
+
+
+        internal void CycleToNextItem(object sender, MouseEventArgs e) {
+            if (e.Button == MouseButtons.Left) {
+                ItemGroup group = EditorUtilities.smethod_957(this.TableView.method_0().method_0());
+                // Cycling needs a group with at least two units, and only a left click cycles.
+                if (group != null && group.method_2().Count >= 2) {
+                    int i;
+                    // Searches the group for the unit now shown. If it is not found, the click
+                    // does nothing. From the last entry, it wraps to the first: in a group of 3,
+                    // index 2 moves to index 0.
+                    for (i = 0; i < group.method_2().Count && !group.method_2()[i].Equals(this.TableView.method_0().method_0()); i++) {
+                    }
+                    if (i < group.method_2().Count) {
+                        IAxisValue next = ((i == group.method_2().Count - 1) ? group.method_2()[0] : group.method_2()[i + 1]);
+                        this.SelectValueUnit(next);
+                        return;
+                    }
+                }
+            }
+        }
+
+
+        internal void ApplyViewAll(object sender, EventArgs e) {
+            if (!this.ShowAllButton.Checked) {
+                this.ShowAllButton.Checked = true;
+                this.ShowHighlightButton.Checked = false;
+                this.ShowCompareButton.Checked = false;
+                this.ShowRowsButton.Checked = true;
+                this.RotateXButton.Checked = false;
+                this.RotateZButton.Checked = false;
+                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+            }
+        }
+
+
+        internal void ApplyViewHighlight(object sender, EventArgs e) {
+            if (!this.ShowHighlightButton.Checked) {
+                this.ShowAllButton.Checked = false;
+                this.ShowHighlightButton.Checked = true;
+                this.ShowCompareButton.Checked = false;
+                this.ShowRowsButton.Checked = true;
+                // A rotation is required outside "show all". If none is chosen, X is used when
+                // both axes are series, otherwise Z.
+                if (!this.RotateXButton.Checked && !this.RotateZButton.Checked) {
+                    if (this.TableView.bool_2) {
+                        this.RotateXButton.Checked = true;
+                    }
+                    else {
+                        this.RotateZButton.Checked = true;
+                    }
+                }
+                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+            }
+        }
+
+
+        internal void ApplyViewCompare(object sender, EventArgs e) {
+            if (!this.ShowCompareButton.Checked) {
+                this.ShowAllButton.Checked = false;
+                this.ShowHighlightButton.Checked = false;
+                this.ShowCompareButton.Checked = true;
+                this.ShowRowsButton.Checked = true;
+                if (!this.RotateXButton.Checked && !this.RotateZButton.Checked) {
+                    if (this.TableView.bool_2) {
+                        this.RotateXButton.Checked = true;
+                    }
+                    else {
+                        this.RotateZButton.Checked = true;
+                    }
+                }
+                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+            }
+        }
+
+
+        internal void ApplyViewRows(object sender, EventArgs e) {
+            // The rows view applies only in "show all" mode, and it turns off both rotations.
+            if (this.ShowAllButton.Checked && !this.ShowRowsButton.Checked) {
+                this.ShowRowsButton.Checked = true;
+                this.RotateXButton.Checked = false;
+                this.RotateZButton.Checked = false;
+                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+            }
+        }
+
+
+        internal void ApplyRotationX(object sender, EventArgs e) {
+            if (!this.RotateXButton.Checked) {
+                // In "show all" mode, a rotation replaces the rows view. In the other modes, rows
+                // stay checked next to the rotation.
+                if (this.ShowAllButton.Checked) {
+                    this.ShowRowsButton.Checked = false;
+                    this.RotateXButton.Checked = true;
+                    this.RotateZButton.Checked = false;
+                }
+                else {
+                    this.ShowRowsButton.Checked = true;
+                    this.RotateXButton.Checked = true;
+                    this.RotateZButton.Checked = false;
+                }
+                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+            }
+        }
+
+
+        internal void ApplyRotationZ(object sender, EventArgs e) {
+            if (!this.RotateZButton.Checked) {
+                if (this.ShowAllButton.Checked) {
+                    this.ShowRowsButton.Checked = false;
+                    this.RotateXButton.Checked = false;
+                    this.RotateZButton.Checked = true;
+                }
+                else {
+                    this.ShowRowsButton.Checked = true;
+                    this.RotateXButton.Checked = false;
+                    this.RotateZButton.Checked = true;
+                }
+                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+            }
+        }
+
+
+        internal void StepToPreviousLocation(object sender, EventArgs e) {
+            // The index moves by one from the current location. Range limits are left to
+            // smethod_2668.
+            EditorUtilities.smethod_2668(this, (int)(this.TableView.method_0().byte_0 - 1));
+        }
+
+
+        internal void StepToNextLocation(object sender, EventArgs e) {
+            EditorUtilities.smethod_2668(this, (int)(this.TableView.method_0().byte_0 + 1));
+        }
+
+
+        internal void SetBothGridLines(object sender, EventArgs e) {
+            EditorUtilities.smethod_2533(this.TableView, true, true);
+        }
+
+
+        internal void SetRowGridLines(object sender, EventArgs e) {
+            EditorUtilities.smethod_2533(this.TableView, true, false);
+        }
+
+
+        internal void SetColumnGridLines(object sender, EventArgs e) {
+            EditorUtilities.smethod_2533(this.TableView, false, true);
+        }
+
+
+        internal void SetBothHighlights(object sender, EventArgs e) {
+            EditorUtilities.smethod_181(this.TableView, true, true);
+        }
+
+
+        internal void SetRowHighlight(object sender, EventArgs e) {
+            EditorUtilities.smethod_181(this.TableView, true, false);
+        }
+
+
+        internal void SetColumnHighlight(object sender, EventArgs e) {
+            EditorUtilities.smethod_181(this.TableView, false, true);
+        }
+
+
+        public void LoadModel(ProjectModel project) {
+            this.ActiveModel = EditorUtilities.smethod_76(this.Model, project);
+            // Loading succeeds only when the project gives a model that contains this table and
+            // its grid passes vmethod_0 against a fresh grid of this table. On success, the three
+            // mode buttons are enabled and values mode is selected.
+            if (this.ActiveModel != null && EditorUtilities.smethod_1067(this.ActiveModel, this.Table.int_0)) {
+                Calculation<object, object> grid = EditorUtilities.smethod_861(this.Model, this.Context, this.Table, false);
+                this.CurrentGrid = this.CreateModelGrid();
+                if (!grid.vmethod_0(this.CurrentGrid)) {
+                    this.ActiveModel = null;
+                    this.CurrentGrid = null;
+                    return;
+                }
+                this.ValuesModeButton.Enabled = true;
+                this.ChangesModeButton.Enabled = true;
+                this.SelectModeButton.Enabled = true;
+                this.SwitchToValuesMode(null, null);
+                return;
+            }
+            // If the project model lacks this table, the comparison is dropped. CurrentGrid is
+            // left as it was.
+            this.ActiveModel = null;
+        }
+
+
+        public void ApplyMode(EditMode mode) {
+            // Modes are applied only while a compare model is loaded. Other mode values are
+            // ignored.
+            if (this.ActiveModel != null) {
+                if (mode == EditMode.const_1) {
+                    this.SwitchToValuesMode(null, null);
+                }
+                if (mode == EditMode.const_2) {
+                    this.SwitchToChangesMode(null, null);
+                }
+                if (mode == EditMode.const_3) {
+                    this.SwitchToSelectMode(null, null);
+                }
+            }
+        }
+
+
+        public void ClearModel() {
+            if (this.ActiveModel != null) {
+                // The window returns to values mode before the model is dropped, so the button and
+                // edit state are reset before the mode becomes const_0 and all mode buttons are
+                // disabled.
+                if (this.TableView.enum8_0 != EditMode.const_1) {
+                    this.SwitchToValuesMode(null, null);
+                }
+                this.ActiveModel = null;
+                this.TableView.enum8_0 = EditMode.const_0;
+                this.ValuesModeButton.Checked = false;
+                this.ValuesModeButton.Enabled = false;
+                this.ChangesModeButton.Checked = false;
+                this.ChangesModeButton.Enabled = false;
+                this.SelectModeButton.Checked = false;
+                this.SelectModeButton.Enabled = false;
+            }
+        }
+
+
+        private void DisableAutoRefresh() {
+            EditorUtilities.smethod_1230(this, false);
+        }
+
+
+        private void EnableAutoRefresh() {
+            EditorUtilities.smethod_1230(this, true);
+        }
+
+
+        private void WriteCellAmount(int x, int y, Amount amount) {
+            // The amount is converted to the current value unit before it is written. The true
+            // flag and the NaN argument are passed unchanged to smethod_802.
+            EditorUtilities.smethod_802(this.TableView, x, y, amount.imethod_2(this.TableView.method_0().method_0()), true, double.NaN);
+        }
+
+
+        private bool UndoLastChange() {
+            // In changes mode, undo returns false and leaves the history untouched.
+            if (this.TableView.enum8_0 == EditMode.const_2) {
+                return false;
+            }
+            this.TableView.method_23();
+            // The history button stays enabled only while history entries remain after the undo.
+            this.ShowHistoryButton.Enabled = this.TableView.list_0.Count != 0;
+            return true;
+        }
+
+
+        private void ClearHistory() {
+            EditorUtilities.smethod_559(this.TableView);
+            this.ShowHistoryButton.Enabled = false;
+            // Clearing the history also calls smethod_2176 on the model and context, and then
+            // rebuilds the grid so the display matches.
+            EditorUtilities.smethod_2176(this.Model, this.Context);
+            this.method_0();
+        }
+
+
+        private Tuple<double, double> ResolveCellValues(int x, int y, double value, double reference) {
+            // In select mode (const_3), the value function at (x,y) replaces the reference, and
+            // the offset function is added to the incoming value. Both are converted to the
+            // current value unit. In other modes, both inputs are returned unchanged.
+            if (this.TableView.enum8_0 == EditMode.const_3) {
+                Amount amount = this.ComputeValueFunction(x, y);
+                reference = amount.imethod_2(this.TableView.method_0().method_0());
+                amount = this.ComputeOffsetFunction(x, y);
+                value = amount.imethod_2(this.TableView.method_0().method_0()) + value;
+            }
+            return new Tuple<double, double>(value, reference);
+        }
+
+
+        private void EnableHistoryButton() {
+            this.ShowHistoryButton.Enabled = true;
+        }
+
+
+        private bool IsEditable() {
+            DataModel model = this.Model;
+            DataSource context = this.Context;
+            return EditorUtilities.smethod_3041(context, model);
+        }
+
+
+        private void SelectValueUnit(IAxisValue unit) {
+            if (unit != this.TableView.method_0().method_0()) {
+                // For a new unit, the index comes from defaultLocation.method_1 and is clamped to
+                // at least 0 before the cast to byte. For example, -1 becomes 0. A value above 255
+                // would still wrap when cast to byte.
+                this.ApplyLocation(new CalcResult(unit, (byte)Math.Max(this.defaultLocation.method_1(unit), 0)));
+            }
+        }
+
+
+        private void SelectRowUnit(IAxisValue unit) {
+            if (unit != this.TableView.method_18()) {
+                // Choosing the default row unit removes the stored override instead of saving the
+                // default. The grid is then rebuilt and refreshed.
+                if (unit.Equals(this.defaultRowAxis)) {
+                    EditorUtilities.smethod_2725().method_21(this.Table.int_0);
+                }
+                else {
+                    EditorUtilities.smethod_2725().method_20(this.Table.int_0, unit);
+                }
+                this.method_0();
+                EditorUtilities.smethod_213(this.TableView);
+                EditorUtilities.smethod_3264(this.TableView);
+            }
+        }
+
+
+        private void SelectColumnUnit(IAxisValue unit) {
+            if (unit != this.TableView.method_20()) {
+                // Choosing the default column unit removes the stored override instead of saving
+                // the default.
+                if (unit.Equals(this.defaultColumnAxis)) {
+                    EditorUtilities.smethod_2725().method_24(this.Table.int_0);
+                }
+                else {
+                    EditorUtilities.smethod_2725().method_23(this.Table.int_0, unit);
+                }
+                this.method_0();
+                EditorUtilities.smethod_213(this.TableView);
+                EditorUtilities.smethod_3264(this.TableView);
+            }
+        }
+
+
+        protected virtual Calculation<object, object> ResolveGrid() {
+            Calculation<object, object> grid;
+            // Changes mode shows the compare grid itself, and select mode shows this table
+            // combined with it through vmethod_1. Any other mode, or having no compare model,
+            // shows this table alone.
+            if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_2) {
+                grid = this.CurrentGrid;
+            }
+            else if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_3) {
+                grid = EditorUtilities.smethod_861(this.Model, this.Context, this.Table, false).vmethod_1(this.CurrentGrid, 1);
+            }
+            else {
+                grid = EditorUtilities.smethod_861(this.Model, this.Context, this.Table, false);
+            }
+            return grid;
+        }
+
+
+        protected virtual Amount ComputeValueFunction(int x, int y, bool flag = false) {
+            return EditorUtilities.smethod_2842(y, this.Model, false, x, this.Context, this.Table);
+        }
+
+
+        protected virtual void WriteValue(int x, int y, ISeriesItem item, bool flag = false) {
+            this.Model.method_7(this.Context, x, y, item, flag);
+        }
+
+
+        protected virtual Calculation<object, object> CreateModelGrid() {
+            return EditorUtilities.smethod_627(false, this.Table, this.ActiveModel);
+        }
+
+
+        protected virtual Amount ComputeOffsetFunction(int x, int y) {
+            return EditorUtilities.smethod_82(this.Table.int_0, y, this.Table, this.ActiveModel, false, x);
+        }
+
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && this.components != null) {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

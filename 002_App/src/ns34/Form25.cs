@@ -1,0 +1,507 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Matching;
+using ns11;
+using ns12;
+using ns15;
+using ns21;
+using ns3;
+using ns36;
+using ns63;
+
+namespace ns34
+{
+	internal sealed partial class Form25 : Form
+	{
+		/// <summary>
+		/// Edits the effective-area table, which always works on the fixed pair ReferenceIds.int_0
+		/// and int_1, so this form has no selection list.
+		/// </summary>
+		private readonly DataModel dataModel;
+
+		/// <summary>
+		/// Reference result that ApplyUnit compares against. A result equal to it is cleared from
+		/// storage rather than saved.
+		/// </summary>
+		private CalcResult defaultResult;
+
+		private IContainer components;
+
+		internal ToolStrip mainToolStrip;
+
+		internal ToolStripButton pointsModeButton;
+
+		internal ToolStripButton linesModeButton;
+
+		internal ToolStripButton surfaceModeButton;
+
+		internal ToolStripSeparator firstSeparator;
+
+		internal ToolStripButton labelsButton;
+
+		internal ToolStripButton gridLinesButton;
+
+		internal ToolStripButton previousUnitButton;
+
+		internal ToolStripButton addRowButton;
+
+		internal ToolStripButton deleteRowButton;
+
+		internal ToolStripButton copyButton;
+
+		internal ToolStripButton pasteButton;
+
+		internal ToolStripButton zoomInButton;
+
+		internal ToolStripButton zoomOutButton;
+
+		internal ToolStripButton fitToWindowButton;
+
+		internal ToolStrip secondaryToolStrip;
+
+		internal ToolStripButton importButton;
+
+		internal ToolStripButton exportButton;
+
+		internal ToolStripButton exportCsvButton;
+
+		internal ToolStripSeparator secondSeparator;
+
+		internal ToolStripButton calculateButton;
+
+		internal ToolStripSeparator thirdSeparator;
+
+		internal ToolStripButton previousPageButton;
+
+		internal ToolStripButton nextPageButton;
+
+		internal ToolStripSeparator fourthSeparator;
+
+		internal ToolStripButton selectBothButton;
+
+		internal ToolStripButton selectLeftButton;
+
+		internal ToolStripButton selectRightButton;
+
+		internal ToolStripTextBox searchTextBox;
+
+		internal Panel gridPanel;
+
+		internal Button applyButton;
+
+		internal Label selectionLabel;
+
+		internal ToolStripLabel statusLabel;
+
+		internal Control2 tableEditor;
+
+		public Form25()
+		{
+			EditorUtilities.smethod_329(this);
+		}
+
+		public Form25(DataModel model):
+			this()
+		{
+			// The wait cursor covers setup, and the previous cursor is put back after the
+			// callbacks are registered.
+			Cursor current = Cursor.Current;
+			Cursor.Current = Cursors.WaitCursor;
+			dataModel = model;
+			tableEditor.bool_2 = true;
+			method_0();
+			EditorUtilities.smethod_2006(this);
+			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.smethod_2680(tableEditor, true, true);
+			EditorUtilities.smethod_1856(new Func<bool>(IsSelectionAvailable), new Action<IAxisValue>(SelectAxis), tableEditor, null, null);
+			// The editor calls back into this form for grid events, expand/collapse, display mode,
+			// recalculation, revert and change marking.
+			tableEditor.method_4(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_26));
+			tableEditor.method_5(new Action(ExpandAll));
+			tableEditor.method_6(new Action(CollapseAll));
+			tableEditor.method_7(new Func<DisplayMode, bool>(SetDisplayMode));
+			tableEditor.method_8(new Func<bool>(Recalculate));
+			tableEditor.method_9(new Action(RevertChanges));
+			tableEditor.method_12(new Action(MarkChanged));
+			Cursor.Current = current;
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			EditorUtilities.smethod_3264(tableEditor);
+		}
+
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			// Escape closes only when no modifier key is held. Close still runs the
+			// unsaved-changes prompt in OnClosing.
+			if (Control.ModifierKeys == Keys.None)
+			{
+				Keys keys = keyData;
+				if (keys == Keys.Escape)
+				{
+					Close();
+					return true;
+				}
+			}
+			return base.ProcessDialogKey(keyData);
+		}
+
+		protected override void OnClosing(CancelEventArgs e)
+		{
+			// applyButton.Enabled is the unsaved-changes flag. It is set by MarkChanged and kept
+			// by Recalculate only while list_0 is non-empty.
+			if (applyButton.Enabled)
+			{
+				DialogResult dialogResult = MessageBox.Show("You have unsaved changes. Would you like to use these changes to recalculate and update the effective area?", "Unsaved Changes", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+				if (dialogResult == DialogResult.Yes)
+				{
+					// Yes applies the edits and cancels the close so the window stays open. No
+					// closes and drops the edits. Cancel keeps the window unchanged.
+					method_25(null, null);
+					e.Cancel = true;
+				}
+				else if (dialogResult == DialogResult.Cancel)
+				{
+					e.Cancel = true;
+				}
+			}
+			base.OnClosing(e);
+		}
+
+		internal void ApplyUnit(CalcResult result)
+		{
+			// Must be read before storing, since it compares the editor's current axis with the
+			// requested one.
+			bool unitChanged = tableEditor.method_0().method_0() != result.method_0();
+			// Only the first fixed data set records the unit. A result equal to defaultResult
+			// removes the stored value instead of saving a copy of the default.
+			if (result.__n64bee2ee77db68a2dda1ab0f(defaultResult))
+			{
+				EditorUtilities.smethod_2725().method_18(ReferenceIds.int_0);
+			}
+			else
+			{
+				EditorUtilities.smethod_2725().method_17(ReferenceIds.int_0, result);
+			}
+			// A different axis rebuilds the table and discards pending edits. The warning is shown
+			// only when edits existed.
+			if (unitChanged)
+			{
+				if (applyButton.Enabled)
+				{
+					MessageBox.Show("Uncalculated changes have been lost. Calculate effective area before changing units.");
+				}
+				EditorUtilities.smethod_559(tableEditor);
+				calculateButton.Enabled = false;
+				method_0();
+			}
+			else
+			{
+				// On the same axis only the unit index changes, and grid edits are kept.
+				EditorUtilities.smethod_1174(tableEditor, result.byte_0);
+			}
+			EditorUtilities.smethod_213(tableEditor);
+			EditorUtilities.smethod_3264(tableEditor);
+			// Unit 0 is the lowest. Disabling the button keeps OnPreviousUnitClick from passing
+			// -1.
+			previousUnitButton.Enabled = (result.byte_0 > 0);
+		}
+
+		internal void OnFeatureNoticeClick(object sender, EventArgs e)
+		{
+			MessageBox.Show("This feature will be implemented in a future release.");
+		}
+
+		internal void OnPlannedFeatureClick(object sender, EventArgs e)
+		{
+			MessageBox.Show("This feature will be implemented in a future release.");
+		}
+
+		internal void OnPrintGridClick(object sender, EventArgs e)
+		{
+			tableEditor.c1FlexGrid_0.PrintGrid("ELDEVO Editor Table", C1.Win.C1FlexGrid.PrintGridFlags.FitToPageWidth | C1.Win.C1FlexGrid.PrintGridFlags.ShowPageSetupDialog | C1.Win.C1FlexGrid.PrintGridFlags.ShowPrintDialog, Text, "");
+		}
+
+		internal void OnRecalculateClick(object sender, EventArgs e)
+		{
+			Recalculate();
+		}
+
+		internal void OnExpandAllClick(object sender, EventArgs e)
+		{
+			ExpandAll();
+		}
+
+		internal void OnDisplayModeClick(object sender, EventArgs e)
+		{
+			SetDisplayMode(DisplayMode.const_0);
+		}
+
+		internal void OnTabOneClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_3142(1, this);
+		}
+
+		internal void OnTabTwoClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_3142(2, this);
+		}
+
+		internal void OnTabThreeClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_3142(3, this);
+		}
+
+		/// <summary>
+		/// A left click advances to the next table in the current table's group and wraps to the
+		/// first after the last. Groups of fewer than 2 tables, or a current table not found in its
+		/// group, are ignored.
+		/// </summary>
+		internal void OnGridMouseClick(object sender, MouseEventArgs e)
+		{
+			if (e.Button != MouseButtons.Left)
+			{
+				return;
+			}
+			ItemGroup group = EditorUtilities.smethod_957(tableEditor.method_0().method_0());
+			if (group != null && group.method_2().Count >= 2)
+			{
+				for (int i = 0; i < group.method_2().Count; i++)
+				{
+					if (group.method_2()[i].Equals(tableEditor.method_0().method_0()))
+					{
+						IAxisValue selectedTable;
+						if (i == group.method_2().Count - 1)
+						{
+							selectedTable = group.method_2()[0];
+						}
+						else
+						{
+							selectedTable = group.method_2()[i + 1];
+						}
+						SelectAxis(selectedTable);
+						break;
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// The view modes are exclusive. Points mode shows labels without grid lines, and the early
+		/// return stops a click from unchecking the active mode.
+		/// </summary>
+		internal void OnPointsModeChecked(object sender, EventArgs e)
+		{
+			if (pointsModeButton.Checked)
+			{
+				return;
+			}
+			pointsModeButton.Checked = true;
+			linesModeButton.Checked = false;
+			surfaceModeButton.Checked = false;
+			labelsButton.Checked = true;
+			gridLinesButton.Checked = false;
+			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+		}
+
+		/// <summary>
+		/// Line mode shows labels and grid lines.
+		/// </summary>
+		internal void OnLinesModeChecked(object sender, EventArgs e)
+		{
+			if (linesModeButton.Checked)
+			{
+				return;
+			}
+			pointsModeButton.Checked = false;
+			linesModeButton.Checked = true;
+			surfaceModeButton.Checked = false;
+			labelsButton.Checked = true;
+			gridLinesButton.Checked = true;
+			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+		}
+
+		/// <summary>
+		/// Surface mode shows labels and grid lines.
+		/// </summary>
+		internal void OnSurfaceModeChecked(object sender, EventArgs e)
+		{
+			if (surfaceModeButton.Checked)
+			{
+				return;
+			}
+			pointsModeButton.Checked = false;
+			linesModeButton.Checked = false;
+			surfaceModeButton.Checked = true;
+			labelsButton.Checked = true;
+			gridLinesButton.Checked = true;
+			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+		}
+
+		/// <summary>
+		/// Labels cannot be switched off in points mode, and turning them on hides grid lines. In
+		/// other modes nothing changes.
+		/// </summary>
+		internal void OnLabelsChecked(object sender, EventArgs e)
+		{
+			if (pointsModeButton.Checked)
+			{
+				if (!labelsButton.Checked)
+				{
+					labelsButton.Checked = true;
+					gridLinesButton.Checked = false;
+					EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Grid lines cannot be switched off here. In points mode they replace labels, so only one
+		/// of the two shows.
+		/// </summary>
+		internal void OnGridLinesChecked(object sender, EventArgs e)
+		{
+			if (gridLinesButton.Checked)
+			{
+				return;
+			}
+			if (pointsModeButton.Checked)
+			{
+				labelsButton.Checked = false;
+				gridLinesButton.Checked = true;
+			}
+			else
+			{
+				labelsButton.Checked = true;
+				gridLinesButton.Checked = true;
+			}
+			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+		}
+
+		internal void OnPreviousUnitClick(object sender, EventArgs e)
+		{
+			// byte_0 - 1 is an int and would be -1 at unit 0. This relies on previousUnitButton
+			// being disabled there.
+			EditorUtilities.smethod_2357(tableEditor.method_0().byte_0 - 1, this);
+		}
+
+		internal void OnNextUnitClick(object sender, EventArgs e)
+		{
+			// No upper limit is checked here.
+			EditorUtilities.smethod_2357(tableEditor.method_0().byte_0 + 1, this);
+		}
+
+		internal void OnSelectBothClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_2533(tableEditor, true, true);
+		}
+
+		internal void OnSelectLeftClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_2533(tableEditor, true, false);
+		}
+
+		internal void OnSelectRightClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_2533(tableEditor, false, true);
+		}
+
+		internal void OnSetBothClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_181(tableEditor, true, true);
+		}
+
+		internal void OnSetLeftClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_181(tableEditor, true, false);
+		}
+
+		internal void OnSetRightClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_181(tableEditor, false, true);
+		}
+
+		private void ExpandAll()
+		{
+			EditorUtilities.smethod_1077(false, this);
+		}
+
+		private void CollapseAll()
+		{
+			EditorUtilities.smethod_1077(true, this);
+		}
+
+		private bool SetDisplayMode(DisplayMode mode)
+		{
+			return EditorUtilities.smethod_2048(tableEditor, mode);
+		}
+
+		/// <summary>
+		/// The buttons stay enabled only while list_0 holds items after method_23. Always returns
+		/// true.
+		/// </summary>
+		private bool Recalculate()
+		{
+			tableEditor.method_23();
+			calculateButton.Enabled = tableEditor.list_0.Count != 0;
+			applyButton.Enabled = tableEditor.list_0.Count != 0;
+			return true;
+		}
+
+		/// <summary>
+		/// Drops grid edits and reloads both fixed data sets from dataModel.
+		/// </summary>
+		private void RevertChanges()
+		{
+			EditorUtilities.smethod_559(tableEditor);
+			calculateButton.Enabled = false;
+			EditorUtilities.smethod_2176(dataModel, EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_0));
+			EditorUtilities.smethod_2176(dataModel, EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_1));
+			method_0();
+		}
+
+		private void MarkChanged()
+		{
+			calculateButton.Enabled = true;
+			applyButton.Enabled = true;
+		}
+
+		/// <summary>
+		/// True when either fixed data set passes the check. The second is tested only if the first
+		/// fails.
+		/// </summary>
+		private bool IsSelectionAvailable()
+		{
+			if (!EditorUtilities.smethod_2193(ReferenceIds.int_0, dataModel))
+			{
+				return EditorUtilities.smethod_2193(ReferenceIds.int_1, dataModel);
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Reselecting the shown axis does nothing, so its edits survive. A negative stored unit
+		/// index is clamped to 0 before the byte cast.
+		/// </summary>
+		private void SelectAxis(IAxisValue axis)
+		{
+			if (axis != tableEditor.method_0().method_0())
+			{
+				ApplyUnit(new CalcResult(axis, (byte)Math.Max(defaultResult.method_1(axis), 0)));
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using ns2;
+using ns20;
+using ns60;
+
+namespace ns37
+{
+	/// <summary>
+	/// Panel showing a holding's title with a combo box for choosing its value.
+	/// </summary>
+	internal sealed class SelectorHoldingControl : HoldingControl
+	{
+		private IContainer components;
+
+		internal ComboBox ValueSelector;
+
+		internal Label TitleLabel;
+
+		public SelectorHoldingControl(Holding holding) : base(holding)
+		{
+			EditorUtilities.smethod_714(this);
+			this.TitleLabel.Text = EditorUtilities.smethod_1329(this.Holding);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

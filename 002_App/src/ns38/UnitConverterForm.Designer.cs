@@ -1,0 +1,245 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using App.Validation;
+using ns1;
+using ns11;
+using ns3;
+using ns41;
+using ns60;
+using ns63;
+using ns9;
+
+namespace ns38
+{
+	internal sealed partial class UnitConverterForm : Form
+	{
+		private IContainer components;
+		internal Label ValueLabel0;
+		internal Label ValueLabel1;
+		internal Label ValueLabel2;
+		internal Label ValueLabel3;
+		internal Label ValueLabel4;
+		internal Label ValueLabel5;
+		internal TextBox ValueBox0;
+		internal TextBox ValueBox1;
+		internal Label ValueLabel6;
+		internal Label ValueLabel7;
+		internal Label ValueLabel8;
+		internal Label ValueLabel9;
+		internal TextBox ValueBox2;
+		internal Label ValueLabel10;
+		internal TextBox ValueBox3;
+		internal Label ValueLabel11;
+		internal Label ValueLabel12;
+		internal TextBox ValueBox4;
+		internal Label ValueLabel13;
+		internal TextBox ValueBox5;
+		internal Label ValueLabel14;
+		internal Label ValueLabel15;
+		internal TextBox ValueBox6;
+		internal Label ValueLabel16;
+		internal TextBox ValueBox7;
+		internal Label ValueLabel17;
+		internal Label ValueLabel18;
+		internal TextBox ValueBox8;
+		internal Label ValueLabel19;
+		internal TextBox ValueBox9;
+		internal Label ValueLabel20;
+		internal Label ValueLabel21;
+		internal TextBox ValueBox10;
+		internal Label ValueLabel22;
+		internal ComboBox FirstCombo;
+		internal ComboBox SecondCombo;
+		internal Label ValueLabel23;
+		internal TextBox ValueBox11;
+		internal Label ValueLabel24;
+		internal Label ValueLabel25;
+		internal TextBox ValueBox12;
+		internal GroupBox FirstGroup;
+		internal Label ValueLabel26;
+		internal TextBox ValueBox13;
+		internal Label ValueLabel27;
+		internal TextBox ValueBox14;
+		internal Label ValueLabel28;
+		internal TextBox ValueBox15;
+		internal TextBox ValueBox16;
+		internal Label ValueLabel29;
+		internal GroupBox SecondGroup;
+		internal TextBox ValueBox17;
+		internal TextBox ValueBox18;
+		internal TextBox ValueBox19;
+		internal Label ValueLabel30;
+		internal TextBox ValueBox20;
+		internal Label ValueLabel31;
+		internal Label ValueLabel32;
+		internal Label ValueLabel33;
+		internal GroupBox ModeGroup;
+		internal RadioButton ModeRadioA;
+		internal TextBox ValueBox21;
+		internal RadioButton ModeRadioB;
+		internal RadioButton ModeRadioC;
+		internal Label ValueLabel34;
+		internal Label ValueLabel35;
+		internal TextBox ValueBox22;
+		internal Label ValueLabel36;
+		internal Label ValueLabel37;
+		internal TextBox ValueBox23;
+		internal ComboBox SourceCombo;
+		internal Label ValueLabel38;
+
+		public UnitConverterForm()
+		{
+			EditorUtilities.smethod_1298(this);
+			EditorUtilities.smethod_444(this);
+		}
+
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			bool result;
+			if (System.Windows.Forms.Control.ModifierKeys == Keys.None && keyData == Keys.Escape)
+			{
+				this.Close();
+				result = true;
+			}
+			else
+			{
+				result = base.ProcessDialogKey(keyData);
+			}
+			return result;
+		}
+
+		internal void OnValue9KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<Struct148> measurement = new Measurement<Struct148>(((TextBox)sender).Text, Struct148.class878_2);
+			this.ValueBox9.Text = this.method_0(measurement.imethod_4(Struct148.class878_1), 7);
+		}
+
+		internal void OnValue10KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<Struct148> measurement = new Measurement<Struct148>(((TextBox)sender).Text, Struct148.class878_1);
+			this.ValueBox10.Text = this.method_0(measurement.imethod_4(Struct148.class878_2), 7);
+		}
+
+		internal void OnValue7KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<Struct147> measurement = new Measurement<Struct147>(((TextBox)sender).Text, Struct147.class878_2);
+			this.ValueBox7.Text = this.method_0(measurement.imethod_4(Struct147.class878_1), 7);
+		}
+
+		internal void OnValue8KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<Struct147> measurement = new Measurement<Struct147>(((TextBox)sender).Text, Struct147.class878_1);
+			this.ValueBox8.Text = this.method_0(measurement.imethod_4(Struct147.class878_2), 7);
+		}
+
+		internal void OnValue5KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<Frequency> measurement = new Measurement<Frequency>(((TextBox)sender).Text, Frequency.class878_4);
+			this.ValueBox5.Text = this.method_0(measurement.imethod_4(Frequency.class878_1), 7);
+		}
+
+		internal void OnValue6KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<Frequency> measurement = new Measurement<Frequency>(((TextBox)sender).Text, Frequency.class878_1);
+			this.ValueBox6.Text = this.method_0(measurement.imethod_4(Frequency.class878_4), 7);
+		}
+
+		internal void OnValue4KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.class878_4);
+			this.ValueBox4.Text = this.method_0(measurement.imethod_4(Struct142.class878_5), 7);
+			this.ValueBox3.Text = this.method_0(measurement.imethod_4(Struct142.class878_3), 7);
+		}
+
+		internal void OnValue2KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.class878_5);
+			this.ValueBox2.Text = this.method_0(measurement.imethod_4(Struct142.class878_4), 7);
+			this.ValueBox3.Text = this.method_0(measurement.imethod_4(Struct142.class878_3), 7);
+		}
+
+		internal void OnValue3KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.class878_3);
+			this.ValueBox2.Text = this.method_0(measurement.imethod_4(Struct142.class878_4), 7);
+			this.ValueBox4.Text = this.method_0(measurement.imethod_4(Struct142.class878_5), 7);
+		}
+
+		internal void OnValue1KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<EngineType> measurement = new Measurement<EngineType>(((TextBox)sender).Text, EngineType.class878_5);
+			this.ValueBox1.Text = this.method_0(measurement.imethod_4(EngineType.class878_1), 7);
+		}
+
+		internal void OnValue0KeyDown(object sender, KeyEventArgs e)
+		{
+			Measurement<EngineType> measurement = new Measurement<EngineType>(((TextBox)sender).Text, EngineType.class878_1);
+			this.ValueBox0.Text = this.method_0(measurement.imethod_4(EngineType.class878_5), 7);
+		}
+
+		internal void RefreshSourceItems(object sender, EventArgs e)
+		{
+			this.SecondCombo.Items.Clear();
+			this.FirstCombo.Items.Clear();
+			foreach (IAxisValue axisValue in (this.SourceCombo.SelectedItem as ItemGroup).method_2())
+			{
+				this.SecondCombo.Items.Add(new ComboItem(axisValue));
+				this.FirstCombo.Items.Add(new ComboItem(axisValue));
+			}
+			if (this.SecondCombo.SelectedIndex == -1)
+			{
+				this.SecondCombo.SelectedIndex = 0;
+			}
+			if (this.FirstCombo.SelectedIndex == -1)
+			{
+				this.FirstCombo.SelectedIndex = 0;
+			}
+		}
+
+		internal void OnFirstComboChanged(object sender, EventArgs e)
+		{
+			this.method_15(null, null);
+		}
+
+		internal void OnSecondComboChanged(object sender, EventArgs e)
+		{
+			this.method_15(null, null);
+		}
+
+		internal void OnModeChanged(object sender, EventArgs e)
+		{
+			this.method_17(null, null);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private sealed class ComboItem
+		{
+			public ComboItem(IAxisValue axis)
+			{
+				this.Axis = axis;
+			}
+
+			public override string ToString()
+			{
+				return string.Concat(new object[]
+				{
+					this.Axis.imethod_2(),
+					" (",
+					this.Axis.ToString(),
+					")"
+				});
+			}
+
+			public readonly IAxisValue Axis;
+		}
+	}
+}

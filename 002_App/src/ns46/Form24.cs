@@ -1,0 +1,538 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Matching;
+using ns11;
+using ns15;
+using ns21;
+using ns3;
+using ns36;
+using ns45;
+using ns63;
+
+namespace ns46
+{
+	internal sealed partial class Form24 : Form
+	{
+		/// <summary>
+		/// Edits one inverse table chosen from a list of data-set pairs. Each entry in
+		/// selectionEntries sits at the same index as its text in selectionComboBox, so the combo's
+		/// SelectedIndex picks the entry.
+		/// </summary>
+		private readonly DataModel dataModel;
+
+		private readonly List<SelectionEntry> selectionEntries;
+
+		/// <summary>
+		/// Reference result that ApplyUnit compares against. A result equal to it is cleared from
+		/// storage rather than saved.
+		/// </summary>
+		private CalcResult defaultResult;
+
+		private IContainer components;
+
+		internal ToolStrip mainToolStrip;
+
+		internal ToolStripButton pointsModeButton;
+
+		internal ToolStripButton linesModeButton;
+
+		internal ToolStripButton surfaceModeButton;
+
+		internal ToolStripSeparator firstSeparator;
+
+		internal ToolStripButton labelsButton;
+
+		internal ToolStripButton gridLinesButton;
+
+		internal ToolStripButton previousUnitButton;
+
+		internal ToolStripButton addRowButton;
+
+		internal ToolStripButton deleteRowButton;
+
+		internal ToolStripButton copyButton;
+
+		internal ToolStripButton pasteButton;
+
+		internal ToolStripButton zoomInButton;
+
+		internal ToolStripButton zoomOutButton;
+
+		internal ToolStripButton fitToWindowButton;
+
+		internal ToolStrip secondaryToolStrip;
+
+		internal ToolStripButton importButton;
+
+		internal ToolStripButton exportButton;
+
+		internal ToolStripButton exportCsvButton;
+
+		internal ToolStripSeparator secondSeparator;
+
+		internal ToolStripButton calculateButton;
+
+		internal ToolStripSeparator thirdSeparator;
+
+		internal ToolStripButton previousPageButton;
+
+		internal ToolStripButton nextPageButton;
+
+		internal ToolStripSeparator fourthSeparator;
+
+		internal ToolStripButton selectBothButton;
+
+		internal ToolStripButton selectLeftButton;
+
+		internal ToolStripButton selectRightButton;
+
+		internal ToolStripTextBox searchTextBox;
+
+		internal Panel gridPanel;
+
+		internal ComboBox selectionComboBox;
+
+		internal Label selectionLabel;
+
+		internal Button applyButton;
+
+		internal Label unitLabel;
+
+		internal ToolStripLabel statusLabel;
+
+		internal Control2 tableEditor;
+
+		public Form24()
+		{
+			EditorUtilities.smethod_1780(this);
+		}
+
+		public Form24(DataModel model):
+			this()
+		{
+			// The wait cursor covers the whole setup, and the previous cursor is put back once all
+			// callbacks are registered.
+			Cursor current = Cursor.Current;
+			Cursor.Current = Cursors.WaitCursor;
+			dataModel = model;
+			tableEditor.bool_2 = true;
+			// The combo box is filled in the same order as this list so the two stay
+			// index-aligned.
+			selectionEntries = EditorUtilities.smethod_2639(model);
+			foreach (SelectionEntry entry in selectionEntries)
+			{
+				selectionComboBox.Items.Add(entry.string_0);
+			}
+			// Needs at least one entry, because index 0 must exist. It is set before the callbacks
+			// below are registered, since IsSelectionAvailable and RevertChanges read
+			// SelectedIndex.
+			selectionComboBox.SelectedIndex = 0;
+			method_0();
+			EditorUtilities.smethod_2434(this);
+			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.smethod_2680(tableEditor, true, true);
+			EditorUtilities.smethod_1856(new Func<bool>(IsSelectionAvailable), new Action<IAxisValue>(SelectAxis), tableEditor, null, null);
+			// The editor calls back into this form for grid events, expand/collapse, display mode,
+			// recalculation, revert and change marking. The form keeps its button states through
+			// these callbacks.
+			tableEditor.method_4(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_27));
+			tableEditor.method_5(new Action(ExpandAll));
+			tableEditor.method_6(new Action(CollapseAll));
+			tableEditor.method_7(new Func<DisplayMode, bool>(SetDisplayMode));
+			tableEditor.method_8(new Func<bool>(Recalculate));
+			tableEditor.method_9(new Action(RevertChanges));
+			tableEditor.method_12(new Action(MarkChanged));
+			Cursor.Current = current;
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			EditorUtilities.smethod_3264(tableEditor);
+		}
+
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			// Escape closes the window only when no modifier key is held. Close still goes through
+			// OnClosing, so unsaved edits are confirmed.
+			if (Control.ModifierKeys == Keys.None)
+			{
+				Keys keys = keyData;
+				if (keys == Keys.Escape)
+				{
+					Close();
+					return true;
+				}
+			}
+			return base.ProcessDialogKey(keyData);
+		}
+
+		protected override void OnClosing(CancelEventArgs e)
+		{
+			// applyButton.Enabled acts as the unsaved-changes flag. MarkChanged sets it, and
+			// Recalculate keeps it only while the editor's list_0 holds items.
+			if (applyButton.Enabled)
+			{
+				DialogResult dialogResult = MessageBox.Show("You have unsaved changes. Would you like to use these changes to recalculate and update the inverse?", "Unsaved Changes", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+				if (dialogResult == DialogResult.Yes)
+				{
+					// Yes applies the edits and cancels the close, so the window stays open with
+					// the result. No lets the close go ahead and drops the edits. Cancel keeps the
+					// window open unchanged.
+					method_26(null, null);
+					e.Cancel = true;
+				}
+				else if (dialogResult == DialogResult.Cancel)
+				{
+					e.Cancel = true;
+				}
+			}
+			base.OnClosing(e);
+		}
+
+		internal void ApplyUnit(CalcResult result)
+		{
+			// This must be read before anything is stored, because it compares the editor's
+			// current axis with the requested one.
+			bool unitChanged = tableEditor.method_0().method_0() != result.method_0();
+			foreach (SelectionEntry entry in selectionEntries)
+			{
+				// The same unit setting is recorded for the first data set of every pair. A result
+				// equal to defaultResult removes the stored value instead of saving a duplicate of
+				// the default.
+				if (result.__n64bee2ee77db68a2dda1ab0f(defaultResult))
+				{
+					EditorUtilities.smethod_2725().method_18(entry.int_0);
+				}
+				else
+				{
+					EditorUtilities.smethod_2725().method_17(entry.int_0, result);
+				}
+			}
+			// Switching to another axis rebuilds the table and discards pending edits. The warning
+			// is shown only when there were edits to lose.
+			if (unitChanged)
+			{
+				if (applyButton.Enabled)
+				{
+					MessageBox.Show("Uncalculated changes have been lost. Calculate inverse before changing units.");
+				}
+				EditorUtilities.smethod_559(tableEditor);
+				calculateButton.Enabled = false;
+				method_0();
+			}
+			else
+			{
+				// On the same axis only the unit index changes, so edits in the grid are kept.
+				EditorUtilities.smethod_1174(tableEditor, result.byte_0);
+			}
+			EditorUtilities.smethod_213(tableEditor);
+			EditorUtilities.smethod_3264(tableEditor);
+			// Unit 0 is the lowest. Disabling the button stops OnPreviousUnitClick from passing
+			// -1.
+			previousUnitButton.Enabled = (result.byte_0 > 0);
+		}
+
+		internal void OnFeatureNoticeClick(object sender, EventArgs e)
+		{
+			MessageBox.Show("This feature will be implemented in a future release.");
+		}
+
+		internal void OnPlannedFeatureClick(object sender, EventArgs e)
+		{
+			MessageBox.Show("This feature will be implemented in a future release.");
+		}
+
+		internal void OnPrintGridClick(object sender, EventArgs e)
+		{
+			tableEditor.c1FlexGrid_0.PrintGrid("ELDEVO Editor Table", C1.Win.C1FlexGrid.PrintGridFlags.FitToPageWidth | C1.Win.C1FlexGrid.PrintGridFlags.ShowPageSetupDialog | C1.Win.C1FlexGrid.PrintGridFlags.ShowPrintDialog, Text, "");
+		}
+
+		internal void OnRecalculateClick(object sender, EventArgs e)
+		{
+			Recalculate();
+		}
+
+		internal void OnExpandAllClick(object sender, EventArgs e)
+		{
+			ExpandAll();
+		}
+
+		internal void OnDisplayModeClick(object sender, EventArgs e)
+		{
+			SetDisplayMode(DisplayMode.const_0);
+		}
+
+		internal void OnTabOneClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_1912(1, this);
+		}
+
+		internal void OnTabTwoClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_1912(2, this);
+		}
+
+		internal void OnTabThreeClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_1912(3, this);
+		}
+
+		/// <summary>
+		/// A left click steps to the next table in the current table's group and wraps at the end.
+		/// For example, with 3 tables, index 2 goes to index 0. Groups with fewer than 2 tables, or
+		/// a current table not found in its group, leave the selection as it is.
+		/// </summary>
+		internal void OnGridMouseClick(object sender, MouseEventArgs e)
+		{
+			if (e.Button != MouseButtons.Left)
+			{
+				return;
+			}
+			ItemGroup group = EditorUtilities.smethod_957(tableEditor.method_0().method_0());
+			if (group != null && group.method_2().Count >= 2)
+			{
+				for (int i = 0; i < group.method_2().Count; i++)
+				{
+					if (group.method_2()[i].Equals(tableEditor.method_0().method_0()))
+					{
+						IAxisValue selectedTable;
+						if (i == group.method_2().Count - 1)
+						{
+							selectedTable = group.method_2()[0];
+						}
+						else
+						{
+							selectedTable = group.method_2()[i + 1];
+						}
+						SelectAxis(selectedTable);
+						break;
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// The three view modes are exclusive. Points mode shows labels without grid lines. The
+		/// early return keeps a mode from being switched off by clicking it again.
+		/// </summary>
+		internal void OnPointsModeChecked(object sender, EventArgs e)
+		{
+			if (pointsModeButton.Checked)
+			{
+				return;
+			}
+			pointsModeButton.Checked = true;
+			linesModeButton.Checked = false;
+			surfaceModeButton.Checked = false;
+			labelsButton.Checked = true;
+			gridLinesButton.Checked = false;
+			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+		}
+
+		/// <summary>
+		/// Line mode shows both labels and grid lines.
+		/// </summary>
+		internal void OnLinesModeChecked(object sender, EventArgs e)
+		{
+			if (linesModeButton.Checked)
+			{
+				return;
+			}
+			pointsModeButton.Checked = false;
+			linesModeButton.Checked = true;
+			surfaceModeButton.Checked = false;
+			labelsButton.Checked = true;
+			gridLinesButton.Checked = true;
+			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+		}
+
+		/// <summary>
+		/// Surface mode shows both labels and grid lines, the same as line mode.
+		/// </summary>
+		internal void OnSurfaceModeChecked(object sender, EventArgs e)
+		{
+			if (surfaceModeButton.Checked)
+			{
+				return;
+			}
+			pointsModeButton.Checked = false;
+			linesModeButton.Checked = false;
+			surfaceModeButton.Checked = true;
+			labelsButton.Checked = true;
+			gridLinesButton.Checked = true;
+			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+		}
+
+		/// <summary>
+		/// In points mode, labels cannot be switched off, and turning them on hides grid lines. In
+		/// the other modes this handler changes nothing.
+		/// </summary>
+		internal void OnLabelsChecked(object sender, EventArgs e)
+		{
+			if (pointsModeButton.Checked)
+			{
+				if (!labelsButton.Checked)
+				{
+					labelsButton.Checked = true;
+					gridLinesButton.Checked = false;
+					EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Grid lines cannot be switched off from here. In points mode, turning them on hides
+		/// labels, so exactly one of the two shows.
+		/// </summary>
+		internal void OnGridLinesChecked(object sender, EventArgs e)
+		{
+			if (gridLinesButton.Checked)
+			{
+				return;
+			}
+			if (pointsModeButton.Checked)
+			{
+				labelsButton.Checked = false;
+				gridLinesButton.Checked = true;
+			}
+			else
+			{
+				labelsButton.Checked = true;
+				gridLinesButton.Checked = true;
+			}
+			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+		}
+
+		internal void OnPreviousUnitClick(object sender, EventArgs e)
+		{
+			// byte_0 - 1 is evaluated as an int, so at unit 0 it would be -1. This relies on
+			// previousUnitButton being disabled at 0.
+			EditorUtilities.smethod_416(this, tableEditor.method_0().byte_0 - 1);
+		}
+
+		internal void OnNextUnitClick(object sender, EventArgs e)
+		{
+			// No upper limit is checked here.
+			EditorUtilities.smethod_416(this, tableEditor.method_0().byte_0 + 1);
+		}
+
+		internal void OnSelectBothClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_2533(tableEditor, true, true);
+		}
+
+		internal void OnSelectLeftClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_2533(tableEditor, true, false);
+		}
+
+		internal void OnSelectRightClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_2533(tableEditor, false, true);
+		}
+
+		internal void OnSetBothClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_181(tableEditor, true, true);
+		}
+
+		internal void OnSetLeftClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_181(tableEditor, true, false);
+		}
+
+		internal void OnSetRightClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_181(tableEditor, false, true);
+		}
+
+		internal void OnShowHelpClick(object sender, EventArgs e)
+		{
+			EditorUtilities.smethod_1097(this);
+		}
+
+		private void ExpandAll()
+		{
+			EditorUtilities.smethod_2074(this, false);
+		}
+
+		private void CollapseAll()
+		{
+			EditorUtilities.smethod_2074(this, true);
+		}
+
+		private bool SetDisplayMode(DisplayMode mode)
+		{
+			return EditorUtilities.smethod_2048(tableEditor, mode);
+		}
+
+		private bool Recalculate()
+		{
+			tableEditor.method_23();
+			// Both buttons stay enabled only if the editor's list_0 still holds items after
+			// method_23. Always returns true to the editor.
+			calculateButton.Enabled = tableEditor.list_0.Count != 0;
+			applyButton.Enabled = tableEditor.list_0.Count != 0;
+			return true;
+		}
+
+		/// <summary>
+		/// Discards grid edits and reloads both data sets of the selected pair from dataModel.
+		/// </summary>
+		private void RevertChanges()
+		{
+			EditorUtilities.smethod_559(tableEditor);
+			calculateButton.Enabled = false;
+			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
+			EditorUtilities.smethod_2176(dataModel, EditorUtilities.smethod_1429(dataModel, entry.int_0));
+			EditorUtilities.smethod_2176(dataModel, EditorUtilities.smethod_1429(dataModel, entry.int_1));
+			method_0();
+		}
+
+		private void MarkChanged()
+		{
+			calculateButton.Enabled = true;
+			applyButton.Enabled = true;
+		}
+
+		/// <summary>
+		/// True when either data set of the selected pair passes the check. The second set is
+		/// tested only if the first fails.
+		/// </summary>
+		private bool IsSelectionAvailable()
+		{
+			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
+			if (!EditorUtilities.smethod_2193(entry.int_0, dataModel))
+			{
+				return EditorUtilities.smethod_2193(entry.int_1, dataModel);
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Selecting the axis already shown does nothing, so its edits survive. A negative stored
+		/// unit index from defaultResult is clamped to 0 before the byte cast. For example, -1
+		/// becomes unit 0.
+		/// </summary>
+		private void SelectAxis(IAxisValue axis)
+		{
+			if (axis != tableEditor.method_0().method_0())
+			{
+				ApplyUnit(new CalcResult(axis, (byte)Math.Max(defaultResult.method_1(axis), 0)));
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,541 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using App.Archives;
+using App.Stamps;
+using Matching;
+using ns15;
+using ns19;
+using ns3;
+using ns36;
+using ns37;
+
+namespace ns9
+{
+    internal sealed partial class Form8 : Form
+    {
+        public Form8()
+        {
+            EditorUtilities.smethod_1858(this);
+            return;
+        }
+
+        public Form8(DataModel project) : this()
+        {
+            var cursor = Cursor.Current;
+            Cursor.Current = Cursors.WaitCursor;
+            Project = project;
+            TableControl.bool_2 = true;
+            foreach (ConfigurationKind kind in new Class34(project).ilist_0)
+            {
+                ConfigurationBox.Items.Add(ConfigurationNameFormatter.smethod_0(kind));
+            }
+            ConfigurationBox.SelectedIndex = 0;
+            EditorUtilities.smethod_3179(this);
+            EditorUtilities.smethod_937(this);
+            EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+            EditorUtilities.smethod_2680(TableControl, false, false);
+            EditorUtilities.smethod_1856(new Func<bool>(QueryProjectState), null, TableControl, null, null);
+            TableControl.method_2(EditLoadAxis);
+            TableControl.method_3(EditRpmAxis);
+            TableControl.method_4(method_29);
+            TableControl.method_5(ResetValues);
+            TableControl.method_6(ResetAllValues);
+            TableControl.method_7(ApplyDisplayMode);
+            TableControl.method_8(RefreshChangeState);
+            TableControl.method_9(CommitChanges);
+            TableControl.method_12(MarkModified);
+            Cursor.Current = cursor;
+            return;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            EditorUtilities.smethod_3264(TableControl);
+            return;
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (Control.ModifierKeys == Keys.None && keyData == Keys.Escape)
+            {
+                Close();
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
+        {
+            if(ApplyChangesButton.Enabled)
+            {
+                var result = MessageBox.Show("You have unsaved changes. Would you like to use these changes to recalculate and update the coefficient tables?", "Unsaved Changes", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if(result == DialogResult.Yes)
+                {
+                    OnRecalculateClick(null, null);
+                    e.Cancel = true;
+                }
+                else if(result == DialogResult.Cancel)
+                {
+                    e.Cancel = true;
+                }
+            }
+            base.OnClosing(e);
+        }
+
+        internal void OnPlannedFeatureClick(object sender, EventArgs e)
+        {
+            MessageBox.Show("This feature will be implemented in a future release.");
+            return;
+        }
+
+        internal void OnPlannedFeatureAltClick(object sender, EventArgs e)
+        {
+            MessageBox.Show("This feature will be implemented in a future release.");
+            return;
+        }
+
+        internal void OnPrintGridClick(object sender, EventArgs e)
+        {
+            TableControl.c1FlexGrid_0.PrintGrid("ELDEVO Editor Table", C1.Win.C1FlexGrid.PrintGridFlags.FitToPageWidth | C1.Win.C1FlexGrid.PrintGridFlags.ShowPreviewDialog | C1.Win.C1FlexGrid.PrintGridFlags.ShowPrintDialog, Text, "");
+            return;
+        }
+
+        internal void OnRefreshClick(object sender, EventArgs e)
+        {
+            RefreshChangeState();
+            return;
+        }
+
+        internal void OnResetClick(object sender, EventArgs e)
+        {
+            ResetValues();
+            return;
+        }
+
+        internal void OnSetDefaultFilterClick(object sender, EventArgs e)
+        {
+            ApplyDisplayMode(DisplayMode.const_0);
+            return;
+        }
+
+        internal void OnLevelOneClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_1920(this, 1);
+            return;
+        }
+
+        internal void OnLevelTwoClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_1920(this, 2);
+            return;
+        }
+
+        internal void OnLevelThreeClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_1920(this, 3);
+            return;
+        }
+
+        internal void OnViewModeOneClick(object sender, EventArgs e)
+        {
+            if (ShowLabelsButton.Checked)
+            {
+                return;
+            }
+            ShowLabelsButton.Checked = true;
+            ShowValuesButton.Checked = false;
+            ShowTotalsButton.Checked = false;
+            ShowGridLinesButton.Checked = true;
+            ShowHeadersButton.Checked = false;
+            EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+        }
+
+        internal void OnViewModeTwoClick(object sender, EventArgs e)
+        {
+            if (ShowValuesButton.Checked)
+            {
+                return;
+            }
+            ShowLabelsButton.Checked = false;
+            ShowValuesButton.Checked = true;
+            ShowTotalsButton.Checked = false;
+            ShowGridLinesButton.Checked = true;
+            ShowHeadersButton.Checked = true;
+            EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+        }
+
+        internal void OnViewModeThreeClick(object sender, EventArgs e)
+        {
+            if (ShowTotalsButton.Checked)
+            {
+                return;
+            }
+            ShowLabelsButton.Checked = false;
+            ShowValuesButton.Checked = false;
+            ShowTotalsButton.Checked = true;
+            ShowGridLinesButton.Checked = true;
+            ShowHeadersButton.Checked = true;
+            EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+        }
+
+        internal void OnViewModeFourClick(object sender, EventArgs e)
+        {
+            if (ShowLabelsButton.Checked && !ShowGridLinesButton.Checked)
+            {
+                ShowGridLinesButton.Checked = true;
+                ShowHeadersButton.Checked = false;
+                EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+            }
+        }
+
+        internal void OnViewModeFiveClick(object sender, EventArgs e)
+        {
+            if (ShowHeadersButton.Checked)
+            {
+                return;
+            }
+            if (ShowLabelsButton.Checked)
+            {
+                ShowGridLinesButton.Checked = false;
+                ShowHeadersButton.Checked = true;
+            }
+            else
+            {
+                ShowGridLinesButton.Checked = true;
+                ShowHeadersButton.Checked = true;
+            }
+            EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+        }
+
+        internal void OnPreviousPageClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_3124(TableControl.method_0().byte_0 - 1, this);
+            return;
+        }
+
+        internal void OnNextPageClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_3124(TableControl.method_0().byte_0 + 1, this);
+            return;
+        }
+
+        internal void OnFillBothClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_2533(TableControl, true, true);
+            return;
+        }
+
+        internal void OnFillRowClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_2533(TableControl, true, false);
+            return;
+        }
+
+        internal void OnFillColumnClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_2533(TableControl, false, true);
+            return;
+        }
+
+        internal void OnApplyBothClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_181(TableControl, true, true);
+            return;
+        }
+
+        internal void OnApplyRowClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_181(TableControl, true, false);
+            return;
+        }
+
+        internal void OnApplyColumnClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_181(TableControl, false, true);
+            return;
+        }
+
+        internal void OnLoadDefaultsClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_990(this);
+        }
+
+        internal void OnLoadBaselineClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_990(this);
+        }
+
+        internal void OnLoadSeedClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_990(this);
+        }
+
+        internal void OnLoadTemplateClick(object sender, EventArgs e)
+        {
+            EditorUtilities.smethod_990(this);
+        }
+
+        internal void OnRecalculateClick(object sender, EventArgs e)
+        {
+            Calculation<double, int> values = TableControl.method_63<double, int>();
+            bool[,] changedCells = TableControl.method_62();
+            if(new CoefficientTableCalculator(Project).method_0(ConfigurationNameFormatter.smethod_1(ConfigurationBox.SelectedItem.ToString()), values, changedCells))
+            {
+                EditorUtilities.smethod_559(TableControl);
+                SaveButton.Enabled = false;
+                EditorUtilities.smethod_3179(this);
+            }
+        }
+
+        private void EditLoadAxis()
+        {
+            var form = new Form19();
+            using(form)
+            {
+                if(TableControl.method_14().Contains("kPa"))
+                {
+                    EditorUtilities.smethod_2502(form, "kPa");
+                    var presets = new List<decimal>();
+                    for(var value = new decimal(10); value <= new decimal(105); value += new decimal(25, 0, 0, false, 1))
+                    {
+                        presets.Add(value);
+                    }
+                    EditorUtilities.smethod_2440(presets, "", form);
+                    presets.Clear();
+                    for(var value = new decimal(10); value <= new decimal(210); value += new decimal(5))
+                    {
+                        presets.Add(value);
+                    }
+                    EditorUtilities.smethod_2440(presets, "", form);
+                    presets.Clear();
+                    for(var value = new decimal(10); value <= new decimal(315); value += new decimal(5))
+                    {
+                        presets.Add(value);
+                    }
+                    EditorUtilities.smethod_2440(presets, "", form);
+                }
+                else
+                {
+                    var presets = new List<decimal>();
+                    for(var value = new decimal(1, 0, 0, false, 1); value <= decimal.One; value += new decimal(2, 0, 0, false, 2))
+                    {
+                        presets.Add(value);
+                    }
+                    EditorUtilities.smethod_2440(presets, "", form);
+                    presets.Clear();
+                    for(var value = new decimal(1, 0, 0, false, 1); value <= new decimal(2); value += new decimal(3, 0, 0, false, 2))
+                    {
+                        presets.Add(value);
+                    }
+                    EditorUtilities.smethod_2440(presets, "", form);
+                    presets.Clear();
+                    for(var value = new decimal(1, 0, 0, false, 1); value <= new decimal(3); value += new decimal(4, 0, 0, false, 2))
+                    {
+                        presets.Add(value);
+                    }
+                    EditorUtilities.smethod_2440(presets, "", form);
+                }
+                var current = new List<decimal>();
+                for(var row = 1; row <= TableControl.class1012_0.class1013_0.gparam_0.Length; row++)
+                {
+                    var cellValue = (decimal)EditorUtilities.smethod_1985(TableControl, row, 0);
+                    current.Add(cellValue);
+                }
+                form.DisplayValues(current);
+                if(form.ShowDialog(this) == DialogResult.OK)
+                {
+                    if(TableControl.method_14().Contains("kPa"))
+                    {
+                        EditorUtilities.smethod_2725().method_11(EditorUtilities.smethod_968(form));
+                    }
+                    else
+                    {
+                        EditorUtilities.smethod_2725().method_12(EditorUtilities.smethod_968(form));
+                    }
+                    EditorUtilities.smethod_3179(this);
+                }
+            }
+        }
+
+        private void EditRpmAxis()
+        {
+            var form = new Form19();
+            using(form)
+            {
+                EditorUtilities.smethod_2502(form, "rpm");
+                var current = new List<decimal>();
+                for(var i = 1; i <= TableControl.class1012_0.class1013_1.gparam_0.Length; i++)
+                {
+                    var cellValue = (decimal)EditorUtilities.smethod_1985(TableControl, 0, i);
+                    current.Add(cellValue);
+                }
+                form.DisplayValues(current);
+                var presets = new List<decimal>();
+                for(var value = new decimal(400); value <= new decimal(6400); value += new decimal(200))
+                {
+                    presets.Add(value);
+                }
+                EditorUtilities.smethod_2440(presets, "", form);
+                presets.Clear();
+                for(var value = new decimal(500); value <= new decimal(7000); value += new decimal(250))
+                {
+                    presets.Add(value);
+                }
+                EditorUtilities.smethod_2440(presets, "", form);
+                presets.Clear();
+                for(var value = new decimal(400); value <= new decimal(8200); value += new decimal(300))
+                {
+                    presets.Add(value);
+                }
+                EditorUtilities.smethod_2440(presets, "", form);
+                if(form.ShowDialog(this) == DialogResult.OK)
+                {
+                    EditorUtilities.smethod_2725().method_10(EditorUtilities.smethod_968(form));
+                    EditorUtilities.smethod_3179(this);
+                }
+            }
+        }
+
+        private void ResetValues()
+        {
+            EditorUtilities.smethod_2025(false, this);
+            return;
+        }
+
+        private void ResetAllValues()
+        {
+            EditorUtilities.smethod_2025(true, this);
+            return;
+        }
+
+        private bool ApplyDisplayMode(DisplayMode mode)
+        {
+            return EditorUtilities.smethod_2048(TableControl, mode);
+        }
+
+        private bool RefreshChangeState()
+        {
+            TableControl.method_23();
+            SaveButton.Enabled = TableControl.list_0.Count != 0;
+            ApplyChangesButton.Enabled = TableControl.list_0.Count != 0;
+            return true;
+        }
+
+        private void CommitChanges()
+        {
+            EditorUtilities.smethod_559(TableControl);
+            SaveButton.Enabled = false;
+            EditorUtilities.smethod_2237(Project);
+            EditorUtilities.smethod_3179(this);
+        }
+
+        private void MarkModified()
+        {
+            SaveButton.Enabled = true;
+            ApplyChangesButton.Enabled = true;
+            return;
+        }
+
+        private bool QueryProjectState()
+        {
+            return EditorUtilities.smethod_3073(Project);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if(disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        internal readonly DataModel Project;
+
+        private System.ComponentModel.IContainer components;
+
+        internal ToolStrip MainToolStrip;
+
+        internal ToolStripButton ShowLabelsButton;
+
+        internal ToolStripButton ShowValuesButton;
+
+        internal ToolStripButton ShowTotalsButton;
+
+        internal ToolStripSeparator MainSeparatorOne;
+
+        internal ToolStripButton ShowGridLinesButton;
+
+        internal ToolStripButton ShowHeadersButton;
+
+        internal ToolStripButton ZoomInButton;
+
+        internal ToolStripButton ZoomOutButton;
+
+        internal ToolStripButton PreviousPageButton;
+
+        internal ToolStripButton NextPageButton;
+
+        internal ToolStripButton FillBothButton;
+
+        internal ToolStripButton FillRowButton;
+
+        internal ToolStripButton FillColumnButton;
+
+        internal ToolStripButton ApplyBothButton;
+
+        internal ToolStrip SecondaryToolStrip;
+
+        internal ToolStripButton LoadDefaultsButton;
+
+        internal ToolStripButton LoadBaselineButton;
+
+        internal ToolStripButton LoadSeedButton;
+
+        internal ToolStripSeparator SecondarySeparatorOne;
+
+        internal ToolStripButton SaveButton;
+
+        internal ToolStripSeparator SecondarySeparatorTwo;
+
+        internal ToolStripButton PrintButton;
+
+        internal ToolStripButton RefreshButton;
+
+        internal ToolStripSeparator SecondarySeparatorThree;
+
+        internal ToolStripButton LevelOneButton;
+
+        internal ToolStripButton LevelTwoButton;
+
+        internal ToolStripButton LevelThreeButton;
+
+        internal ToolStripTextBox SearchBox;
+
+        internal Panel SettingsPanel;
+
+        internal NumericUpDown MinimumValueInput;
+
+        internal Label MinimumValueLabel;
+
+        internal Label StepLabel;
+
+        internal Label UnitLabel;
+
+        internal NumericUpDown StepInput;
+
+        internal ComboBox ConfigurationBox;
+
+        internal Label ConfigurationLabel;
+
+        internal Button ApplyChangesButton;
+
+        internal Label StatusLabel;
+
+        internal CheckBox AutoRecalculateCheckBox;
+
+        internal Control2 TableControl;
+    }
+}
