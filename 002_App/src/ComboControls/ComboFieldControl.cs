@@ -6,7 +6,7 @@ using ns15;
 using ns2;
 using ns26;
 using ns49;
-using Matching;
+using ns60;
 using ns62;
 namespace ComboControls
 {

@@ -1,4 +1,4 @@
-using Matching;
+using ns60;
 using System.ComponentModel;
 using System.Windows.Forms;
 namespace Dialogs

@@ -6,7 +6,7 @@ using App.Validation;
 using ns26;
 using App.Vehicles;
 using App.Notes;
-using Matching;
+using ns60;
 using ns9;
 
 namespace Dialogs;

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using App.Base;
-using Matching;
+using ns60;
 using Options;
 using ns35;
 

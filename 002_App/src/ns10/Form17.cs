@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using App.Archives;
 using App.Contracts;
-using Matching;
+using ns60;
 using ns15;
 using ns2;
 using ns27;

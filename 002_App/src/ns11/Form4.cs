@@ -2,7 +2,7 @@ using App.Stamps;
 using App.Tags;
 using App.Vehicles;
 using ComboControls;
-using Matching;
+using ns60;
 using ns0;
 using ns19;
 using ns27;

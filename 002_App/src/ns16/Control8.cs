@@ -19,13 +19,13 @@ namespace ns16
 		static Control8()
 		{
 			Control8.itemMenu.SuspendLayout();
-			Control8.itemMenu.Items.Add("Copy", new Icon(Matching.EditorUtilities.GetCopyIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.CopyItem;
+			Control8.itemMenu.Items.Add("Copy", new Icon(ns60.EditorUtilities.GetCopyIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.CopyItem;
 			Control8.itemMenu.Items.Add(new ToolStripSeparator());
-			Control8.itemMenu.Items.Add("Undo Changes", new Icon(Matching.EditorUtilities.GetUndoIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.UndoChanges;
+			Control8.itemMenu.Items.Add("Undo Changes", new Icon(ns60.EditorUtilities.GetUndoIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.UndoChanges;
 			Control8.itemMenu.Items.Add(new ToolStripSeparator());
-			ToolStripItem favorites = Control8.itemMenu.Items.Add("Favorites", new Icon(Matching.EditorUtilities.GetFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap());
-			((ToolStripMenuItem)favorites).DropDownItems.Add("Add to Favorites", new Icon(Matching.EditorUtilities.GetAddFavoriteIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.AddFavorite;
-			((ToolStripMenuItem)favorites).DropDownItems.Add("Remove from Favorites", new Icon(Matching.EditorUtilities.GetRemoveFavoriteIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.RemoveFavorite;
+			ToolStripItem favorites = Control8.itemMenu.Items.Add("Favorites", new Icon(ns60.EditorUtilities.GetFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap());
+			((ToolStripMenuItem)favorites).DropDownItems.Add("Add to Favorites", new Icon(ns60.EditorUtilities.GetAddFavoriteIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.AddFavorite;
+			((ToolStripMenuItem)favorites).DropDownItems.Add("Remove from Favorites", new Icon(ns60.EditorUtilities.GetRemoveFavoriteIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.RemoveFavorite;
 			// Opening records which control the menu was opened on; the click handlers act only on
 			// that recorded control.
 			Control8.itemMenu.Opening += Control8.MenuHandlers.Instance.OnMenuOpening;
@@ -35,7 +35,7 @@ namespace ns16
 
 		public Control8()
 		{
-			Matching.EditorUtilities.InitializeItemControl(this);
+			ns60.EditorUtilities.InitializeItemControl(this);
 		}
 
 		public Control8(ns2.Holding holding, ns15.DataModel model, ns45.DataSource options) : this(holding, model, options, Editing.EditMode.Single, null)
@@ -52,8 +52,8 @@ namespace ns16
 			{
 				throw new ArgumentNullException();
 			}
-			Matching.EditorUtilities.InitializeItemControl(this);
-			this.TitleLabel.Text = Matching.EditorUtilities.GetItemCaption(this.item);
+			ns60.EditorUtilities.InitializeItemControl(this);
+			this.TitleLabel.Text = ns60.EditorUtilities.GetItemCaption(this.item);
 			this.TitleLabel.MouseEnter += this.OnTitleMouseEnter;
 			this.TitleLabel.MouseLeave += this.OnTitleMouseLeave;
 			this.TitleLabel.MouseDown += this.OnTitleMouseDown;
@@ -67,8 +67,8 @@ namespace ns16
 			{
 				try
 				{
-					this.baseCalculation = Matching.EditorUtilities.ResolveBaseCalculation(false, holding, this.baseContext);
-					App.Archives.Calculation<object, object> calculation = Matching.EditorUtilities.ResolveCalculation(this.context, options, this.item, false);
+					this.baseCalculation = ns60.EditorUtilities.ResolveBaseCalculation(false, holding, this.baseContext);
+					App.Archives.Calculation<object, object> calculation = ns60.EditorUtilities.ResolveCalculation(this.context, options, this.item, false);
 					this.statusMatches = calculation.MatchesStatus(this.baseCalculation);
 				}
 				catch (NotSupportedException)
@@ -148,7 +148,7 @@ namespace ns16
 		/// </summary>
 		protected override bool IsActive()
 		{
-			return !Matching.EditorUtilities.ResolveCalculation(this.context, this.ViewOptions, this.item, false).ValueEquals(this.baseCalculation);
+			return !ns60.EditorUtilities.ResolveCalculation(this.context, this.ViewOptions, this.item, false).ValueEquals(this.baseCalculation);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -165,12 +165,12 @@ namespace ns16
 
 		private void OnTitleMouseEnter(object sender, EventArgs e)
 		{
-			Matching.EditorUtilities.BeginHover(this);
+			ns60.EditorUtilities.BeginHover(this);
 		}
 
 		private void OnTitleMouseLeave(object sender, EventArgs e)
 		{
-			Matching.EditorUtilities.EndHover(this);
+			ns60.EditorUtilities.EndHover(this);
 		}
 
 		private void OnTitleMouseDown(object sender, MouseEventArgs e)
@@ -207,23 +207,23 @@ namespace ns16
 		{
 			internal void CopyItem(object sender, EventArgs e)
 			{
-				Matching.EditorUtilities.CopyItem(Control8.menuOwner);
+				ns60.EditorUtilities.CopyItem(Control8.menuOwner);
 			}
 
 			internal void UndoChanges(object sender, EventArgs e)
 			{
-				Matching.EditorUtilities.UndoChanges(Control8.menuOwner.context, Control8.menuOwner.ViewOptions);
+				ns60.EditorUtilities.UndoChanges(Control8.menuOwner.context, Control8.menuOwner.ViewOptions);
 				Control8.menuOwner.Refresh();
 			}
 
 			internal void AddFavorite(object sender, EventArgs e)
 			{
-				Matching.EditorUtilities.AddToFavorites(Control8.menuOwner);
+				ns60.EditorUtilities.AddToFavorites(Control8.menuOwner);
 			}
 
 			internal void RemoveFavorite(object sender, EventArgs e)
 			{
-				Matching.EditorUtilities.RemoveFromFavorites(Control8.menuOwner);
+				ns60.EditorUtilities.RemoveFromFavorites(Control8.menuOwner);
 			}
 
 			internal void OnMenuOpening(object sender, CancelEventArgs e)
@@ -233,8 +233,8 @@ namespace ns16
 				(sender as ContextMenuStrip).Items[2].Enabled = ((sender as ContextMenuStrip).SourceControl.Parent as Control8).IsSelectable();
 				ToolStripMenuItem toolStripMenuItem = (sender as ContextMenuStrip).Items[4] as ToolStripMenuItem;
 				// Exactly one of add/remove is enabled, depending on the current favorite state.
-				toolStripMenuItem.DropDownItems[0].Enabled = !Matching.EditorUtilities.IsFavorite(Control8.menuOwner);
-				toolStripMenuItem.DropDownItems[1].Enabled = Matching.EditorUtilities.IsFavorite(Control8.menuOwner);
+				toolStripMenuItem.DropDownItems[0].Enabled = !ns60.EditorUtilities.IsFavorite(Control8.menuOwner);
+				toolStripMenuItem.DropDownItems[1].Enabled = ns60.EditorUtilities.IsFavorite(Control8.menuOwner);
 			}
 
 			/// <summary>
@@ -242,7 +242,7 @@ namespace ns16
 			/// </summary>
 			internal void OnMenuClosing(object sender, ToolStripDropDownClosingEventArgs e)
 			{
-				Matching.EditorUtilities.EndHover(Control8.menuOwner);
+				ns60.EditorUtilities.EndHover(Control8.menuOwner);
 			}
 
 			public static readonly Control8.MenuHandlers Instance = new Control8.MenuHandlers();

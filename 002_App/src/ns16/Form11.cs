@@ -6,7 +6,7 @@ using App.Archives;
 using ns21;
 using ns25;
 using App.Buffers;
-using App.Vehicles;using Matching;
+using App.Vehicles;using ns60;
 namespace ns16
 {
 	/// <summary>

@@ -1,4 +1,4 @@
-using Matching;
+using ns60;
 using ns15;
 using ns5;
 using System;

@@ -4,7 +4,7 @@ using ns2;
 using App.Validation;
 using ns26;
 using ns49;
-using Matching;
+using ns60;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

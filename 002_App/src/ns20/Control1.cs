@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using App.Archives;
-using Matching;
+using ns60;
 using ns15;
 using ns16;
 using ns21;

@@ -13,7 +13,7 @@ using App.Vehicles;
 
 using System.Linq;
 
-using Matching;using ns49;using App.Validation;using ns61;using System.Text;
+using ns60;using ns49;using App.Validation;using ns61;using System.Text;
 namespace ns20
 {
 	/// <summary>

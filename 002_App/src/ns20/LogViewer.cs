@@ -3,7 +3,7 @@ namespace ns20
 	using App.Archives;
 	using App.Flags;
 	using App.Tags;
-	using Matching;
+	using ns60;
 	using ns36;
 	using ns45;
 	using ns50;

@@ -7,7 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using App.Contracts;
 using App.Stamps;
-using Matching;
+using ns60;
 using ns15;
 
 namespace ns21

@@ -17,7 +17,7 @@ namespace ns21
         {
             if (visitable == null)
             {
-                Matching.EditorUtilities.VisitDefault(this);
+                ns60.EditorUtilities.VisitDefault(this);
             }
             else
             {
@@ -30,7 +30,7 @@ namespace ns21
         {
             if (visitor == null)
             {
-                Matching.EditorUtilities.VisitDefault(this);
+                ns60.EditorUtilities.VisitDefault(this);
             }
             else
             {

@@ -1,7 +1,7 @@
 using ns15;
 using ns2;
 using ns49;
-using Matching;
+using ns60;
 using System;
 using System.ComponentModel;
 using System.Drawing;

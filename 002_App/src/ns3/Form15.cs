@@ -15,7 +15,7 @@ using ns45;
 using ns49;
 using App.Contracts;
 using App.Validation;
-using Matching;
+using ns60;
 using ns63;
 
 using C1.Win.C1FlexGrid;

@@ -1,6 +1,6 @@
 namespace ns32
 {
-	using Matching;
+	using ns60;
 	using System;
 	using System.ComponentModel;
 	using System.Globalization;

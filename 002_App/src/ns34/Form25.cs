@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Matching;
+using ns60;
 using ns11;
 using ns12;
 using ns15;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using App.Annotations;
 using App.Contracts;
-using Matching;
+using ns60;
 using Records;
 using ns5;
 using ns15;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using App.Vehicles;
 using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
-using Matching;
+using ns60;
 using ns11;
 using ns49;
 namespace ns35

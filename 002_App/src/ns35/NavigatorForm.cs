@@ -78,7 +78,7 @@ namespace ns35
             primaryProject = primary;
             secondaryProject = secondary;
             // Must run before PopulateTree, which reads nodeTree.
-            Matching.EditorUtilities.InitializeNavigatorForm(this);
+            ns60.EditorUtilities.InitializeNavigatorForm(this);
             PopulateTree();
         }
 
@@ -88,7 +88,7 @@ namespace ns35
             // nodes.
             nodeTree.Nodes.Clear();
             // The secondary project is passed first and the primary second.
-            App.Streams.TreeNodeInfo info = Matching.EditorUtilities.BuildTreeNodeInfo(secondaryProject, primaryProject);
+            App.Streams.TreeNodeInfo info = ns60.EditorUtilities.BuildTreeNodeInfo(secondaryProject, primaryProject);
             if ((info.GetSections() & App.Streams.TreeNodeInfo.SectionFlags.Notes) != 0)
             {
                 // Optional top-level nodes appear only when their section flag is set. They carry
@@ -134,10 +134,10 @@ namespace ns35
                     // keep the default index.
                     treeNode.SelectedImageIndex = treeNode.ImageIndex;
                     TreeNodeCollection nodes = nodeTree.Nodes;
-                    IList<string> path = Matching.EditorUtilities.GetCategoryPath(page.category);
+                    IList<string> path = ns60.EditorUtilities.GetCategoryPath(page.category);
                     // Missing category folders along the path are created, and the page node is
                     // added under the last one.
-                    Matching.EditorUtilities.FindOrCreatePathNode(path, new List<string>(), nodes).Nodes.Add(treeNode);
+                    ns60.EditorUtilities.FindOrCreatePathNode(path, new List<string>(), nodes).Nodes.Add(treeNode);
                 }
             }
             nodeTree.ExpandAll();
@@ -173,7 +173,7 @@ namespace ns35
         {
             if (nodeTree.SelectedNode != null)
             {
-                Matching.EditorUtilities.ResetNode(this, nodeTree.SelectedNode);
+                ns60.EditorUtilities.ResetNode(this, nodeTree.SelectedNode);
             }
         }
 
@@ -184,7 +184,7 @@ namespace ns35
             int index = nodeTree.Nodes.Count - 1;
             while (index >= 0)
             {
-                Matching.EditorUtilities.ResetNode(this, nodeTree.Nodes[index]);
+                ns60.EditorUtilities.ResetNode(this, nodeTree.Nodes[index]);
                 index--;
             }
             PopulateTree();

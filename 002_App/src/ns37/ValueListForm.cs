@@ -1,6 +1,6 @@
 using ns37;
 using ns39;
-using Matching;
+using ns60;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

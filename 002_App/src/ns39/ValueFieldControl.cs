@@ -1,6 +1,6 @@
 using App.Contracts;
 using Dialogs;
-using Matching;
+using ns60;
 using ns11;
 using ns15;
 using ns2;

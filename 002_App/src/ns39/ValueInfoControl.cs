@@ -5,7 +5,7 @@ using App.Validation;
 using ns26;
 using ns37;
 using ns49;
-using Matching;
+using ns60;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -139,11 +139,11 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								ns45.DataSource source = Matching.EditorUtilities.FindDataSource(model, holding.Id);
+								ns45.DataSource source = ns60.EditorUtilities.FindDataSource(model, holding.Id);
 								if (source != null)
 								{
-									ns16.Control8 tableControl = new ns16.Control8(holding, model, source, this.GetDisplayMode(), Matching.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
-									SizeF sizeF = graphics.MeasureString(Matching.EditorUtilities.GetItemCaption(holding), font);
+									ns16.Control8 tableControl = new ns16.Control8(holding, model, source, this.GetDisplayMode(), ns60.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
+									SizeF sizeF = graphics.MeasureString(ns60.EditorUtilities.GetItemCaption(holding), font);
 									tableControl.Width = panel.Width;
 									// Widths snap to a third, half or two thirds of the panel.
 									// Example: with panel width 207, a caption measuring 60 gets
@@ -214,10 +214,10 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								Cards.CardInfo card = Matching.EditorUtilities.FindCard(model, holding.Id);
+								Cards.CardInfo card = ns60.EditorUtilities.FindCard(model, holding.Id);
 								if (card != null)
 								{
-									ComboControls.Control7 comboControl = new ComboControls.Control7(holding, model, card, this.GetDisplayMode(), Matching.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
+									ComboControls.Control7 comboControl = new ComboControls.Control7(holding, model, card, this.GetDisplayMode(), ns60.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
 									comboControl.Top = num + 3;
 									comboControl.Width = panel.Width;
 									panel.Controls.Add(comboControl);
@@ -238,10 +238,10 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								ns34.FlagEntryB entry = Matching.EditorUtilities.FindFlagEntryB(model, holding.Id);
+								ns34.FlagEntryB entry = ns60.EditorUtilities.FindFlagEntryB(model, holding.Id);
 								if (entry != null)
 								{
-									ns39.Control6 valueControl = new ns39.Control6(holding, model, entry, this.GetDisplayMode(), Matching.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
+									ns39.Control6 valueControl = new ns39.Control6(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
 									valueControl.Top = num + 3;
 									valueControl.Width = panel.Width;
 									panel.Controls.Add(valueControl);
@@ -265,14 +265,14 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								ns26.FlagEntryD entry = Matching.EditorUtilities.FindFlagEntryD(model, holding.Id);
+								ns26.FlagEntryD entry = ns60.EditorUtilities.FindFlagEntryD(model, holding.Id);
 								if (entry != null)
 								{
 									if (panel.Controls.Count != 0)
 									{
 										throw new Exception();
 									}
-									App.Validation.Control5 gridControl = new App.Validation.Control5(holding, model, entry, this.GetDisplayMode(), Matching.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
+									App.Validation.Control5 gridControl = new App.Validation.Control5(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
 									gridControl.Dock = DockStyle.Fill;
 									panel.Controls.Add(gridControl);
 									// The grid section fills its container rather than taking a
@@ -294,7 +294,7 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								ns37.ColumnInfo column = Matching.EditorUtilities.FindColumn(holding.Id, model);
+								ns37.ColumnInfo column = ns60.EditorUtilities.FindColumn(holding.Id, model);
 								if (column != null)
 								{
 									ns39.Control3 actionControl = new ns39.Control3(holding, model, column, this.GetDisplayMode());
@@ -341,7 +341,7 @@ namespace ns41
 			TabPage tabPage = e.AffectedControl as TabPage;
 			if (tabPage != null && !(e.AffectedProperty != "Bounds"))
 			{
-				Matching.EditorUtilities.ArrangeSections(this, tabPage);
+				ns60.EditorUtilities.ArrangeSections(this, tabPage);
 			}
 		}
 
@@ -350,7 +350,7 @@ namespace ns41
 			base.OnLayout(levent);
 			if (levent.AffectedControl is Control9 && !(levent.AffectedProperty != "Bounds"))
 			{
-				Matching.EditorUtilities.ArrangeSections(this, this);
+				ns60.EditorUtilities.ArrangeSections(this, this);
 			}
 		}
 

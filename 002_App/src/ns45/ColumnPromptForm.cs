@@ -1,6 +1,6 @@
 namespace ns45
 {
-	using Matching;
+	using ns60;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 

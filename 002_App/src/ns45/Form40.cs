@@ -7,7 +7,7 @@ using App.Annotations;
 using App.Contracts;
 using App.Stamps;
 using App.Vehicles;
-using Matching;
+using ns60;
 using ns8;
 using ns23;
 using ns26;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Matching;
+using ns60;
 using ns11;
 using ns15;
 using ns21;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Matching;
+using ns60;
 using ns21;
 using ns27;
 using ns62;

@@ -12,7 +12,7 @@ namespace ns49
     {
         private readonly ns15.ProjectModel project;
 
-        private readonly Matching.DeviceList devices;
+        private readonly ns60.DeviceList devices;
 
         private IContainer components;
 
@@ -25,11 +25,11 @@ namespace ns49
         /// </summary>
         private DialogResult result = DialogResult.Cancel;
 
-        public SettingsDialog(ns15.ProjectModel projectModel, Matching.DeviceList deviceList)
+        public SettingsDialog(ns15.ProjectModel projectModel, ns60.DeviceList deviceList)
         {
             project = projectModel;
             devices = deviceList;
-            Matching.EditorUtilities.InitializeSettingsDialog(this);
+            ns60.EditorUtilities.InitializeSettingsDialog(this);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -47,7 +47,7 @@ namespace ns49
                 itemControl.BringToFront();
                 base.Height += itemControl.Height;
                 itemControl.Top = ((previous == null) ? 0 : previous.Bottom);
-                Matching.EditorUtilities.BindSettingItem(item, itemControl);
+                ns60.EditorUtilities.BindSettingItem(item, itemControl);
                 previous = itemControl;
             }
         }
@@ -65,9 +65,9 @@ namespace ns49
             foreach (object control in base.Controls)
             {
                 // Only rows that report changes are applied. Unchanged rows are left alone.
-                if (control is ns50.SettingItemControl itemControl && Matching.EditorUtilities.HasChanges(itemControl))
+                if (control is ns50.SettingItemControl itemControl && ns60.EditorUtilities.HasChanges(itemControl))
                 {
-                    Matching.EditorUtilities.ApplyChanges(itemControl);
+                    ns60.EditorUtilities.ApplyChanges(itemControl);
                     result = DialogResult.OK;
                 }
             }

@@ -25,7 +25,7 @@ namespace ns50
 
         public SettingItemControl()
         {
-            Matching.EditorUtilities.InitializeSettingItemControl(this);
+            ns60.EditorUtilities.InitializeSettingItemControl(this);
         }
 
         protected override void Dispose(bool disposing)

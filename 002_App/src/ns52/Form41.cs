@@ -3,7 +3,7 @@ using App.Archives;
 using App.Contracts;
 using App.Serializers;
 using App.Vehicles;
-using Matching;
+using ns60;
 using ns0;
 using ns15;
 using ns19;

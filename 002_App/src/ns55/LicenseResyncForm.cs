@@ -9,7 +9,7 @@ using App.Annotations;
 using App.Contracts;
 using App.Flags;
 using App.Serializers;
-using Matching;
+using ns60;
 using ns15;
 using ns19;
 using ns2;

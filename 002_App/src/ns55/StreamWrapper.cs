@@ -39,7 +39,7 @@ namespace ns55
         public override void Close()
         {
             // The inner stream is closed through the helper before this wrapper's own Close runs.
-            Matching.EditorUtilities.CloseInnerStream(innerStream);
+            ns60.EditorUtilities.CloseInnerStream(innerStream);
             base.Close();
         }
 

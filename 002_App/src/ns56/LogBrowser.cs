@@ -4,7 +4,7 @@ namespace ns56
 	using ns20;
 	using ns37;
 	using App.Tags;
-	using Matching;
+	using ns60;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.IO;

@@ -1,7 +1,7 @@
 using App.Annotations;
 using App.Notes;
 using App.Serializers;
-using Matching;
+using ns60;
 using ns46;
 using ns47;
 using ns56;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using App.Serializers;
 using Contracts2;
-using Matching;
+using ns60;
 using Records;
 using Values;
 using VehicleSpecs;

@@ -9,7 +9,7 @@ using App.Contracts;
 using App.Markers;
 using App.Serializers;
 using App.Vehicles;
-using Matching;
+using ns60;
 using ns0;
 using ns15;
 using ns19;

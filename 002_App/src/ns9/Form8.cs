@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using App.Archives;
 using App.Stamps;
-using Matching;
+using ns60;
 using ns15;
 using ns19;
 using ns3;

@@ -18,7 +18,7 @@ namespace App.Annotations
 			{
 				throw new ArgumentNullException();
 			}
-			Matching.EditorUtilities.InitializeSourceForm(this);
+			ns60.EditorUtilities.InitializeSourceForm(this);
 			this.itemBrowser.SetPrimaryItems(primaryItems);
 			this.itemBrowser.SetSecondaryItems(secondaryItems);
 			this.itemBrowser.SetViewMode(viewMode);
@@ -57,7 +57,7 @@ namespace App.Annotations
 
 		protected override void OnMove(EventArgs e)
 		{
-			Matching.EditorUtilities.UpdateMoveState(this, false);
+			ns60.EditorUtilities.UpdateMoveState(this, false);
 			base.OnMove(e);
 			this.moveTimer.Stop();
 			this.moveTimer.Start();
@@ -66,7 +66,7 @@ namespace App.Annotations
 		private void OnMoveTimerTick(object sender, EventArgs e)
 		{
 			this.moveTimer.Stop();
-			Matching.EditorUtilities.UpdateMoveState(this, true);
+			ns60.EditorUtilities.UpdateMoveState(this, true);
 		}
 
 		/// <summary>
@@ -77,16 +77,16 @@ namespace App.Annotations
 		{
 			this.itemBrowser.SetSecondaryItems(source);
 			this.itemBrowser.SetDisplayMode(Editing.EditMode.Compare);
-			App.Contracts.HoldingDetail selected = Matching.EditorUtilities.GetSelectedDetail(this);
-			Matching.EditorUtilities.ClearSections(this.itemBrowser);
+			App.Contracts.HoldingDetail selected = ns60.EditorUtilities.GetSelectedDetail(this);
+			ns60.EditorUtilities.ClearSections(this.itemBrowser);
 			ns41.Control9 browser = this.itemBrowser;
-			App.Contracts.HoldingDetail detail = Matching.EditorUtilities.ResolveDetail(selected);
-			Matching.EditorUtilities.RestoreSections(detail, browser, selected);
+			App.Contracts.HoldingDetail detail = ns60.EditorUtilities.ResolveDetail(selected);
+			ns60.EditorUtilities.RestoreSections(detail, browser, selected);
 		}
 
 		public void ChangeDisplayMode(Editing.EditMode mode)
 		{
-			Matching.EditorUtilities.ChangeEditMode(this.itemBrowser, mode);
+			ns60.EditorUtilities.ChangeEditMode(this.itemBrowser, mode);
 		}
 
 		/// <summary>
@@ -97,11 +97,11 @@ namespace App.Annotations
 		{
 			this.itemBrowser.SetSecondaryItems(null);
 			this.itemBrowser.SetDisplayMode(Editing.EditMode.Single);
-			App.Contracts.HoldingDetail selected = Matching.EditorUtilities.GetSelectedDetail(this);
-			Matching.EditorUtilities.ClearSections(this.itemBrowser);
+			App.Contracts.HoldingDetail selected = ns60.EditorUtilities.GetSelectedDetail(this);
+			ns60.EditorUtilities.ClearSections(this.itemBrowser);
 			ns41.Control9 browser = this.itemBrowser;
-			App.Contracts.HoldingDetail detail = Matching.EditorUtilities.ResolveDetail(selected);
-			Matching.EditorUtilities.RestoreSections(detail, browser, selected);
+			App.Contracts.HoldingDetail detail = ns60.EditorUtilities.ResolveDetail(selected);
+			ns60.EditorUtilities.RestoreSections(detail, browser, selected);
 		}
 
 		protected override void Dispose(bool disposing)

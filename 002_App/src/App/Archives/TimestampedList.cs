@@ -4,7 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Security.Cryptography;
 using App.Validation;
-using Matching;
+using ns60;
 using ns36;
 using ns37;
 using ns41;

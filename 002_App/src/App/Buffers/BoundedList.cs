@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using App.Markers;
-using Matching;
+using ns60;
 using ns36;
 using ns37;
 

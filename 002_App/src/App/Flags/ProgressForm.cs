@@ -79,7 +79,7 @@ namespace App.Flags
 
         public ProgressForm()
         {
-            Matching.EditorUtilities.InitializeProgressForm(this);
+            ns60.EditorUtilities.InitializeProgressForm(this);
             // Clears the label texts so nothing is shown before the first report.
             statusLabel.Text = null;
             detailLabel.Text = null;
@@ -88,24 +88,24 @@ namespace App.Flags
         void IProgress<Tuple<int, string>>.Report(Tuple<int, string> value)
         {
             // The value is applied before the status text.
-            Matching.EditorUtilities.SetProgressValue(value.Item1, this);
-            Matching.EditorUtilities.SetStatusText(this, value.Item2);
+            ns60.EditorUtilities.SetProgressValue(value.Item1, this);
+            ns60.EditorUtilities.SetStatusText(this, value.Item2);
         }
 
         void IProgress<int>.Report(int value)
         {
-            Matching.EditorUtilities.SetProgressValue(value, this);
+            ns60.EditorUtilities.SetProgressValue(value, this);
         }
 
         void IProgress<double>.Report(double value)
         {
             // The fraction is truncated toward zero, so 42.9 shows as 42.
-            Matching.EditorUtilities.SetProgressValue((int)value, this);
+            ns60.EditorUtilities.SetProgressValue((int)value, this);
         }
 
         void IProgress<string>.Report(string value)
         {
-            Matching.EditorUtilities.SetStatusText(this, value);
+            ns60.EditorUtilities.SetStatusText(this, value);
         }
 
         protected override void Dispose(bool disposing)

@@ -4,7 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Security.Cryptography;
 using App.Tags;
-using Matching;
+using ns60;
 using ns65;
 
 namespace App.Serializers

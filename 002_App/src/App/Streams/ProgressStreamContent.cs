@@ -55,7 +55,7 @@ namespace App.Streams
 
         protected override async Task SerializeToStreamAsync(Stream stream, System.Net.TransportContext context)
         {
-            Matching.EditorUtilities.ThrowIfDisposed(this);
+            ns60.EditorUtilities.ThrowIfDisposed(this);
             byte[] buffer = new byte[bufferSize];
             // Total comes from source.Length, so the source must support Length. For example, a
             // 20000-byte source with an 8192-byte buffer reports 8192, 16384 and 20000.

@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using Matching;
+using ns60;
 using ns26;
 using Options;
 
