@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ns3
+{
+	/// <summary>
+	/// The editor's settings store: window placement by key, the startup display mode, the startup
+	/// flags and the recent files. It is read once from the settings file in the user's Documents
+	/// folder, and every change is written back at once.
+	/// </summary>
+	internal sealed class DisplaySettings
+	{
+		internal enum DisplayMode
+		{
+			// No mode chosen yet: MainForm asks for one on its first start.
+			const_0,
+			const_1,
+			const_2
+		}
+
+		internal struct WindowBounds
+		{
+			internal Point point_0;
+
+			internal Size size_0;
+
+			internal FormWindowState formWindowState_0;
+
+			public WindowBounds(Point location, Size size)
+			{
+				this.point_0 = location;
+				this.size_0 = size;
+				this.formWindowState_0 = FormWindowState.Normal;
+			}
+
+			public WindowBounds(Point location, Size size, FormWindowState state) : this(location, size)
+			{
+				this.formWindowState_0 = state;
+			}
+		}
+
+		/// <summary>
+		/// The settings file. Tests point it elsewhere before the store is first read.
+		/// </summary>
+		internal static string string_0 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Editor", "Settings.txt");
+
+		internal readonly Dictionary<string, WindowBounds> dictionary_0 = new Dictionary<string, WindowBounds>();
+
+		internal readonly List<string> list_0 = new List<string>();
+
+		internal DisplayMode displayMode_0;
+
+		internal int int_0;
+
+		internal bool bool_0;
+
+		internal bool bool_1;
+
+		internal bool bool_2;
+
+		/// <summary>
+		/// A missing or unreadable file gives the defaults; a line that can't be read is skipped.
+		/// </summary>
+		internal static DisplaySettings smethod_0(string path)
+		{
+			DisplaySettings settings = new DisplaySettings();
+			if (!File.Exists(path))
+			{
+				return settings;
+			}
+			foreach (string line in File.ReadAllLines(path))
+			{
+				string[] parts = line.Split('\t');
+				if (parts.Length != 2)
+				{
+					continue;
+				}
+				string value = parts[1];
+				switch (parts[0])
+				{
+				case "mode":
+					settings.displayMode_0 = (DisplayMode)ParseInt(value);
+					break;
+				case "flags":
+					settings.int_0 = ParseInt(value);
+					break;
+				case "flag":
+					settings.bool_0 = value == "1";
+					break;
+				case "keepRecent":
+					settings.bool_1 = value == "1";
+					break;
+				case "reopenLast":
+					settings.bool_2 = value == "1";
+					break;
+				case "recent":
+					settings.list_0.Add(value);
+					break;
+				default:
+					if (parts[0].StartsWith("bounds:"))
+					{
+						string[] numbers = value.Split(',');
+						if (numbers.Length == 5)
+						{
+							settings.dictionary_0[parts[0].Substring(7)] = new WindowBounds(new Point(ParseInt(numbers[0]), ParseInt(numbers[1])), new Size(ParseInt(numbers[2]), ParseInt(numbers[3])), (FormWindowState)ParseInt(numbers[4]));
+						}
+					}
+					break;
+				}
+			}
+			return settings;
+		}
+
+		private static int ParseInt(string text)
+		{
+			int value;
+			return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0;
+		}
+
+		internal void method_0()
+		{
+			List<string> lines = new List<string>
+			{
+				"mode\t" + ((int)this.displayMode_0).ToString(CultureInfo.InvariantCulture),
+				"flags\t" + this.int_0.ToString(CultureInfo.InvariantCulture),
+				"flag\t" + (this.bool_0 ? "1" : "0"),
+				"keepRecent\t" + (this.bool_1 ? "1" : "0"),
+				"reopenLast\t" + (this.bool_2 ? "1" : "0")
+			};
+			foreach (string file in this.list_0)
+			{
+				lines.Add("recent\t" + file);
+			}
+			foreach (KeyValuePair<string, WindowBounds> entry in this.dictionary_0)
+			{
+				WindowBounds bounds = entry.Value;
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "bounds:{0}\t{1},{2},{3},{4},{5}", entry.Key, bounds.point_0.X, bounds.point_0.Y, bounds.size_0.Width, bounds.size_0.Height, (int)bounds.formWindowState_0));
+			}
+			Directory.CreateDirectory(Path.GetDirectoryName(string_0));
+			File.WriteAllLines(string_0, lines);
+		}
+
+		internal void method_1(string key, WindowBounds bounds)
+		{
+			this.dictionary_0[key] = bounds;
+			this.method_0();
+		}
+
+		internal void method_14(DisplayMode mode)
+		{
+			this.displayMode_0 = mode;
+			this.method_0();
+		}
+
+		internal void method_15(bool value)
+		{
+			this.bool_0 = value;
+			this.method_0();
+		}
+	}
+}

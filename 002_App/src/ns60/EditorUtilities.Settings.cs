@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using ns3;
+
+namespace ns60
+{
+	/// <summary>
+	/// The program's static helpers. This part holds the settings store's: the store itself,
+	/// window placement and the startup choices.
+	/// </summary>
+	internal static partial class EditorUtilities
+	{
+		private static DisplaySettings displaySettings;
+
+		internal static DisplaySettings smethod_2725()
+		{
+			return displaySettings ?? (displaySettings = DisplaySettings.smethod_0(DisplaySettings.string_0));
+		}
+
+		/// <summary>
+		/// Bounds never saved under the key come back empty, which callers take as "keep the default".
+		/// </summary>
+		internal static DisplaySettings.WindowBounds smethod_921(string key, DisplaySettings settings)
+		{
+			DisplaySettings.WindowBounds bounds;
+			return settings.dictionary_0.TryGetValue(key, out bounds) ? bounds : default(DisplaySettings.WindowBounds);
+		}
+
+		/// <summary>
+		/// True when the point lies on one of the screens.
+		/// </summary>
+		internal static bool smethod_3251(Point point)
+		{
+			foreach (Screen screen in Screen.AllScreens)
+			{
+				if (screen.Bounds.Contains(point))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		internal static DisplaySettings.DisplayMode smethod_14(DisplaySettings settings)
+		{
+			return settings.displayMode_0;
+		}
+
+		internal static List<string> smethod_316(DisplaySettings settings)
+		{
+			return settings.list_0;
+		}
+
+		internal static int smethod_2667(DisplaySettings settings)
+		{
+			return settings.int_0;
+		}
+
+		internal static bool smethod_3173(DisplaySettings settings)
+		{
+			return settings.bool_0;
+		}
+
+		internal static bool smethod_2521(DisplaySettings settings)
+		{
+			return settings.bool_1;
+		}
+
+		internal static bool smethod_3020(DisplaySettings settings)
+		{
+			return settings.bool_2;
+		}
+	}
+}
