@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 
-internal static class ByteKeyTableA
+internal static partial class ByteKeyTableA
 {
 	private static readonly List<byte> DefaultSalt;
 	private static readonly Dictionary<int, byte[]> LegacyEntries;

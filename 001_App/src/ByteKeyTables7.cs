@@ -4,7 +4,7 @@ using System.Text;
 /// <summary>
 /// Byte buffers are held in tables keyed by integer id.
 /// </summary>
-internal static class ByteKeyTables7
+internal static partial class ByteKeyTables7
 {
     private static readonly System.Collections.Generic.List<byte> seed =
         new System.Collections.Generic.List<byte>(new byte[16]);

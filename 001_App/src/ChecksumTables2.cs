@@ -4,7 +4,7 @@ using System.Text;
 /// <summary>
 /// Keyed byte tables filled once at type load; the three keys appear in both tables.
 /// </summary>
-internal static class ChecksumTables2
+internal static partial class ChecksumTables2
 {
 	/// <summary>
 	/// Sixteen seed bytes kept next to the tables.

@@ -1,4 +1,4 @@
-internal static class ErrorText
+internal static partial class ErrorText
 {
     private static readonly System.Collections.Generic.Dictionary<string, string> byName;
 

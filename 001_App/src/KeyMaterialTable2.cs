@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 
-internal static class KeyMaterialTable2
+internal static partial class KeyMaterialTable2
 {
 	private static readonly List<byte> seed;
 	private static readonly Dictionary<int, byte[]> primaryEntries;

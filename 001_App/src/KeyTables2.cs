@@ -5,7 +5,7 @@ using System.Text;
 /// Static key tables keyed by integer id; every table starts as zero-filled buffers of fixed
 /// length.
 /// </summary>
-static class KeyTables2 {
+static partial class KeyTables2 {
 
     static readonly List<byte> keyBytes;
     static readonly Dictionary<int, byte[]> firstTable;

@@ -5,7 +5,7 @@ using System.Text;
 /// Keyed byte tables filled once by the static constructor; primaryTable and secondaryTable use the
 /// same int keys.
 /// </summary>
-internal static class LookupTables2
+internal static partial class LookupTables2
 {
 	/// <summary>
 	/// Sixteen seed bytes kept next to the tables.

@@ -7,7 +7,7 @@ using global::System.Text;
 /// Same layout as the other key tables. Six ids each have one entry in firstTable and one in
 /// secondTable.
 /// </summary>
-internal static class ResourceByteTables2
+internal static partial class ResourceByteTables2
 {
 	/// <summary>
 	/// Filled once, before the first access to the class.

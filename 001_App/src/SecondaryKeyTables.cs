@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 
-internal static class SecondaryKeyTables {
+internal static partial class SecondaryKeyTables {
     private static readonly List<byte> seed;
     private static readonly Dictionary<int, byte[]> keys;
     private static readonly Dictionary<int, byte[]> vectors;

@@ -5,7 +5,7 @@ using System.Text;
 /// Static caches shared by every caller. Dictionary and List are not thread-safe, so concurrent
 /// first use from several threads needs outside locking.
 /// </summary>
-internal static class StreamTables
+internal static partial class StreamTables
 {
 	private static readonly List<byte> bytes = new List<byte>();
 

@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Xml;
 using Microsoft.Extensions.Logging;
+using qm = StringResolver2;
 
 internal static class KeyTables17
 {

@@ -6,7 +6,7 @@ using System.Text;
 /// Holds byte blobs keyed by number, filled once in the static constructor before first use of the
 /// class. Lookups by code are served from these dictionaries.
 /// </summary>
-internal static class EncryptedTables {
+internal static partial class EncryptedTables {
 	/// <summary>
 	/// Sixteen-byte key held as a list of bytes.
 	/// </summary>

@@ -1,0 +1,22 @@
+using System.Globalization;
+
+namespace App.Chat
+{
+    /// <summary>
+    /// Lookup by number: gives back the number as invariant text and decodes nothing.
+    /// </summary>
+    internal static class AddressCodec
+    {
+        internal static string Decode(int id) => id.ToString(CultureInfo.InvariantCulture);
+
+        internal static string DecodeKey(int id) => id.ToString(CultureInfo.InvariantCulture);
+
+        internal static string DecodeMessage(int id) => id.ToString(CultureInfo.InvariantCulture);
+
+        internal static string GetString(int id) => id.ToString(CultureInfo.InvariantCulture);
+
+        internal static string GetText(int id) => id.ToString(CultureInfo.InvariantCulture);
+
+        internal static string azxn(int id) => id.ToString(CultureInfo.InvariantCulture);
+    }
+}

@@ -1,0 +1,14 @@
+using System.Globalization;
+
+namespace bo
+{
+    /// <summary>
+    /// Lookup by number: gives back the number as invariant text and decodes nothing.
+    /// </summary>
+    internal static class AppHelpers
+    {
+        internal static string GetString(int id) => id.ToString(CultureInfo.InvariantCulture);
+
+        internal static string GetText(int id) => id.ToString(CultureInfo.InvariantCulture);
+    }
+}
