@@ -130,11 +130,11 @@ namespace ns41
 				{
 					// One item row is added for each non-null model in each pair, so a table
 					// present in both files appears twice.
-					foreach (ns7.ItemPair pair in this.GetPrimaryItems().Pairs)
+					foreach (ns7.ItemPair pair in this.GetPrimaryItems().ilist_0)
 					{
 						List<ns15.DataModel> list = new List<ns15.DataModel>();
-						list.Add(pair.First);
-						list.Add(pair.Second);
+						list.Add(pair.class23_0);
+						list.Add(pair.class23_1);
 						foreach (ns15.DataModel model in list)
 						{
 							if (model != null)
@@ -142,7 +142,7 @@ namespace ns41
 								ns45.DataSource source = ns60.EditorUtilities.FindDataSource(model, holding.Id);
 								if (source != null)
 								{
-									ns16.Control8 tableControl = new ns16.Control8(holding, model, source, this.GetDisplayMode(), ns60.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
+									ns16.Control8 tableControl = new ns16.Control8(holding, model, source, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
 									SizeF sizeF = graphics.MeasureString(ns60.EditorUtilities.GetItemCaption(holding), font);
 									tableControl.Width = panel.Width;
 									// Widths snap to a third, half or two thirds of the panel.
@@ -205,11 +205,11 @@ namespace ns41
 					num += 5;
 					break;
 				case ns2.Holding.ListItemKind.Choice:
-					foreach (ns7.ItemPair pair in this.GetPrimaryItems().Pairs)
+					foreach (ns7.ItemPair pair in this.GetPrimaryItems().ilist_0)
 					{
 						List<ns15.DataModel> list2 = new List<ns15.DataModel>();
-						list2.Add(pair.First);
-						list2.Add(pair.Second);
+						list2.Add(pair.class23_0);
+						list2.Add(pair.class23_1);
 						foreach (ns15.DataModel model in list2)
 						{
 							if (model != null)
@@ -217,7 +217,7 @@ namespace ns41
 								Cards.CardInfo card = ns60.EditorUtilities.FindCard(model, holding.Id);
 								if (card != null)
 								{
-									ComboControls.Control7 comboControl = new ComboControls.Control7(holding, model, card, this.GetDisplayMode(), ns60.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
+									ComboControls.Control7 comboControl = new ComboControls.Control7(holding, model, card, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
 									comboControl.Top = num + 3;
 									comboControl.Width = panel.Width;
 									panel.Controls.Add(comboControl);
@@ -229,11 +229,11 @@ namespace ns41
 					}
 					break;
 				case ns2.Holding.ListItemKind.Value:
-					foreach (ns7.ItemPair pair in this.GetPrimaryItems().Pairs)
+					foreach (ns7.ItemPair pair in this.GetPrimaryItems().ilist_0)
 					{
 						List<ns15.DataModel> list3 = new List<ns15.DataModel>();
-						list3.Add(pair.First);
-						list3.Add(pair.Second);
+						list3.Add(pair.class23_0);
+						list3.Add(pair.class23_1);
 						foreach (ns15.DataModel model in list3)
 						{
 							if (model != null)
@@ -241,7 +241,7 @@ namespace ns41
 								ns34.FlagEntryB entry = ns60.EditorUtilities.FindFlagEntryB(model, holding.Id);
 								if (entry != null)
 								{
-									ns39.Control6 valueControl = new ns39.Control6(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
+									ns39.Control6 valueControl = new ns39.Control6(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
 									valueControl.Top = num + 3;
 									valueControl.Width = panel.Width;
 									panel.Controls.Add(valueControl);
@@ -259,9 +259,9 @@ namespace ns41
 					{
 						throw new Exception();
 					}
-					foreach (ns7.ItemPair pair in this.GetPrimaryItems().Pairs)
+					foreach (ns7.ItemPair pair in this.GetPrimaryItems().ilist_0)
 					{
-						foreach (ns15.DataModel model in new List<ns15.DataModel> { pair.First, pair.Second })
+						foreach (ns15.DataModel model in new List<ns15.DataModel> { pair.class23_0, pair.class23_1 })
 						{
 							if (model != null)
 							{
@@ -272,7 +272,7 @@ namespace ns41
 									{
 										throw new Exception();
 									}
-									App.Validation.Control5 gridControl = new App.Validation.Control5(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.FindCounterpart(model, this.GetSecondaryItems()));
+									App.Validation.Control5 gridControl = new App.Validation.Control5(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
 									gridControl.Dock = DockStyle.Fill;
 									panel.Controls.Add(gridControl);
 									// The grid section fills its container rather than taking a
@@ -285,11 +285,11 @@ namespace ns41
 					}
 					break;
 				case ns2.Holding.ListItemKind.Command:
-					foreach (ns7.ItemPair pair in this.GetPrimaryItems().Pairs)
+					foreach (ns7.ItemPair pair in this.GetPrimaryItems().ilist_0)
 					{
 						List<ns15.DataModel> list4 = new List<ns15.DataModel>();
-						list4.Add(pair.First);
-						list4.Add(pair.Second);
+						list4.Add(pair.class23_0);
+						list4.Add(pair.class23_1);
 						foreach (ns15.DataModel model in list4)
 						{
 							if (model != null)

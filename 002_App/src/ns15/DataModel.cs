@@ -1,0 +1,30 @@
+using ns60;
+
+namespace ns15
+{
+	/// <summary>
+	/// One controller of an open tune as the editor works on it: the device being edited and,
+	/// for showing what changed, a copy of it as it was opened.
+	/// </summary>
+	internal sealed class DataModel
+	{
+		internal readonly ItemKind enum23_0;
+
+		internal readonly Device class1015_0;
+
+		internal readonly Device class1015_1;
+
+		/// <summary>
+		/// The name shown in its windows' titles.
+		/// </summary>
+		internal readonly string string_0;
+
+		public DataModel(Device device, string name)
+		{
+			this.enum23_0 = device.method_0();
+			this.class1015_0 = device;
+			this.class1015_1 = new Device(device);
+			this.string_0 = name;
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using ns60;
+using ns7;
+
+namespace ns15
+{
+	/// <summary>
+	/// An open tune: the file's content and the controllers the editor shows, one pair each.
+	/// </summary>
+	internal sealed class ProjectModel
+	{
+		internal readonly DeviceList class3179_0;
+
+		internal readonly IList<ItemPair> ilist_0 = new List<ItemPair>();
+
+		/// <summary>
+		/// Each device becomes the master of its own pair. The models edit the devices of the
+		/// list itself, so saving class3179_0 saves the edits.
+		/// </summary>
+		public ProjectModel(DeviceList devices)
+		{
+			this.class3179_0 = devices;
+			for (int i = 0; i < devices.ilist_0.Count; i++)
+			{
+				this.ilist_0.Add(new ItemPair(new DataModel(devices.ilist_0[i], i + " Master"), null));
+			}
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+
+namespace ns60
+{
+	/// <summary>
+	/// The content of a tune file: the controllers with their memory, the read parameters and
+	/// the text settings (note, checksum choice, ...).
+	/// </summary>
+	internal sealed class DeviceList
+	{
+		internal readonly IList<Device> ilist_0 = new List<Device>();
+
+		internal readonly ReadInfo class3178_0 = new ReadInfo();
+
+		internal readonly Dictionary<SettingKey, string> dictionary_0 = new Dictionary<SettingKey, string>();
+
+		/// <summary>
+		/// The program name and version that made the tune.
+		/// </summary>
+		internal readonly string string_0;
+
+		public DeviceList(string creator)
+		{
+			this.string_0 = creator;
+		}
+
+		/// <summary>
+		/// The code chosen for the tune (0 = none) and the module numbers that go with it.
+		/// </summary>
+		internal sealed class ReadInfo
+		{
+			internal ushort ushort_0;
+
+			internal readonly IList<uint> ilist_0 = new List<uint>();
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace ns60
+{
+	/// <summary>
+	/// The hardware kind of a controller, the key EcuProtocolFactory looks protocols up by.
+	/// Stored in the tune file as its number, so kinds not named here still read back.
+	/// </summary>
+	internal enum ItemKind
+	{
+		const_39 = 39
+	}
+}

@@ -1,0 +1,12 @@
+namespace ns60
+{
+	/// <summary>
+	/// Keys of a tune's text settings (DeviceList.dictionary_0). The conversion engine also
+	/// stores its number under key 3. Stored in the tune file as numbers.
+	/// </summary>
+	internal enum SettingKey
+	{
+		Note = 0,
+		Checksum = 1
+	}
+}

@@ -1,0 +1,92 @@
+using System.IO;
+using ns15;
+using ns60;
+using Xunit;
+
+namespace App.Tests
+{
+	public class TuneFileTests
+	{
+		private static DeviceList MakeTune()
+		{
+			DeviceList tune = new DeviceList("test 1.0");
+			Device ecm = new Device(ItemKind.const_39, ModuleKind.const_4, "1G1YY22G965100001", "SN42", "12345678");
+			ecm.ilist_0.Add(new ModuleEntry(0x0, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }));
+			ecm.ilist_0.Add(new ModuleEntry(0x8000, new byte[] { 0xFF, 0xFE }));
+			tune.ilist_0.Add(ecm);
+			tune.class3178_0.ushort_0 = 7;
+			tune.class3178_0.ilist_0.Add(0x1234);
+			tune.dictionary_0[SettingKey.Note] = "first note";
+			tune.dictionary_0[(SettingKey)3] = "99";
+			return tune;
+		}
+
+		private static DeviceList Open(string path)
+		{
+			ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(File.ReadAllBytes(path));
+			Assert.Equal(ParseStatus.const_0, outcome.enum19_0);
+			return outcome.gparam_0;
+		}
+
+		[Fact]
+		public void EditedByteSurvivesSaveAndReopen()
+		{
+			string path = Path.GetTempFileName();
+			try
+			{
+				Assert.True(new ModuleExporter().method_3(MakeTune(), path));
+				ProjectModel project = new ProjectModel(Open(path));
+
+				Device ecm = EditorUtilities.smethod_1969(project.class3179_0, ModuleKind.const_4);
+				Assert.Equal("1G1YY22G965100001", ecm.method_2());
+				Assert.Equal("SN42", ecm.method_4());
+				Assert.Equal("12345678", ecm.method_6());
+				Assert.Equal(ItemKind.const_39, ecm.method_0());
+				Assert.Equal(0x8000u, ecm.ilist_0[1].uint_0);
+				Assert.Equal(new byte[] { 0xFF, 0xFE }, ecm.ilist_0[1].byte_0);
+				Assert.Equal(7, project.class3179_0.class3178_0.ushort_0);
+				Assert.Equal(new uint[] { 0x1234 }, project.class3179_0.class3178_0.ilist_0);
+				Assert.Equal("first note", project.class3179_0.dictionary_0[SettingKey.Note]);
+				Assert.Equal("99", project.class3179_0.dictionary_0[(SettingKey)3]);
+				Assert.Equal("test 1.0", project.class3179_0.string_0);
+
+				project.ilist_0[0].class23_0.class1015_0.ilist_0[0].byte_0[3] = 0xAB;
+				Assert.True(new ModuleExporter().method_3(project.class3179_0, path));
+
+				DeviceList reopened = Open(path);
+				Assert.Equal(new byte[] { 1, 2, 3, 0xAB, 5, 6, 7, 8 }, reopened.ilist_0[0].ilist_0[0].byte_0);
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void ShortOrDamagedFileIsRefused()
+		{
+			byte[] data;
+			using (MemoryStream stream = new MemoryStream())
+			{
+				new ModuleExporter().method_4(MakeTune(), stream);
+				data = stream.ToArray();
+			}
+			ModuleExporter exporter = new ModuleExporter();
+			for (int length = 0; length < data.Length; length++)
+			{
+				byte[] part = new byte[length];
+				System.Array.Copy(data, part, length);
+				Assert.NotEqual(ParseStatus.const_0, exporter.method_1(part).enum19_0);
+			}
+			byte[] damaged = (byte[])data.Clone();
+			damaged[0] = 0x7F;
+			Assert.NotEqual(ParseStatus.const_0, exporter.method_1(damaged).enum19_0);
+			for (int i = 1; i < data.Length; i++)
+			{
+				damaged = (byte[])data.Clone();
+				damaged[i] = 0xFF;
+				exporter.method_1(damaged);
+			}
+		}
+	}
+}
