@@ -70,7 +70,7 @@ namespace ns35
             // Each device gets one row. The form grows by the row height minus 1, and while Top is
             // above 100 it moves up by half that to stay roughly centred. With a 31 px row, the
             // form grows 30 and moves up 15.
-            foreach (Device device in this.vehicle.Devices)
+            foreach (Device device in this.vehicle.ilist_0)
             {
                 ControllerRow row = new ControllerRow();
                 this.Controls.Add(row);
@@ -156,7 +156,7 @@ namespace ns35
                 {
                     continue;
                 }
-                Dictionary<InfoKey, object> info = entry.Key.Controller.GetInfoReader().ReadInfo(entry.Value.Items);
+                Dictionary<InfoKey, object> info = entry.Key.Controller.GetInfoReader().ReadInfo(entry.Value.ilist_0);
                 if (!info.ContainsKey(InfoKey.OperatingSystemId))
                 {
                     continue;
