@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// Read-only view over one shared zero-length list, so it is always empty and all instances share
 /// the same backing list.
 /// </summary>
-internal sealed class AwlCollection : ReadOnlyCollection<IShutdownNotifier>
+internal sealed partial class AwlCollection : ReadOnlyCollection<IShutdownNotifier>
 {
     private readonly DockPanelControl owner;
     private static readonly List<IShutdownNotifier> emptyList = new List<IShutdownNotifier>(0);

@@ -1,6 +1,6 @@
 using System;
 
-internal static class DesignModeCheck {
+internal static partial class DesignModeCheck {
     /// <summary>
     /// True only when the type named by dqrb can be loaded. The type initializer evaluates this
     /// once per process.

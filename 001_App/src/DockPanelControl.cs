@@ -19,7 +19,7 @@ internal partial class DockPanelControl : UserControl, IDockManager, IBoundsSour
     private object userState;
     private AwlCollection contents;
     private AwlCollection displayedContents;
-    private DockPaneSource paneSource;
+    private DockPanel paneSource;
     private bool isActivated;
     private bool isHidden;
     private LayoutState layoutState;

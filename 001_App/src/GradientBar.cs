@@ -97,7 +97,7 @@ internal sealed class GradientBar : SplitterControl
 
         // When this host value is true the bar is painted by its own Dock value; otherwise by the
         // host's auto-hide dock state.
-        if (host.__n2ef0569b6cdfe684e7e9a0cc())
+        if (host.IsDockWindow())
         {
             switch (Dock)
             {

@@ -2,12 +2,12 @@ using System.ComponentModel;
 
 internal sealed partial class IconHolder : LayoutEngine.IDockResolver {
     [ToolboxItem(false)]
-	private sealed partial class ScaledIconBox : System.Windows.Forms.PictureBox, DockPaneSource.IPaneLayout, DockPaneSource.IDockStyleProvider {
+	private sealed partial class ScaledIconBox : System.Windows.Forms.PictureBox, DockPanel.DockTarget, DockPanel.fxo {
         /// <summary>
         /// Loads every image from the settings. At any DPI other than 96 it also resizes the box
         /// and scales the outline path.
         /// </summary>
-        public ScaledIconBox(IconSettings settings) {
+        public ScaledIconBox(fxa settings) {
             baseImage = settings.dsym.__neffb2ce83ae913edac1a5240();
             altImage1 = settings.dsym.__n76d10b23c346309bd7326b18();
             altImage2 = settings.dsym.__n76d10b23c346309bd7326b18();
@@ -49,7 +49,7 @@ internal sealed partial class IconHolder : LayoutEngine.IDockResolver {
         /// Five targets in a plus shape on a three-by-three grid, with Fill in the centre cell (1,
         /// 1). Top, Left, Right and Bottom sit on the matching edges.
         /// </summary>
-        private static readonly DockPaneSource.DockPlacement[] placements = new DockPaneSource.DockPlacement[5] { new DockPaneSource.DockPlacement(1, 0, global::System.Windows.Forms.DockStyle.Top), new DockPaneSource.DockPlacement(0, 1, global::System.Windows.Forms.DockStyle.Left), new DockPaneSource.DockPlacement(1, 1, global::System.Windows.Forms.DockStyle.Fill), new DockPaneSource.DockPlacement(2, 1, global::System.Windows.Forms.DockStyle.Right), new DockPaneSource.DockPlacement(1, 2, global::System.Windows.Forms.DockStyle.Bottom)
+        private static readonly DockPanel.DockPlacement[] placements = new DockPanel.DockPlacement[5] { new DockPanel.DockPlacement(1, 0, global::System.Windows.Forms.DockStyle.Top), new DockPanel.DockPlacement(0, 1, global::System.Windows.Forms.DockStyle.Left), new DockPanel.DockPlacement(1, 1, global::System.Windows.Forms.DockStyle.Fill), new DockPanel.DockPlacement(2, 1, global::System.Windows.Forms.DockStyle.Right), new DockPanel.DockPlacement(1, 2, global::System.Windows.Forms.DockStyle.Bottom)
         };
         private readonly global::System.Drawing.Drawing2D.GraphicsPath outline;
         /// <summary>

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 /// NullReferenceException. DebuggerBrowsable Never hides most of these fields from the debugger, so
 /// check them through code when a layout fails.
 /// </summary>
-internal sealed class LayoutEngine
+internal sealed partial class LayoutEngine
 {
 	private IPainter painter;
 
@@ -47,12 +47,12 @@ internal sealed class LayoutEngine
 
 	public interface IDockLayout
 	{
-		DockPaneSource.LayoutResult Layout(DockStyle dockStyle, DockRequest request);
+		DockPanel.LayoutResult Layout(DockStyle dockStyle, fxa request);
 	}
 
 	public interface IDockResolver
 	{
-		DockPaneSource.DockTarget Resolve(DockRequest request);
+		DockPanel.DockTarget Resolve(fxa request);
 	}
 
 	public interface IRegionProvider
@@ -78,7 +78,7 @@ internal sealed class LayoutEngine
 
 	public interface IMeasurer
 	{
-		ParentPanel Measure(DockPaneSource source, DockState state);
+		ParentPanel Measure(DockPanel source, DockState state);
 	}
 
 	/// <summary>
@@ -86,19 +86,19 @@ internal sealed class LayoutEngine
 	/// </summary>
 	public interface IBoundsCalculator
 	{
-		WindowManagerForm Calculate(DockPaneSource source, DockPanelControl panel);
+		WindowManagerForm Calculate(DockPanel source, DockPanelControl panel);
 
-		WindowManagerForm Calculate(DockPaneSource source, DockPanelControl panel, Rectangle bounds);
+		WindowManagerForm Calculate(DockPanel source, DockPanelControl panel, Rectangle bounds);
 	}
 
 	public interface IStyleResolver
 	{
-		DockPaneSource.StyleInfo.ResolvedStyle Resolve(DockPaneSource.StyleInfo style);
+		DockPanel.StyleInfo.ResolvedStyle Resolve(DockPanel.StyleInfo style);
 	}
 
 	public interface IAnchorProvider
 	{
-		DockPaneSource.AnchorInfo GetAnchor(DockPaneSource source);
+		DockPanel.AnchorInfo GetAnchor(DockPanel source);
 	}
 
 	public interface IContextFactory
@@ -118,7 +118,7 @@ internal sealed class LayoutEngine
 
 	public interface IStateProvider
 	{
-		ControlBase GetState(DockPaneSource source);
+		AutoHideStripBase GetState(DockPanel source);
 	}
 
 	public interface IItemSource

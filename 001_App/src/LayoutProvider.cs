@@ -3,11 +3,11 @@ using System.Windows.Forms;
 /// <summary>
 /// Layout provider with nested dock nodes and containers, each holding the owning fxa.
 /// </summary>
-internal sealed class LayoutProvider : fxa
+internal sealed partial class LayoutProvider : fxa
 {
-    private sealed class DockNode : LayoutEngine.IDockLayout
+    private sealed partial class DockNode : LayoutEngine.IDockLayout
     {
-        internal sealed class DockItem : DockPaneSource.fxq, DockPaneSource.fxo
+        internal sealed class DockItem : DockPanel.LayoutResult, DockPanel.fxo
         {
             private readonly DockStyle dockStyle;
             private readonly fxa owner;
@@ -23,9 +23,9 @@ internal sealed class LayoutProvider : fxa
         }
     }
 
-    private sealed class DockContainer : LayoutEngine.IDockResolver
+    private sealed partial class DockContainer : LayoutEngine.IDockResolver
     {
-        internal sealed class DockTarget : DockPaneSource.fxj, DockPaneSource.fxo
+        internal sealed class DockTarget : DockPanel.DockTarget, DockPanel.fxo
         {
             private readonly fxa owner;
 

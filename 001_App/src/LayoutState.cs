@@ -1,4 +1,4 @@
-internal sealed class LayoutState {
+internal sealed partial class LayoutState {
     private readonly DockPanelControl dockPanel;
 
     private HostManager hostManager = null;

@@ -1,7 +1,8 @@
+using System;
 using System.ComponentModel;
 
 [AttributeUsage(AttributeTargets.All)]
-internal sealed class LocalizedCategoryAttribute : CategoryAttribute
+internal sealed partial class LocalizedCategoryAttribute : CategoryAttribute
 {
 	/// <summary>
 	/// Category names are looked up through the localization service when they are displayed.

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 [ToolboxItem(false)]
 internal partial class ParentPanel : Panel, IFormHost, Host, IWindowBounds, IBoundsSource
 {
-    private DockPaneSource paneSource;
+    private DockPanel paneSource;
 
     private DockState dockState;
 
@@ -12,7 +12,7 @@ internal partial class ParentPanel : Panel, IFormHost, Host, IWindowBounds, IBou
 
     private HostManager hostManager;
 
-    protected internal ParentPanel(DockPaneSource parent, DockState dockState)
+    protected internal ParentPanel(DockPanel parent, DockState dockState)
     {
         hostManager = new HostManager(this);
         paneSource = parent;
@@ -29,7 +29,7 @@ internal partial class ParentPanel : Panel, IFormHost, Host, IWindowBounds, IBou
             __nadbcd1dca21cfe63f7c47c40() == DockState.DockTop ||
             __nadbcd1dca21cfe63f7c47c40() == DockState.DockBottom)
         {
-            splitter = __n2ef0569b6cdfe684e7e9a0cc().dsyq.besz().duvr().__n8430428738bed46b28786681(this);
+            splitter = __n2ef0569b6cdfe684e7e9a0cc().dsyq.besz().duvr().GetRegion(this);
             this.Controls.Add((Control)splitter);
         }
         // In each edge branch below, splitter is non-null because the same four states created it
@@ -64,8 +64,8 @@ internal partial class ParentPanel : Panel, IFormHost, Host, IWindowBounds, IBou
     protected override void OnLayout(LayoutEventArgs levent)
     {
         // Visibility follows the item count: hidden when empty, shown otherwise.
-        __nadbcd1dca21cfe63f7c47c40().dwac();
-        if (__nadbcd1dca21cfe63f7c47c40().Count == 0)
+        GetVisiblePanes().dwac();
+        if (GetVisiblePanes().Count == 0)
         {
             if (this.Visible)
             {
@@ -77,7 +77,7 @@ internal partial class ParentPanel : Panel, IFormHost, Host, IWindowBounds, IBou
             this.Visible = true;
             // This runs again after the panel becomes visible, so its second pass sees the panel
             // shown.
-            __nadbcd1dca21cfe63f7c47c40().dwac();
+            GetVisiblePanes().dwac();
         }
         base.OnLayout(levent);
     }

@@ -6,7 +6,7 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 
-internal sealed class ReadOnlyItemCollection : System.Collections.ObjectModel.ReadOnlyCollection<DockPanelControl>
+internal sealed partial class ReadOnlyItemCollection : System.Collections.ObjectModel.ReadOnlyCollection<DockPanelControl>
 {
 	private readonly HostManager hostManager;
 

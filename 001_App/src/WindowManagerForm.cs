@@ -6,7 +6,7 @@ internal sealed partial class WindowManagerForm : Form, IFormHost, IDockManager,
 {
 	private HostManager hostManager;
 
-	private DockPaneSource dockPaneSource;
+	private DockPanel dockPaneSource;
 
 	private int counter;
 
@@ -14,12 +14,12 @@ internal sealed partial class WindowManagerForm : Form, IFormHost, IDockManager,
 
 	private bool dockOnDoubleClick = true;
 
-	protected internal WindowManagerForm(DockPaneSource a, DockPanelControl b)
+	protected internal WindowManagerForm(DockPanel a, DockPanelControl b)
 	{
 		this.bfmq(a, b, false, Rectangle.Empty);
 	}
 
-	protected internal WindowManagerForm(DockPaneSource a, DockPanelControl b, Rectangle d)
+	protected internal WindowManagerForm(DockPanel a, DockPanelControl b, Rectangle d)
 	{
 		this.bfmq(a, b, true, d);
 	}
