@@ -1,5 +1,4 @@
 using ns37;
-using ns39;
 using ns60;
 using System;
 using System.Collections.Generic;

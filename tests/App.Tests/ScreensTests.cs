@@ -1,0 +1,69 @@
+using System;
+using Xunit;
+
+namespace App.Tests
+{
+	public class ScreensTests
+	{
+		[Fact]
+		public void CalculatorAddsTheTwoEntries()
+		{
+			using (ns32.CalculatorForm form = new ns32.CalculatorForm())
+			{
+				form.OnDigitFiveClick(form.digitFiveButton, EventArgs.Empty);
+				form.OnAddClick(form.addButton, EventArgs.Empty);
+				form.OnDigitThreeClick(form.digitThreeButton, EventArgs.Empty);
+				form.OnDecimalPointClick(form.decimalPointButton, EventArgs.Empty);
+				form.OnDigitFiveClick(form.digitFiveButton, EventArgs.Empty);
+				form.OnEqualsClick(form.equalsButton, EventArgs.Empty);
+				Assert.Equal("8.5", form.display.Text);
+			}
+		}
+
+		[Fact]
+		public void ValueListSaveFollowsTheEnteredValues()
+		{
+			using (ns37.ValueListForm form = new ns37.ValueListForm())
+			{
+				form.DisplayValues(new decimal[] { 1, 2, 30 });
+				Assert.True(form.saveButton.Enabled);
+				form.valuesBox.Text = "1 x 3";
+				Assert.False(form.saveButton.Enabled);
+			}
+		}
+
+		[Fact]
+		public void ProgressFormShowsTheReport()
+		{
+			using (App.Flags.ProgressForm form = new App.Flags.ProgressForm())
+			{
+				((IProgress<Tuple<int, string>>)form).Report(Tuple.Create(42, "reading"));
+				Assert.Equal(42, form.progressBar.Value);
+				Assert.Equal("reading", form.statusLabel.Text);
+			}
+		}
+
+		[Fact]
+		public void StepProgressFormShowsTheReport()
+		{
+			using (ns29.ProgressForm form = new ns29.ProgressForm())
+			{
+				((IProgress<Tuple<int, string>>)form).Report(Tuple.Create(7, "block 1"));
+				Assert.Equal(7, form.ProgressBar.Value);
+				Assert.Equal("block 1", form.StatusLabel.Text);
+			}
+		}
+
+		[Fact]
+		public void UnlockNoticeAcceptsOnlyTheTypedPhrase()
+		{
+			using (VehicleCatalog.UnlockNoticeForm form = new VehicleCatalog.UnlockNoticeForm())
+			{
+				form.acceptTextBox.Text = "I agree";
+				Assert.False(form.acceptButton.Enabled);
+				form.acceptTextBox.Text = "  I Accept ";
+				Assert.True(form.acceptButton.Enabled);
+			}
+		}
+	}
+}
