@@ -91,7 +91,7 @@ namespace C1.Win.Chart
     {
         public int ItemMaxWidth { get; set; }
         public C1.Chart.Orientation Orientation { get; set; }
-        public Position Position { get; set; } = Position.Right;
+        public Position Position { get; set; }
         public bool Reversed { get; set; }
         public LegendScrollBars ScrollBars { get; set; }
         public TextWrapping TextWrapping { get; set; }

@@ -44,7 +44,6 @@ namespace C1.Win.FlexGrid
         public RowColEventArgs(int row, int col) { Row = row; Col = col; }
         public int Row { get; }
         public int Col { get; }
-        public bool Cancel { get; set; }
     }
 
     public delegate void RowColEventHandler(object sender, RowColEventArgs e);
@@ -727,9 +726,7 @@ namespace C1.Win.FlexGrid
         void BeginEditing(int r, int c, char? typed)
         {
             if (editor != null || !CanEdit(r, c)) return;
-            var args = new RowColEventArgs(r, c);
-            StartEdit?.Invoke(this, args);
-            if (args.Cancel) return;
+            StartEdit?.Invoke(this, new RowColEventArgs(r, c));
             object value = GetData(r, c);
             if (value is bool check && Cols[c].DataMap == null)
             {
