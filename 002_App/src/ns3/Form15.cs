@@ -195,9 +195,9 @@ namespace ns3 {
             // Holding Shift while the window opens skips the saved size and position, and the
             // designer defaults are used.
             if ((ModifierKeys & Keys.Shift) == 0) {
-                WindowLayoutStore store = EditorUtilities.smethod_2725();
+                DisplaySettings store = EditorUtilities.smethod_2725();
                 string text = "table_" + this.Table.int_0;
-                WindowLayoutStore.WindowLayout layout = EditorUtilities.smethod_921(text, store);
+                DisplaySettings.WindowBounds layout = EditorUtilities.smethod_921(text, store);
                 if (!layout.size_0.IsEmpty) {
                     base.Size = layout.size_0;
                 }
@@ -250,13 +250,13 @@ namespace ns3 {
 
         protected override void OnClosing(CancelEventArgs e) {
             base.OnClosing(e);
-            WindowLayoutStore store = EditorUtilities.smethod_2725();
+            DisplaySettings store = EditorUtilities.smethod_2725();
             string text = "table_" + this.Table.int_0;
             // When the window is maximized or minimized, RestoreBounds is saved instead of the
             // current bounds, so reopening restores the normal-size placement.
             Point location = ((base.WindowState == FormWindowState.Normal) ? this.Location : this.RestoreBounds.Location);
             Size size = ((base.WindowState == FormWindowState.Normal) ? this.Size : this.RestoreBounds.Size);
-            store.method_1(text, new WindowLayoutStore.WindowLayout(location, size));
+            store.method_1(text, new DisplaySettings.WindowBounds(location, size));
             // "Show all" saves mode 1 with zeroed chart fields and returns early. The chart
             // rotation is not stored for this mode.
             if (this.ShowAllButton.Checked) {
