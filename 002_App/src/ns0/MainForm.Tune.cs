@@ -1,0 +1,222 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using ns15;
+using ns60;
+
+namespace ns0
+{
+	/// <summary>
+	/// The main window's tune handling: open, save and close the tune and its comparison.
+	/// </summary>
+	internal sealed partial class MainForm
+	{
+		private const string TuneFilter = "Tune files (*.bin)|*.bin|All files (*.*)|*.*";
+
+		/// <summary>
+		/// Reads a tune file; a file that can't be read or parsed is reported and gives null.
+		/// </summary>
+		private DeviceList ReadTuneFile(string path)
+		{
+			ParseResult<DeviceList>.ParseOutcome outcome;
+			try
+			{
+				outcome = new ModuleExporter().method_1(File.ReadAllBytes(path));
+			}
+			catch (IOException ex)
+			{
+				MessageBox.Show(ex.Message, "Unable to open " + path, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return null;
+			}
+			catch (UnauthorizedAccessException ex)
+			{
+				MessageBox.Show(ex.Message, "Unable to open " + path, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return null;
+			}
+			if (outcome.enum19_0 == ParseStatus.const_2)
+			{
+				MessageBox.Show("The file was made by a newer version of the software.", "Unable to open " + path, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return null;
+			}
+			if (outcome.enum19_0 != ParseStatus.const_0)
+			{
+				MessageBox.Show("The file is damaged or is not a tune file.", "Unable to open " + path, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return null;
+			}
+			return outcome.gparam_0;
+		}
+
+		private static string AskForTunePath(IWin32Window owner, string title)
+		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Title = title;
+				dialog.Filter = TuneFilter;
+				return dialog.ShowDialog(owner) == DialogResult.OK ? dialog.FileName : null;
+			}
+		}
+
+		/// <summary>
+		/// Opens a tune (asking for the file when path is null) in place of the open one, and the
+		/// comparison tune with it when one is named. The opened file goes to the top of the
+		/// recent files.
+		/// </summary>
+		internal void OpenTune(string path, string comparisonPath)
+		{
+			if (path == null)
+			{
+				path = AskForTunePath(this, "Open");
+				if (path == null)
+				{
+					return;
+				}
+			}
+			this.CloseTune(null, null);
+			// The user kept the open tune.
+			if (this.currentTune != null)
+			{
+				return;
+			}
+			DeviceList devices = this.ReadTuneFile(path);
+			if (devices == null)
+			{
+				return;
+			}
+			this.deviceList = devices;
+			this.currentTune = new ProjectModel(devices);
+			this.currentTunePath = path;
+			List<string> recent = EditorUtilities.smethod_316(EditorUtilities.smethod_2725());
+			recent.RemoveAll(file => string.Equals(file, path, StringComparison.OrdinalIgnoreCase));
+			recent.Insert(0, path);
+			if (recent.Count > 10)
+			{
+				recent.RemoveRange(10, recent.Count - 10);
+			}
+			EditorUtilities.smethod_2725().method_0();
+			EditorUtilities.smethod_2428(this, true);
+			// The category pages and the engine calculators work on the engine controller.
+			this.MainToolbar.Visible = EditorUtilities.smethod_1969(devices, ModuleKind.const_4) != null;
+			this.menuVisibilityDirty = true;
+			EditorUtilities.smethod_1997(this);
+			if (comparisonPath != null)
+			{
+				this.OpenComparisonTune(comparisonPath, null);
+			}
+		}
+
+		/// <summary>
+		/// Writes the open tune back to its file.
+		/// </summary>
+		internal void SaveTune(object sender, EventArgs e)
+		{
+			if (this.currentTune == null)
+			{
+				return;
+			}
+			if (!new ModuleExporter().method_3(this.currentTune.class3179_0, this.currentTunePath))
+			{
+				MessageBox.Show("Unable to save " + this.currentTunePath, "Save", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+		}
+
+		/// <summary>
+		/// Closes the open tune, its comparison and every window. A changed tune asks first; Cancel
+		/// leaves everything open.
+		/// </summary>
+		internal void CloseTune(object sender, EventArgs e)
+		{
+			if (this.currentTune != null && EditorUtilities.smethod_2426(this.currentTune, this.currentTunePath))
+			{
+				DialogResult answer = MessageBox.Show("Save the changes to " + Path.GetFileName(this.currentTunePath) + "?", "Close", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+				if (answer == DialogResult.Cancel)
+				{
+					return;
+				}
+				if (answer == DialogResult.Yes)
+				{
+					this.SaveTune(null, null);
+				}
+			}
+			foreach (Form form in base.MdiChildren)
+			{
+				form.Close();
+				form.Dispose();
+			}
+			if (this.comparisonTune != null)
+			{
+				this.CloseComparison(null, null);
+			}
+			this.currentTune = null;
+			this.currentTunePath = null;
+			this.deviceList = null;
+			this.MainToolbar.Visible = false;
+			EditorUtilities.smethod_2428(this, false);
+			EditorUtilities.smethod_1997(this);
+		}
+
+		/// <summary>
+		/// Opens a second tune to compare with the open one (asking for the file when path is
+		/// null); name, when given, is shown in place of the file name. Every window that shows a
+		/// comparison is handed it, in the first view.
+		/// </summary>
+		internal void OpenComparisonTune(string path, string name)
+		{
+			if (this.currentTune == null)
+			{
+				return;
+			}
+			if (path == null)
+			{
+				path = AskForTunePath(this, "Open comparison");
+				if (path == null)
+				{
+					return;
+				}
+			}
+			DeviceList devices = this.ReadTuneFile(path);
+			if (devices == null)
+			{
+				return;
+			}
+			this.comparisonTune = new ProjectModel(devices);
+			this.comparisonTunePath = name ?? path;
+			EditorUtilities.smethod_2429(this, true);
+			foreach (Form form in base.MdiChildren)
+			{
+				App.Validation.IDeviceSession session = form as App.Validation.IDeviceSession;
+				if (session != null)
+				{
+					session.imethod_0(this.comparisonTune);
+				}
+			}
+			this.SelectFirstView(null, null);
+			EditorUtilities.smethod_1997(this);
+		}
+
+		/// <summary>
+		/// Draws the logo in the lower right corner of the window's empty area.
+		/// </summary>
+		internal void PaintMdiClient(object sender, PaintEventArgs e)
+		{
+			Image logo = this.LogoPictureBox.Image;
+			Control client = (Control)sender;
+			if (logo != null)
+			{
+				e.Graphics.DrawImage(logo, client.ClientSize.Width - logo.Width - 8, client.ClientSize.Height - logo.Height - 8, logo.Width, logo.Height);
+			}
+		}
+
+		private sealed partial class HandlerCache
+		{
+			/// <summary>
+			/// The editor reads every group of controllers the read dialog finds.
+			/// </summary>
+			internal bool AcceptSelection(IList<int> selection)
+			{
+				return true;
+			}
+		}
+	}
+}
