@@ -75,7 +75,7 @@ namespace ComboControls
             comboMenu.ResumeLayout(false);
         }
 
-        public ComboFieldControl(Holding holding, DataModel dataModel, CardInfo cell) : this(holding, dataModel, cell, EditMode.Normal, null)
+        public ComboFieldControl(Holding holding, DataModel dataModel, CardInfo cell) : this(holding, dataModel, cell, EditMode.const_0, null)
         {
         }
 

@@ -1298,7 +1298,7 @@ namespace ns0
 			{
 				return false;
 			}
-			if (item.enum121_0 == ns2.Holding.ListItemKind.const_5)
+			if (item.enum121_0 == ns2.Holding.ListItemKind.Table)
 			{
 				// An existing window for the same table is brought to the front instead of opening
 				// a duplicate.

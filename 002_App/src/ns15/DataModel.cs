@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ns36;
 using ns60;
 
 namespace ns15
@@ -13,6 +15,11 @@ namespace ns15
 		internal readonly Device class1015_0;
 
 		internal readonly Device class1015_1;
+
+		/// <summary>
+		/// The item database's entries for this controller: the definitions of its items.
+		/// </summary>
+		internal readonly IList<EditorRecord> ilist_0 = new List<EditorRecord>();
 
 		/// <summary>
 		/// The name shown in its windows' titles.

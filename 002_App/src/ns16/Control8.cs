@@ -38,7 +38,7 @@ namespace ns16
 			ns60.EditorUtilities.InitializeItemControl(this);
 		}
 
-		public Control8(ns2.Holding holding, ns15.DataModel model, ns45.DataSource options) : this(holding, model, options, Editing.EditMode.Single, null)
+		public Control8(ns2.Holding holding, ns15.DataModel model, ns45.DataSource options) : this(holding, model, options, ns49.EditMode.const_0, null)
 		{
 		}
 
@@ -46,7 +46,7 @@ namespace ns16
 		/// The options argument must not be null; the view options decide which editor form is
 		/// opened and what counts as selectable.
 		/// </summary>
-		public Control8(ns2.Holding holding, ns15.DataModel model, ns45.DataSource options, Editing.EditMode mode, ns15.DataModel baseModel) : base(holding, model, mode, baseModel)
+		public Control8(ns2.Holding holding, ns15.DataModel model, ns45.DataSource options, ns49.EditMode mode, ns15.DataModel baseModel) : base(holding, model, mode, baseModel)
 		{
 			if (options == null)
 			{
@@ -105,11 +105,11 @@ namespace ns16
 				// The form kind in the view options picks the editor class; any kind other than
 				// the two named ones falls back to the general table editor.
 				Form form2;
-				if (this.ViewOptions.FormKind == ns0.ItemFormKind.SingleValue)
+				if (this.ViewOptions.enum116_0 == ns0.ItemFormKind.const_19)
 				{
 					form2 = new ns30.Form16(this.item, this.context, this.ViewOptions, this.editMode, this.baseContext);
 				}
-				else if (this.ViewOptions.FormKind == ns0.ItemFormKind.CaptionedTable)
+				else if (this.ViewOptions.enum116_0 == ns0.ItemFormKind.const_20)
 				{
 					form2 = new ns10.Form17(this.item, this.context, this.ViewOptions, this.editMode, this.baseContext);
 				}

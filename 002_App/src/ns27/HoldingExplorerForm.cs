@@ -239,7 +239,7 @@ namespace ns27
 		public void LoadModel(ProjectModel model)
 		{
 			this.DetailsView.SetSecondaryItems(model);
-			this.DetailsView.SetDisplayMode(EditMode.Compare);
+			this.DetailsView.SetDisplayMode(EditMode.const_1);
 			// Both values are read from the view before it is cleared, because clearing would lose
 			// the current selection.
 			HoldingDetail value = EditorUtilities.smethod_1689(EditorUtilities.smethod_2283(this.DetailsView));
@@ -260,7 +260,7 @@ namespace ns27
 		public void ClearModel()
 		{
 			this.DetailsView.SetSecondaryItems(null);
-			this.DetailsView.SetDisplayMode(EditMode.Single);
+			this.DetailsView.SetDisplayMode(EditMode.const_0);
 			HoldingDetail value = EditorUtilities.smethod_1689(EditorUtilities.smethod_2283(this.DetailsView));
 			HoldingDetail detail = EditorUtilities.smethod_2283(this.DetailsView);
 			EditorUtilities.smethod_1490(this.DetailsView);

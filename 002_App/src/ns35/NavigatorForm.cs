@@ -102,7 +102,7 @@ namespace ns35
             foreach (ns2.Holding page in App.Requests.PageNodeRegistry.pages)
             {
                 // Entries with id 0, separators and folders never get a node.
-                if (page.id == 0 || page.nodeKind == App.Archives.PageNodeTypes.NodeKind.Separator || page.nodeKind == App.Archives.PageNodeTypes.NodeKind.Folder)
+                if (page.int_0 == 0 || page.nodeKind == App.Archives.PageNodeTypes.NodeKind.Separator || page.nodeKind == App.Archives.PageNodeTypes.NodeKind.Folder)
                 {
                     continue;
                 }
@@ -110,23 +110,23 @@ namespace ns35
                 {
                     // A page gets one node for every mapping that lists its id, so the same page
                     // can appear more than once.
-                    if (!mapping.Value.pageIds.Contains(page.id))
+                    if (!mapping.Value.pageIds.Contains(page.int_0))
                     {
                         continue;
                     }
-                    TreeNode treeNode = new TreeNode(page.name);
+                    TreeNode treeNode = new TreeNode(page.string_0);
                     // The tag holds the page id and both data models. OnNodeClicked reads only the
                     // id.
-                    treeNode.Tag = new Tuple<int, ns15.DataModel, ns15.DataModel>(page.id, mapping.Key, mapping.Value.target);
-                    if (page.itemKind == ns2.Holding.ListItemKind.Table)
+                    treeNode.Tag = new Tuple<int, ns15.DataModel, ns15.DataModel>(page.int_0, mapping.Key, mapping.Value.target);
+                    if (page.enum121_0 == ns2.Holding.ListItemKind.Table)
                     {
                         treeNode.ImageIndex = 11;
                     }
-                    if (page.itemKind == ns2.Holding.ListItemKind.Chart)
+                    if (page.enum121_0 == ns2.Holding.ListItemKind.Chart)
                     {
                         treeNode.ImageIndex = 12;
                     }
-                    if (page.itemKind == ns2.Holding.ListItemKind.Scalar)
+                    if (page.enum121_0 == ns2.Holding.ListItemKind.Scalar)
                     {
                         treeNode.ImageIndex = 13;
                     }

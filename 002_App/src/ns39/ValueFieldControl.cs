@@ -99,7 +99,7 @@ namespace ns39
             valueMenu.ResumeLayout(false);
         }
 
-        public ValueFieldControl(Holding holding, DataModel dataModel, FlagEntryB record) : this(holding, dataModel, record, EditMode.Normal, null)
+        public ValueFieldControl(Holding holding, DataModel dataModel, FlagEntryB record) : this(holding, dataModel, record, EditMode.const_0, null)
         {
         }
 

@@ -41,12 +41,12 @@ namespace ns41
 			this.viewMode = mode;
 		}
 
-		private Editing.EditMode GetDisplayMode()
+		private ns49.EditMode GetDisplayMode()
 		{
 			return this.displayMode;
 		}
 
-		public void SetDisplayMode(Editing.EditMode mode)
+		public void SetDisplayMode(ns49.EditMode mode)
 		{
 			this.displayMode = mode;
 		}
@@ -102,16 +102,16 @@ namespace ns41
 		internal Panel BuildSection(IList<ns2.Holding> items)
 		{
 			Panel panel = new Panel();
-			panel.Tag = items[0].Detail;
+			panel.Tag = items[0].class817_0;
 			panel.Size = new Size(this.sectionWidth - SystemInformation.VerticalScrollBarWidth, 0);
 			int num = 0;
 			// A single grid item fills the whole panel, so it gets no title label.
-			if (items.Count != 1 || items[0].Kind != ns2.Holding.ListItemKind.Grid)
+			if (items.Count != 1 || items[0].enum121_0 != ns2.Holding.ListItemKind.Grid)
 			{
 				Label label = new Label();
 				label.AutoSize = true;
 				label.Font = new Font("Verdana", 8.25f, FontStyle.Bold | FontStyle.Underline);
-				label.Text = items[0].Detail.Name;
+				label.Text = items[0].class817_0.Name;
 				label.Width = panel.Width;
 				label.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 				label.UseMnemonic = false;
@@ -126,7 +126,7 @@ namespace ns41
 			ns16.Control8 previous = null;
 			foreach (ns2.Holding holding in items)
 			{
-				if (holding.Kind == ns2.Holding.ListItemKind.Table)
+				if (holding.enum121_0 == ns2.Holding.ListItemKind.Table)
 				{
 					// One item row is added for each non-null model in each pair, so a table
 					// present in both files appears twice.
@@ -139,7 +139,7 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								ns45.DataSource source = ns60.EditorUtilities.FindDataSource(model, holding.Id);
+								ns45.DataSource source = ns60.EditorUtilities.FindDataSource(model, holding.int_0);
 								if (source != null)
 								{
 									ns16.Control8 tableControl = new ns16.Control8(holding, model, source, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
@@ -183,7 +183,7 @@ namespace ns41
 				}
 				// Any item that is not a table ends the current row of tables.
 				previous = null;
-				switch (holding.Kind)
+				switch (holding.enum121_0)
 				{
 				case ns2.Holding.ListItemKind.Header:
 				{
@@ -194,7 +194,7 @@ namespace ns41
 					Label label2 = new Label();
 					label2.AutoSize = true;
 					label2.Font = new Font("Verdana", 8.25f, FontStyle.Bold);
-					label2.Text = holding.Caption;
+					label2.Text = holding.string_0;
 					label2.Top = num + 3;
 					label2.Width = panel.Width;
 					panel.Controls.Add(label2);
@@ -214,7 +214,7 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								Cards.CardInfo card = ns60.EditorUtilities.FindCard(model, holding.Id);
+								ns62.CardInfo card = ns60.EditorUtilities.FindCard(model, holding.int_0);
 								if (card != null)
 								{
 									ComboControls.Control7 comboControl = new ComboControls.Control7(holding, model, card, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
@@ -238,7 +238,7 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								ns34.FlagEntryB entry = ns60.EditorUtilities.FindFlagEntryB(model, holding.Id);
+								ns34.FlagEntryB entry = ns60.EditorUtilities.FindFlagEntryB(model, holding.int_0);
 								if (entry != null)
 								{
 									ns39.Control6 valueControl = new ns39.Control6(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
@@ -265,7 +265,7 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								ns26.FlagEntryD entry = ns60.EditorUtilities.FindFlagEntryD(model, holding.Id);
+								ns26.FlagEntryD entry = ns60.EditorUtilities.FindFlagEntryD(model, holding.int_0);
 								if (entry != null)
 								{
 									if (panel.Controls.Count != 0)
@@ -294,7 +294,7 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								ns37.ColumnInfo column = ns60.EditorUtilities.FindColumn(holding.Id, model);
+								ns37.ColumnInfo column = ns60.EditorUtilities.FindColumn(holding.int_0, model);
 								if (column != null)
 								{
 									ns39.Control3 actionControl = new ns39.Control3(holding, model, column, this.GetDisplayMode());
@@ -376,7 +376,7 @@ namespace ns41
 
 		private ns3.DisplaySettings.DisplayMode viewMode;
 
-		private Editing.EditMode displayMode;
+		private ns49.EditMode displayMode;
 
 		private Action<ns2.Holding, ns15.DataModel> itemAction;
 

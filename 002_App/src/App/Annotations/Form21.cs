@@ -12,7 +12,7 @@ namespace App.Annotations
 		/// The primary item list is required; the secondary list is optional and supplies the
 		/// counterpart file for comparison.
 		/// </summary>
-		public Form21(ns15.ProjectModel primaryItems, ns3.DisplaySettings.DisplayMode viewMode, Editing.EditMode displayMode, ns15.ProjectModel secondaryItems)
+		public Form21(ns15.ProjectModel primaryItems, ns3.DisplaySettings.DisplayMode viewMode, ns49.EditMode displayMode, ns15.ProjectModel secondaryItems)
 		{
 			if (primaryItems == null)
 			{
@@ -76,7 +76,7 @@ namespace App.Annotations
 		public void ReloadWithSource(ns15.ProjectModel source)
 		{
 			this.itemBrowser.SetSecondaryItems(source);
-			this.itemBrowser.SetDisplayMode(Editing.EditMode.Compare);
+			this.itemBrowser.SetDisplayMode(ns49.EditMode.const_1);
 			App.Contracts.HoldingDetail selected = ns60.EditorUtilities.GetSelectedDetail(this);
 			ns60.EditorUtilities.ClearSections(this.itemBrowser);
 			ns41.Control9 browser = this.itemBrowser;
@@ -84,7 +84,7 @@ namespace App.Annotations
 			ns60.EditorUtilities.RestoreSections(detail, browser, selected);
 		}
 
-		public void ChangeDisplayMode(Editing.EditMode mode)
+		public void ChangeDisplayMode(ns49.EditMode mode)
 		{
 			ns60.EditorUtilities.ChangeEditMode(this.itemBrowser, mode);
 		}
@@ -96,7 +96,7 @@ namespace App.Annotations
 		public void ClearSource()
 		{
 			this.itemBrowser.SetSecondaryItems(null);
-			this.itemBrowser.SetDisplayMode(Editing.EditMode.Single);
+			this.itemBrowser.SetDisplayMode(ns49.EditMode.const_0);
 			App.Contracts.HoldingDetail selected = ns60.EditorUtilities.GetSelectedDetail(this);
 			ns60.EditorUtilities.ClearSections(this.itemBrowser);
 			ns41.Control9 browser = this.itemBrowser;

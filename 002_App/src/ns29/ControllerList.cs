@@ -1,0 +1,50 @@
+using System.Collections;
+using System.Collections.Generic;
+using ns27;
+using ns60;
+
+namespace ns29
+{
+	/// <summary>
+	/// The registered controllers, looked up by hardware kind.
+	/// </summary>
+	internal sealed class ControllerList : IEnumerable<ControllerEntry>, IEnumerable
+	{
+		private readonly IList<ControllerEntry> entries;
+
+		public ControllerList(IList<ControllerEntry> entries)
+		{
+			this.entries = entries;
+		}
+
+		/// <summary>
+		/// The first registered controller of the kind, or null.
+		/// </summary>
+		internal ControllerEntry method_1(ItemKind kind)
+		{
+			foreach (ControllerEntry entry in this.entries)
+			{
+				if (entry.enum23_0 == kind)
+				{
+					return entry;
+				}
+			}
+			return null;
+		}
+
+		internal bool method_2(ItemKind kind)
+		{
+			return this.method_1(kind) != null;
+		}
+
+		public IEnumerator<ControllerEntry> GetEnumerator()
+		{
+			return this.entries.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return this.GetEnumerator();
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using ns26;
+using ns34;
+using ns37;
+using ns45;
+using ns62;
+
+namespace ns36
+{
+	/// <summary>
+	/// One entry of the item database: the definitions of the items of the controllers it
+	/// applies to, by kind (choices, values, tables, grids, commands).
+	/// </summary>
+	internal sealed class EditorRecord
+	{
+		internal readonly IList<CardInfo> ilist_0 = new List<CardInfo>();
+
+		internal readonly IList<FlagEntryB> ilist_1 = new List<FlagEntryB>();
+
+		internal readonly IList<DataSource> ilist_2 = new List<DataSource>();
+
+		internal readonly IList<FlagEntryD> ilist_3 = new List<FlagEntryD>();
+
+		internal readonly IList<ColumnInfo> ilist_4 = new List<ColumnInfo>();
+	}
+}
