@@ -7,7 +7,7 @@ internal sealed partial class DockPanel
 {
     private readonly List<DockPanelControl> panes = new List<DockPanelControl>();
     private readonly FloatWindowList floatWindows = new FloatWindowList();
-    private fxa theme = new fxa();
+    private fxa theme = new LayoutProvider();
     private IShutdownNotifier activeAutoHideContent;
     private IDockManager dragSource;
     private Rectangle dragBounds;

@@ -7,6 +7,7 @@ internal sealed class DockingManager : IDockManager
     private readonly Form form;
     private readonly lao persistString;
     private DockPanelControl pane;
+    private DockPanel dockPanel;
     private DockState dockState = DockState.Unknown;
     private DockState restoreState = DockState.Document;
     private string tabText;
@@ -28,7 +29,7 @@ internal sealed class DockingManager : IDockManager
 
     internal DockPanel dtaa
     {
-        get { return pane != null ? pane.GetPaneSource() : null; }
+        get { return pane != null ? pane.GetPaneSource() : dockPanel; }
     }
 
     internal void SetPane(DockPanelControl pane)
@@ -37,6 +38,20 @@ internal sealed class DockingManager : IDockManager
         form.TopLevel = false;
         form.FormBorderStyle = FormBorderStyle.None;
         pane.Controls.Add(form);
+    }
+
+    /// <summary>Shows the content in the dock panel at the given state: in a new pane the theme makes, or in its own pane.</summary>
+    internal void Show(DockPanel dockPanel, DockState state)
+    {
+        isHidden = false;
+        if (pane != null && pane.GetPaneSource() == dockPanel)
+        {
+            pane.SetState(state);
+            pane.dswf = (IShutdownNotifier)form;
+            return;
+        }
+        this.dockPanel = dockPanel;
+        dockPanel.Theme.besz().GetPaneFactory().Paint((IShutdownNotifier)form, state, true);
     }
 
     internal void cxpi(EventHandler handler)
