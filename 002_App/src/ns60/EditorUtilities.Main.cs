@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ns15;
 using ns3;
+using ns49;
 
 namespace ns60
 {
@@ -88,7 +89,7 @@ namespace ns60
 			form.MenuSeparator5 = new ToolStripSeparator();
 			form.FirstViewMenuItem = NewMenuItem("&Values", form.SelectFirstView);
 			form.SecondViewMenuItem = NewMenuItem("&Differences", form.SelectSecondView);
-			form.ThirdViewMenuItem = NewMenuItem("&Select", form.SelectThirdView);
+			form.ThirdViewMenuItem = NewMenuItem("&Percent", form.SelectThirdView);
 			form.MenuSeparator6 = new ToolStripSeparator();
 			form.MenuItem20 = NewMenuItem("Comparison &log", form.ShowComparisonLog);
 			form.MenuItem58 = NewMenuItem("Comparison &settings...", form.ShowComparisonDialog);
@@ -180,7 +181,7 @@ namespace ns60
 			form.ToolbarButton12 = NewToolButton("Compare", form.LoadComparisonFromDialog);
 			form.FirstViewToolButton = NewToolButton("Values", form.SelectFirstView);
 			form.SecondViewToolButton = NewToolButton("Differences", form.SelectSecondView);
-			form.ThirdViewToolButton = NewToolButton("Select", form.SelectThirdView);
+			form.ThirdViewToolButton = NewToolButton("Percent", form.SelectThirdView);
 			form.ToolbarSeparator2 = new ToolStripSeparator();
 			form.UnitConversionToolButton = NewToolButton("Units", form.ShowUnitConversion);
 			form.ToolbarSeparator3 = new ToolStripSeparator();
@@ -296,7 +297,7 @@ namespace ns60
 
 		/// <summary>
 		/// The view the comparison menu has checked: const_1 values, const_2 differences, const_3
-		/// selection; const_0 while no comparison is open.
+		/// differences in percent; const_0 while no comparison is open.
 		/// </summary>
 		internal static EditMode smethod_1926(ns0.MainForm form)
 		{
