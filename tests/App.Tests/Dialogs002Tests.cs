@@ -1,10 +1,41 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace App.Tests
 {
 	public class Dialogs002Tests
 	{
+		private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+		private static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, Members).GetValue(form);
+		}
+
+		private static object Call(object form, string name, params object[] args)
+		{
+			return form.GetType().GetMethod(name, Members).Invoke(form, args);
+		}
+
+		[Fact]
+		public void ValueListAddsTheRangeAndSavesItOnOk()
+		{
+			List<int> values = new List<int> { 3 };
+			using (ValueListDialog form = new ValueListDialog(values, 0, 10))
+			{
+				Field<TextBox>(form, "_textBoxFrom").Text = "8";
+				Field<TextBox>(form, "_textBoxTo").Text = "20";
+				Field<TextBox>(form, "_textBoxStep").Text = "2";
+				Call(form, "OnAddClick", null, EventArgs.Empty);
+				Call(form, "OnOkClick", null, EventArgs.Empty);
+				Assert.Equal(new[] { 3, 8, 10 }, values);
+				Assert.True((bool)Call(form, "ProcessDialogKey", Keys.Escape));
+			}
+		}
+
 		[Fact]
 		public void CacheSettingsKeepsTheChosenUnitsAndStyle()
 		{
