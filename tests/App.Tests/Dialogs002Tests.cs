@@ -36,6 +36,45 @@ namespace App.Tests
 			}
 		}
 
+		/// <summary>
+		/// Keeps what an async void handler posts back (its failure) instead of running it.
+		/// </summary>
+		private sealed class HoldingContext : System.Threading.SynchronizationContext
+		{
+			public int Posts;
+
+			public override void Post(System.Threading.SendOrPostCallback d, object state)
+			{
+				Posts++;
+			}
+		}
+
+		[Fact]
+		public void UploadSendLocksTheFormOnceTheFieldsPass()
+		{
+			System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
+			HoldingContext context = new HoldingContext();
+			UploadForm.Credentials = "user:secret";
+			using (UploadForm form = new UploadForm("report", ""))
+			{
+				Field<TextBox>(form, "nameTextBox").Text = "A. Tester";
+				Field<TextBox>(form, "emailTextBox").Text = "tester@example.org";
+				Field<TextBox>(form, "descriptionTextBox").Text = "It stops.";
+				System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+				try
+				{
+					Call(form, "SendButton_Click", null, EventArgs.Empty);
+				}
+				finally
+				{
+					System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+					UploadForm.Credentials = null;
+				}
+				Assert.False(Field<Button>(form, "sendButton").Enabled);
+				Assert.False(Field<TextBox>(form, "emailTextBox").Enabled);
+			}
+		}
+
 		[Fact]
 		public void CacheSettingsKeepsTheChosenUnitsAndStyle()
 		{
