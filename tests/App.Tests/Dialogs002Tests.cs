@@ -76,6 +76,27 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void BorderOverlayLetsMouseHitsThrough()
+		{
+			using (BorderOverlayForm form = new BorderOverlayForm())
+			{
+				object[] args = { Message.Create(IntPtr.Zero, 132, IntPtr.Zero, IntPtr.Zero) };
+				form.GetType().GetMethod("WndProc", Members).Invoke(form, args);
+				Assert.Equal(new IntPtr(-1), ((Message)args[0]).Result);
+			}
+		}
+
+		[Fact]
+		public void MessageForm2ShowsItsMessage()
+		{
+			using (MessageForm2 form = new MessageForm2())
+			{
+				string expected = SecondaryKeyTables10.GetString(246389212) + Environment.NewLine + Environment.NewLine + SecondaryKeyTables10.GetString(1678270495);
+				Assert.Equal(expected.Replace("\r\n", "\n"), Field<RichTextBox>(form, "messageBox").Text.Replace("\r\n", "\n"));
+			}
+		}
+
+		[Fact]
 		public void CacheSettingsKeepsTheChosenUnitsAndStyle()
 		{
 			using (CacheSettingsForm form = new CacheSettingsForm())
