@@ -97,6 +97,18 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void ChannelSelectorFollowsItsEnableBox()
+		{
+			using (ChannelSelectorForm form = new ChannelSelectorForm())
+			{
+				Field<CheckBox>(form, "EnableCheck").Checked = false;
+				Assert.False(Field<ComboBox>(form, "comboBox").Enabled);
+				Field<CheckBox>(form, "EnableCheck").Checked = true;
+				Assert.True(Field<ComboBox>(form, "comboBox").Enabled);
+			}
+		}
+
+		[Fact]
 		public void CacheSettingsKeepsTheChosenUnitsAndStyle()
 		{
 			using (CacheSettingsForm form = new CacheSettingsForm())
