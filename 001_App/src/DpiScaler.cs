@@ -1,0 +1,11 @@
+/// <summary>
+/// Scales a size given at 96 DPI to a device DPI (missing from the tree, written from its
+/// callers): 48 at 192 DPI gives 96.
+/// </summary>
+internal static class DpiScaler
+{
+	internal static int Scale(int value, int dpi)
+	{
+		return value * dpi / 96;
+	}
+}

@@ -1,0 +1,13 @@
+using System.Drawing;
+
+/// <summary>
+/// The image lookup of the 001_App screens (missing from the tree, written from its callers): it
+/// stands in 002_App as ResourceImages, so it hands the calls on.
+/// </summary>
+internal static class IconFactory
+{
+	internal static Image Create(IconSource source, int size)
+	{
+		return ResourceImages.GetImage(source, size);
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace App.Tests
+{
+	public class Dialogs001Tests
+	{
+		private static T Find<T>(Control root, string name) where T : Control
+		{
+			return (T)root.Controls.Find(name, true)[0];
+		}
+
+		[Fact]
+		public void ProgressFormTruncatesAFractionalReport()
+		{
+			using (ProgressForm form = new ProgressForm())
+			{
+				((IProgress<double>)form).Report(42.9);
+				((IProgress<string>)form).Report("exporting");
+				Assert.Equal(42, Find<ProgressBar>(form, "progressBar1").Value);
+				Assert.Equal("exporting", Find<Label>(form, "labelMain").Text);
+			}
+		}
+
+		[Fact]
+		public void ValueListDialogAddsTheStepsAndSavesThemOnOk()
+		{
+			List<int> values = new List<int> { 5 };
+			using (ValueListDialog dialog = new ValueListDialog(values, 0, 8))
+			{
+				Find<TextBox>(dialog, "_textBoxFrom").Text = "2";
+				Find<TextBox>(dialog, "_textBoxTo").Text = "20";
+				Find<TextBox>(dialog, "_textBoxStep").Text = "3";
+				dialog.OnAddClick(null, EventArgs.Empty);
+				dialog.OnOkClick(null, EventArgs.Empty);
+				Assert.Equal(new[] { 5, 2, 5, 8 }, values);
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+			}
+		}
+
+		[Fact]
+		public void ComponentHolderCarriesTheConfigurationRows()
+		{
+			using (ComponentHolder holder = new ComponentHolder())
+			{
+				Assert.Equal("Apply", Find<Button>(holder, "applyButton").Text);
+				Assert.True(Find<RichTextBox>(holder, "descriptionBox").ReadOnly);
+			}
+		}
+	}
+}
