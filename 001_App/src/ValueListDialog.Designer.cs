@@ -1,7 +1,13 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
+/// <summary>
+/// Designer part of ValueListDialog (missing from the tree, written from the fields the dialog
+/// declares and the calls its constructor makes): a grid of the values, a From/To/Step row whose
+/// Add button fills the grid, and OK, which writes the grid back into the list.
+/// </summary>
 internal sealed partial class ValueListDialog
 {
     private DataGridView _dataGridView;
@@ -10,6 +16,7 @@ internal sealed partial class ValueListDialog
     {
         _labelCaption = new Label();
         _textBoxCaption = new TextBox();
+        _dataGridView = new DataGridView();
         _labelFrom = new Label();
         _textBoxFrom = new TextBox();
         _labelTo = new Label();
@@ -21,51 +28,74 @@ internal sealed partial class ValueListDialog
         _textBoxStripLines = new TextBox();
         _buttonOK = new Button();
         _buttonCancel = new Button();
+        ((System.ComponentModel.ISupportInitialize)_dataGridView).BeginInit();
         SuspendLayout();
-        _labelCaption.Text = "Caption:";
-        _labelCaption.SetBounds(12, 15, 70, 20);
-        _textBoxCaption.SetBounds(88, 12, 240, 20);
-        _labelFrom.Text = "From:";
-        _labelFrom.SetBounds(12, 41, 70, 20);
-        _textBoxFrom.SetBounds(88, 38, 60, 20);
-        _labelTo.Text = "To:";
-        _labelTo.SetBounds(154, 41, 30, 20);
-        _textBoxTo.SetBounds(188, 38, 60, 20);
-        _labelRows.Text = "Step:";
-        _labelRows.SetBounds(12, 67, 70, 20);
-        _textBoxStep.SetBounds(88, 64, 60, 20);
+        _labelCaption.Name = "_labelCaption";
+        _labelCaption.Location = new Point(12, 15);
+        _labelCaption.Size = new Size(60, 20);
+        _labelCaption.Text = "Caption";
+        _textBoxCaption.Name = "_textBoxCaption";
+        _textBoxCaption.Location = new Point(78, 12);
+        _textBoxCaption.Size = new Size(230, 20);
+        _dataGridView.Name = "_dataGridView";
+        _dataGridView.Location = new Point(12, 40);
+        _dataGridView.Size = new Size(296, 200);
+        _labelFrom.Name = "_labelFrom";
+        _labelFrom.Location = new Point(12, 251);
+        _labelFrom.Size = new Size(40, 20);
+        _labelFrom.Text = "From";
+        _textBoxFrom.Name = "_textBoxFrom";
+        _textBoxFrom.Location = new Point(52, 248);
+        _textBoxFrom.Size = new Size(50, 20);
+        _labelTo.Name = "_labelTo";
+        _labelTo.Location = new Point(108, 251);
+        _labelTo.Size = new Size(24, 20);
+        _labelTo.Text = "To";
+        _textBoxTo.Name = "_textBoxTo";
+        _textBoxTo.Location = new Point(132, 248);
+        _textBoxTo.Size = new Size(50, 20);
+        _labelRows.Name = "_labelRows";
+        _labelRows.Location = new Point(188, 251);
+        _labelRows.Size = new Size(34, 20);
+        _labelRows.Text = "Step";
+        _textBoxStep.Name = "_textBoxStep";
+        _textBoxStep.Location = new Point(222, 248);
+        _textBoxStep.Size = new Size(40, 20);
+        _buttonAdd.Name = "_buttonAdd";
+        _buttonAdd.Location = new Point(268, 246);
+        _buttonAdd.Size = new Size(40, 24);
         _buttonAdd.Text = "Add";
-        _buttonAdd.SetBounds(254, 62, 74, 24);
-        _labelStripLines.Text = "Strip lines:";
-        _labelStripLines.SetBounds(12, 93, 70, 20);
-        _textBoxStripLines.SetBounds(88, 90, 240, 20);
+        _labelStripLines.Name = "_labelStripLines";
+        _labelStripLines.Location = new Point(12, 283);
+        _labelStripLines.Size = new Size(80, 20);
+        _labelStripLines.Text = "Strip lines";
+        _textBoxStripLines.Name = "_textBoxStripLines";
+        _textBoxStripLines.Location = new Point(98, 280);
+        _textBoxStripLines.Size = new Size(210, 20);
+        _buttonOK.Name = "_buttonOK";
+        _buttonOK.Location = new Point(142, 312);
+        _buttonOK.Size = new Size(80, 26);
         _buttonOK.Text = "OK";
-        _buttonOK.SetBounds(168, 330, 76, 26);
+        _buttonCancel.Name = "_buttonCancel";
+        _buttonCancel.Location = new Point(228, 312);
+        _buttonCancel.Size = new Size(80, 26);
         _buttonCancel.Text = "Cancel";
-        _buttonCancel.DialogResult = DialogResult.Cancel;
-        _buttonCancel.SetBounds(252, 330, 76, 26);
-        Controls.AddRange(new Control[] { _labelCaption, _textBoxCaption, _labelFrom, _textBoxFrom, _labelTo, _textBoxTo, _labelRows, _textBoxStep, _buttonAdd, _labelStripLines, _textBoxStripLines, _buttonOK, _buttonCancel });
-        AcceptButton = _buttonOK;
-        CancelButton = _buttonCancel;
-        ClientSize = new System.Drawing.Size(340, 368);
+        ClientSize = new Size(320, 350);
+        Controls.AddRange(new Control[] { _labelCaption, _textBoxCaption, _dataGridView, _labelFrom, _textBoxFrom, _labelTo, _textBoxTo, _labelRows, _textBoxStep, _buttonAdd, _labelStripLines, _textBoxStripLines, _buttonOK, _buttonCancel });
         FormBorderStyle = FormBorderStyle.FixedDialog;
         MaximizeBox = false;
         MinimizeBox = false;
         ShowInTaskbar = false;
         StartPosition = FormStartPosition.CenterParent;
         Text = "Values";
+        ((System.ComponentModel.ISupportInitialize)_dataGridView).EndInit();
         ResumeLayout(false);
         PerformLayout();
     }
 
-    /// <summary>
-    /// One value column, one row per value of the list.
-    /// </summary>
     private void InitialiseDataGridView()
     {
-        _dataGridView = new DataGridView();
-        _dataGridView.SetBounds(12, 118, 316, 204);
-        _dataGridView.AllowUserToAddRows = false;
+        _dataGridView.AllowUserToAddRows = true;
         _dataGridView.RowHeadersVisible = false;
         _dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         _dataGridView.Columns.Add("Value", "Value");
@@ -73,7 +103,6 @@ internal sealed partial class ValueListDialog
         {
             _dataGridView.Rows.Add(new object[] { value });
         }
-        Controls.Add(_dataGridView);
     }
 
     private void InitialiseControls()
@@ -87,14 +116,17 @@ internal sealed partial class ValueListDialog
     {
         _buttonAdd.Click += OnAddClick;
         _buttonOK.Click += OnOkClick;
+        _buttonCancel.DialogResult = DialogResult.Cancel;
+        CancelButton = _buttonCancel;
     }
 
-    /// <summary>
-    /// Adds the rows from..to by step, kept inside the dialog's min and max.
-    /// </summary>
-    private void OnAddClick(object sender, EventArgs e)
+    // Adds the values From, From + Step, ... up to To, kept inside the dialog's min and max.
+    internal void OnAddClick(object sender, EventArgs e)
     {
-        if (!int.TryParse(_textBoxFrom.Text, out int from) || !int.TryParse(_textBoxTo.Text, out int to) || !int.TryParse(_textBoxStep.Text, out int step) || step <= 0)
+        if (!int.TryParse(_textBoxFrom.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out int from)
+            || !int.TryParse(_textBoxTo.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out int to)
+            || !int.TryParse(_textBoxStep.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out int step)
+            || step <= 0)
         {
             return;
         }
@@ -104,15 +136,13 @@ internal sealed partial class ValueListDialog
         }
     }
 
-    /// <summary>
-    /// Writes the grid's values back into the list the dialog was given.
-    /// </summary>
-    private void OnOkClick(object sender, EventArgs e)
+    // Writes the grid's whole-number values back into the list, in grid order.
+    internal void OnOkClick(object sender, EventArgs e)
     {
         _dataList.Clear();
         foreach (DataGridViewRow row in _dataGridView.Rows)
         {
-            if (row.Cells[0].Value != null && int.TryParse(row.Cells[0].Value.ToString(), out int value))
+            if (!row.IsNewRow && int.TryParse(Convert.ToString(row.Cells[0].Value, CultureInfo.CurrentCulture), NumberStyles.Integer, CultureInfo.CurrentCulture, out int value))
             {
                 _dataList.Add(value);
             }

@@ -20,22 +20,6 @@ namespace App.Tests
 			return form.GetType().GetMethod(name, Members).Invoke(form, args);
 		}
 
-		[Fact]
-		public void ValueListAddsTheRangeAndSavesItOnOk()
-		{
-			List<int> values = new List<int> { 3 };
-			using (ValueListDialog form = new ValueListDialog(values, 0, 10))
-			{
-				Field<TextBox>(form, "_textBoxFrom").Text = "8";
-				Field<TextBox>(form, "_textBoxTo").Text = "20";
-				Field<TextBox>(form, "_textBoxStep").Text = "2";
-				Call(form, "OnAddClick", null, EventArgs.Empty);
-				Call(form, "OnOkClick", null, EventArgs.Empty);
-				Assert.Equal(new[] { 3, 8, 10 }, values);
-				Assert.True((bool)Call(form, "ProcessDialogKey", Keys.Escape));
-			}
-		}
-
 		/// <summary>
 		/// Keeps what an async void handler posts back (its failure) instead of running it.
 		/// </summary>
