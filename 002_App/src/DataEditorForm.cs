@@ -101,9 +101,9 @@ internal sealed class DataEditorForm : BaseForm
         InitializeComponent();
         Icon = ResourceImages.aelt(new NamePair2(OffsetCache.brph(193210249), null), []);
 
-        ToolStripTags.fwfs(this);
+        ToolStripTags.Apply(this);
 
-        var imageSize = DpiScaler.dvif(24, mainToolStrip.DeviceDpi);
+        var imageSize = DpiScaler.Scale(24, mainToolStrip.DeviceDpi);
         var buttonSize = imageSize + 6;
 
         mainToolStrip.SuspendLayout();

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+/// <summary>Spacing of toolbar items (missing from the tree, written from its callers).</summary>
+internal static class MarginHelper
+{
+    /// <summary>The margin with the given room added on its left, which moves the item right.</summary>
+    internal static Padding zlc(Padding margin, int left)
+    {
+        return new Padding(margin.Left + left, margin.Top, margin.Right, margin.Bottom);
+    }
+}

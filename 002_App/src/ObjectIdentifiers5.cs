@@ -1,0 +1,16 @@
+/// <summary>
+/// Names of the editors' shared toolbar images (missing from the tree, written from its callers).
+/// The images are not in the tree, so each name stands for a blank placeholder.
+/// </summary>
+internal static class ObjectIdentifiers5
+{
+    public static readonly NamePair2 chvu = new NamePair2(nameof(chvu), null);
+    public static readonly NamePair2 chvw = new NamePair2(nameof(chvw), null);
+    public static readonly NamePair2 chwe = new NamePair2(nameof(chwe), null);
+    public static readonly NamePair2 chwj = new NamePair2(nameof(chwj), null);
+    public static readonly NamePair2 chwm = new NamePair2(nameof(chwm), null);
+    public static readonly NamePair2 chwn = new NamePair2(nameof(chwn), null);
+    public static readonly NamePair2 chyd = new NamePair2(nameof(chyd), null);
+    public static readonly NamePair2 chyf = new NamePair2(nameof(chyf), null);
+    public static readonly NamePair2 chyg = new NamePair2(nameof(chyg), null);
+}
