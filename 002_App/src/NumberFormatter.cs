@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 
 /// <summary>Number display helpers (missing from the tree, written from its callers).</summary>
-internal static class NumberFormatter
+internal static partial class NumberFormatter
 {
     /// <summary>
     /// The fewest decimal places that show every value exactly, at most the given number: 1.5 and

@@ -1,5 +1,6 @@
 /// <summary>
-/// The system timer's resolution range in milliseconds, as the multimedia timer reports it.
+/// The system timer's resolution range in milliseconds, as the multimedia timer reports it, and
+/// the program's name and version.
 /// </summary>
 internal static partial class TimerResolution
 {
@@ -25,5 +26,16 @@ internal static partial class TimerResolution
 
     internal static uint GetMaximum() {
         return GetCaps().PeriodMax;
+    }
+
+    /// <summary>
+    /// The program's name and version, as its assembly carries them.
+    /// </summary>
+    internal static string GetName() {
+        return typeof(TimerResolution).Assembly.GetName().Name;
+    }
+
+    internal static string GetVersion() {
+        return typeof(TimerResolution).Assembly.GetName().Version.ToString();
     }
 }

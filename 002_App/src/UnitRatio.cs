@@ -1,6 +1,6 @@
 using System;
 
-internal readonly struct UnitRatio : lzs
+internal readonly partial struct UnitRatio : lzs
 {
 	public readonly double Numerator;
 

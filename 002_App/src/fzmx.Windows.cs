@@ -7,6 +7,7 @@ using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using App.Streams;
 
 public sealed partial class UploadForm2 : Form, IProgress<Tuple<int, string>>
 {

@@ -93,6 +93,20 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void UploadStopsWhenNobodyCanSignIn()
+		{
+			using (UploadForm2 form = new UploadForm2("tune.bin", new System.IO.MemoryStream(new byte[] { 1, 2, 3 }), null, null, default(ContentKind)))
+			{
+				((System.Threading.Tasks.Task)Call(form, "RunUploadAsync")).GetAwaiter().GetResult();
+				Assert.True(Field<bool>(form, "hasFailed"));
+				Assert.Equal(StringTable5.Get(504595224), Field<Label>(form, "statusLabel").Text);
+				Assert.EndsWith("No sign-in service in this build.", Field<Label>(form, "detailLabel").Text);
+				Assert.Equal(10, Field<ProgressBar>(form, "progressBar").Value);
+				Assert.Null(form.GetDownloadedContent());
+			}
+		}
+
+		[Fact]
 		public void CacheSettingsKeepsTheChosenUnitsAndStyle()
 		{
 			using (CacheSettingsForm form = new CacheSettingsForm())
