@@ -932,7 +932,7 @@ namespace ns0
 		internal void ShowComparisonDialog(object sender, EventArgs e)
 		{
 			// This needs a loaded comparison tune.
-			using (ns49.Form27 form = new ns49.Form27(this.currentTune, this.comparisonTune.class3179_0))
+			using (ns49.SettingsDialog form = new ns49.SettingsDialog(this.currentTune, this.comparisonTune.class3179_0))
 			{
 				form.ShowDialog(this);
 				// On OK the tune is saved, then cleared before CloseTune runs, so CloseTune finds
