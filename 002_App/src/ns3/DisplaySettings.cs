@@ -63,6 +63,16 @@ namespace ns3
 		internal bool bool_2;
 
 		/// <summary>
+		/// The tab the calibration details window (int_1) and the tune history window (int_2)
+		/// last showed, and the code last picked for a tune (0 = none).
+		/// </summary>
+		internal int int_1;
+
+		internal int int_2;
+
+		internal ushort ushort_0;
+
+		/// <summary>
 		/// A missing or unreadable file gives the defaults; a line that can't be read is skipped.
 		/// </summary>
 		internal static DisplaySettings smethod_0(string path)
@@ -97,6 +107,15 @@ namespace ns3
 				case "reopenLast":
 					settings.bool_2 = value == "1";
 					break;
+				case "detailsTab":
+					settings.int_1 = ParseInt(value);
+					break;
+				case "historyTab":
+					settings.int_2 = ParseInt(value);
+					break;
+				case "code":
+					settings.ushort_0 = (ushort)ParseInt(value);
+					break;
 				case "recent":
 					settings.list_0.Add(value);
 					break;
@@ -129,7 +148,10 @@ namespace ns3
 				"flags\t" + this.int_0.ToString(CultureInfo.InvariantCulture),
 				"flag\t" + (this.bool_0 ? "1" : "0"),
 				"keepRecent\t" + (this.bool_1 ? "1" : "0"),
-				"reopenLast\t" + (this.bool_2 ? "1" : "0")
+				"reopenLast\t" + (this.bool_2 ? "1" : "0"),
+				"detailsTab\t" + this.int_1.ToString(CultureInfo.InvariantCulture),
+				"historyTab\t" + this.int_2.ToString(CultureInfo.InvariantCulture),
+				"code\t" + this.ushort_0.ToString(CultureInfo.InvariantCulture)
 			};
 			foreach (string file in this.list_0)
 			{
@@ -147,6 +169,24 @@ namespace ns3
 		internal void method_1(string key, WindowBounds bounds)
 		{
 			this.dictionary_0[key] = bounds;
+			this.method_0();
+		}
+
+		internal void method_5(int index)
+		{
+			this.int_1 = index;
+			this.method_0();
+		}
+
+		internal void method_6(int index)
+		{
+			this.int_2 = index;
+			this.method_0();
+		}
+
+		internal void method_9(ushort code)
+		{
+			this.ushort_0 = code;
 			this.method_0();
 		}
 

@@ -70,5 +70,29 @@ namespace ns60
 			Records.SettingItem item = control.settingItem;
 			Buffer.BlockCopy(item.class1013_1.byte_0, 0, item.class1013_0.byte_0, 0, item.class1013_0.byte_0.Length);
 		}
+
+		/// <summary>
+		/// The code of the picked line, or 0 when none is picked.
+		/// </summary>
+		internal static ushort smethod_3188(ns20.Form37 form)
+		{
+			ns20.Form37.Entry entry = form.CodeList.SelectedItem as ns20.Form37.Entry;
+			return entry == null ? (ushort)0 : entry.Code;
+		}
+
+		internal static ushort smethod_2852(ns3.DisplaySettings settings)
+		{
+			return settings.ushort_0;
+		}
+
+		internal static int smethod_2946(ns3.DisplaySettings settings)
+		{
+			return settings.int_1;
+		}
+
+		internal static int smethod_1788(ns3.DisplaySettings settings)
+		{
+			return settings.int_2;
+		}
 	}
 }
