@@ -822,7 +822,7 @@ namespace ns0
 					App.Validation.IDeviceSession session = form as App.Validation.IDeviceSession;
 					if (session != null)
 					{
-						session.imethod_2();
+						session.ClearModel();
 					}
 					if (form is ns35.Form26)
 					{

@@ -46,7 +46,7 @@ namespace ns2
 			RebuildItems();
 		}
 
-		public void AttachTarget(ProjectModel newTarget)
+		public void LoadModel(ProjectModel newTarget)
 		{
 			target = newTarget;
 			// Attaching a target switches to const_1 and rebuilds every item, so the controls take
@@ -69,7 +69,7 @@ namespace ns2
 			}
 		}
 
-		public void DetachTarget()
+		public void ClearModel()
 		{
 			target = null;
 			// Detaching resets to const_0 with no target, then rebuilds so that comparison state

@@ -272,19 +272,19 @@ namespace ns20
 			EcuListBox.Clear();
 		}
 
-		public void Attach(ProjectModel project)
+		public void LoadModel(ProjectModel project)
 		{
 			PendingVehicle = project.class3179_0;
 			State = EditMode.const_1;
 		}
 
-		public void SetState(EditMode mode)
+		public void ApplyMode(EditMode mode)
 		{
 			State = mode;
 			EditorUtilities.smethod_2558(this);
 		}
 
-		public void Detach()
+		public void ClearModel()
 		{
 			EditMode previous = State;
 			PendingVehicle = null;

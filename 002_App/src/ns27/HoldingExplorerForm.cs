@@ -248,7 +248,7 @@ namespace ns27
 			EditorUtilities.smethod_2853(value, this.DetailsView, detail);
 		}
 
-		public void SetEditMode(EditMode editMode)
+		public void ApplyMode(EditMode editMode)
 		{
 			EditorUtilities.smethod_588(this.DetailsView, editMode);
 		}

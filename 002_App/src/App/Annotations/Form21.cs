@@ -73,7 +73,7 @@ namespace App.Annotations
 		/// Switches to compare mode against the given file and rebuilds the sections. The selected
 		/// detail is taken before clearing so the selection can be restored afterward.
 		/// </summary>
-		public void ReloadWithSource(ns15.ProjectModel source)
+		public void LoadModel(ns15.ProjectModel source)
 		{
 			this.itemBrowser.SetSecondaryItems(source);
 			this.itemBrowser.SetDisplayMode(ns49.EditMode.const_1);
@@ -84,16 +84,16 @@ namespace App.Annotations
 			ns60.EditorUtilities.RestoreSections(detail, browser, selected);
 		}
 
-		public void ChangeDisplayMode(ns49.EditMode mode)
+		public void ApplyMode(ns49.EditMode mode)
 		{
 			ns60.EditorUtilities.ChangeEditMode(this.itemBrowser, mode);
 		}
 
 		/// <summary>
 		/// Returns to single-file mode and rebuilds the sections in the same order as
-		/// ReloadWithSource, keeping the selection.
+		/// LoadModel, keeping the selection.
 		/// </summary>
-		public void ClearSource()
+		public void ClearModel()
 		{
 			this.itemBrowser.SetSecondaryItems(null);
 			this.itemBrowser.SetDisplayMode(ns49.EditMode.const_0);
