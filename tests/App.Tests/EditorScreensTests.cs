@@ -71,5 +71,72 @@ namespace App.Tests
 			comparison.ilist_0[0].ilist_0[1] = new ModuleEntry(0x8000, new byte[] { 0, 0, 0 });
 			Assert.Empty(new ns34.SettingItemList(tune, comparison).items);
 		}
+			[Fact]
+		public void CalibrationDetailsShowTheTuneAndKeepTheEditedNote()
+		{
+			ProjectModel tune = new ProjectModel(MakeTune(1));
+			using (ns20.Form10 form = new ns20.Form10(tune.class3179_0))
+			{
+				form.Show();
+				Assert.Equal("test 1.0", form.HeaderLabel.Text);
+				Assert.Equal("VIN: 1G1YY22G965100001", form.VinCaption.Text);
+				Assert.Equal("first note", form.NoteBox.Text);
+				form.NoteBox.Text = "second note";
+				Assert.Equal("second note", tune.class3179_0.dictionary_0[SettingKey.Note]);
+				form.NoteBox.Text = "";
+				Assert.False(tune.class3179_0.dictionary_0.ContainsKey(SettingKey.Note));
+			}
+		}
+
+		[Fact]
+		public void CalibrationDetailsShowTheComparisonReadOnlyInDifferenceMode()
+		{
+			ProjectModel tune = new ProjectModel(MakeTune(1));
+			DeviceList other = MakeTune(9);
+			other.dictionary_0[SettingKey.Note] = "other note";
+			using (ns20.Form10 form = new ns20.Form10(tune.class3179_0))
+			{
+				form.Show();
+				form.LoadModel(new ProjectModel(other));
+				form.ApplyMode(ns49.EditMode.const_2);
+				Assert.Equal("other note", form.NoteBox.Text);
+				Assert.True(form.NoteBox.ReadOnly);
+				form.ClearModel();
+				Assert.Equal("first note", form.NoteBox.Text);
+			}
+			Assert.Equal("other note", other.dictionary_0[SettingKey.Note]);
+		}
+
+		[Fact]
+		public void ClearingTheCodeEmptiesTheModuleList()
+		{
+			DeviceList devices = MakeTune(1);
+			devices.class3178_0.ushort_0 = 7;
+			devices.class3178_0.ilist_0.Add(0x1234);
+			using (ns20.Form10 form = new ns20.Form10(devices))
+			{
+				form.Show();
+				form.Tabs.SelectedIndex = 2;
+				Assert.Equal("7", form.CodeLabel.Text);
+				Assert.Equal("4660" + System.Environment.NewLine, form.EcuListBox.Text);
+				form.ChooseCode(form.SelectButton, System.EventArgs.Empty);
+				Assert.Equal(7, devices.class3178_0.ushort_0);
+				form.ClearCode(null, System.EventArgs.Empty);
+				Assert.Equal(0, devices.class3178_0.ushort_0);
+				Assert.Empty(devices.class3178_0.ilist_0);
+			}
+		}
+
+		[Fact]
+		public void CodePickerReturnsThePickedCodeAndStartsOnThePreselectedOne()
+		{
+			System.Collections.Generic.Dictionary<uint, ushort> codes = new System.Collections.Generic.Dictionary<uint, ushort> { { 1u, 10 }, { 2u, 20 } };
+			using (ns20.Form37 form = new ns20.Form37(codes, 20))
+			{
+				Assert.Equal(20, EditorUtilities.smethod_3188(form));
+				form.CodeList.SelectedIndex = -1;
+				Assert.Equal(0, EditorUtilities.smethod_3188(form));
+			}
+		}
 	}
 }

@@ -4,16 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ns10;
 using ns15;
-using App.Archives;
-using ns21;
-using ns25;
-using App.Buffers;
 using ns27;
-using App.Vehicles;
 
 using System.Linq;
 
-using ns60;using ns49;using App.Validation;using ns61;using System.Text;
+using ns60;using ns49;using App.Validation;using System.Text;
 namespace ns20
 {
 	/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -93,6 +94,206 @@ namespace ns60
 		internal static int smethod_1788(ns3.DisplaySettings settings)
 		{
 			return settings.int_2;
+		}
+
+		internal static void smethod_1218(ns20.HoldingControl control)
+		{
+			control.SuspendLayout();
+			control.Size = new Size(224, 26);
+			control.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// The title an item is shown under.
+		/// </summary>
+		internal static string smethod_1329(ns2.Holding holding)
+		{
+			return holding.string_0;
+		}
+
+		private static Label NewTitleLabel(Control control)
+		{
+			Label label = NewLabel(4, 5, 110, 16);
+			label.AutoEllipsis = true;
+			label.UseMnemonic = false;
+			control.Controls.Add(label);
+			return label;
+		}
+
+		internal static void smethod_848(ns7.LabelHoldingControl control)
+		{
+			control.SuspendLayout();
+			control.TitleLabel = NewTitleLabel(control);
+			control.TitleLabel.Width = 216;
+			control.TitleLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			control.ResumeLayout(false);
+		}
+
+		internal static void smethod_714(ns37.SelectorHoldingControl control)
+		{
+			control.SuspendLayout();
+			control.TitleLabel = NewTitleLabel(control);
+			control.ValueSelector = new ComboBox();
+			control.ValueSelector.DropDownStyle = ComboBoxStyle.DropDownList;
+			control.ValueSelector.Location = new Point(118, 2);
+			control.ValueSelector.Size = new Size(102, 21);
+			control.ValueSelector.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			control.Controls.Add(control.ValueSelector);
+			control.ResumeLayout(false);
+		}
+
+		internal static void smethod_275(ns35.NoteHoldingControl control)
+		{
+			control.SuspendLayout();
+			control.TitleLabel = NewTitleLabel(control);
+			control.DetailLink = new LinkLabel();
+			control.DetailLink.Location = new Point(118, 5);
+			control.DetailLink.Size = new Size(102, 16);
+			control.DetailLink.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			control.NoteBox = new TextBox();
+			control.NoteBox.Location = new Point(4, 24);
+			control.NoteBox.Size = new Size(216, 40);
+			control.NoteBox.Multiline = true;
+			control.NoteBox.ReadOnly = true;
+			control.NoteBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			control.Controls.Add(control.DetailLink);
+			control.Controls.Add(control.NoteBox);
+			control.Height = 68;
+			control.ResumeLayout(false);
+		}
+
+		internal static void smethod_1118(ns20.Form10 form)
+		{
+			form.Tabs = new TabControl();
+			form.GeneralPage = new TabPage("General");
+			form.SettingsPage = new TabPage("Settings");
+			form.ReadoutPage = new TabPage("Readout");
+			form.ListPage = new TabPage("Modules");
+			form.HeaderLabel = NewLabel(8, 8, 360, 18);
+			form.SubtitleLabel = NewLabel(8, 28, 360, 18);
+			form.InfoCaption = NewLabel(8, 54, 360, 18);
+			form.ModelCaption = NewLabel(8, 74, 360, 18);
+			form.ProfileCaption = NewLabel(8, 94, 360, 18);
+			form.VinCaption = NewLabel(8, 114, 360, 18);
+			form.SerialCaption = NewLabel(8, 134, 360, 18);
+			form.OsCaption = NewLabel(8, 154, 360, 18);
+			form.NoteBox = new TextBox();
+			form.CopyButton = NewButton("Copy", 288, 262, DialogResult.None);
+			form.Options = new ns20.DisplayOptions();
+			form.ValueLabel = NewLabel(8, 8, 360, 18);
+			form.ValueBox = new TextBox();
+			form.CodeCaption = NewLabel(8, 8, 60, 18);
+			form.CodeLabel = NewLabel(72, 8, 120, 18);
+			form.SelectButton = NewButton("Choose...", 288, 4, DialogResult.None);
+			form.ListCaption = NewLabel(8, 36, 360, 18);
+			form.EcuListBox = new TextBox();
+			form.StatusLabel = NewLabel(8, 266, 270, 18);
+			form.DetailLabel = NewLabel(8, 266, 270, 18);
+			ContextMenuStrip codeMenu = new ContextMenuStrip();
+			form.SuspendLayout();
+			form.Tabs.Dock = DockStyle.Fill;
+			form.Tabs.SelectedIndexChanged += form.OnTabChanged;
+			form.HeaderLabel.Font = new Font(Control.DefaultFont, FontStyle.Bold);
+			form.NoteBox.Location = new Point(8, 180);
+			form.NoteBox.Size = new Size(360, 76);
+			form.NoteBox.Multiline = true;
+			form.NoteBox.ScrollBars = ScrollBars.Vertical;
+			form.NoteBox.TextChanged += form.SaveNote;
+			form.CopyButton.Click += form.CopyReport;
+			form.GeneralPage.Controls.AddRange(new Control[] { form.HeaderLabel, form.SubtitleLabel, form.InfoCaption, form.ModelCaption, form.ProfileCaption, form.VinCaption, form.SerialCaption, form.OsCaption, form.NoteBox, form.CopyButton, form.StatusLabel });
+			form.Options.Dock = DockStyle.Fill;
+			form.SettingsPage.Controls.Add(form.Options);
+			form.ValueBox.Location = new Point(8, 30);
+			form.ValueBox.Size = new Size(360, 20);
+			form.ValueBox.ReadOnly = true;
+			form.ReadoutPage.Controls.AddRange(new Control[] { form.ValueLabel, form.ValueBox });
+			form.CodeCaption.Text = "Code:";
+			form.SelectButton.Click += form.ChooseCode;
+			codeMenu.Items.Add("Clear").Click += form.ClearCode;
+			form.CodeLabel.ContextMenuStrip = codeMenu;
+			form.ListCaption.Text = "Modules:";
+			form.EcuListBox.Location = new Point(8, 58);
+			form.EcuListBox.Size = new Size(360, 198);
+			form.EcuListBox.Multiline = true;
+			form.EcuListBox.ReadOnly = true;
+			form.EcuListBox.ScrollBars = ScrollBars.Vertical;
+			form.EcuListBox.ContextMenuStrip = codeMenu;
+			form.ListPage.Controls.AddRange(new Control[] { form.CodeCaption, form.CodeLabel, form.SelectButton, form.ListCaption, form.EcuListBox, form.DetailLabel });
+			form.Tabs.TabPages.AddRange(new TabPage[] { form.GeneralPage, form.SettingsPage, form.ReadoutPage, form.ListPage });
+			form.Controls.Add(form.Tabs);
+			form.Text = "Calibration Details";
+			form.ClientSize = new Size(384, 318);
+			form.MinimizeBox = false;
+			form.ShowIcon = false;
+			form.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// The tune the details show: the comparison while the difference to it is shown, the
+		/// window's own tune otherwise.
+		/// </summary>
+		internal static DeviceList smethod_28(ns20.Form10 form)
+		{
+			if ((form.State == ns49.EditMode.const_2 || form.State == ns49.EditMode.const_3) && form.PendingVehicle != null)
+			{
+				return form.PendingVehicle;
+			}
+			return form.Vehicle;
+		}
+
+		/// <summary>
+		/// Fills the pages from the tune smethod_28 picks. The note can be edited only on the
+		/// window's own tune.
+		/// </summary>
+		internal static void smethod_2558(ns20.Form10 form)
+		{
+			DeviceList devices = smethod_28(form);
+			form.Updating = true;
+			form.HeaderLabel.Text = devices.string_0;
+			form.SubtitleLabel.Text = devices == form.Vehicle ? "This tune" : "Comparison tune";
+			form.InfoCaption.Text = "Controllers: " + devices.ilist_0.Count;
+			Device first = devices.ilist_0.Count == 0 ? null : devices.ilist_0[0];
+			string model = null;
+			string vin = null;
+			string serial = null;
+			string os = null;
+			if (first != null)
+			{
+				ns15.EcuProtocol protocol = ns15.EcuProtocolFactory.smethod_0(first.method_0());
+				Dictionary<ns15.InfoKey, object> info = protocol.method_24().vmethod_0(first.ilist_0);
+				object value;
+				model = protocol.method_0() + ", " + protocol.method_2();
+				vin = info.TryGetValue(ns15.InfoKey.flag_1, out value) ? value.ToString() : first.method_2();
+				serial = info.TryGetValue(ns15.InfoKey.flag_2, out value) ? value.ToString() : first.method_4();
+				os = info.TryGetValue(ns15.InfoKey.flag_5, out value) ? value.ToString() : first.method_6();
+			}
+			form.ModelCaption.Text = "Hardware: " + model;
+			form.ProfileCaption.Text = "Segments: " + (first == null ? 0 : first.ilist_0.Count);
+			form.VinCaption.Text = "VIN: " + vin;
+			form.SerialCaption.Text = "Serial: " + serial;
+			form.OsCaption.Text = "OS: " + os;
+			string note;
+			form.NoteBox.Text = devices.dictionary_0.TryGetValue(SettingKey.Note, out note) ? note : string.Empty;
+			form.NoteBox.ReadOnly = devices != form.Vehicle;
+			form.Options.Items.Clear();
+			foreach (KeyValuePair<SettingKey, string> setting in devices.dictionary_0)
+			{
+				form.Options.Items.Add(new ListViewItem(new string[] { setting.Key.ToString(), setting.Value }));
+			}
+			form.Updating = false;
+			if (form.Tabs.SelectedIndex == 2)
+			{
+				form.RefreshEcuList();
+			}
+		}
+
+		/// <summary>
+		/// The codes a tune can be given, by the licence key they come with. They come from the
+		/// licences the session holds, and it holds none (see ns6.AppSession), so there are none.
+		/// </summary>
+		internal static IDictionary<uint, ushort> smethod_2279()
+		{
+			return new Dictionary<uint, ushort>();
 		}
 	}
 }

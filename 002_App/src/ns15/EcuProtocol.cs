@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Globalization;
+using ns60;
+
+namespace ns15
+{
+	/// <summary>
+	/// What the editor knows about a controller's hardware kind: its name, a second line shown
+	/// after it, and the reader that takes identifiers (VIN, serial, OS) out of its memory.
+	/// </summary>
+	internal class EcuProtocol
+	{
+		private readonly ItemKind kind;
+
+		private readonly InfoReader reader = new InfoReader();
+
+		public EcuProtocol(ItemKind kind)
+		{
+			this.kind = kind;
+		}
+
+		/// <summary>
+		/// The kind's number as text (the names stand in the program's hidden strings).
+		/// </summary>
+		internal string method_0()
+		{
+			return ((int)this.kind).ToString(CultureInfo.InvariantCulture);
+		}
+
+		internal string method_2()
+		{
+			return string.Empty;
+		}
+
+		internal InfoReader method_24()
+		{
+			return this.reader;
+		}
+
+		/// <summary>
+		/// Reads identifiers out of a controller's segments. Where the layout of a kind's memory
+		/// isn't known nothing is read, and callers fall back to the values the tune file keeps.
+		/// </summary>
+		internal class InfoReader
+		{
+			internal virtual Dictionary<InfoKey, object> vmethod_0(IList<ModuleEntry> segments)
+			{
+				return new Dictionary<InfoKey, object>();
+			}
+		}
+	}
+
+	internal static class EcuProtocolFactory
+	{
+		internal static EcuProtocol smethod_0(ItemKind kind)
+		{
+			return new EcuProtocol(kind);
+		}
+	}
+
+	/// <summary>
+	/// What an InfoReader can find: flag_1 the VIN, flag_2 the serial, flag_5 the OS.
+	/// </summary>
+	internal enum InfoKey
+	{
+		flag_1 = 1,
+		flag_2 = 2,
+		flag_5 = 5
+	}
+}
