@@ -14,7 +14,7 @@ namespace ComboControls
     /// Drop-down field. Same shared-menu design as the text field; the value change is made as soon
     /// as a new index is picked, with no confirmation.
     /// </summary>
-    internal sealed class ComboFieldControl : Control4
+    internal sealed class ComboFieldControl : ns26.ItemControl
     {
         /// <summary>
         /// Set when the shared menu opens and read by each menu action.

@@ -9,7 +9,7 @@ namespace ns16
 	/// Title-strip control for one table item in the browser; a left click on its title opens the
 	/// table's editor window, or brings an already open one to the front.
 	/// </summary>
-	internal sealed class Control8 : ns26.Control4
+	internal sealed class Control8 : ns26.ItemControl
 	{
 		/// <summary>
 		/// One context menu is shared by every instance. The Opening handler later looks up its
@@ -81,7 +81,7 @@ namespace ns16
 		/// Runs on left mouse-up over the title. It only opens an editor if the control was in the
 		/// hover state and the pointer is still inside the control when released.
 		/// </summary>
-		protected override void OnHoverLeave()
+		protected internal override void OnHoverLeave()
 		{
 			if (!this.IsHovered())
 			{

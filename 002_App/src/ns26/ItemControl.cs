@@ -131,13 +131,13 @@ namespace ns26
 		/// Hover changes call Refresh, which repaints at once so the hover look matches the
 		/// pointer.
 		/// </summary>
-		protected virtual void OnHoverEnter()
+		protected internal virtual void OnHoverEnter()
 		{
 			SetHovered(true);
 			Refresh();
 		}
 
-		protected virtual void OnHoverLeave()
+		protected internal virtual void OnHoverLeave()
 		{
 			SetHovered(false);
 			Refresh();

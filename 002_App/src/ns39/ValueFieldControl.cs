@@ -17,7 +17,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace ns39
 {
-    internal sealed partial class ValueFieldControl : Control4
+    internal sealed partial class ValueFieldControl : ns26.ItemControl
     {
         /// <summary>
         /// Shared by every instance: set when the shared menu opens, then read by each menu action,

@@ -139,7 +139,7 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								ns45.DataSource source = ns60.EditorUtilities.FindDataSource(model, holding.int_0);
+								ns45.DataSource source = ns60.EditorUtilities.smethod_1429(model, holding.int_0);
 								if (source != null)
 								{
 									ns16.Control8 tableControl = new ns16.Control8(holding, model, source, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));

@@ -295,5 +295,110 @@ namespace ns60
 		{
 			return new Dictionary<uint, ushort>();
 		}
+
+		internal static void smethod_2173(ns26.ItemControl control)
+		{
+			control.SuspendLayout();
+			control.Size = new Size(224, 24);
+			control.Font = Control.DefaultFont;
+			control.ResumeLayout(false);
+		}
+
+		internal static void smethod_1530(ns26.ItemControl control)
+		{
+			control.OnHoverEnter();
+		}
+
+		internal static void smethod_2589(ns26.ItemControl control)
+		{
+			control.OnHoverLeave();
+		}
+
+		/// <summary>
+		/// True when the controller's item database entries define the item, of any kind.
+		/// </summary>
+		internal static bool smethod_1067(ns15.DataModel model, int itemId)
+		{
+			return smethod_1429(model, itemId) != null || FindCard(model, itemId) != null || FindFlagEntryB(model, itemId) != null || FindFlagEntryD(model, itemId) != null || FindColumn(itemId, model) != null;
+		}
+
+		/// <summary>
+		/// The definition of a table item for the controller, or null when it has none; the
+		/// first entry that defines it wins. The others below do the same for the other kinds.
+		/// </summary>
+		internal static ns45.DataSource smethod_1429(ns15.DataModel model, int itemId)
+		{
+			foreach (ns36.EditorRecord record in model.ilist_0)
+			{
+				foreach (ns45.DataSource source in record.ilist_2)
+				{
+					if (source.int_0 == itemId)
+					{
+						return source;
+					}
+				}
+			}
+			return null;
+		}
+
+		internal static ns62.CardInfo FindCard(ns15.DataModel model, int itemId)
+		{
+			foreach (ns36.EditorRecord record in model.ilist_0)
+			{
+				foreach (ns62.CardInfo card in record.ilist_0)
+				{
+					if (card.int_0 == itemId)
+					{
+						return card;
+					}
+				}
+			}
+			return null;
+		}
+
+		internal static ns34.FlagEntryB FindFlagEntryB(ns15.DataModel model, int itemId)
+		{
+			foreach (ns36.EditorRecord record in model.ilist_0)
+			{
+				foreach (ns34.FlagEntryB entry in record.ilist_1)
+				{
+					if (entry.int_0 == itemId)
+					{
+						return entry;
+					}
+				}
+			}
+			return null;
+		}
+
+		internal static ns26.FlagEntryD FindFlagEntryD(ns15.DataModel model, int itemId)
+		{
+			foreach (ns36.EditorRecord record in model.ilist_0)
+			{
+				foreach (ns26.FlagEntryD entry in record.ilist_3)
+				{
+					if (entry.int_0 == itemId)
+					{
+						return entry;
+					}
+				}
+			}
+			return null;
+		}
+
+		internal static ns37.ColumnInfo FindColumn(int itemId, ns15.DataModel model)
+		{
+			foreach (ns36.EditorRecord record in model.ilist_0)
+			{
+				foreach (ns37.ColumnInfo column in record.ilist_4)
+				{
+					if (column.int_0 == itemId)
+					{
+						return column;
+					}
+				}
+			}
+			return null;
+		}
 	}
 }
