@@ -73,6 +73,11 @@ namespace ns3
 		internal ushort ushort_0;
 
 		/// <summary>
+		/// The ids of the favorite items, in the order they were added.
+		/// </summary>
+		internal readonly List<int> list_1 = new List<int>();
+
+		/// <summary>
 		/// A missing or unreadable file gives the defaults; a line that can't be read is skipped.
 		/// </summary>
 		internal static DisplaySettings smethod_0(string path)
@@ -116,6 +121,9 @@ namespace ns3
 				case "code":
 					settings.ushort_0 = (ushort)ParseInt(value);
 					break;
+				case "favorite":
+					settings.list_1.Add(ParseInt(value));
+					break;
 				case "recent":
 					settings.list_0.Add(value);
 					break;
@@ -153,6 +161,10 @@ namespace ns3
 				"historyTab\t" + this.int_2.ToString(CultureInfo.InvariantCulture),
 				"code\t" + this.ushort_0.ToString(CultureInfo.InvariantCulture)
 			};
+			foreach (int id in this.list_1)
+			{
+				lines.Add("favorite\t" + id.ToString(CultureInfo.InvariantCulture));
+			}
 			foreach (string file in this.list_0)
 			{
 				lines.Add("recent\t" + file);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace ns60
@@ -399,6 +400,121 @@ namespace ns60
 				}
 			}
 			return null;
+		}
+
+		private static Icon blankIcon;
+
+		/// <summary>
+		/// A blank 16x16 icon, the placeholder for the menu icons the tree doesn't carry.
+		/// </summary>
+		private static Icon BlankIcon()
+		{
+			if (blankIcon == null)
+			{
+				using (MemoryStream stream = new MemoryStream())
+				using (BinaryWriter writer = new BinaryWriter(stream))
+				{
+					writer.Write((short)0);
+					writer.Write((short)1);
+					writer.Write((short)1);
+					writer.Write((byte)16);
+					writer.Write((byte)16);
+					writer.Write((byte)0);
+					writer.Write((byte)0);
+					writer.Write((short)1);
+					writer.Write((short)32);
+					writer.Write(40 + 16 * 16 * 4 + 16 * 4);
+					writer.Write(22);
+					writer.Write(40);
+					writer.Write(16);
+					writer.Write(32);
+					writer.Write((short)1);
+					writer.Write((short)32);
+					writer.Write(new byte[24]);
+					writer.Write(new byte[16 * 16 * 4 + 16 * 4]);
+					writer.Flush();
+					stream.Position = 0;
+					blankIcon = new Icon(stream);
+				}
+			}
+			return blankIcon;
+		}
+
+		internal static Icon smethod_1449()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_2712()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_2100()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_3056()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_1132()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_1496()
+		{
+			return BlankIcon();
+		}
+
+		/// <summary>
+		/// Adds the row's item to the favorites (kept in the settings store).
+		/// </summary>
+		internal static void smethod_3012(ns26.ItemControl control)
+		{
+			ns3.DisplaySettings settings = smethod_2725();
+			if (!settings.list_1.Contains(control.item.int_0))
+			{
+				settings.list_1.Add(control.item.int_0);
+				settings.method_0();
+			}
+		}
+
+		internal static void smethod_1376(ns26.ItemControl control)
+		{
+			ns3.DisplaySettings settings = smethod_2725();
+			if (settings.list_1.Remove(control.item.int_0))
+			{
+				settings.method_0();
+			}
+		}
+
+		/// <summary>
+		/// True when the row's item is one of the favorites.
+		/// </summary>
+		internal static bool smethod_1732(ns26.ItemControl control)
+		{
+			return smethod_2725().list_1.Contains(control.item.int_0);
+		}
+
+		private static Label NewRowTitle(Control control, int width)
+		{
+			Label label = NewLabel(2, 4, width, 16);
+			label.AutoEllipsis = true;
+			label.UseMnemonic = false;
+			control.Controls.Add(label);
+			return label;
+		}
+
+		/// <summary>
+		/// The caption a table row shows: the item's title.
+		/// </summary>
+		internal static string GetItemCaption(ns2.Holding holding)
+		{
+			return holding.string_0;
 		}
 	}
 }
