@@ -4,16 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ns10;
 using ns15;
-using App.Archives;
-using ns21;
-using ns25;
-using App.Buffers;
 using ns27;
-using App.Vehicles;
 
 using System.Linq;
 
-using ns60;using ns49;using App.Validation;using ns61;using System.Text;
+using ns60;using ns49;using App.Validation;using System.Text;
 namespace ns20
 {
 	/// <summary>
@@ -272,19 +267,19 @@ namespace ns20
 			EcuListBox.Clear();
 		}
 
-		public void Attach(ProjectModel project)
+		public void LoadModel(ProjectModel project)
 		{
 			PendingVehicle = project.class3179_0;
 			State = EditMode.const_1;
 		}
 
-		public void SetState(EditMode mode)
+		public void ApplyMode(EditMode mode)
 		{
 			State = mode;
 			EditorUtilities.smethod_2558(this);
 		}
 
-		public void Detach()
+		public void ClearModel()
 		{
 			EditMode previous = State;
 			PendingVehicle = null;
