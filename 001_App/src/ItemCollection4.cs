@@ -4,15 +4,18 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Security.Cryptography;
+using ns60;
+using ns62;
+using ns65;
 #nullable disable
-internal class ItemCollection4<T0> : ResourceBase2<IList<T0>>, ILookupProvider<T0> where T0 : IEntity, new()
+internal class ItemCollection4<T0> : ParseResult<IList<T0>>, ILookupProvider<T0> where T0 : Class2167, new()
 {
-  private readonly TypedSerializer<T0> serializer;
+  private readonly ParseResult<T0> serializer;
   private IList<ItemCollection4<T0>.ItemRecord> records;
 
-  protected ItemCollection4(CompressionMethodInfo info, TypedSerializer<T0> itemSerializer) : base(info) => this.serializer = itemSerializer;
+  protected ItemCollection4(DatabaseSchema info, ParseResult<T0> itemSerializer) : base(info) => this.serializer = itemSerializer;
 
-  public ItemCollection4(CompressionMethodInfo info, IEnumerable<T0> items) : base(info)
+  public ItemCollection4(DatabaseSchema info, IEnumerable<T0> items) : base(info)
   {
     if (items == null)
       throw new ArgumentNullException();
@@ -24,7 +27,7 @@ internal class ItemCollection4<T0> : ResourceBase2<IList<T0>>, ILookupProvider<T
     }
   }
 
-  protected override ResourceBase2<IList<T0>>.LoadResult ReadFromStream(Stream stream)
+  protected override ParseResult<IList<T0>>.ParseOutcome ReadFromStream(Stream stream)
   {
     // Records must already exist before loading, since loading appends to them. A load on a
     // collection without records is refused.
@@ -62,7 +65,7 @@ internal class ItemCollection4<T0> : ResourceBase2<IList<T0>>, ILookupProvider<T
           // the item data is fixed now. The stream is repositioned to it afterwards.
           long dataStart = stream.Position + (long) headerLength;
           int itemCount;
-          using (Stream headerStream = Storage.StreamFactory.__nd31853af342a86a2e9f4f4ca(this.codi, version, iv, stream, headerLength))
+          using (Stream headerStream = Storage.StreamFactory.__nd31853af342a86a2e9f4f4ca(this.class907_0, version, iv, stream, headerLength))
           {
             using (DeflateStream zipStream = new DeflateStream(headerStream, CompressionMode.Decompress))
             {
@@ -123,23 +126,23 @@ internal class ItemCollection4<T0> : ResourceBase2<IList<T0>>, ILookupProvider<T
             this.records.Add(record);
             ++recordIndex;
           }
-          return new ResourceBase2<IList<T0>>.LoadResult(LoadStatus.Success);
+          return new ParseResult<IList<T0>>.ParseOutcome(ParseStatus.const_0);
       }
     }
     catch (CryptographicException)
     {
-      return new ResourceBase2<IList<T0>>.LoadResult(LoadStatus.DecryptionFailed);
+      return new ParseResult<IList<T0>>.ParseOutcome(ParseStatus.const_1);
     }
     // Reached for any version byte other than 5, 6 or 7, including -1 from an empty stream.
-    return new ResourceBase2<IList<T0>>.LoadResult(LoadStatus.UnsupportedVersion);
+    return new ParseResult<IList<T0>>.ParseOutcome(ParseStatus.const_2);
   }
 
-  protected override void __n6adb65f7a1078685f4dadb2a(IList<T0> items, Stream stream)
+  protected override void WriteItems(IList<T0> items, Stream stream)
   {
     throw new NotSupportedException();
   }
 
-  protected virtual LoadStatus GetInitialStatus() => throw new NotSupportedException();
+  protected virtual ParseStatus GetInitialStatus() => throw new NotSupportedException();
 
   /// <summary>
   /// If records are still null, an empty list is created. The list is dropped back to null when the
@@ -150,7 +153,7 @@ internal class ItemCollection4<T0> : ResourceBase2<IList<T0>>, ILookupProvider<T
     if (this.records != null)
       return;
     this.records = new List<ItemCollection4<T0>.ItemRecord>();
-    if (this.GetInitialStatus() != LoadStatus.Unavailable)
+    if (this.GetInitialStatus() != ParseStatus.const_3)
       return;
     this.records = null;
   }
@@ -366,7 +369,7 @@ internal class ItemCollection4<T0> : ResourceBase2<IList<T0>>, ILookupProvider<T
   /// </summary>
   private sealed class ItemRecord
   {
-    private readonly TypedSerializer<T0> serializer;
+    private readonly ParseResult<T0> serializer;
     public readonly IList<string> Names;
     public readonly IList<string> Aliases;
     public readonly IList<ushort> Categories;
@@ -375,7 +378,7 @@ internal class ItemCollection4<T0> : ResourceBase2<IList<T0>>, ILookupProvider<T
     private T0 item;
 
     public ItemRecord(
-      TypedSerializer<T0> itemSerializer,
+      ParseResult<T0> itemSerializer,
       IList<string> names,
       IList<string> aliases,
       IList<ushort> categories,
@@ -397,10 +400,10 @@ internal class ItemCollection4<T0> : ResourceBase2<IList<T0>>, ILookupProvider<T
     public ItemRecord(T0 entity)
     {
       this.item = entity;
-      this.Names = entity.byuf;
-      this.Aliases = entity.byug;
-      this.Categories = entity.byuh;
-      this.Label = entity.byui;
+      this.Names = entity.collection_0;
+      this.Aliases = entity.collection_1;
+      this.Categories = entity.collection_2;
+      this.Label = entity.string_0;
     }
 
     public T0 Materialize()
@@ -411,9 +414,9 @@ internal class ItemCollection4<T0> : ResourceBase2<IList<T0>>, ILookupProvider<T
       {
         using (MemoryStream input = new MemoryStream(this.rawData, false))
         {
-          ResourceBase2<T0>.LoadResult result = this.serializer.codl((Stream) input);
-          if (result.coeu == LoadStatus.Success)
-            this.item = result.coev;
+          ParseResult<T0>.ParseOutcome result = this.serializer.method_0((Stream) input);
+          if (result.enum19_0 == ParseStatus.const_0)
+            this.item = result.gparam_0;
         }
         this.rawData = null;
       }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ns36;
 using ns60;
 using ns7;
 
@@ -23,6 +24,21 @@ namespace ns15
 			for (int i = 0; i < devices.ilist_0.Count; i++)
 			{
 				this.ilist_0.Add(new ItemPair(new DataModel(devices.ilist_0[i], i + " Master"), null));
+			}
+		}
+
+		/// <summary>
+		/// As above, each model taking the item database's entries for its controller's
+		/// software number (its definitions).
+		/// </summary>
+		public ProjectModel(DeviceList devices, ILookupProvider<EditorRecord> database) : this(devices)
+		{
+			foreach (ItemPair pair in this.ilist_0)
+			{
+				foreach (EditorRecord record in database.FindByName(pair.class23_0.class1015_0.method_6()))
+				{
+					pair.class23_0.ilist_0.Add(record);
+				}
 			}
 		}
 	}

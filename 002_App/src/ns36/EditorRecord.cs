@@ -4,14 +4,16 @@ using ns34;
 using ns37;
 using ns45;
 using ns62;
+using ns65;
 
 namespace ns36
 {
 	/// <summary>
 	/// One entry of the item database: the definitions of the items of the controllers it
-	/// applies to, by kind (choices, values, tables, grids, commands).
+	/// applies to (found by their software numbers, the entry's names), by kind (choices,
+	/// values, tables, grids, commands).
 	/// </summary>
-	internal sealed class EditorRecord
+	internal sealed class EditorRecord : Class2167
 	{
 		internal readonly IList<CardInfo> ilist_0 = new List<CardInfo>();
 

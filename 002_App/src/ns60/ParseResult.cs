@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using ns62;
 
 namespace ns60
 {
@@ -12,7 +13,9 @@ namespace ns60
 		/// <summary>Short, damaged or not a file of this kind.</summary>
 		const_1,
 		/// <summary>Written in a format version this program doesn't know.</summary>
-		const_2
+		const_2,
+		/// <summary>The file isn't there or can't be opened.</summary>
+		const_3
 	}
 
 	/// <summary>
@@ -35,9 +38,40 @@ namespace ns60
 				this.enum19_0 = status;
 				this.gparam_0 = value;
 			}
+
+			public ParseOutcome(ParseStatus status) : this(status, default(T))
+			{
+			}
+		}
+
+		/// <summary>
+		/// The keys of an encrypted format; null for the plain ones.
+		/// </summary>
+		protected readonly DatabaseSchema class907_0;
+
+		protected ParseResult()
+		{
+		}
+
+		protected ParseResult(DatabaseSchema schema)
+		{
+			this.class907_0 = schema;
 		}
 
 		protected abstract void WriteItems(T items, Stream stream);
+
+		/// <summary>
+		/// Reads a value from the stream; formats that are only written don't override it.
+		/// </summary>
+		protected virtual ParseOutcome ReadFromStream(Stream stream)
+		{
+			throw new NotSupportedException();
+		}
+
+		internal ParseOutcome method_0(Stream stream)
+		{
+			return this.ReadFromStream(stream);
+		}
 
 		/// <summary>
 		/// Writes the file to the path; false when the file can't be written.

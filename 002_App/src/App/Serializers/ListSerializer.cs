@@ -11,6 +11,13 @@ namespace App.Serializers
 {
 	internal sealed class ListSerializer<T> : ParseResult<IList<T>> where T : Class2167, new()
 	{
+		private readonly ParseResult<T> class900_0;
+
+		public ListSerializer(ParseResult<T> itemSerializer)
+		{
+			this.class900_0 = itemSerializer;
+		}
+
 		internal static byte[] GetKeyBytes()
 		{
 			return EditorUtilities.smethod_2481();
@@ -18,8 +25,8 @@ namespace App.Serializers
 
 		protected override void WriteItems(IList<T> items, Stream stream)
 		{
-			// The leading 4 acts as the format tag; readers check it before the encrypted header.
-			stream.WriteByte(4);
+			// The leading 5 acts as the format tag; readers check it before the encrypted header.
+			stream.WriteByte(5);
 			using (MemoryStream memoryStream = new MemoryStream())
 			{
 				using (BinaryWriter binaryWriter = new BinaryWriter(memoryStream))
@@ -64,6 +71,7 @@ namespace App.Serializers
 						{
 							binaryWriter.Write(num);
 						}
+						binaryWriter.Write(t.string_0 ?? string.Empty);
 					}
 					using (AesCryptoServiceProvider aesCryptoServiceProvider = new AesCryptoServiceProvider())
 					{

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// A store of entries found by name.
+/// </summary>
+internal interface ILookupProvider<T>
+{
+	IList<T> FindByName(string name);
+}

@@ -1,0 +1,32 @@
+using System.IO;
+using ns60;
+using ns62;
+
+namespace ns10
+{
+	/// <summary>
+	/// An item database read from its file the first time it is asked for an item. A file that
+	/// isn't there, or that can't be read, leaves the database empty.
+	/// </summary>
+	internal sealed class EditorDatabaseCache<T> : ItemCollection4<T> where T : ns65.Class2167, new()
+	{
+		private readonly string string_0;
+
+		public EditorDatabaseCache(DatabaseSchema schema, ParseResult<T> itemSerializer, string path) : base(schema, itemSerializer)
+		{
+			this.string_0 = path;
+		}
+
+		protected override ParseStatus GetInitialStatus()
+		{
+			if (!File.Exists(this.string_0))
+			{
+				return ParseStatus.const_3;
+			}
+			using (FileStream stream = new FileStream(this.string_0, FileMode.Open, FileAccess.Read))
+			{
+				return this.method_0(stream).enum19_0 == ParseStatus.const_0 ? ParseStatus.const_0 : ParseStatus.const_3;
+			}
+		}
+	}
+}

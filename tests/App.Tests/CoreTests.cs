@@ -1,0 +1,112 @@
+using System.Collections.Generic;
+using System.IO;
+using App.Serializers;
+using ns10;
+using ns15;
+using ns36;
+using ns45;
+using ns49;
+using ns60;
+using ns62;
+using Xunit;
+
+namespace App.Tests
+{
+	public class CoreTests
+	{
+		/// <summary>
+		/// A tune of one ECM whose software number the shipped Editor.HPTdb defines.
+		/// </summary>
+		private static DeviceList MakeTune()
+		{
+			DeviceList tune = new DeviceList("test 1.0");
+			Device ecm = new Device(ItemKind.const_39, ModuleKind.const_4, "1G1YY22G965100001", "SN42", "12345678");
+			byte[] memory = new byte[0x100];
+			for (int i = 0; i < memory.Length; i++)
+			{
+				memory[i] = (byte)i;
+			}
+			ecm.ilist_0.Add(new ModuleEntry(0x8000, memory));
+			tune.ilist_0.Add(ecm);
+			return tune;
+		}
+
+		private static DeviceList Open(string path)
+		{
+			ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(File.ReadAllBytes(path));
+			Assert.Equal(ParseStatus.const_0, outcome.enum19_0);
+			return outcome.gparam_0;
+		}
+
+		private static EditorDatabaseCache<EditorRecord> ShippedDatabase()
+		{
+			return new EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new DatabaseOptions(), Path.Combine(EditorUtilities.smethod_2332(), "Editor.HPTdb"));
+		}
+
+		[Fact]
+		public void TableValueEditedThroughTheDatabaseSurvivesSaveAndReopen()
+		{
+			string path = Path.GetTempFileName();
+			try
+			{
+				Assert.True(new ModuleExporter().method_3(MakeTune(), path));
+				ProjectModel project = new ProjectModel(Open(path), ShippedDatabase());
+				DataModel model = project.ilist_0[0].class23_0;
+
+				DataSource spark = EditorUtilities.smethod_1429(model, 100);
+				Assert.Equal("deg", spark.string_0);
+				Assert.Equal(new double[] { 800, 1600, 2400, 3200 }, spark.double_2);
+				Assert.Equal("kPa", spark.string_2);
+				// Row 1, column 2 is byte 0x10 + 6 = 0x16 of the segment: 22 * 0.5 - 10.
+				Assert.Equal(1.0, spark.method_0(model.class1015_0, 1, 2));
+				spark.method_1(model.class1015_0, 1, 2, 12.5);
+				Assert.True(new ModuleExporter().method_3(project.class3179_0, path));
+
+				ProjectModel reopened = new ProjectModel(Open(path), ShippedDatabase());
+				DataModel again = reopened.ilist_0[0].class23_0;
+				Assert.Equal(12.5, EditorUtilities.smethod_1429(again, 100).method_0(again.class1015_0, 1, 2));
+				Assert.Equal(1.0, EditorUtilities.smethod_1429(again, 100).method_0(again.class1015_0, 1, 1) + 0.5);
+				Assert.True(EditorUtilities.smethod_1067(again, 101));
+				Assert.False(EditorUtilities.smethod_1067(again, 999));
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void DatabaseOfAnotherVersionOrCutShortIsRefused()
+		{
+			byte[] data;
+			using (MemoryStream stream = new MemoryStream())
+			{
+				EditorRecord record = new EditorRecord();
+				record.collection_0.Add("12345678");
+				record.ilist_2.Add(new DataSource { int_0 = 7, int_1 = 1, int_2 = 1, int_3 = 1 });
+				new ListSerializer<EditorRecord>(new DatabaseOptions()).method_4(new List<EditorRecord> { record }, stream);
+				data = stream.ToArray();
+			}
+			string path = Path.GetTempFileName();
+			try
+			{
+				File.WriteAllBytes(path, data);
+				Assert.Single(new EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new DatabaseOptions(), path).FindByName("12345678"));
+
+				byte[] otherVersion = (byte[])data.Clone();
+				otherVersion[0] = 4;
+				File.WriteAllBytes(path, otherVersion);
+				Assert.Equal(0, new EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new DatabaseOptions(), path).CountItems());
+
+				byte[] cut = new byte[data.Length - 3];
+				System.Array.Copy(data, cut, cut.Length);
+				File.WriteAllBytes(path, cut);
+				Assert.Throws<EndOfStreamException>(() => new EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new DatabaseOptions(), path).CountItems());
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+	}
+}
