@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using App.Archives;
 using App.Serializers;
 using ns10;
 using ns15;
@@ -68,6 +69,41 @@ namespace App.Tests
 				Assert.Equal(1.0, EditorUtilities.smethod_1429(again, 100).method_0(again.class1015_0, 1, 1) + 0.5);
 				Assert.True(EditorUtilities.smethod_1067(again, 101));
 				Assert.False(EditorUtilities.smethod_1067(again, 999));
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void HistoryKeepsEarlierVersionsThroughSaveAndReopen()
+		{
+			DeviceList earlier = MakeTune();
+			byte[] earlierBytes;
+			using (MemoryStream stream = new MemoryStream())
+			{
+				new ModuleExporter().method_4(earlier, stream);
+				earlierBytes = stream.ToArray();
+			}
+			DeviceList tune = MakeTune();
+			tune.ilist_0[0].ilist_0[0].byte_0[5] = 0xEE;
+			System.DateTime when = new System.DateTime(2020, 5, 17, 10, 30, 0, System.DateTimeKind.Utc);
+			tune.timestampedList_0.Add(new LogEvent(1, when, Class889.class889_0, "saved", earlierBytes));
+			string path = Path.GetTempFileName();
+			try
+			{
+				Assert.True(new ModuleExporter().method_3(tune, path));
+				DeviceList reopened = Open(path);
+
+				LogEvent[] events = EditorUtilities.smethod_1918(reopened.timestampedList_0);
+				Assert.Single(events);
+				Assert.Equal(1, events[0].GetId());
+				Assert.Equal(when, events[0].GetTimestamp());
+				Assert.Equal("saved", events[0].GetMessage());
+				Assert.Equal(tune.timestampedList_0.GetCreatedUtc(), reopened.timestampedList_0.GetCreatedUtc());
+				Assert.Equal(0xEE, reopened.ilist_0[0].ilist_0[0].byte_0[5]);
+				Assert.Equal(5, EditorUtilities.smethod_1579(reopened, 0).ilist_0[0].ilist_0[0].byte_0[5]);
 			}
 			finally
 			{

@@ -11,12 +11,12 @@ namespace ns37
 	{
 		IEnumerator<LogEvent> IEnumerable<LogEvent>.GetEnumerator()
 		{
-			return this.innerList.__n3fba4ec513ae520ead603325();
+			return this.innerList.GetEnumerator();
 		}
 
 		IEnumerator IEnumerable.GetEnumerator()
 		{
-			return this.__n4bc97e29263534c87a04c370();
+			return this.innerList.GetEnumerator();
 		}
 
 		/// <summary>
@@ -26,10 +26,10 @@ namespace ns37
 		public void Add(LogEvent item)
 		{
 			this.innerList.Add(item);
-			bool flag = EditorUtilities.smethod_1534(this.latestStamp, item.method_4());
+			bool flag = EditorUtilities.smethod_1534(this.latestStamp, item.GetLevel());
 			if (flag)
 			{
-				this.latestStamp = item.method_4();
+				this.latestStamp = item.GetLevel();
 			}
 		}
 
@@ -38,23 +38,23 @@ namespace ns37
 		/// </summary>
 		void ICollection<LogEvent>.Clear()
 		{
-			this.innerList.__n55b1d2322a22ed9a4d76c9be();
+			this.innerList.Clear();
 			this.latestStamp = Class889.class889_0;
 		}
 
 		bool ICollection<LogEvent>.Contains(LogEvent item)
 		{
-			return this.innerList.__nb52944b8a3bab90d8c245b38(item);
+			return this.innerList.Contains(item);
 		}
 
 		void ICollection<LogEvent>.CopyTo(LogEvent[] array, int arrayIndex)
 		{
-			this.innerList.__nd5481b93819f083be49b01b9(array, arrayIndex);
+			this.innerList.CopyTo(array, arrayIndex);
 		}
 
 		bool ICollection<LogEvent>.Remove(LogEvent item)
 		{
-			return this.innerList.__n9aa9229f2367cb1507d14a35(item);
+			return this.innerList.Remove(item);
 		}
 
 		int ICollection<LogEvent>.Count
@@ -69,23 +69,23 @@ namespace ns37
 		{
 			get
 			{
-				return this.innerList.IsReadOnly;
+				return ((ICollection<LogEvent>)this.innerList).IsReadOnly;
 			}
 		}
 
 		int IList<LogEvent>.IndexOf(LogEvent item)
 		{
-			return this.innerList.__n574e47e0dbeaac2deba47624(item);
+			return this.innerList.IndexOf(item);
 		}
 
 		void IList<LogEvent>.Insert(int index, LogEvent item)
 		{
-			this.innerList.__n514dce76b34191ad2ee3afab(index, item);
+			this.innerList.Insert(index, item);
 		}
 
 		void IList<LogEvent>.RemoveAt(int index)
 		{
-			this.innerList.__nc166e262aa8e464aeb8d9dca(index);
+			this.innerList.RemoveAt(index);
 		}
 
 		LogEvent IList<LogEvent>.this[int index]
@@ -111,7 +111,7 @@ namespace ns37
 
 		public ItemList()
 		{
-			this.innerList = new Class1009<LogEvent>();
+			this.innerList = new List<LogEvent>();
 			this.latestStamp = Class889.class889_0;
 		}
 	}

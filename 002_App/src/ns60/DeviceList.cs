@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using App.Archives;
 
 namespace ns60
 {
@@ -13,6 +14,11 @@ namespace ns60
 		internal readonly ReadInfo class3178_0 = new ReadInfo();
 
 		internal readonly Dictionary<SettingKey, string> dictionary_0 = new Dictionary<SettingKey, string>();
+
+		/// <summary>
+		/// The tune's history: events whose data are earlier versions of it.
+		/// </summary>
+		internal TimestampedList timestampedList_0 = new TimestampedList();
 
 		/// <summary>
 		/// The program name and version that made the tune.

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using App.Archives;
 using ns15;
 using ns26;
 using ns34;
@@ -113,6 +116,36 @@ namespace ns60
 				}
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// True when the level is above the one reached so far.
+		/// </summary>
+		internal static bool smethod_1534(Class889 reached, Class889 level)
+		{
+			return level.int_0 > reached.int_0;
+		}
+
+		internal static LogEvent[] smethod_1918(TimestampedList list)
+		{
+			LogEvent[] events = new LogEvent[((ICollection<LogEvent>)list).Count];
+			((ICollection<LogEvent>)list).CopyTo(events, 0);
+			return events;
+		}
+
+		/// <summary>
+		/// The earlier version of the tune kept in its history at the index (events in the order
+		/// they were added), or null when the event holds none that reads.
+		/// </summary>
+		internal static DeviceList smethod_1579(DeviceList tune, int index)
+		{
+			byte[] data = ((IList<LogEvent>)tune.timestampedList_0)[index].GetData() as byte[];
+			if (data == null)
+			{
+				return null;
+			}
+			ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(data);
+			return outcome.enum19_0 == ParseStatus.const_0 ? outcome.gparam_0 : null;
 		}
 	}
 }

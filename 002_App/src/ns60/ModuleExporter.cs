@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
+using App.Archives;
 using ns15;
 
 namespace ns60
@@ -10,7 +12,8 @@ namespace ns60
 	/// a version byte (1); the creator text; the device count, and per device its hardware
 	/// kind, module kind, VIN, serial and OS text, then its segment count and per segment the
 	/// address, the length and the bytes; the read info (code, count, module numbers); the
-	/// settings count and per setting the key number and the text. Nothing may follow.
+	/// settings count and per setting the key number and the text; the history, as
+	/// TimestampedList.WriteEncrypted writes it. Nothing may follow.
 	/// </summary>
 	internal sealed class ModuleExporter : ParseResult<DeviceList>
 	{
@@ -50,6 +53,7 @@ namespace ns60
 					writer.Write((int)setting.Key);
 					writer.Write(setting.Value ?? string.Empty);
 				}
+				items.timestampedList_0.WriteEncrypted(writer);
 			}
 		}
 
@@ -97,6 +101,7 @@ namespace ns60
 						{
 							devices.dictionary_0[(SettingKey)reader.ReadInt32()] = reader.ReadString();
 						}
+						devices.timestampedList_0 = TimestampedList.smethod_0(reader);
 						if (stream.Position != stream.Length)
 						{
 							return new ParseOutcome(ParseStatus.const_1, null);
@@ -114,6 +119,10 @@ namespace ns60
 				return new ParseOutcome(ParseStatus.const_1, null);
 			}
 			catch (FormatException)
+			{
+				return new ParseOutcome(ParseStatus.const_1, null);
+			}
+			catch (CryptographicException)
 			{
 				return new ParseOutcome(ParseStatus.const_1, null);
 			}

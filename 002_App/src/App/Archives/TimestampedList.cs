@@ -7,7 +7,6 @@ using App.Validation;
 using ns60;
 using ns36;
 using ns37;
-using ns41;
 
 namespace App.Archives
 {

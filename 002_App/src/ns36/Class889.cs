@@ -1,0 +1,34 @@
+namespace ns36
+{
+	/// <summary>
+	/// The level of a log event, ordered by its number; class889_0 is the lowest, the level
+	/// every event reaches.
+	/// </summary>
+	internal sealed class Class889
+	{
+		internal static readonly Class889 class889_0 = new Class889(0, "All");
+
+		internal readonly int int_0;
+
+		private readonly string name;
+
+		private Class889(int number, string name)
+		{
+			this.int_0 = number;
+			this.name = name;
+		}
+
+		/// <summary>
+		/// The level of the number; numbers without a named level get one of their own.
+		/// </summary>
+		internal static Class889 smethod_0(int number)
+		{
+			return number == class889_0.int_0 ? class889_0 : new Class889(number, number.ToString());
+		}
+
+		public override string ToString()
+		{
+			return this.name;
+		}
+	}
+}

@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+
+namespace ns36
+{
+	/// <summary>
+	/// One event of a log: its number, when it happened, its level, a message and data that
+	/// goes with it. In a tune's history the data is the tune as it was (its file's bytes).
+	/// </summary>
+	internal sealed class LogEvent : IEncryptedWritable
+	{
+		private readonly int id;
+
+		private readonly DateTime timestamp;
+
+		private readonly Class889 level;
+
+		private readonly string message;
+
+		private readonly byte[] data;
+
+		public LogEvent(int id, DateTime timestamp, Class889 level, string message, byte[] data)
+		{
+			this.id = id;
+			this.timestamp = timestamp;
+			this.level = level;
+			this.message = message;
+			this.data = data;
+		}
+
+		public int GetId()
+		{
+			return this.id;
+		}
+
+		public DateTime GetTimestamp()
+		{
+			return this.timestamp;
+		}
+
+		public Class889 GetLevel()
+		{
+			return this.level;
+		}
+
+		public string GetMessage()
+		{
+			return this.message;
+		}
+
+		public object GetData()
+		{
+			return this.data;
+		}
+
+		/// <summary>
+		/// Layout: the number, the time (DateTime.ToBinary), the level's number, the message,
+		/// then the data's length (-1 for none) and bytes.
+		/// </summary>
+		void IEncryptedWritable.WriteEncrypted(BinaryWriter output)
+		{
+			output.Write(this.id);
+			output.Write(this.timestamp.ToBinary());
+			output.Write(this.level.int_0);
+			output.Write(this.message ?? string.Empty);
+			if (this.data == null)
+			{
+				output.Write(-1);
+			}
+			else
+			{
+				output.Write(this.data.Length);
+				output.Write(this.data);
+			}
+		}
+
+		/// <summary>
+		/// Reads an event WriteEncrypted wrote; a stream that ends first throws
+		/// EndOfStreamException.
+		/// </summary>
+		internal static LogEvent smethod_0(BinaryReader input)
+		{
+			int id = input.ReadInt32();
+			DateTime timestamp = DateTime.FromBinary(input.ReadInt64());
+			Class889 level = Class889.smethod_0(input.ReadInt32());
+			string message = input.ReadString();
+			int length = input.ReadInt32();
+			byte[] data = null;
+			if (length >= 0)
+			{
+				data = input.ReadBytes(length);
+				if (data.Length != length)
+				{
+					throw new EndOfStreamException();
+				}
+			}
+			return new LogEvent(id, timestamp, level, message, data);
+		}
+
+		public override string ToString()
+		{
+			return this.timestamp.ToString("yyyy-MM-dd HH:mm:ss") + " " + this.level + " " + this.message;
+		}
+	}
+}
