@@ -316,32 +316,10 @@ namespace ns60
 		}
 
 		/// <summary>
-		/// True when the controller's item database entries define the item, of any kind.
+		/// The definition of a choice item for the controller, or null when it has none; the
+		/// first entry that defines it wins. The others below do the same for the other kinds
+		/// (tables: smethod_1429).
 		/// </summary>
-		internal static bool smethod_1067(ns15.DataModel model, int itemId)
-		{
-			return smethod_1429(model, itemId) != null || FindCard(model, itemId) != null || FindFlagEntryB(model, itemId) != null || FindFlagEntryD(model, itemId) != null || FindColumn(itemId, model) != null;
-		}
-
-		/// <summary>
-		/// The definition of a table item for the controller, or null when it has none; the
-		/// first entry that defines it wins. The others below do the same for the other kinds.
-		/// </summary>
-		internal static ns45.DataSource smethod_1429(ns15.DataModel model, int itemId)
-		{
-			foreach (ns36.EditorRecord record in model.ilist_0)
-			{
-				foreach (ns45.DataSource source in record.ilist_2)
-				{
-					if (source.int_0 == itemId)
-					{
-						return source;
-					}
-				}
-			}
-			return null;
-		}
-
 		internal static ns62.CardInfo FindCard(ns15.DataModel model, int itemId)
 		{
 			foreach (ns36.EditorRecord record in model.ilist_0)
@@ -515,6 +493,53 @@ namespace ns60
 		internal static string GetItemCaption(ns2.Holding holding)
 		{
 			return holding.string_0;
+		}
+
+		/// <summary>
+		/// The item with the id, or null when the editor knows none.
+		/// </summary>
+		internal static ns2.Holding smethod_2836(int itemId)
+		{
+			foreach (ns2.Holding holding in App.Requests.PageNodeRegistry.pages)
+			{
+				if (holding.int_0 == itemId)
+				{
+					return holding;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The folders a category stands in, from the top: its name split at '/'.
+		/// </summary>
+		internal static IList<string> GetCategoryPath(App.Contracts.HoldingDetail category)
+		{
+			return category.Name.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+		}
+
+		/// <summary>
+		/// The node at the end of the path below nodes, creating the folders that are missing;
+		/// walked holds the part of the path already passed (callers start it empty).
+		/// </summary>
+		internal static TreeNode FindOrCreatePathNode(IList<string> path, List<string> walked, TreeNodeCollection nodes)
+		{
+			string name = path[walked.Count];
+			TreeNode node = null;
+			foreach (TreeNode child in nodes)
+			{
+				if (child.Tag == null && child.Text == name)
+				{
+					node = child;
+					break;
+				}
+			}
+			if (node == null)
+			{
+				node = nodes.Add(name);
+			}
+			walked.Add(name);
+			return walked.Count == path.Count ? node : FindOrCreatePathNode(path, walked, node.Nodes);
 		}
 	}
 }
