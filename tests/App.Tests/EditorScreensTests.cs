@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using ns15;
 using ns60;
@@ -137,6 +138,71 @@ namespace App.Tests
 				form.CodeList.SelectedIndex = -1;
 				Assert.Equal(0, EditorUtilities.smethod_3188(form));
 			}
+		}
+			/// <summary>
+		/// A tune of one ECM whose software number the shipped Editor.HPTdb defines (table 100
+		/// lies at 0x8010, four values a row, one byte each).
+		/// </summary>
+		private static DeviceList MakeEcmTune()
+		{
+			DeviceList tune = new DeviceList("test 1.0");
+			Device ecm = new Device(ItemKind.const_39, ModuleKind.const_4, "1G1YY22G965100001", "SN42", "12345678");
+			byte[] memory = new byte[0x100];
+			for (int i = 0; i < memory.Length; i++)
+			{
+				memory[i] = (byte)i;
+			}
+			ecm.ilist_0.Add(new ModuleEntry(0x8000, memory));
+			tune.ilist_0.Add(ecm);
+			return tune;
+		}
+
+		private static ns10.EditorDatabaseCache<ns36.EditorRecord> ShippedDatabase()
+		{
+			return new ns10.EditorDatabaseCache<ns36.EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(EditorUtilities.smethod_2332(), "Editor.HPTdb"));
+		}
+
+		[Fact]
+		public void ComparisonLogListsTheDifferingTableAndTakesTheComparisonsValues()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			DeviceList other = MakeEcmTune();
+			other.ilist_0[0].ilist_0[0].byte_0[0x16] = 50;
+			ProjectModel comparison = new ProjectModel(other, ShippedDatabase());
+			App.Requests.PageNodeRegistry.pages.Add(new ns2.Holding(100, "Spark advance", ns2.Holding.ListItemKind.Table, new App.Contracts.HoldingDetail("Ignition/Spark")));
+			App.Requests.PageNodeRegistry.pages.Add(new ns2.Holding(101, "Other table", ns2.Holding.ListItemKind.Table, new App.Contracts.HoldingDetail("Ignition/Spark")));
+			try
+			{
+				using (ns35.NavigatorForm form = new ns35.NavigatorForm(tune, comparison))
+				{
+					int shown = 0;
+					form.AddNodeSelectedHandler(id => { shown = id; return true; });
+					TreeNode node = form.nodeTree.Nodes[0].Nodes[0].Nodes[0];
+					Assert.Equal("Spark advance", node.Text);
+					Assert.Single(form.nodeTree.Nodes[0].Nodes[0].Nodes);
+					form.OnNodeClicked(form.nodeTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+					Assert.Equal(100, shown);
+					form.nodeTree.SelectedNode = node;
+					form.OnSelectedNodeClicked(null, System.EventArgs.Empty);
+					ns15.DataModel model = tune.ilist_0[0].class23_0;
+					Assert.Equal(50 * 0.5 - 10, EditorUtilities.smethod_1429(model, 100).method_0(model.class1015_0, 1, 2));
+					form.OnRefreshClicked(null, System.EventArgs.Empty);
+					Assert.Empty(form.nodeTree.Nodes);
+				}
+			}
+			finally
+			{
+				App.Requests.PageNodeRegistry.pages.Clear();
+			}
+		}
+
+		[Fact]
+		public void ComparisonLogShowsDifferingNotesAsASection()
+		{
+			DeviceList other = MakeTune(1);
+			other.dictionary_0[SettingKey.Note] = "other note";
+			App.Streams.TreeNodeInfo info = EditorUtilities.BuildTreeNodeInfo(new ProjectModel(other), new ProjectModel(MakeTune(1)));
+			Assert.Equal(App.Streams.TreeNodeInfo.SectionFlags.Notes, info.GetSections());
 		}
 	}
 }

@@ -824,7 +824,7 @@ namespace ns0
 					{
 						session.ClearModel();
 					}
-					if (form is ns35.Form26)
+					if (form is ns35.NavigatorForm)
 					{
 						form.Close();
 					}
@@ -893,13 +893,13 @@ namespace ns0
 			{
 				while (enumerator.MoveNext())
 				{
-					if (((Form)enumerator.Current) is ns35.Form26)
+					if (((Form)enumerator.Current) is ns35.NavigatorForm)
 					{
 						((Form)enumerator.Current).Focus();
 						return;
 					}
 				}
-				ns35.Form26 form = new ns35.Form26(this.currentTune, this.comparisonTune);
+				ns35.NavigatorForm form = new ns35.NavigatorForm(this.currentTune, this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("comparisonLog", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty)
@@ -920,7 +920,7 @@ namespace ns0
 					this.CalibrationDetailsMenuItem.Checked = false;
 					this.CalibrationDetailsToolButton.Checked = false;
 				};
-				form.method_0(new Func<int, bool>(this.ShowItem));
+				form.AddNodeSelectedHandler(new Func<int, bool>(this.ShowItem));
 				form.Show();
 			}
 		}

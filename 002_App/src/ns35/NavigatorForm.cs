@@ -102,7 +102,7 @@ namespace ns35
             foreach (ns2.Holding page in App.Requests.PageNodeRegistry.pages)
             {
                 // Entries with id 0, separators and folders never get a node.
-                if (page.int_0 == 0 || page.nodeKind == App.Archives.PageNodeTypes.NodeKind.Separator || page.nodeKind == App.Archives.PageNodeTypes.NodeKind.Folder)
+                if (page.int_0 == 0 || page.enum121_0 == ns2.Holding.ListItemKind.Spacer || page.enum121_0 == ns2.Holding.ListItemKind.Header)
                 {
                     continue;
                 }
@@ -134,7 +134,7 @@ namespace ns35
                     // keep the default index.
                     treeNode.SelectedImageIndex = treeNode.ImageIndex;
                     TreeNodeCollection nodes = nodeTree.Nodes;
-                    IList<string> path = ns60.EditorUtilities.GetCategoryPath(page.category);
+                    IList<string> path = ns60.EditorUtilities.GetCategoryPath(page.class817_0);
                     // Missing category folders along the path are created, and the page node is
                     // added under the last one.
                     ns60.EditorUtilities.FindOrCreatePathNode(path, new List<string>(), nodes).Nodes.Add(treeNode);

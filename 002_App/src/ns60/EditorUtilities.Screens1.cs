@@ -541,5 +541,157 @@ namespace ns60
 			walked.Add(name);
 			return walked.Count == path.Count ? node : FindOrCreatePathNode(path, walked, node.Nodes);
 		}
+
+		internal static void InitializeNavigatorForm(ns35.NavigatorForm form)
+		{
+			form.components = new System.ComponentModel.Container();
+			form.mainToolStrip = new ToolStrip();
+			form.refreshButton = new ToolStripButton("Refresh");
+			form.firstSeparator = new ToolStripSeparator();
+			form.collapseButton = new ToolStripButton("Collapse All");
+			form.expandButton = new ToolStripButton("Expand All");
+			form.nodeTree = new TreeView();
+			form.nodeImages = new ImageList(form.components);
+			form.nodeContextMenu = new ContextMenuStrip(form.components);
+			form.contextExpandItem = new ToolStripMenuItem("Expand All");
+			form.contextSeparator = new ToolStripSeparator();
+			form.contextCollapseItem = new ToolStripMenuItem("Collapse All");
+			form.contextRefreshItem = new ToolStripMenuItem("Refresh");
+			form.contextEditItem = new ToolStripMenuItem("Take All from the Comparison");
+			form.contextSeparatorTwo = new ToolStripSeparator();
+			form.contextResetItem = new ToolStripMenuItem("Take from the Comparison");
+			form.SuspendLayout();
+			form.refreshButton.Click += form.OnRefreshClicked;
+			form.collapseButton.Click += form.OnCollapseAllClicked;
+			form.expandButton.Click += form.OnExpandAllClicked;
+			form.mainToolStrip.Items.AddRange(new ToolStripItem[] { form.refreshButton, form.firstSeparator, form.collapseButton, form.expandButton });
+			form.mainToolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			// Blank placeholders; the tree's kinds use indexes 11 (table), 12 (chart) and 13 (value).
+			form.nodeImages.ImageSize = new Size(16, 16);
+			for (int i = 0; i < 14; i++)
+			{
+				form.nodeImages.Images.Add(new Bitmap(16, 16));
+			}
+			form.contextExpandItem.Click += form.OnExpandAllClicked;
+			form.contextCollapseItem.Click += form.OnCollapseAllClicked;
+			form.contextRefreshItem.Click += form.OnRefreshClicked;
+			form.contextEditItem.Click += form.OnResetClicked;
+			form.contextResetItem.Click += form.OnSelectedNodeClicked;
+			form.nodeContextMenu.Items.AddRange(new ToolStripItem[] { form.contextExpandItem, form.contextSeparator, form.contextCollapseItem, form.contextRefreshItem, form.contextEditItem, form.contextSeparatorTwo, form.contextResetItem });
+			form.nodeTree.Dock = DockStyle.Fill;
+			form.nodeTree.ImageList = form.nodeImages;
+			form.nodeTree.HideSelection = false;
+			form.nodeTree.NodeMouseClick += form.ShowContextMenuOnRightClick;
+			form.nodeTree.NodeMouseClick += form.OnNodeClicked;
+			form.Controls.Add(form.nodeTree);
+			form.Controls.Add(form.mainToolStrip);
+			form.Text = "Comparison Log";
+			form.ClientSize = new Size(320, 420);
+			form.ShowIcon = false;
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// What differs between the tune (primary) and the comparison (secondary): the notes,
+		/// the controllers' master/slave make-up, and for each controller of the tune that has a
+		/// counterpart, the table items defined in both whose shape or values differ.
+		/// </summary>
+		internal static App.Streams.TreeNodeInfo BuildTreeNodeInfo(ns15.ProjectModel secondary, ns15.ProjectModel primary)
+		{
+			App.Streams.TreeNodeInfo.SectionFlags sections = App.Streams.TreeNodeInfo.SectionFlags.None;
+			string primaryNote;
+			string secondaryNote;
+			primary.class3179_0.dictionary_0.TryGetValue(SettingKey.Note, out primaryNote);
+			secondary.class3179_0.dictionary_0.TryGetValue(SettingKey.Note, out secondaryNote);
+			if ((primaryNote ?? string.Empty) != (secondaryNote ?? string.Empty))
+			{
+				sections |= App.Streams.TreeNodeInfo.SectionFlags.Notes;
+			}
+			bool sameMakeUp = primary.ilist_0.Count == secondary.ilist_0.Count;
+			for (int i = 0; sameMakeUp && i < primary.ilist_0.Count; i++)
+			{
+				sameMakeUp = (primary.ilist_0[i].class23_1 == null) == (secondary.ilist_0[i].class23_1 == null);
+			}
+			if (!sameMakeUp)
+			{
+				sections |= App.Streams.TreeNodeInfo.SectionFlags.MasterSlaveInfo;
+			}
+			App.Streams.TreeNodeInfo info = new App.Streams.TreeNodeInfo(sections);
+			foreach (ns7.ItemPair pair in primary.ilist_0)
+			{
+				foreach (ns15.DataModel model in new ns15.DataModel[] { pair.class23_0, pair.class23_1 })
+				{
+					ns15.DataModel target = model == null ? null : smethod_76(model, secondary);
+					if (target == null)
+					{
+						continue;
+					}
+					ns2.NodeMapping mapping = new ns2.NodeMapping(target);
+					foreach (ns36.EditorRecord record in model.ilist_0)
+					{
+						foreach (ns45.DataSource source in record.ilist_2)
+						{
+							ns45.DataSource other = smethod_1429(target, source.int_0);
+							if (other != null && !mapping.pageIds.Contains(source.int_0) && TableDiffers(model, source, target, other))
+							{
+								mapping.pageIds.Add(source.int_0);
+							}
+						}
+					}
+					info.mappings[model] = mapping;
+				}
+			}
+			return info;
+		}
+
+		private static bool TableDiffers(ns15.DataModel model, ns45.DataSource source, ns15.DataModel target, ns45.DataSource other)
+		{
+			if (source.int_1 != other.int_1 || source.int_2 != other.int_2)
+			{
+				return true;
+			}
+			for (int row = 0; row < source.int_1; row++)
+			{
+				for (int column = 0; column < source.int_2; column++)
+				{
+					if (source.method_0(model.class1015_0, row, column) != other.method_0(target.class1015_0, row, column))
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Gives the node's item in the tune the comparison's values (tables of the same shape);
+		/// a folder does so for everything below it. The section nodes take nothing.
+		/// </summary>
+		internal static void ResetNode(ns35.NavigatorForm form, TreeNode node)
+		{
+			Tuple<int, ns15.DataModel, ns15.DataModel> tag = node.Tag as Tuple<int, ns15.DataModel, ns15.DataModel>;
+			if (tag == null)
+			{
+				foreach (TreeNode child in node.Nodes)
+				{
+					ResetNode(form, child);
+				}
+				return;
+			}
+			ns45.DataSource source = smethod_1429(tag.Item2, tag.Item1);
+			ns45.DataSource other = smethod_1429(tag.Item3, tag.Item1);
+			if (source == null || other == null || source.int_1 != other.int_1 || source.int_2 != other.int_2)
+			{
+				return;
+			}
+			for (int row = 0; row < source.int_1; row++)
+			{
+				for (int column = 0; column < source.int_2; column++)
+				{
+					source.method_1(tag.Item2.class1015_0, row, column, other.method_0(tag.Item3.class1015_0, row, column));
+				}
+			}
+		}
 	}
 }
