@@ -1,0 +1,21 @@
+using System;
+using System.IO;
+
+namespace ns6
+{
+	/// <summary>
+	/// What the whole program shares: the data folder and the licences the session holds.
+	/// </summary>
+	internal static class AppSession
+	{
+		/// <summary>
+		/// The folder the program keeps its own data in (archive of controllers read, reports).
+		/// </summary>
+		internal static string string_1 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Editor");
+
+		/// <summary>
+		/// The licences read from the interface device; empty until a device hands some over.
+		/// </summary>
+		internal static LicenseSet class2822_0 = new LicenseSet();
+	}
+}
