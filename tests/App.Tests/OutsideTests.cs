@@ -1,4 +1,9 @@
+using System;
+using System.Windows.Forms;
 using Xunit;
+
+// WinForms under the test host keeps one UI at a time: the form tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace App.Tests
 {
@@ -15,6 +20,29 @@ namespace App.Tests
 		public void LicensedFeaturesAreRefusedWithoutAnyLicence()
 		{
 			Assert.False(App.Markers.FeatureGate.smethod_0(ns6.AppSession.class2822_0));
+		}
+
+		[Fact]
+		public void ValidatedExportShowsTheConverterHostsRefusal()
+		{
+			// The converter stand-in makes only .bin files; the validated export's format is refused.
+			ns60.DeviceList tune = new ns60.DeviceList("test");
+			using (ns12.Form5 form = new ns12.Form5(tune, "tune.bin", ns27.ExportMode.FileFormat.const_5, new ns64.ConvertOptions()))
+			{
+				RunUntilDone(form);
+				Assert.Equal("Not supported.", form.ErrorLabel.Text);
+			}
+		}
+
+		private static void RunUntilDone(ns11.Form4 form)
+		{
+			form.Show();
+			DateTime end = DateTime.Now.AddSeconds(10);
+			while ((form.ActionButton.Text != "Close" || !form.RunButton.Enabled) && DateTime.Now < end)
+			{
+				Application.DoEvents();
+			}
+			form.Hide();
 		}
 	}
 }

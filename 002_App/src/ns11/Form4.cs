@@ -1,16 +1,11 @@
 using App.Stamps;
 using App.Tags;
-using App.Vehicles;
-using ComboControls;
 using ns60;
-using ns0;
 using ns19;
 using ns27;
-using ns35;
 using ns45;
 using ns46;
 using ns64;
-using ns9;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

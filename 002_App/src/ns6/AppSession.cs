@@ -1,10 +1,11 @@
 using System;
 using System.IO;
+using ns46;
 
 namespace ns6
 {
 	/// <summary>
-	/// What the whole program shares: the data folder and the licences the session holds.
+	/// What the whole program shares: the data folder, the licences the session holds and the outside parties it talks to.
 	/// </summary>
 	internal static class AppSession
 	{
@@ -17,5 +18,10 @@ namespace ns6
 		/// The licences read from the interface device; empty until a device hands some over.
 		/// </summary>
 		internal static LicenseSet class2822_0 = new LicenseSet();
+
+		/// <summary>
+		/// The converter host exports go through (here its stand-in, stubs/Outside).
+		/// </summary>
+		internal static IConverterHost class888_0 = new Stubs.ConverterHost();
 	}
 }

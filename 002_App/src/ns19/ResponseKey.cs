@@ -1,0 +1,21 @@
+namespace ns19
+{
+	/// <summary>
+	/// Field keys of a service's answer. Besides the named ones, numbered ranges carry one entry
+	/// per module: main module bytes from 1797512700, secondary module bytes from 1639130600, the
+	/// file name from 1599724900 and the pad lengths from 1614281400 and 1837575700.
+	/// </summary>
+	internal enum ResponseKey
+	{
+		/// <summary>A message from the service, shown as is.</summary>
+		const_3 = 3,
+		/// <summary>A whole tune, as the tune file holds it.</summary>
+		const_39 = 39,
+		/// <summary>The number of the conversion engine that answered.</summary>
+		const_42 = 42,
+		/// <summary>Present in every complete answer.</summary>
+		const_43 = 43,
+		/// <summary>The name of the result.</summary>
+		const_44 = 44
+	}
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using ns19;
+using ns46;
+
+namespace ns27
+{
+	/// <summary>
+	/// The conversion engine: sends a tune or a file to the converter host and hands back its
+	/// answer.
+	/// </summary>
+	internal sealed class ExportMode
+	{
+		/// <summary>
+		/// The file formats. const_1 is the editor's own tune file; the default means "unknown".
+		/// </summary>
+		internal enum FileFormat
+		{
+			const_0,
+			const_1,
+			/// <summary>.bin</summary>
+			const_2,
+			/// <summary>.stk</summary>
+			const_3,
+			/// <summary>.epq</summary>
+			const_5 = 5,
+			/// <summary>.vbf</summary>
+			const_7 = 7,
+			/// <summary>.hex, .h32</summary>
+			const_8
+		}
+
+		private readonly IConverterHost host;
+
+		private readonly IProgress<Tuple<int, string>> progress;
+
+		/// <summary>
+		/// The number of the engine that answered the last conversion.
+		/// </summary>
+		internal uint uint_0;
+
+		public ExportMode(IConverterHost host, IProgress<Tuple<int, string>> progress)
+		{
+			this.host = host;
+			this.progress = progress;
+		}
+
+		internal async Task<DownloadResult> method_0(byte[] data, FileFormat source, string name, FileFormat target, byte filler, bool realOffsets, CancellationToken token)
+		{
+			if (this.host == null)
+			{
+				return new DownloadResult(ResultStatus.const_4, null);
+			}
+			this.progress.Report(Tuple.Create(0, "Sending"));
+			DownloadResult result = await this.host.Convert(data, source, name, target, filler, realOffsets, this.progress, token);
+			if (result.dictionary_0 != null && result.dictionary_0.ContainsKey(ResponseKey.const_42))
+			{
+				this.uint_0 = (uint)result.dictionary_0[ResponseKey.const_42];
+			}
+			this.progress.Report(Tuple.Create(100, StatusText.smethod_0(result.method_0())));
+			return result;
+		}
+	}
+}

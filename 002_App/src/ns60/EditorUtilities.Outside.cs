@@ -1,0 +1,53 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ns60
+{
+	/// <summary>
+	/// The program's static helpers. This part holds those of the screens that reach outside the
+	/// program: export, reading a vehicle, the interface device, licences and sign-in.
+	/// </summary>
+	internal static partial class EditorUtilities
+	{
+		/// <summary>
+		/// The arrays one after another in one array.
+		/// </summary>
+		internal static byte[] smethod_2840(byte[][] parts)
+		{
+			int length = 0;
+			foreach (byte[] part in parts)
+			{
+				length += part.Length;
+			}
+			byte[] result = new byte[length];
+			int offset = 0;
+			foreach (byte[] part in parts)
+			{
+				Buffer.BlockCopy(part, 0, result, offset, part.Length);
+				offset += part.Length;
+			}
+			return result;
+		}
+
+		internal static void smethod_2766(ns11.Form4 form)
+		{
+			form.StatusLabel = NewLabel(12, 12, 336, 20);
+			form.ErrorLabel = NewLabel(12, 62, 336, 20);
+			form.TranslationProgress = new ProgressBar();
+			form.RunButton = NewButton("Retry", 182, 92, DialogResult.None);
+			form.ActionButton = NewButton("Close", 268, 92, DialogResult.None);
+			form.SuspendLayout();
+			form.ErrorLabel.ForeColor = Color.Red;
+			form.TranslationProgress.Location = new Point(12, 36);
+			form.TranslationProgress.Size = new Size(336, 20);
+			form.RunButton.Click += form.StartTranslation;
+			form.ActionButton.Click += form.HandleActionClick;
+			form.Controls.AddRange(new Control[] { form.StatusLabel, form.TranslationProgress, form.ErrorLabel, form.RunButton, form.ActionButton });
+			SetDialogFrame(form, "Translate", 360, 130);
+			form.ControlBox = false;
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+	}
+}
