@@ -34,6 +34,24 @@ namespace App.Tests
 			}
 		}
 
+		[Fact]
+		public void RegisteringATunesControllerForExportIsRefusedWithoutALicence()
+		{
+			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
+			ns60.DeviceList tune = new ns60.DeviceList("test");
+			tune.ilist_0.Add(new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "VIN", "1234", "OS"));
+			using (ns9.Form1 form = new ns9.Form1("tune.bin", tune, false, true))
+			{
+				form.Show();
+				Assert.Equal("Not registered", form.ControllerView.Items[0].SubItems[2].Text);
+				form.ControllerView.Items[0].Selected = true;
+				form.OnRegisterClick(form.RegisterButton, EventArgs.Empty);
+				Assert.StartsWith("License not found", form.MessageLabel.Text);
+				Assert.False(ns60.EditorUtilities.smethod_847(tune, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1));
+				form.Hide();
+			}
+		}
+
 		private static void RunUntilDone(ns11.Form4 form)
 		{
 			form.Show();

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using ns27;
+using ns29;
 
 namespace ns60
 {
@@ -48,6 +51,39 @@ namespace ns60
 			form.ControlBox = false;
 			form.ResumeLayout(false);
 			form.PerformLayout();
+		}
+
+		private static VehicleSettings vehicleSettings;
+
+		/// <summary>
+		/// The vehicle settings store, read on first use.
+		/// </summary>
+		internal static VehicleSettings smethod_47()
+		{
+			return vehicleSettings ?? (vehicleSettings = VehicleSettings.smethod_0(VehicleSettings.string_0));
+		}
+
+		/// <summary>
+		/// The registered controllers.
+		/// </summary>
+		internal static IList<ControllerEntry> smethod_1676(VehicleSettings settings)
+		{
+			return settings.list_0;
+		}
+
+		/// <summary>
+		/// True when every controller of the tune is registered (same hardware kind and serial).
+		/// </summary>
+		internal static bool smethod_847(DeviceList tune, IList<ControllerEntry> registered, string dataFolder)
+		{
+			foreach (Device device in tune.ilist_0)
+			{
+				if (!registered.Contains(new ControllerEntry(device.method_0(), device.method_4())))
+				{
+					return false;
+				}
+			}
+			return true;
 		}
 	}
 }
