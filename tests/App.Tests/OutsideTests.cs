@@ -52,6 +52,37 @@ namespace App.Tests
 			}
 		}
 
+		[Fact]
+		public void ControllerListRemovesButAddsNothingWithoutALicence()
+		{
+			ns27.ControllerEntry known = new ns27.ControllerEntry(ns60.ItemKind.const_39, "1234");
+			using (ns35.Form34 form = new ns35.Form34(new[] { known }))
+			{
+				form.SerialBox.Text = "5678";
+				form.OnAddClick(form.AddButton, EventArgs.Empty);
+				Assert.StartsWith("License not found", form.MessageLabel.Text);
+				Assert.Equal(new[] { known }, form);
+				form.EntryList.SelectedIndex = 0;
+				form.OnRemoveClick(form.RemoveButton, EventArgs.Empty);
+				Assert.Empty(form);
+			}
+		}
+
+		[Fact]
+		public void VehicleInfoListsTheRegisteredControllers()
+		{
+			ns27.ControllerEntry known = new ns27.ControllerEntry(ns60.ItemKind.const_39, "1234");
+			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-archive");
+			ns50.ArchiveWriter archive = new ns50.ArchiveWriter(folder);
+			archive.dictionary_0[ns60.EditorUtilities.smethod_1080(known)] = new DateTime(2020, 1, 2);
+			ns60.EditorUtilities.smethod_701(archive);
+			using (ns35.Form35 form = new ns35.Form35(new[] { known }, ns60.EditorUtilities.smethod_645(new[] { known }, folder)))
+			{
+				Assert.Equal("1234", form.EntryView.Items[0].SubItems[1].Text);
+				Assert.Equal(new DateTime(2020, 1, 2).ToString("g"), form.EntryView.Items[0].SubItems[2].Text);
+			}
+		}
+
 		private static void RunUntilDone(ns11.Form4 form)
 		{
 			form.Show();

@@ -85,5 +85,55 @@ namespace ns60
 			}
 			return true;
 		}
+
+		/// <summary>
+		/// Takes the edited controller list into the store and saves it.
+		/// </summary>
+		internal static void smethod_3059(IEnumerable<ControllerEntry> edited, VehicleSettings settings)
+		{
+			settings.list_0.Clear();
+			settings.list_0.AddRange(edited);
+			settings.method_0();
+		}
+
+		/// <summary>
+		/// The controller's key in the archive: hardware kind and serial.
+		/// </summary>
+		internal static string smethod_1080(ControllerEntry entry)
+		{
+			return ((int)entry.enum23_0).ToString(System.Globalization.CultureInfo.InvariantCulture) + ":" + entry.string_0;
+		}
+
+		/// <summary>
+		/// Writes the archive back to its file.
+		/// </summary>
+		internal static void smethod_701(ns50.ArchiveWriter archive)
+		{
+			List<string> lines = new List<string>();
+			foreach (KeyValuePair<string, DateTime> entry in archive.dictionary_0)
+			{
+				lines.Add(entry.Key + "\t" + entry.Value.Ticks.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			}
+			System.IO.Directory.CreateDirectory(archive.string_0);
+			System.IO.File.WriteAllLines(archive.method_0(), lines);
+		}
+
+		/// <summary>
+		/// For each registered controller the archive knows, when the program first met it.
+		/// </summary>
+		internal static IDictionary<ControllerEntry, DateTime> smethod_645(IList<ControllerEntry> registered, string dataFolder)
+		{
+			ns50.ArchiveWriter archive = new ns50.ArchiveWriter(dataFolder);
+			Dictionary<ControllerEntry, DateTime> result = new Dictionary<ControllerEntry, DateTime>();
+			foreach (ControllerEntry entry in registered)
+			{
+				DateTime time;
+				if (archive.dictionary_0.TryGetValue(smethod_1080(entry), out time))
+				{
+					result[entry] = time;
+				}
+			}
+			return result;
+		}
 	}
 }
