@@ -1,0 +1,97 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+// WinForms under the test host keeps one UI at a time: the form tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace App.Tests
+{
+	public class OutsideTests
+	{
+		[Fact]
+		public void ExportIsRefusedWithoutALicenceForTheController()
+		{
+			// As ExportTune asks first: the session holds no licence, so the gate refuses.
+			Assert.False(App.Markers.FeatureGate.smethod_2(ns6.AppSession.class2822_0, ns60.ItemKind.const_39));
+		}
+
+		[Fact]
+		public void LicensedFeaturesAreRefusedWithoutAnyLicence()
+		{
+			Assert.False(App.Markers.FeatureGate.smethod_0(ns6.AppSession.class2822_0));
+		}
+
+		[Fact]
+		public void ValidatedExportShowsTheConverterHostsRefusal()
+		{
+			// The converter stand-in makes only .bin files; the validated export's format is refused.
+			ns60.DeviceList tune = new ns60.DeviceList("test");
+			using (ns12.Form5 form = new ns12.Form5(tune, "tune.bin", ns27.ExportMode.FileFormat.const_5, new ns64.ConvertOptions()))
+			{
+				RunUntilDone(form);
+				Assert.Equal("Not supported.", form.ErrorLabel.Text);
+			}
+		}
+
+		[Fact]
+		public void RegisteringATunesControllerForExportIsRefusedWithoutALicence()
+		{
+			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
+			ns60.DeviceList tune = new ns60.DeviceList("test");
+			tune.ilist_0.Add(new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "VIN", "1234", "OS"));
+			using (ns9.Form1 form = new ns9.Form1("tune.bin", tune, false, true))
+			{
+				form.Show();
+				Assert.Equal("Not registered", form.ControllerView.Items[0].SubItems[2].Text);
+				form.ControllerView.Items[0].Selected = true;
+				form.OnRegisterClick(form.RegisterButton, EventArgs.Empty);
+				Assert.StartsWith("License not found", form.MessageLabel.Text);
+				Assert.False(ns60.EditorUtilities.smethod_847(tune, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1));
+				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void ControllerListRemovesButAddsNothingWithoutALicence()
+		{
+			ns27.ControllerEntry known = new ns27.ControllerEntry(ns60.ItemKind.const_39, "1234");
+			using (ns35.Form34 form = new ns35.Form34(new[] { known }))
+			{
+				form.SerialBox.Text = "5678";
+				form.OnAddClick(form.AddButton, EventArgs.Empty);
+				Assert.StartsWith("License not found", form.MessageLabel.Text);
+				Assert.Equal(new[] { known }, form);
+				form.EntryList.SelectedIndex = 0;
+				form.OnRemoveClick(form.RemoveButton, EventArgs.Empty);
+				Assert.Empty(form);
+			}
+		}
+
+		[Fact]
+		public void VehicleInfoListsTheRegisteredControllers()
+		{
+			ns27.ControllerEntry known = new ns27.ControllerEntry(ns60.ItemKind.const_39, "1234");
+			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-archive");
+			ns50.ArchiveWriter archive = new ns50.ArchiveWriter(folder);
+			archive.dictionary_0[ns60.EditorUtilities.smethod_1080(known)] = new DateTime(2020, 1, 2);
+			ns60.EditorUtilities.smethod_701(archive);
+			using (ns35.Form35 form = new ns35.Form35(new[] { known }, ns60.EditorUtilities.smethod_645(new[] { known }, folder)))
+			{
+				Assert.Equal("1234", form.EntryView.Items[0].SubItems[1].Text);
+				Assert.Equal(new DateTime(2020, 1, 2).ToString("g"), form.EntryView.Items[0].SubItems[2].Text);
+			}
+		}
+
+		private static void RunUntilDone(ns11.Form4 form)
+		{
+			form.Show();
+			DateTime end = DateTime.Now.AddSeconds(10);
+			while ((form.ActionButton.Text != "Close" || !form.RunButton.Enabled) && DateTime.Now < end)
+			{
+				Application.DoEvents();
+			}
+			form.Hide();
+		}
+	}
+}
