@@ -555,7 +555,7 @@ namespace ns0
 
 		internal void ShowSpeedDensity(object sender, EventArgs e)
 		{
-			using (App.Notes.Form23 form = new App.Notes.Form23(ns60.EditorUtilities.smethod_2838(this.currentTune)))
+			using (App.Notes.TableEditorForm form = new App.Notes.TableEditorForm(ns60.EditorUtilities.smethod_2838(this.currentTune)))
 			{
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("speedDensity", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
@@ -985,7 +985,7 @@ namespace ns0
 			{
 				while (enumerator.MoveNext())
 				{
-					if (((Form)enumerator.Current) is ns38.Form31)
+					if (((Form)enumerator.Current) is ns38.UnitConverterForm)
 					{
 						((Form)enumerator.Current).Close();
 						this.UnitConversionMenuItem.Checked = false;
@@ -995,7 +995,7 @@ namespace ns0
 				}
 				this.UnitConversionMenuItem.Checked = true;
 				this.UnitConversionToolButton.Checked = true;
-				ns38.Form31 form = new ns38.Form31();
+				ns38.UnitConverterForm form = new ns38.UnitConverterForm();
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("unitConversion", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty)
@@ -1026,13 +1026,13 @@ namespace ns0
 			{
 				while (enumerator.MoveNext())
 				{
-					if (((Form)enumerator.Current) is ns32.Form30)
+					if (((Form)enumerator.Current) is ns32.CalculatorForm)
 					{
 						((Form)enumerator.Current).Focus();
 						return;
 					}
 				}
-				new ns32.Form30
+				new ns32.CalculatorForm
 				{
 					MdiParent = this
 				}.Show();

@@ -1,0 +1,23 @@
+namespace ns11
+{
+	/// <summary>
+	/// A unit a value can be shown in: its name, its symbol (also its ToString) and how a value in
+	/// it converts to and from its quantity's base unit.
+	/// </summary>
+	internal interface IAxisValue
+	{
+		/// <summary>
+		/// The unit's name, e.g. "Kilopascals".
+		/// </summary>
+		string imethod_2();
+
+		/// <summary>
+		/// The unit's symbol, e.g. "kPa".
+		/// </summary>
+		string imethod_3();
+
+		double ToBase(double value);
+
+		double FromBase(double value);
+	}
+}

@@ -1,0 +1,195 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ns9;
+using ns63;
+
+namespace ns60
+{
+	/// <summary>
+	/// The program's static helpers. This part holds the calculator and tool screens': each
+	/// layout builds the controls the form declares and hooks them to its handlers.
+	/// </summary>
+	internal static partial class EditorUtilities
+	{
+		private static TextBox NewBox(int x, int y, KeyEventHandler keyUp)
+		{
+			TextBox box = new TextBox();
+			box.Location = new Point(x, y);
+			box.Size = new Size(90, 20);
+			if (keyUp != null)
+			{
+				box.KeyUp += keyUp;
+			}
+			return box;
+		}
+
+		private static Label NewCaption(string text, int x, int y)
+		{
+			Label label = NewLabel(x, y + 3, 80, 17);
+			label.Text = text;
+			return label;
+		}
+
+		/// <summary>
+		/// The unit converter's layout: a row per quantity whose boxes convert into each other as
+		/// they are typed in, a row converting between any two units of a chosen quantity, and the
+		/// two groups and the mode group below.
+		/// </summary>
+		internal static void smethod_1298(ns38.UnitConverterForm form)
+		{
+			form.SuspendLayout();
+			// Each handler is named after the box it writes: typing in a box runs the handler of
+			// the other box(es) of its row.
+			// Displacement: cubic inches and litres.
+			form.ValueLabel0 = NewCaption("Displacement", 12, 12);
+			form.ValueBox0 = NewBox(100, 12, form.OnValue1KeyDown);
+			form.ValueLabel1 = NewCaption(EngineType.class878_5.imethod_3(), 194, 12);
+			form.ValueBox1 = NewBox(240, 12, form.OnValue0KeyDown);
+			form.ValueLabel2 = NewCaption(EngineType.class878_1.imethod_3(), 334, 12);
+			// Temperature: degrees Fahrenheit, degrees Celsius and kelvin.
+			form.ValueLabel3 = NewCaption("Temperature", 12, 40);
+			form.ValueBox2 = NewBox(100, 40, form.OnValue4KeyDown);
+			form.ValueLabel4 = NewCaption(Struct142.class878_4.imethod_3(), 194, 40);
+			form.ValueBox3 = NewBox(240, 40, form.OnValue3KeyDown);
+			form.ValueLabel5 = NewCaption(Struct142.class878_3.imethod_3(), 334, 40);
+			form.ValueBox4 = NewBox(380, 40, form.OnValue2KeyDown);
+			form.ValueLabel6 = NewCaption(Struct142.class878_5.imethod_3(), 474, 40);
+			// Pressure: kilopascals and psi.
+			form.ValueLabel7 = NewCaption("Pressure", 12, 68);
+			form.ValueBox5 = NewBox(100, 68, form.OnValue6KeyDown);
+			form.ValueLabel8 = NewCaption(Frequency.class878_1.imethod_3(), 194, 68);
+			form.ValueBox6 = NewBox(240, 68, form.OnValue5KeyDown);
+			form.ValueLabel9 = NewCaption(Frequency.class878_4.imethod_3(), 334, 68);
+			// Torque: newton metres and pound-feet.
+			form.ValueLabel10 = NewCaption("Torque", 12, 96);
+			form.ValueBox7 = NewBox(100, 96, form.OnValue8KeyDown);
+			form.ValueLabel11 = NewCaption(Struct147.class878_1.imethod_3(), 194, 96);
+			form.ValueBox8 = NewBox(240, 96, form.OnValue7KeyDown);
+			form.ValueLabel12 = NewCaption(Struct147.class878_2.imethod_3(), 334, 96);
+			// Mass flow: grams per second and pounds per hour.
+			form.ValueLabel13 = NewCaption("Mass flow", 12, 124);
+			form.ValueBox9 = NewBox(100, 124, form.OnValue10KeyDown);
+			form.ValueLabel14 = NewCaption(Struct148.class878_1.imethod_3(), 194, 124);
+			form.ValueBox10 = NewBox(240, 124, form.OnValue9KeyDown);
+			form.ValueLabel15 = NewCaption(Struct148.class878_2.imethod_3(), 334, 124);
+			// Any two units of one quantity.
+			form.ValueLabel16 = NewCaption("Quantity", 12, 160);
+			form.SourceCombo = new ComboBox();
+			form.SourceCombo.Location = new Point(100, 160);
+			form.SourceCombo.Size = new Size(180, 21);
+			form.SourceCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+			form.SourceCombo.SelectedIndexChanged += form.RefreshSourceItems;
+			form.ValueLabel17 = NewCaption("From", 12, 188);
+			form.ValueBox11 = NewBox(100, 188, null);
+			form.ValueBox11.TextChanged += form.method_15;
+			form.FirstCombo = new ComboBox();
+			form.FirstCombo.Location = new Point(194, 188);
+			form.FirstCombo.Size = new Size(200, 21);
+			form.FirstCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+			form.FirstCombo.SelectedIndexChanged += form.OnFirstComboChanged;
+			form.ValueLabel18 = NewCaption("To", 12, 216);
+			form.ValueBox12 = NewBox(100, 216, null);
+			form.ValueBox12.ReadOnly = true;
+			form.SecondCombo = new ComboBox();
+			form.SecondCombo.Location = new Point(194, 216);
+			form.SecondCombo.Size = new Size(200, 21);
+			form.SecondCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+			form.SecondCombo.SelectedIndexChanged += form.OnSecondComboChanged;
+			// The form declares these labels; the layout gives them no text.
+			Label[] spare = new Label[7];
+			for (int i = 0; i < spare.Length; i++)
+			{
+				spare[i] = NewLabel(0, 0, 0, 0);
+				spare[i].Visible = false;
+			}
+			form.ValueLabel19 = spare[0];
+			form.ValueLabel20 = spare[1];
+			form.ValueLabel21 = spare[2];
+			form.ValueLabel22 = spare[3];
+			form.ValueLabel23 = spare[4];
+			form.ValueLabel24 = spare[5];
+			form.ValueLabel25 = spare[6];
+			form.ValueLabel38 = NewLabel(0, 0, 0, 0);
+			form.ValueLabel38.Visible = false;
+			// Two groups of four entries.
+			form.FirstGroup = NewGroup(12, 250);
+			form.ValueLabel26 = NewLabel(8, 20, 0, 0);
+			form.ValueBox13 = NewBox(8, 20, null);
+			form.ValueLabel27 = NewLabel(8, 46, 0, 0);
+			form.ValueBox14 = NewBox(8, 46, null);
+			form.ValueLabel28 = NewLabel(8, 72, 0, 0);
+			form.ValueBox15 = NewBox(8, 72, null);
+			form.ValueLabel29 = NewLabel(8, 98, 0, 0);
+			form.ValueBox16 = NewBox(8, 98, null);
+			form.FirstGroup.Controls.AddRange(new Control[] { form.ValueBox13, form.ValueBox14, form.ValueBox15, form.ValueBox16 });
+			form.SecondGroup = NewGroup(124, 250);
+			form.ValueLabel30 = NewLabel(8, 20, 0, 0);
+			form.ValueBox17 = NewBox(8, 20, null);
+			form.ValueLabel31 = NewLabel(8, 46, 0, 0);
+			form.ValueBox18 = NewBox(8, 46, null);
+			form.ValueLabel32 = NewLabel(8, 72, 0, 0);
+			form.ValueBox19 = NewBox(8, 72, null);
+			form.ValueLabel33 = NewLabel(8, 98, 0, 0);
+			form.ValueBox20 = NewBox(8, 98, null);
+			form.SecondGroup.Controls.AddRange(new Control[] { form.ValueBox17, form.ValueBox18, form.ValueBox19, form.ValueBox20 });
+			// The mode group: three entries, the chosen radio marks the one worked out.
+			form.ModeGroup = NewGroup(236, 250);
+			form.ModeGroup.Width = 220;
+			form.ModeRadioA = NewRadio(8, 20, form.OnModeChanged);
+			form.ValueBox21 = NewBox(30, 20, null);
+			form.ModeRadioB = NewRadio(8, 46, form.OnModeChanged);
+			form.ValueBox22 = NewBox(30, 46, null);
+			form.ModeRadioC = NewRadio(8, 72, form.OnModeChanged);
+			form.ValueBox23 = NewBox(30, 72, null);
+			form.ValueLabel34 = NewLabel(126, 20, 0, 0);
+			form.ValueLabel35 = NewLabel(126, 46, 0, 0);
+			form.ValueLabel36 = NewLabel(126, 72, 0, 0);
+			form.ValueLabel37 = NewLabel(126, 98, 0, 0);
+			form.ModeGroup.Controls.AddRange(new Control[] { form.ModeRadioA, form.ValueBox21, form.ModeRadioB, form.ValueBox22, form.ModeRadioC, form.ValueBox23 });
+			form.Controls.AddRange(new Control[]
+			{
+				form.ValueLabel0, form.ValueBox0, form.ValueLabel1, form.ValueBox1, form.ValueLabel2,
+				form.ValueLabel3, form.ValueBox2, form.ValueLabel4, form.ValueBox3, form.ValueLabel5, form.ValueBox4, form.ValueLabel6,
+				form.ValueLabel7, form.ValueBox5, form.ValueLabel8, form.ValueBox6, form.ValueLabel9,
+				form.ValueLabel10, form.ValueBox7, form.ValueLabel11, form.ValueBox8, form.ValueLabel12,
+				form.ValueLabel13, form.ValueBox9, form.ValueLabel14, form.ValueBox10, form.ValueLabel15,
+				form.ValueLabel16, form.SourceCombo, form.ValueLabel17, form.ValueBox11, form.FirstCombo,
+				form.ValueLabel18, form.ValueBox12, form.SecondCombo,
+				form.FirstGroup, form.SecondGroup, form.ModeGroup
+			});
+			form.Text = "Unit Conversion";
+			form.ClientSize = new Size(580, 390);
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		private static GroupBox NewGroup(int x, int y)
+		{
+			GroupBox group = new GroupBox();
+			group.Location = new Point(x, y);
+			group.Size = new Size(106, 128);
+			return group;
+		}
+
+		private static RadioButton NewRadio(int x, int y, EventHandler checkedChanged)
+		{
+			RadioButton radio = new RadioButton();
+			radio.Location = new Point(x, y + 3);
+			radio.Size = new Size(16, 16);
+			radio.CheckedChanged += checkedChanged;
+			return radio;
+		}
+
+		/// <summary>
+		/// Offers the quantities in the source combo and selects the first, which fills the two
+		/// unit combos; the first mode is chosen.
+		/// </summary>
+		internal static void smethod_444(ns38.UnitConverterForm form)
+		{
+			form.SourceCombo.Items.AddRange(new object[] { EngineType.Group, Struct142.Group, Frequency.Group, Struct147.Group, Struct148.Group });
+			form.SourceCombo.SelectedIndex = 0;
+			form.ModeRadioA.Checked = true;
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using ns11;
+using ns9;
+
+namespace ns63
+{
+	/// <summary>
+	/// Temperature, the unit converter's three-way row (class878_3, class878_4, class878_5).
+	/// Base unit: degree Celsius.
+	/// </summary>
+	internal readonly struct Struct142
+	{
+		internal static readonly Convention<Struct142> class878_3 = new Convention<Struct142>("Degrees Celsius", "°C", 1.0, 0.0);
+
+		internal static readonly Convention<Struct142> class878_4 = new Convention<Struct142>("Degrees Fahrenheit", "°F", 5.0 / 9.0, -160.0 / 9.0);
+
+		internal static readonly Convention<Struct142> class878_5 = new Convention<Struct142>("Kelvin", "K", 1.0, -273.15);
+
+		internal static readonly ItemGroup Group = new ItemGroup("Temperature", class878_3, class878_4, class878_5);
+	}
+
+	/// <summary>
+	/// Torque, a two-unit row of the unit converter. Base unit: newton metre.
+	/// </summary>
+	internal readonly struct Struct147
+	{
+		internal static readonly Convention<Struct147> class878_1 = new Convention<Struct147>("Newton metres", "N·m", 1.0, 0.0);
+
+		internal static readonly Convention<Struct147> class878_2 = new Convention<Struct147>("Pound-feet", "lb·ft", 1.3558179483314, 0.0);
+
+		internal static readonly ItemGroup Group = new ItemGroup("Torque", class878_1, class878_2);
+	}
+
+	/// <summary>
+	/// Mass flow, a two-unit row of the unit converter. Base unit: gram per second.
+	/// </summary>
+	internal readonly struct Struct148
+	{
+		internal static readonly Convention<Struct148> class878_1 = new Convention<Struct148>("Grams per second", "g/s", 1.0, 0.0);
+
+		internal static readonly Convention<Struct148> class878_2 = new Convention<Struct148>("Pounds per hour", "lb/h", 453.59237 / 3600.0, 0.0);
+
+		internal static readonly ItemGroup Group = new ItemGroup("Mass flow", class878_1, class878_2);
+	}
+}

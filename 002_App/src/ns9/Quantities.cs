@@ -1,0 +1,34 @@
+using ns11;
+
+namespace ns9
+{
+	/// <summary>
+	/// Pressure (the callers' name for it). The speed density screen states its default
+	/// barometric pressure, 29.91, in class878_3 (inches of mercury) and its defaults of 5 or 15
+	/// in class878_3 or class878_1 (kilopascals); the unit converter pairs class878_4 (psi) with
+	/// class878_1. Base unit: kilopascal.
+	/// </summary>
+	internal readonly struct Frequency
+	{
+		internal static readonly Convention<Frequency> class878_1 = new Convention<Frequency>("Kilopascals", "kPa", 1.0, 0.0);
+
+		internal static readonly Convention<Frequency> class878_3 = new Convention<Frequency>("Inches of mercury", "inHg", 3.386389, 0.0);
+
+		internal static readonly Convention<Frequency> class878_4 = new Convention<Frequency>("Pounds per square inch", "psi", 6.894757293168, 0.0);
+
+		internal static readonly ItemGroup Group = new ItemGroup("Pressure", class878_1, class878_3, class878_4);
+	}
+
+	/// <summary>
+	/// Engine displacement: vehicle specs give it in class878_1 (litres, e.g. 5.7), the unit
+	/// converter pairs that with class878_5 (cubic inches). Base unit: litre.
+	/// </summary>
+	internal readonly struct EngineType
+	{
+		internal static readonly Convention<EngineType> class878_1 = new Convention<EngineType>("Litres", "L", 1.0, 0.0);
+
+		internal static readonly Convention<EngineType> class878_5 = new Convention<EngineType>("Cubic inches", "ci", 0.016387064, 0.0);
+
+		internal static readonly ItemGroup Group = new ItemGroup("Displacement", class878_1, class878_5);
+	}
+}
