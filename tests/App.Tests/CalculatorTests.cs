@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using ns15;
+using ns60;
 using Xunit;
 
 namespace App.Tests
@@ -51,6 +54,36 @@ namespace App.Tests
 				Assert.Equal("14.6953337", form.ValueBox12.Text);
 				Assert.Equal("Inches of mercury (inHg)", form.FirstCombo.Text);
 			}
+		}
+
+		private static ProjectModel MakeTune(int controllers)
+		{
+			DeviceList tune = new DeviceList("test 1.0");
+			for (int i = 0; i < controllers; i++)
+			{
+				Device ecm = new Device(ItemKind.const_39, ModuleKind.const_4, "1G1YY22G965100001", "SN42", "12345678");
+				ecm.ilist_0.Add(new ModuleEntry(0x0, new byte[16]));
+				tune.ilist_0.Add(ecm);
+			}
+			return new ProjectModel(tune);
+		}
+
+		[Fact]
+		public void DataViewerListsEachMasterAndSlave()
+		{
+			ProjectModel project = MakeTune(2);
+			ns7.ItemPair first = project.ilist_0[0];
+			project.ilist_0[0] = new ns7.ItemPair(first.class23_0, new DataModel(new Device(first.class23_0.class1015_0), "0 Slave"));
+			using (ns16.Form7 form = new ns16.Form7(project))
+			{
+				Assert.Equal(new[] { "0 Master", "0 Slave", "1 Master" }, form.PairComboBox.Items.Cast<object>().Select(x => x.ToString()).ToArray());
+				Assert.Equal(0, form.PairComboBox.SelectedIndex);
+			}
+			using (ns16.Form7 form = new ns16.Form7(MakeTune(0)))
+			{
+				Assert.Equal(-1, form.PairComboBox.SelectedIndex);
+			}
+			Assert.Throws<ArgumentNullException>(() => new ns16.Form7(null));
 		}
 	}
 }

@@ -191,5 +191,31 @@ namespace ns60
 			form.SourceCombo.SelectedIndex = 0;
 			form.ModeRadioA.Checked = true;
 		}
+
+		/// <summary>
+		/// The data viewer's layout: the segment choice, then its two boxes and the select
+		/// button.
+		/// </summary>
+		internal static void smethod_122(ns16.Form7 form)
+		{
+			form.SuspendLayout();
+			form.ChoiceLabel = NewCaption("Segment", 12, 12);
+			form.PairComboBox = new ComboBox();
+			form.PairComboBox.Location = new Point(100, 12);
+			form.PairComboBox.Size = new Size(200, 21);
+			form.PairComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			form.PrimaryLabel = NewCaption("Master", 12, 40);
+			form.PrimaryBox = NewBox(100, 40, null);
+			form.PrimaryBox.ReadOnly = true;
+			form.SecondaryLabel = NewCaption("Slave", 12, 68);
+			form.SecondaryBox = NewBox(100, 68, null);
+			form.SecondaryBox.ReadOnly = true;
+			form.SelectButton = NewButton("Select", 220, 96, DialogResult.None);
+			form.Controls.AddRange(new Control[] { form.ChoiceLabel, form.PairComboBox, form.PrimaryLabel, form.PrimaryBox, form.SecondaryLabel, form.SecondaryBox, form.SelectButton });
+			form.Text = "Data Viewer";
+			form.ClientSize = new Size(312, 134);
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
 	}
 }
