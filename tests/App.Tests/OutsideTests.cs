@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using Xunit;
 
-// WinForms under the test host keeps one UI at a time: the form tests run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace App.Tests
 {
 	public class OutsideTests
