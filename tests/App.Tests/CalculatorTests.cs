@@ -85,5 +85,20 @@ namespace App.Tests
 			}
 			Assert.Throws<ArgumentNullException>(() => new ns16.Form7(null));
 		}
+
+		[Fact]
+		public void UserParametersShowNothingWithoutALicence()
+		{
+			Assert.False(App.Markers.FeatureGate.smethod_0(ns6.AppSession.class2822_0));
+			using (ns25.Form14 form = new ns25.Form14(MakeTune(1)))
+			{
+				form.Show();
+				// The window's first display: the segment list is filled only behind the gate.
+				typeof(Form).GetMethod("OnShown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+				Assert.Equal(0, form.segmentTree.Nodes.Count);
+				Assert.False(form.recentFilesButton.Enabled);
+				Assert.False(form.propertiesButton.Enabled);
+			}
+		}
 	}
 }

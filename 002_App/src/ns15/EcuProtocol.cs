@@ -59,12 +59,14 @@ namespace ns15
 	}
 
 	/// <summary>
-	/// What an InfoReader can find: flag_1 the VIN, flag_2 the serial, flag_5 the OS.
+	/// What an InfoReader can find: flag_1 the VIN, flag_2 the serial, flag_5 the OS, flag_12
+	/// the controller's notes (a list of PropertyEntry).
 	/// </summary>
 	internal enum InfoKey
 	{
 		flag_1 = 1,
 		flag_2 = 2,
-		flag_5 = 5
+		flag_5 = 5,
+		flag_12 = 12
 	}
 }

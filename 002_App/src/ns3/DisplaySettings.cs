@@ -52,6 +52,11 @@ namespace ns3
 
 		internal readonly List<string> list_0 = new List<string>();
 
+		/// <summary>
+		/// The definition files the user-defined parameters window opened, newest first.
+		/// </summary>
+		internal readonly List<string> list_1 = new List<string>();
+
 		internal DisplayMode displayMode_0;
 
 		internal int int_0;
@@ -119,6 +124,9 @@ namespace ns3
 				case "recent":
 					settings.list_0.Add(value);
 					break;
+				case "definition":
+					settings.list_1.Add(value);
+					break;
 				default:
 					if (parts[0].StartsWith("bounds:"))
 					{
@@ -156,6 +164,10 @@ namespace ns3
 			foreach (string file in this.list_0)
 			{
 				lines.Add("recent\t" + file);
+			}
+			foreach (string file in this.list_1)
+			{
+				lines.Add("definition\t" + file);
 			}
 			foreach (KeyValuePair<string, WindowBounds> entry in this.dictionary_0)
 			{

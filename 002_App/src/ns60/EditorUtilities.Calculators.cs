@@ -1,6 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
+using ns2;
+using ns3;
+using ns36;
+using ns45;
 using ns9;
 using ns63;
 
@@ -216,6 +225,198 @@ namespace ns60
 			form.ClientSize = new Size(312, 134);
 			form.ResumeLayout(false);
 			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// The user-defined parameters window's layout: the definition-file menu (open, then the
+		/// recent files) and the definition menu (remove) above the tree of segments and their
+		/// definition files, with the selected segment's notes beside it.
+		/// </summary>
+		internal static void smethod_71(ns25.Form14 form)
+		{
+			form.mainToolStrip = new ToolStrip();
+			form.recentFilesButton = new ToolStripDropDownButton("Definition File");
+			form.openMenuItem = new ToolStripMenuItem("Open...");
+			form.menuSeparator = new ToolStripSeparator();
+			form.propertiesButton = new ToolStripDropDownButton("Definition");
+			form.browserPanel = new Panel();
+			form.segmentTree = new TreeView();
+			form.detailTabs = new TabControl();
+			form.notesTab = new TabPage("Notes");
+			form.notesBox = new RichTextBox();
+			form.SuspendLayout();
+			form.openMenuItem.Click += form.OnOpenFileClick;
+			form.recentFilesButton.DropDownItems.Add(form.openMenuItem);
+			form.recentFilesButton.DropDownItems.Add(form.menuSeparator);
+			form.recentFilesButton.DropDownOpening += form.OnRecentFilesOpening;
+			form.recentFilesButton.Enabled = false;
+			form.propertiesButton.DropDownItems.Add("Remove", null, form.OnRemoveNodeClick);
+			form.propertiesButton.Enabled = false;
+			form.mainToolStrip.Items.AddRange(new ToolStripItem[] { form.recentFilesButton, form.propertiesButton });
+			form.segmentTree.Dock = DockStyle.Fill;
+			form.segmentTree.HideSelection = false;
+			form.segmentTree.AfterSelect += form.OnSegmentSelected;
+			form.browserPanel.Dock = DockStyle.Left;
+			form.browserPanel.Width = 260;
+			form.browserPanel.Controls.Add(form.segmentTree);
+			form.notesBox.Dock = DockStyle.Fill;
+			form.notesBox.ReadOnly = true;
+			form.notesTab.Controls.Add(form.notesBox);
+			form.detailTabs.Dock = DockStyle.Fill;
+			form.detailTabs.TabPages.Add(form.notesTab);
+			form.Controls.Add(form.detailTabs);
+			form.Controls.Add(form.browserPanel);
+			form.Controls.Add(form.mainToolStrip);
+			form.Text = "User-Defined Parameters";
+			form.ClientSize = new Size(640, 400);
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// Puts the menus in step with the tree: the definition-file menu needs a selected
+		/// segment, the definition menu a selected definition file.
+		/// </summary>
+		internal static void smethod_1292(ns25.Form14 form)
+		{
+			TreeNode node = form.segmentTree.SelectedNode;
+			form.recentFilesButton.Enabled = node != null;
+			form.propertiesButton.Enabled = node != null && node.Tag is Tuple<EditorRecord, ICollection<Holding>>;
+		}
+
+		/// <summary>
+		/// The folder of the definition file opened last, where the open dialog starts.
+		/// </summary>
+		internal static string smethod_1142(DisplaySettings settings)
+		{
+			return settings.list_1.Count > 0 ? Path.GetDirectoryName(settings.list_1[0]) : string.Empty;
+		}
+
+		/// <summary>
+		/// The definition files opened before, newest first.
+		/// </summary>
+		internal static IList<string> smethod_2802(DisplaySettings settings)
+		{
+			return settings.list_1;
+		}
+
+		/// <summary>
+		/// Reads a definition file and adds it under the selected segment, its parameters below
+		/// it; with remember, the file goes to the front of the recent definition files. A file
+		/// that can't be read is reported and nothing is added.
+		/// </summary>
+		internal static void smethod_61(string path, bool remember, ns25.Form14 form)
+		{
+			TreeNode segment = form.segmentTree.SelectedNode;
+			if (segment == null)
+			{
+				return;
+			}
+			while (segment.Parent != null)
+			{
+				segment = segment.Parent;
+			}
+			Tuple<EditorRecord, ICollection<Holding>> definitions;
+			try
+			{
+				definitions = ReadDefinitionFile(path);
+			}
+			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is XmlException)
+			{
+				MessageBox.Show("Unable to read the definition file." + Environment.NewLine + ex.Message, "Open Failed", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			TreeNode fileNode = new TreeNode(Path.GetFileName(path));
+			fileNode.Tag = definitions;
+			foreach (Holding holding in definitions.Item2)
+			{
+				TreeNode itemNode = new TreeNode(holding.string_0);
+				itemNode.Tag = holding;
+				fileNode.Nodes.Add(itemNode);
+			}
+			segment.Nodes.Add(fileNode);
+			form.segmentTree.SelectedNode = fileNode;
+			if (remember)
+			{
+				DisplaySettings settings = smethod_2725();
+				settings.list_1.Remove(path);
+				settings.list_1.Insert(0, path);
+				settings.method_0();
+			}
+			smethod_1292(form);
+		}
+
+		/// <summary>
+		/// A definition file is XML: its tables, constants and flags (XDFTABLE, XDFCONSTANT,
+		/// XDFFLAG elements) become items with their title and uniqueid (hex, or their place in
+		/// the file when missing), filed under the header's category their CATEGORYMEM names; a
+		/// table's definition is kept under its id.
+		/// </summary>
+		private static Tuple<EditorRecord, ICollection<Holding>> ReadDefinitionFile(string path)
+		{
+			XmlDocument document = new XmlDocument();
+			document.Load(path);
+			if (document.DocumentElement == null || document.DocumentElement.Name != "XDFFORMAT")
+			{
+				throw new XmlException("Not a definition file.");
+			}
+			Dictionary<int, App.Contracts.HoldingDetail> categories = new Dictionary<int, App.Contracts.HoldingDetail>();
+			foreach (XmlElement category in document.DocumentElement.SelectNodes("XDFHEADER/CATEGORY"))
+			{
+				categories[ParseNumber(category.GetAttribute("index"), categories.Count)] = new App.Contracts.HoldingDetail(category.GetAttribute("name"));
+			}
+			EditorRecord record = new EditorRecord();
+			List<Holding> holdings = new List<Holding>();
+			int place = 0;
+			foreach (XmlElement element in document.DocumentElement.ChildNodes.OfType<XmlElement>())
+			{
+				Holding.ListItemKind kind;
+				switch (element.Name)
+				{
+				case "XDFTABLE":
+					kind = Holding.ListItemKind.Table;
+					break;
+				case "XDFCONSTANT":
+					kind = Holding.ListItemKind.Value;
+					break;
+				case "XDFFLAG":
+					kind = Holding.ListItemKind.Choice;
+					break;
+				default:
+					continue;
+				}
+				int id = ParseNumber(element.GetAttribute("uniqueid"), place);
+				place++;
+				XmlElement title = element["title"];
+				XmlElement member = element["CATEGORYMEM"];
+				App.Contracts.HoldingDetail detail = null;
+				if (member != null)
+				{
+					// CATEGORYMEM counts categories from 1, the header's indexes from 0.
+					categories.TryGetValue(ParseNumber(member.GetAttribute("category"), 0) - 1, out detail);
+				}
+				holdings.Add(new Holding(id, title != null ? title.InnerText : string.Empty, kind, detail));
+				if (kind == Holding.ListItemKind.Table)
+				{
+					DataSource table = new DataSource();
+					table.int_0 = id;
+					record.ilist_2.Add(table);
+				}
+			}
+			return Tuple.Create(record, (ICollection<Holding>)holdings);
+		}
+
+		/// <summary>
+		/// A number written in hex ("0x1F") or decimal; anything else gives the fallback.
+		/// </summary>
+		private static int ParseNumber(string text, int fallback)
+		{
+			int value;
+			if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+			{
+				return int.TryParse(text.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out value) ? value : fallback;
+			}
+			return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : fallback;
 		}
 	}
 }

@@ -1,0 +1,26 @@
+namespace ns15
+{
+	/// <summary>
+	/// One note kept in a controller's memory: where it lies and its text.
+	/// </summary>
+	internal sealed class PropertyEntry
+	{
+		private readonly uint address;
+
+		private readonly string text;
+
+		public PropertyEntry(uint address, string text)
+		{
+			this.address = address;
+			this.text = text;
+		}
+
+		/// <summary>
+		/// The address in the given number format, then the text.
+		/// </summary>
+		internal string method_3(string format, System.IFormatProvider provider)
+		{
+			return this.address.ToString(format, provider) + " " + this.text;
+		}
+	}
+}
