@@ -103,7 +103,7 @@ internal sealed class DataEditorForm : BaseForm
 
         ToolStripTags.Apply(this);
 
-        var imageSize = DpiScaler.Scale(24, mainToolStrip.DeviceDpi);
+        var imageSize = DpiScaler.Scale(24, DeviceDpi);
         var buttonSize = imageSize + 6;
 
         mainToolStrip.SuspendLayout();

@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
+using C1.Win.Chart;
+using C1.Win.FlexGrid;
 using Xunit;
 
 namespace App.Tests
@@ -31,6 +35,39 @@ namespace App.Tests
 				Assert.Equal(DockState.DockLeft, list.GetDockHandler().dydu());
 				Assert.True(dockPanel.GetDockWindow(DockState.DockLeft).Visible);
 			}
+		}
+		[Fact]
+		public void DataEditorShowsTheValuesInItsGridAndChart()
+		{
+			using (Form owner = new Form())
+			{
+				owner.Show();
+				using (DataEditorForm form = new DataEditorForm("Fuel", null, new double[] { 1, 2, 4 }, new double[] { 1, 2.5, 4 }, new Point2D(0, 10), new ActionItem("ms"), ViewMode.Absolute, null))
+				{
+					form.Show(owner);
+					C1FlexGrid grid = Find<C1FlexGrid>(form);
+					Assert.Equal(3, grid.Cols.Count);
+					Assert.Equal(2.5, (double)grid[0, 1]);
+					FlexChart chart = Find<FlexChart>(form);
+					Assert.Equal("ms", chart.AxisY.Title);
+					Assert.Equal(new PointF(1, 2.5f), ((IList<PointF>)chart.Series[0].DataSource)[1]);
+					Assert.Equal("Fuel", form.Text);
+					Assert.False(form.HasChanges());
+				}
+			}
+		}
+
+		private static T Find<T>(Control parent) where T : Control
+		{
+			foreach (Control control in parent.Controls)
+			{
+				T found = control as T ?? Find<T>(control);
+				if (found != null)
+				{
+					return found;
+				}
+			}
+			return null;
 		}
 	}
 }
