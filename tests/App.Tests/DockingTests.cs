@@ -24,8 +24,10 @@ namespace App.Tests
 				table.Show(dockPanel, DockState.Document);
 				list.Show(dockPanel, DockState.DockLeft);
 				host.Show();
+				DockContentForm tool = new DockContentForm();
+				tool.Show(dockPanel, DockState.Float);
 
-				Assert.Equal(2, dockPanel.GetPanes().Count);
+				Assert.Equal(3, dockPanel.GetPanes().Count);
 				DockPanelControl document = dockPanel.GetPanes()[0];
 				Assert.Same(table, document.dswf);
 				Assert.Same(dockPanel.GetDockWindow(DockState.Document), document.Parent);
@@ -34,6 +36,10 @@ namespace App.Tests
 				Assert.Equal("Values", list.GetDockHandler().dydi());
 				Assert.Equal(DockState.DockLeft, list.GetDockHandler().dydu());
 				Assert.True(dockPanel.GetDockWindow(DockState.DockLeft).Visible);
+				WindowManagerForm floatWindow = dockPanel.GetPanes()[2].GetFloatWindow();
+				Assert.True(floatWindow.Visible);
+				Assert.Same(host, floatWindow.Owner);
+				Assert.True(tool.GetDockHandler().cxpo());
 			}
 		}
 		[Fact]
@@ -53,6 +59,22 @@ namespace App.Tests
 					Assert.Equal(new PointF(1, 2.5f), ((IList<PointF>)chart.Series[0].DataSource)[1]);
 					Assert.Equal("Fuel", form.Text);
 					Assert.False(form.HasChanges());
+				}
+			}
+		}
+
+		[Fact]
+		public void DataEditorOffsetViewShowsTheDifferenceFromTheReference()
+		{
+			using (Form owner = new Form())
+			{
+				owner.Show();
+				using (DataEditorForm form = new DataEditorForm("Fuel", null, new double[] { 1, 2, 4 }, new double[] { 1, 2.5, 4 }, new Point2D(0, 0), new ActionItem("ms"), ViewMode.Offset, new double[] { 1, 2, 3 }))
+				{
+					form.Show(owner);
+					C1FlexGrid grid = Find<C1FlexGrid>(form);
+					Assert.Equal(new object[] { 0.0, 0.5, 1.0 }, new object[] { grid[0, 0], grid[0, 1], grid[0, 2] });
+					Assert.True(grid.AllowEditing);
 				}
 			}
 		}
