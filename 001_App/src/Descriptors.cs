@@ -1,4 +1,4 @@
-internal static class Descriptors
+internal static class IconDescriptors
 {
 	/// <summary>
 	/// Each descriptor pairs a primary resolved string with an optional second one; null means no
@@ -167,4 +167,7 @@ internal static class Descriptors
 	public static readonly IconSource Descriptor142 = new IconSource(StringResolver2.tec(-1666944370), null);
 	public static readonly IconSource Descriptor143 = new IconSource(StringResolver2.tec(-1666944341), null);
 	public static readonly IconSource Descriptor144 = new IconSource(StringResolver2.tec(-1666944038), null);
+	// The progress dialog's window icon; the table has no entry for it, so it is named here (the
+	// images are blank placeholders in this build).
+	public static readonly IconSource ProgressIcon = new IconSource(nameof(ProgressIcon), null);
 }

@@ -10,4 +10,9 @@ internal static class IconFactory
 	{
 		return ResourceImages.GetImage(source, size);
 	}
+
+	internal static Icon Load(IconSource source, int[] sizes)
+	{
+		return ResourceImages.GetIcon(source, sizes);
+	}
 }

@@ -19,7 +19,7 @@ sealed internal partial class ProgressDialog : Form, IProgress<Tuple<int, string
 	public ProgressDialog()
 	{
 		InitializeComponent();
-        Icon = IconFactory.Load(Descriptors.ProgressIcon, Array.Empty<int>());
+        Icon = IconFactory.Load(IconDescriptors.ProgressIcon, Array.Empty<int>());
 		// In dark mode the form and cancel button drop their designer colours so the system theme
 		// shows through, while the panel gets a fixed dark fill.
 		bool b = Application.IsDarkModeEnabled;

@@ -10,6 +10,8 @@ internal static partial class ResourceImages
 {
     private static readonly Dictionary<(string, int), Bitmap> placeholders = new Dictionary<(string, int), Bitmap>();
 
+    private static readonly Dictionary<string, Icon> iconPlaceholders = new Dictionary<string, Icon>();
+
     internal static Bitmap GetImage(NamePair2 name, int size)
     {
         lock (placeholders)
@@ -20,6 +22,20 @@ internal static partial class ResourceImages
                 placeholders[(name.Host, size)] = bitmap;
             }
             return bitmap;
+        }
+    }
+
+    // A window icon from the named image; the sizes list the wanted sizes and may be empty.
+    internal static Icon GetIcon(NamePair2 name, params int[] sizes)
+    {
+        lock (iconPlaceholders)
+        {
+            if (!iconPlaceholders.TryGetValue(name.Host, out Icon icon))
+            {
+                icon = Icon.FromHandle(GetImage(name, 32).GetHicon());
+                iconPlaceholders[name.Host] = icon;
+            }
+            return icon;
         }
     }
 }

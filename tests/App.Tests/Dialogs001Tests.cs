@@ -50,5 +50,18 @@ namespace App.Tests
 				Assert.True(Find<RichTextBox>(holder, "descriptionBox").ReadOnly);
 			}
 		}
+
+		[Fact]
+		public void ProgressDialogShowsTheReportAndClearsTheQueueCount()
+		{
+			using (ProgressDialog dialog = new ProgressDialog())
+			{
+				Assert.Equal("", Find<Label>(dialog, "lblQueueCount").Text);
+				dialog.Report(Tuple.Create(64, "checking"));
+				Assert.Equal(64, Find<ProgressBar>(dialog, "pbProgress").Value);
+				Assert.Equal("checking", Find<Label>(dialog, "lblStatus").Text);
+				Assert.NotNull(dialog.Icon);
+			}
+		}
 	}
 }
