@@ -822,7 +822,7 @@ namespace ns0
 					App.Validation.IDeviceSession session = form as App.Validation.IDeviceSession;
 					if (session != null)
 					{
-						session.imethod_2();
+						session.ClearModel();
 					}
 					if (form is ns35.Form26)
 					{
@@ -932,7 +932,7 @@ namespace ns0
 		internal void ShowComparisonDialog(object sender, EventArgs e)
 		{
 			// This needs a loaded comparison tune.
-			using (ns49.Form27 form = new ns49.Form27(this.currentTune, this.comparisonTune.class3179_0))
+			using (ns49.SettingsDialog form = new ns49.SettingsDialog(this.currentTune, this.comparisonTune.class3179_0))
 			{
 				form.ShowDialog(this);
 				// On OK the tune is saved, then cleared before CloseTune runs, so CloseTune finds
