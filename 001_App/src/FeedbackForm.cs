@@ -106,47 +106,47 @@ internal sealed partial class FeedbackForm : Form
 		{
 			content.Add(new StringContent(this.clientNameTextBox.Text), ResourceStrings3.clav(727944284));
 			content.Add(new StringContent(this.emailTextBox.Text), ResourceStrings3.clav(1241998321));
-			content.Add(new StringContent(TimerResolution.drcl() + ResourceStrings3.clav(1058761720) + TimerResolution.drcm()), ResourceStrings3.clav(1365466886));
+			content.Add(new StringContent(TimerResolution.GetMinimum() + ResourceStrings3.clav(1058761720) + TimerResolution.GetMaximum()), ResourceStrings3.clav(1365466886));
 			content.Add(new StringContent(this.sitesTextBox.Text), ResourceStrings3.clav(1260589429));
-			string strLogFilePath = Path.Combine(StoragePaths2.cawg, ResourceStrings3.clav(2118330842), ResourceStrings3.clav(2112195185));
+			string strLogFilePath = Path.Combine(AppPaths2.DocumentsRoot, ResourceStrings3.clav(2118330842), ResourceStrings3.clav(2112195185));
 			if (File.Exists(strLogFilePath))
 			{
 				FileStream fsLogFile = File.OpenRead(strLogFilePath);
 				content.Add(new StreamContent(fsLogFile), ResourceStrings3.clav(316947369), ResourceStrings3.clav(830366209));
 			}
-			string strLogFileCsPath = Path.Combine(StoragePaths2.cawg, ResourceStrings3.clav(240424079), ResourceStrings3.clav(652044017));
+			string strLogFileCsPath = Path.Combine(AppPaths2.DocumentsRoot, ResourceStrings3.clav(240424079), ResourceStrings3.clav(652044017));
 			if (File.Exists(strLogFileCsPath))
 			{
 				FileStream fsLogFile2 = File.OpenRead(strLogFileCsPath);
 				content.Add(new StreamContent(fsLogFile2), ResourceStrings3.clav(1042070380), ResourceStrings3.clav(211523523));
 			}
-			string strLogFileBcPath = Path.Combine(StoragePaths2.cawg, ResourceStrings3.clav(345494119), ResourceStrings3.clav(722044954));
+			string strLogFileBcPath = Path.Combine(AppPaths2.DocumentsRoot, ResourceStrings3.clav(345494119), ResourceStrings3.clav(722044954));
 			if (File.Exists(strLogFileBcPath))
 			{
 				FileStream fsLogFile3 = File.OpenRead(strLogFileBcPath);
 				content.Add(new StreamContent(fsLogFile3), ResourceStrings3.clav(1650885138), ResourceStrings3.clav(204701011));
 			}
-			string strLogFileBsPath = Path.Combine(StoragePaths2.cawg, ResourceStrings3.clav(581077597), ResourceStrings3.clav(1530912552), ResourceStrings3.clav(1178118587));
+			string strLogFileBsPath = Path.Combine(AppPaths2.DocumentsRoot, ResourceStrings3.clav(581077597), ResourceStrings3.clav(1530912552), ResourceStrings3.clav(1178118587));
 			if (File.Exists(strLogFileBsPath))
 			{
 				FileStream fsLogFile4 = File.OpenRead(strLogFileBsPath);
 				content.Add(new StreamContent(fsLogFile4), ResourceStrings3.clav(1130005552), ResourceStrings3.clav(773325826));
 			}
-			string strLogFileBuPath = Path.Combine(StoragePaths2.cawg, ResourceStrings3.clav(1370710300), ResourceStrings3.clav(502056974));
+			string strLogFileBuPath = Path.Combine(AppPaths2.DocumentsRoot, ResourceStrings3.clav(1370710300), ResourceStrings3.clav(502056974));
 			if (File.Exists(strLogFileBuPath))
 			{
 				FileStream fsLogFile5 = File.OpenRead(strLogFileBuPath);
 				content.Add(new StreamContent(fsLogFile5), ResourceStrings3.clav(1005040245), ResourceStrings3.clav(1814251468));
 			}
-			string strLogFileLtmPath = Path.Combine(StoragePaths2.cawg, ResourceStrings3.clav(1638868563), ResourceStrings3.clav(505211672), ResourceStrings3.clav(1012501209));
+			string strLogFileLtmPath = Path.Combine(AppPaths2.DocumentsRoot, ResourceStrings3.clav(1638868563), ResourceStrings3.clav(505211672), ResourceStrings3.clav(1012501209));
 			if (File.Exists(strLogFileLtmPath))
 			{
 				FileStream fsLogFile6 = File.OpenRead(strLogFileLtmPath);
 				content.Add(new StreamContent(fsLogFile6), ResourceStrings3.clav(1453592590), ResourceStrings3.clav(6594468));
 			}
-			if (File.Exists(StoragePaths2.cawi))
+			if (File.Exists(StoragePaths2.LogFolder))
 			{
-				FileStream fsLogFile7 = File.OpenRead(StoragePaths2.cawi);
+				FileStream fsLogFile7 = File.OpenRead(StoragePaths2.LogFolder);
 				content.Add(new StreamContent(fsLogFile7), ResourceStrings3.clav(1655553754), ResourceStrings3.clav(370282387));
 			}
 			if (!string.IsNullOrWhiteSpace(this.configJson))

@@ -15,4 +15,9 @@ internal static class IconFactory
 	{
 		return ResourceImages.GetIcon(source, sizes);
 	}
+
+	internal static Icon avik(IconSource source, params int[] sizes)
+	{
+		return ResourceImages.GetIcon(source, sizes);
+	}
 }

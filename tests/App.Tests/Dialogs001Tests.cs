@@ -8,6 +8,25 @@ namespace App.Tests
 {
 	public class Dialogs001Tests
 	{
+		// Keeps what an async void handler posts (its exception included) instead of letting it
+		// reach the test host.
+		private sealed class KeepingContext : System.Threading.SynchronizationContext
+		{
+			internal readonly List<Exception> Failures = new List<Exception>();
+
+			public override void Post(System.Threading.SendOrPostCallback d, object state)
+			{
+				try
+				{
+					d(state);
+				}
+				catch (Exception e)
+				{
+					Failures.Add(e);
+				}
+			}
+		}
+
 		private static T Find<T>(Control root, string name) where T : Control
 		{
 			return (T)root.Controls.Find(name, true)[0];
@@ -61,6 +80,33 @@ namespace App.Tests
 				Assert.Equal(64, Find<ProgressBar>(dialog, "pbProgress").Value);
 				Assert.Equal("checking", Find<Label>(dialog, "lblStatus").Text);
 				Assert.NotNull(dialog.Icon);
+			}
+		}
+
+		[Fact]
+		public void FeedbackSubmitLocksTheFormOnceTheFieldsPass()
+		{
+			System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
+			KeepingContext context = new KeepingContext();
+			FeedbackForm.ApiKey = "key";
+			using (FeedbackForm form = new FeedbackForm("{}", ""))
+			{
+				Find<TextBox>(form, "clientNameTextBox").Text = "A. Tester";
+				Find<TextBox>(form, "emailTextBox").Text = "tester@example.org";
+				Find<TextBox>(form, "sitesTextBox").Text = "one site";
+				System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+				try
+				{
+					typeof(FeedbackForm).GetMethod("SubmitButton_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+				}
+				finally
+				{
+					System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+					FeedbackForm.ApiKey = null;
+				}
+				Assert.False(Find<Button>(form, "submitButton").Enabled);
+				Assert.False(Find<TextBox>(form, "emailTextBox").Enabled);
+				Assert.Single(context.Failures);
 			}
 		}
 	}
