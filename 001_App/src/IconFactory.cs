@@ -10,4 +10,14 @@ internal static class IconFactory
 	{
 		return ResourceImages.GetImage(source, size);
 	}
+
+	internal static Icon Load(IconSource source, int[] sizes)
+	{
+		return ResourceImages.GetIcon(source, sizes);
+	}
+
+	internal static Icon avik(IconSource source, params int[] sizes)
+	{
+		return ResourceImages.GetIcon(source, sizes);
+	}
 }
