@@ -126,6 +126,11 @@ namespace ns60
 			{
 				return new ParseOutcome(ParseStatus.const_1, null);
 			}
+			catch (ArgumentException)
+			{
+				// A damaged history can hold a time no DateTime takes.
+				return new ParseOutcome(ParseStatus.const_1, null);
+			}
 		}
 
 		/// <summary>
