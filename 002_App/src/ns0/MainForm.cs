@@ -555,7 +555,7 @@ namespace ns0
 
 		internal void ShowSpeedDensity(object sender, EventArgs e)
 		{
-			using (App.Notes.Form23 form = new App.Notes.Form23(ns60.EditorUtilities.smethod_2838(this.currentTune)))
+			using (App.Notes.TableEditorForm form = new App.Notes.TableEditorForm(ns60.EditorUtilities.smethod_2838(this.currentTune)))
 			{
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("speedDensity", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
@@ -822,9 +822,9 @@ namespace ns0
 					App.Validation.IDeviceSession session = form as App.Validation.IDeviceSession;
 					if (session != null)
 					{
-						session.imethod_2();
+						session.ClearModel();
 					}
-					if (form is ns35.Form26)
+					if (form is ns35.NavigatorForm)
 					{
 						form.Close();
 					}
@@ -893,13 +893,13 @@ namespace ns0
 			{
 				while (enumerator.MoveNext())
 				{
-					if (((Form)enumerator.Current) is ns35.Form26)
+					if (((Form)enumerator.Current) is ns35.NavigatorForm)
 					{
 						((Form)enumerator.Current).Focus();
 						return;
 					}
 				}
-				ns35.Form26 form = new ns35.Form26(this.currentTune, this.comparisonTune);
+				ns35.NavigatorForm form = new ns35.NavigatorForm(this.currentTune, this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("comparisonLog", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty)
@@ -920,7 +920,7 @@ namespace ns0
 					this.CalibrationDetailsMenuItem.Checked = false;
 					this.CalibrationDetailsToolButton.Checked = false;
 				};
-				form.method_0(new Func<int, bool>(this.ShowItem));
+				form.AddNodeSelectedHandler(new Func<int, bool>(this.ShowItem));
 				form.Show();
 			}
 		}
@@ -932,7 +932,7 @@ namespace ns0
 		internal void ShowComparisonDialog(object sender, EventArgs e)
 		{
 			// This needs a loaded comparison tune.
-			using (ns49.Form27 form = new ns49.Form27(this.currentTune, this.comparisonTune.class3179_0))
+			using (ns49.SettingsDialog form = new ns49.SettingsDialog(this.currentTune, this.comparisonTune.class3179_0))
 			{
 				form.ShowDialog(this);
 				// On OK the tune is saved, then cleared before CloseTune runs, so CloseTune finds
@@ -985,7 +985,7 @@ namespace ns0
 			{
 				while (enumerator.MoveNext())
 				{
-					if (((Form)enumerator.Current) is ns38.Form31)
+					if (((Form)enumerator.Current) is ns38.UnitConverterForm)
 					{
 						((Form)enumerator.Current).Close();
 						this.UnitConversionMenuItem.Checked = false;
@@ -995,7 +995,7 @@ namespace ns0
 				}
 				this.UnitConversionMenuItem.Checked = true;
 				this.UnitConversionToolButton.Checked = true;
-				ns38.Form31 form = new ns38.Form31();
+				ns38.UnitConverterForm form = new ns38.UnitConverterForm();
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("unitConversion", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty)
@@ -1026,13 +1026,13 @@ namespace ns0
 			{
 				while (enumerator.MoveNext())
 				{
-					if (((Form)enumerator.Current) is ns32.Form30)
+					if (((Form)enumerator.Current) is ns32.CalculatorForm)
 					{
 						((Form)enumerator.Current).Focus();
 						return;
 					}
 				}
-				new ns32.Form30
+				new ns32.CalculatorForm
 				{
 					MdiParent = this
 				}.Show();
