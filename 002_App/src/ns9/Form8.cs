@@ -291,7 +291,7 @@ namespace ns9
 
         private void EditLoadAxis()
         {
-            var form = new Form19();
+            var form = new ValueListForm();
             using(form)
             {
                 if(TableControl.method_14().Contains("kPa"))
@@ -361,7 +361,7 @@ namespace ns9
 
         private void EditRpmAxis()
         {
-            var form = new Form19();
+            var form = new ValueListForm();
             using(form)
             {
                 EditorUtilities.smethod_2502(form, "rpm");
