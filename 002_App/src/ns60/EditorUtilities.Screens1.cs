@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace ns60
@@ -315,32 +316,10 @@ namespace ns60
 		}
 
 		/// <summary>
-		/// True when the controller's item database entries define the item, of any kind.
+		/// The definition of a choice item for the controller, or null when it has none; the
+		/// first entry that defines it wins. The others below do the same for the other kinds
+		/// (tables: smethod_1429).
 		/// </summary>
-		internal static bool smethod_1067(ns15.DataModel model, int itemId)
-		{
-			return smethod_1429(model, itemId) != null || FindCard(model, itemId) != null || FindFlagEntryB(model, itemId) != null || FindFlagEntryD(model, itemId) != null || FindColumn(itemId, model) != null;
-		}
-
-		/// <summary>
-		/// The definition of a table item for the controller, or null when it has none; the
-		/// first entry that defines it wins. The others below do the same for the other kinds.
-		/// </summary>
-		internal static ns45.DataSource smethod_1429(ns15.DataModel model, int itemId)
-		{
-			foreach (ns36.EditorRecord record in model.ilist_0)
-			{
-				foreach (ns45.DataSource source in record.ilist_2)
-				{
-					if (source.int_0 == itemId)
-					{
-						return source;
-					}
-				}
-			}
-			return null;
-		}
-
 		internal static ns62.CardInfo FindCard(ns15.DataModel model, int itemId)
 		{
 			foreach (ns36.EditorRecord record in model.ilist_0)
@@ -399,6 +378,320 @@ namespace ns60
 				}
 			}
 			return null;
+		}
+
+		private static Icon blankIcon;
+
+		/// <summary>
+		/// A blank 16x16 icon, the placeholder for the menu icons the tree doesn't carry.
+		/// </summary>
+		private static Icon BlankIcon()
+		{
+			if (blankIcon == null)
+			{
+				using (MemoryStream stream = new MemoryStream())
+				using (BinaryWriter writer = new BinaryWriter(stream))
+				{
+					writer.Write((short)0);
+					writer.Write((short)1);
+					writer.Write((short)1);
+					writer.Write((byte)16);
+					writer.Write((byte)16);
+					writer.Write((byte)0);
+					writer.Write((byte)0);
+					writer.Write((short)1);
+					writer.Write((short)32);
+					writer.Write(40 + 16 * 16 * 4 + 16 * 4);
+					writer.Write(22);
+					writer.Write(40);
+					writer.Write(16);
+					writer.Write(32);
+					writer.Write((short)1);
+					writer.Write((short)32);
+					writer.Write(new byte[24]);
+					writer.Write(new byte[16 * 16 * 4 + 16 * 4]);
+					writer.Flush();
+					stream.Position = 0;
+					blankIcon = new Icon(stream);
+				}
+			}
+			return blankIcon;
+		}
+
+		internal static Icon smethod_1449()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_2712()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_2100()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_3056()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_1132()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_1496()
+		{
+			return BlankIcon();
+		}
+
+		/// <summary>
+		/// Adds the row's item to the favorites (kept in the settings store).
+		/// </summary>
+		internal static void smethod_3012(ns26.ItemControl control)
+		{
+			ns3.DisplaySettings settings = smethod_2725();
+			if (!settings.list_1.Contains(control.item.int_0))
+			{
+				settings.list_1.Add(control.item.int_0);
+				settings.method_0();
+			}
+		}
+
+		internal static void smethod_1376(ns26.ItemControl control)
+		{
+			ns3.DisplaySettings settings = smethod_2725();
+			if (settings.list_1.Remove(control.item.int_0))
+			{
+				settings.method_0();
+			}
+		}
+
+		/// <summary>
+		/// True when the row's item is one of the favorites.
+		/// </summary>
+		internal static bool smethod_1732(ns26.ItemControl control)
+		{
+			return smethod_2725().list_1.Contains(control.item.int_0);
+		}
+
+		private static Label NewRowTitle(Control control, int width)
+		{
+			Label label = NewLabel(2, 4, width, 16);
+			label.AutoEllipsis = true;
+			label.UseMnemonic = false;
+			control.Controls.Add(label);
+			return label;
+		}
+
+		/// <summary>
+		/// The caption a table row shows: the item's title.
+		/// </summary>
+		internal static string GetItemCaption(ns2.Holding holding)
+		{
+			return holding.string_0;
+		}
+
+		/// <summary>
+		/// The item with the id, or null when the editor knows none.
+		/// </summary>
+		internal static ns2.Holding smethod_2836(int itemId)
+		{
+			foreach (ns2.Holding holding in App.Requests.PageNodeRegistry.pages)
+			{
+				if (holding.int_0 == itemId)
+				{
+					return holding;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The folders a category stands in, from the top: its name split at '/'.
+		/// </summary>
+		internal static IList<string> GetCategoryPath(App.Contracts.HoldingDetail category)
+		{
+			return category.Name.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+		}
+
+		/// <summary>
+		/// The node at the end of the path below nodes, creating the folders that are missing;
+		/// walked holds the part of the path already passed (callers start it empty).
+		/// </summary>
+		internal static TreeNode FindOrCreatePathNode(IList<string> path, List<string> walked, TreeNodeCollection nodes)
+		{
+			string name = path[walked.Count];
+			TreeNode node = null;
+			foreach (TreeNode child in nodes)
+			{
+				if (child.Tag == null && child.Text == name)
+				{
+					node = child;
+					break;
+				}
+			}
+			if (node == null)
+			{
+				node = nodes.Add(name);
+			}
+			walked.Add(name);
+			return walked.Count == path.Count ? node : FindOrCreatePathNode(path, walked, node.Nodes);
+		}
+
+		internal static void InitializeNavigatorForm(ns35.NavigatorForm form)
+		{
+			form.components = new System.ComponentModel.Container();
+			form.mainToolStrip = new ToolStrip();
+			form.refreshButton = new ToolStripButton("Refresh");
+			form.firstSeparator = new ToolStripSeparator();
+			form.collapseButton = new ToolStripButton("Collapse All");
+			form.expandButton = new ToolStripButton("Expand All");
+			form.nodeTree = new TreeView();
+			form.nodeImages = new ImageList(form.components);
+			form.nodeContextMenu = new ContextMenuStrip(form.components);
+			form.contextExpandItem = new ToolStripMenuItem("Expand All");
+			form.contextSeparator = new ToolStripSeparator();
+			form.contextCollapseItem = new ToolStripMenuItem("Collapse All");
+			form.contextRefreshItem = new ToolStripMenuItem("Refresh");
+			form.contextEditItem = new ToolStripMenuItem("Take All from the Comparison");
+			form.contextSeparatorTwo = new ToolStripSeparator();
+			form.contextResetItem = new ToolStripMenuItem("Take from the Comparison");
+			form.SuspendLayout();
+			form.refreshButton.Click += form.OnRefreshClicked;
+			form.collapseButton.Click += form.OnCollapseAllClicked;
+			form.expandButton.Click += form.OnExpandAllClicked;
+			form.mainToolStrip.Items.AddRange(new ToolStripItem[] { form.refreshButton, form.firstSeparator, form.collapseButton, form.expandButton });
+			form.mainToolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			// Blank placeholders; the tree's kinds use indexes 11 (table), 12 (chart) and 13 (value).
+			form.nodeImages.ImageSize = new Size(16, 16);
+			for (int i = 0; i < 14; i++)
+			{
+				form.nodeImages.Images.Add(new Bitmap(16, 16));
+			}
+			form.contextExpandItem.Click += form.OnExpandAllClicked;
+			form.contextCollapseItem.Click += form.OnCollapseAllClicked;
+			form.contextRefreshItem.Click += form.OnRefreshClicked;
+			form.contextEditItem.Click += form.OnResetClicked;
+			form.contextResetItem.Click += form.OnSelectedNodeClicked;
+			form.nodeContextMenu.Items.AddRange(new ToolStripItem[] { form.contextExpandItem, form.contextSeparator, form.contextCollapseItem, form.contextRefreshItem, form.contextEditItem, form.contextSeparatorTwo, form.contextResetItem });
+			form.nodeTree.Dock = DockStyle.Fill;
+			form.nodeTree.ImageList = form.nodeImages;
+			form.nodeTree.HideSelection = false;
+			form.nodeTree.NodeMouseClick += form.ShowContextMenuOnRightClick;
+			form.nodeTree.NodeMouseClick += form.OnNodeClicked;
+			form.Controls.Add(form.nodeTree);
+			form.Controls.Add(form.mainToolStrip);
+			form.Text = "Comparison Log";
+			form.ClientSize = new Size(320, 420);
+			form.ShowIcon = false;
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// What differs between the tune (primary) and the comparison (secondary): the notes,
+		/// the controllers' master/slave make-up, and for each controller of the tune that has a
+		/// counterpart, the table items defined in both whose shape or values differ.
+		/// </summary>
+		internal static App.Streams.TreeNodeInfo BuildTreeNodeInfo(ns15.ProjectModel secondary, ns15.ProjectModel primary)
+		{
+			App.Streams.TreeNodeInfo.SectionFlags sections = App.Streams.TreeNodeInfo.SectionFlags.None;
+			string primaryNote;
+			string secondaryNote;
+			primary.class3179_0.dictionary_0.TryGetValue(SettingKey.Note, out primaryNote);
+			secondary.class3179_0.dictionary_0.TryGetValue(SettingKey.Note, out secondaryNote);
+			if ((primaryNote ?? string.Empty) != (secondaryNote ?? string.Empty))
+			{
+				sections |= App.Streams.TreeNodeInfo.SectionFlags.Notes;
+			}
+			bool sameMakeUp = primary.ilist_0.Count == secondary.ilist_0.Count;
+			for (int i = 0; sameMakeUp && i < primary.ilist_0.Count; i++)
+			{
+				sameMakeUp = (primary.ilist_0[i].class23_1 == null) == (secondary.ilist_0[i].class23_1 == null);
+			}
+			if (!sameMakeUp)
+			{
+				sections |= App.Streams.TreeNodeInfo.SectionFlags.MasterSlaveInfo;
+			}
+			App.Streams.TreeNodeInfo info = new App.Streams.TreeNodeInfo(sections);
+			foreach (ns7.ItemPair pair in primary.ilist_0)
+			{
+				foreach (ns15.DataModel model in new ns15.DataModel[] { pair.class23_0, pair.class23_1 })
+				{
+					ns15.DataModel target = model == null ? null : smethod_76(model, secondary);
+					if (target == null)
+					{
+						continue;
+					}
+					ns2.NodeMapping mapping = new ns2.NodeMapping(target);
+					foreach (ns36.EditorRecord record in model.ilist_0)
+					{
+						foreach (ns45.DataSource source in record.ilist_2)
+						{
+							ns45.DataSource other = smethod_1429(target, source.int_0);
+							if (other != null && !mapping.pageIds.Contains(source.int_0) && TableDiffers(model, source, target, other))
+							{
+								mapping.pageIds.Add(source.int_0);
+							}
+						}
+					}
+					info.mappings[model] = mapping;
+				}
+			}
+			return info;
+		}
+
+		private static bool TableDiffers(ns15.DataModel model, ns45.DataSource source, ns15.DataModel target, ns45.DataSource other)
+		{
+			if (source.int_1 != other.int_1 || source.int_2 != other.int_2)
+			{
+				return true;
+			}
+			for (int row = 0; row < source.int_1; row++)
+			{
+				for (int column = 0; column < source.int_2; column++)
+				{
+					if (source.method_0(model.class1015_0, row, column) != other.method_0(target.class1015_0, row, column))
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Gives the node's item in the tune the comparison's values (tables of the same shape);
+		/// a folder does so for everything below it. The section nodes take nothing.
+		/// </summary>
+		internal static void ResetNode(ns35.NavigatorForm form, TreeNode node)
+		{
+			Tuple<int, ns15.DataModel, ns15.DataModel> tag = node.Tag as Tuple<int, ns15.DataModel, ns15.DataModel>;
+			if (tag == null)
+			{
+				foreach (TreeNode child in node.Nodes)
+				{
+					ResetNode(form, child);
+				}
+				return;
+			}
+			ns45.DataSource source = smethod_1429(tag.Item2, tag.Item1);
+			ns45.DataSource other = smethod_1429(tag.Item3, tag.Item1);
+			if (source == null || other == null || source.int_1 != other.int_1 || source.int_2 != other.int_2)
+			{
+				return;
+			}
+			for (int row = 0; row < source.int_1; row++)
+			{
+				for (int column = 0; column < source.int_2; column++)
+				{
+					source.method_1(tag.Item2.class1015_0, row, column, other.method_0(tag.Item3.class1015_0, row, column));
+				}
+			}
 		}
 	}
 }
