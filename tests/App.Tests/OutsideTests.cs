@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using Xunit;
 
-// WinForms under the test host keeps one UI at a time: the form tests run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace App.Tests
 {
 	public class OutsideTests
@@ -80,6 +77,59 @@ namespace App.Tests
 			{
 				Assert.Equal("1234", form.EntryView.Items[0].SubItems[1].Text);
 				Assert.Equal(new DateTime(2020, 1, 2).ToString("g"), form.EntryView.Items[0].SubItems[2].Text);
+			}
+		}
+
+		[Fact]
+		public void ReadingTheVehicleThroughTheInterfaceSavesATuneThatOpens()
+		{
+			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-read-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(folder);
+			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
+			ns60.EditorUtilities.smethod_1148(ns60.EditorUtilities.smethod_47(), folder);
+			string saved = null;
+			using (ns52.Form41 form = NewReader(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), folder))
+			{
+				form.ReadCompleted = path => saved = path;
+				form.Show();
+				form.OnGatherInfoClick(form.gatherButton, EventArgs.Empty);
+				Assert.Equal("VIN: 1G1YY22G9W5100001", form.VinLabel.Text);
+				form.OnReadClick(form.readButton, EventArgs.Empty);
+				Pump(() => form.actionButton.Text == "Close");
+				form.Hide();
+			}
+			Assert.NotNull(saved);
+			ns60.ParseResult<ns60.DeviceList>.ParseOutcome opened = new ns60.ModuleExporter().method_1(System.IO.File.ReadAllBytes(saved));
+			Assert.Equal(ns60.ParseStatus.const_0, opened.enum19_0);
+			ns15.ProjectModel tune = new ns15.ProjectModel(opened.gparam_0);
+			Assert.Equal("1G1YY22G9W5100001", tune.class3179_0.ilist_0[0].method_2());
+			Assert.Equal(2, tune.class3179_0.ilist_0[0].ilist_0.Count);
+		}
+
+		[Fact]
+		public void ReadingWithoutAnInterfaceSaysSo()
+		{
+			string folder = System.IO.Path.GetTempPath();
+			using (ns52.Form41 form = NewReader(new ns60.ConnectionWrapper(null), folder))
+			{
+				form.Show();
+				form.OnGatherInfoClick(form.gatherButton, EventArgs.Empty);
+				Assert.Equal("No interface connected.", form.statusDisplay.MessageLabel.Text);
+				form.Hide();
+			}
+		}
+
+		private static ns52.Form41 NewReader(ns60.ConnectionWrapper connection, string folder)
+		{
+			return new ns52.Form41(connection, new Stubs.ConverterHost(), new ns29.ControllerList(new System.Collections.Generic.List<ns27.ControllerEntry>()), new ns50.ArchiveWriter(folder), selection => true);
+		}
+
+		private static void Pump(Func<bool> done)
+		{
+			DateTime end = DateTime.Now.AddSeconds(10);
+			while (!done() && DateTime.Now < end)
+			{
+				Application.DoEvents();
 			}
 		}
 

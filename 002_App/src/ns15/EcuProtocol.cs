@@ -14,9 +14,37 @@ namespace ns15
 
 		private readonly InfoReader reader = new InfoReader();
 
+		private readonly ModuleDescriptor.Protocol protocol;
+
+		private readonly ModuleDescriptor.TriggerMethod triggerMethod;
+
 		public EcuProtocol(ItemKind kind)
 		{
 			this.kind = kind;
+		}
+
+		/// <summary>
+		/// A kind the program reads from a vehicle: the bus protocol and request it answers on.
+		/// </summary>
+		public EcuProtocol(ItemKind kind, ns8.ModuleKind protocol, int request) : this(kind)
+		{
+			this.protocol = new ModuleDescriptor.Protocol(protocol);
+			this.triggerMethod = new ModuleDescriptor.TriggerMethod(request);
+		}
+
+		internal ItemKind GetKind()
+		{
+			return this.kind;
+		}
+
+		internal ModuleDescriptor.Protocol GetProtocol()
+		{
+			return this.protocol;
+		}
+
+		internal ModuleDescriptor.TriggerMethod GetTriggerMethod()
+		{
+			return this.triggerMethod;
 		}
 
 		/// <summary>

@@ -37,6 +37,26 @@ namespace ns29
 			return this.method_1(kind) != null;
 		}
 
+		/// <summary>
+		/// The registered controller with the serial, or null.
+		/// </summary>
+		internal ControllerEntry method_1(string serial)
+		{
+			foreach (ControllerEntry entry in this.entries)
+			{
+				if (entry.string_0 == serial)
+				{
+					return entry;
+				}
+			}
+			return null;
+		}
+
+		internal bool method_2(string serial)
+		{
+			return this.method_1(serial) != null;
+		}
+
 		public IEnumerator<ControllerEntry> GetEnumerator()
 		{
 			return this.entries.GetEnumerator();

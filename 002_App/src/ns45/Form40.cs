@@ -6,13 +6,11 @@ using System.Windows.Forms;
 using App.Annotations;
 using App.Contracts;
 using App.Stamps;
-using App.Vehicles;
 using ns60;
+using EcuProtocol = ns15.EcuProtocol;
 using ns8;
-using ns23;
 using ns26;
 using ns27;
-using ns44;
 using ns46;
 using ns47;
 
@@ -207,7 +205,7 @@ namespace ns45
                 EditorUtilities.smethod_1194(this.statusDisplay);
                 if (this.hyper != null)
                 {
-                    this.hyper.Post(EditorUtilities.smethod_2522() + " " + EditorUtilities.smethod_264() + ": Controller Reader Gather Info");
+                    this.hyper.imethod_12(EditorUtilities.smethod_2522() + " " + EditorUtilities.smethod_264() + ": Controller Reader Gather Info");
                 }
                 Form39.ExecutionResult connState = base.Conn;
                 if (connState != Form39.ExecutionResult.Good)
@@ -246,7 +244,7 @@ namespace ns45
             }
             if (this.hyper != null)
             {
-                this.hyper.Post(EditorUtilities.smethod_2522() + " " + EditorUtilities.smethod_264() + ": Controller Reader Read");
+                this.hyper.imethod_12(EditorUtilities.smethod_2522() + " " + EditorUtilities.smethod_264() + ": Controller Reader Read");
             }
             Form39.ExecutionResult connState = base.Conn;
             if (connState != Form39.ExecutionResult.Good)
@@ -292,22 +290,22 @@ namespace ns45
             this.busWork = new DeviceList(EditorUtilities.smethod_2522() + " " + EditorUtilities.smethod_264());
             // Each selected kind is ORed into serials, so it must be a flag-style kind. Requests
             // are appended in selection order.
-            this.busWork.dictionary[SettingKey.Checksum] = this.mADL.AllowsChecksum();
+            this.busWork.dictionary_0[SettingKey.Checksum] = this.mADL.AllowsChecksum();
             foreach (ModuleDescriptor current2 in this.selectedControllers)
             {
-                this.busWork.loadParams.serials |= current2.protocol.GetKind();
+                this.busWork.class3178_0.ushort_0 |= (ushort)current2.protocol.GetKind();
             }
             foreach (ModuleDescriptor current3 in this.selectedControllers)
             {
-                this.busWork.loadParams.list.Add(current3.triggerMethod.ecuRequest);
+                this.busWork.class3178_0.ilist_0.Add((uint)current3.triggerMethod.ecuRequest);
             }
             ModuleDescriptor primary = this.selectedControllers.GetPrimary();
             if (primary != null)
             {
-                this.busWork.loadParams.SetPrimaryKind(primary.GetKind());
-                this.busWork.loadParams.SetPrimaryRequest(primary.triggerMethod.ecuRequest);
+                this.busWork.class3178_0.SetPrimaryKind(primary.GetKind());
+                this.busWork.class3178_0.SetPrimaryRequest(primary.triggerMethod.ecuRequest);
             }
-            this.busWork.loadParams.vin = this.Vin;
+            this.busWork.class3178_0.vin = this.Vin;
             // The abort and result flags are reset before the worker starts, so an earlier run
             // can't leak into this one.
             this.requestAbort = false;
@@ -345,7 +343,7 @@ namespace ns45
             this.actionButton.Text = "Close";
             // Nothing is exported when the worker failed or returned no modules. The button text
             // still changes to Close.
-            if (e.Error == null && this.busWork.modules.Count > 0)
+            if (e.Error == null && this.busWork.ilist_0.Count > 0)
             {
                 if (this.wasAvl)
                 {
@@ -355,7 +353,7 @@ namespace ns45
                 {
                     MessageBox.Show("The data you just read isn't from your vehicle. Your vehicle isn't readable. The data is a supplied stock file. If you use this data to write your vehicle you will lose any existing changes your vehicle may already have.", "Read Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     // The throttle notice checks only the first module read.
-                    if (this.busWork.modules[0].GetKind() == ItemKind.ThrottleController)
+                    if (this.busWork.ilist_0[0].method_0() == ItemKind.ThrottleController)
                     {
                         MessageBox.Show("Please also note that after you write to your vehicle  you will need to perform an electronic throttle calibraiton using ELDEVO Scanner.", "Read Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ns60;
-using ns21;
+using EcuProtocol = ns15.EcuProtocol;
 using ns27;
 using ns62;
 

@@ -1,22 +1,16 @@
 using App.Annotations;
-using App.Archives;
 using App.Contracts;
-using App.Serializers;
-using App.Vehicles;
 using ns60;
 using ns0;
 using ns15;
 using ns19;
 using ns2;
-using ns23;
 using ns26;
 using ns27;
 using ns29;
-using ns41;
 using ns45;
 using ns46;
 using ns50;
-using ns57;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -57,14 +51,14 @@ namespace ns52
 
         protected override Form39.ExecutionResult ExecuteOperation(ImportMode mode)
         {
-            EcuConnection ecuConnection = this.interface28_0 as EcuConnection;
-            CanProtocolInterface vehicleConnection = this.interface28_0 as CanProtocolInterface;
+            EcuConnection ecuConnection = this.mADL as EcuConnection;
+            CanProtocolInterface vehicleConnection = this.mADL as CanProtocolInterface;
             // A wrapped connection is unwrapped one level so the type checks below can see the
             // inner controller or vehicle interface.
-            if (ecuConnection == null && vehicleConnection == null && this.interface28_0 is ConnectionWrapper)
+            if (ecuConnection == null && vehicleConnection == null && this.mADL is ConnectionWrapper)
             {
-                ecuConnection = ((ConnectionWrapper)this.interface28_0).interface28_0 as EcuConnection;
-                vehicleConnection = ((ConnectionWrapper)this.interface28_0).interface28_0 as CanProtocolInterface;
+                ecuConnection = ((ConnectionWrapper)this.mADL).interface28_0 as EcuConnection;
+                vehicleConnection = ((ConnectionWrapper)this.mADL).interface28_0 as CanProtocolInterface;
             }
             if (ecuConnection != null)
             {
@@ -73,7 +67,7 @@ namespace ns52
                 // release it, and the method then returns without reaching the base operation.
                 if (mode == ImportMode.const_4 || mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && (EditorUtilities.smethod_1309(ecuConnection) || ecuConnection.method_7())))
                 {
-                    Form32 progressForm = new Form32();
+                    ns29.ProgressForm progressForm = new ns29.ProgressForm();
                     EditorUtilities.smethod_2121(progressForm, false);
                     BackgroundWorker backgroundWorker = new BackgroundWorker();
                     backgroundWorker.DoWork += (sender, e) => EditorUtilities.smethod_2321(progressForm, ecuConnection);
@@ -143,7 +137,7 @@ namespace ns52
                     // here for the vehicle interface.
                     if (mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && EditorUtilities.smethod_1197(vehicleConnection)))
                     {
-                        Form33 progressForm = new Form33();
+                        ns29.ProgressForm progressForm = new ns29.ProgressForm();
                         EditorUtilities.smethod_2779(false, progressForm);
                         BackgroundWorker backgroundWorker2 = new BackgroundWorker();
                         backgroundWorker2.DoWork += (sender, e) => EditorUtilities.smethod_1770(progressForm, vehicleConnection);
@@ -187,7 +181,7 @@ namespace ns52
                 {
                     // The connection is neither a controller nor a vehicle interface. The result
                     // is decided by imethod_4 alone, and the base operation is not run.
-                    if (this.interface28_0.imethod_4())
+                    if (this.mADL.imethod_4())
                     {
                         return Form39.ExecutionResult.const_2;
                     }
@@ -201,10 +195,10 @@ namespace ns52
 
         protected override void RefreshControllers()
         {
-            SessionLauncher launcher = new SessionLauncher(this.interface28_0, this.interface8_0);
-            launcher.method_6(this.class2865_0, null);
-            ModelOption option = new ModelOption(this.class2865_0);
-            SoftwareVersion version = new SoftwareVersion(EditorUtilities.smethod_719(this.class2865_0));
+            SessionLauncher launcher = new SessionLauncher(this.mADL, this.hyper);
+            launcher.method_6(this.selectedControllers, null);
+            ModelOption option = new ModelOption(this.selectedControllers);
+            SoftwareVersion version = new SoftwareVersion(EditorUtilities.smethod_719(this.selectedControllers));
             // Module identifiers in this list skip the model prompt even when the version
             // condition below holds.
             List<ushort> list = new List<ushort>
@@ -214,7 +208,7 @@ namespace ns52
                 31030,
                 31020
             };
-            ModuleDescriptor module = this.class2865_0.method_6(ModuleKind.const_4);
+            ModuleDescriptor module = this.selectedControllers.method_6(ModuleKind.const_4);
             bool flag = module != null && list.Contains(EditorUtilities.smethod_2062(module));
             // The model prompt is shown only for a version that satisfies method_0 or ends in
             // "SCT!". Choosing a non-empty name replaces both the version and the option name.
@@ -223,7 +217,7 @@ namespace ns52
             {
                 if (!flag)
                 {
-                    Form50 form = new Form50();
+                    VinLicenseForm form = new VinLicenseForm();
                     IList<ModelOption> options = EditorUtilities.smethod_2245(EditorUtilities.smethod_47());
                     List<string> names = new List<string>();
                     foreach (ModelOption current in options)
@@ -253,7 +247,7 @@ namespace ns52
         {
             // When all three conditions match, the protocol is swapped for the const_39 protocol
             // before the base handling sees it.
-            if (module.class1173_0.method_0() == ns8.ModuleKind.flag_1 && module.struct255_0.int_0 == 16 && EditorUtilities.smethod_989(new SoftwareVersion(module.method_0())).string_0 == "GM_V8_97_98")
+            if (module.protocol.GetKind() == ns8.ModuleKind.flag_1 && module.triggerMethod.ecuRequest == 16 && EditorUtilities.smethod_989(new SoftwareVersion(module.method_0())).string_0 == "GM_V8_97_98")
             {
                 protocol = EcuProtocolFactory.smethod_0(ItemKind.const_39);
             }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using ns46;
+using ns60;
 
 namespace ns6
 {
@@ -23,5 +24,10 @@ namespace ns6
 		/// The converter host exports go through (here its stand-in, stubs/Outside).
 		/// </summary>
 		internal static IConverterHost class888_0 = new Stubs.ConverterHost();
+
+		/// <summary>
+		/// The link to the vehicle interface (here over its stand-in, stubs/Outside).
+		/// </summary>
+		internal static ConnectionWrapper class1067_0 = new ConnectionWrapper(new Stubs.VehicleInterface());
 	}
 }

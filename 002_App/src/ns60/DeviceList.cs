@@ -32,6 +32,25 @@ namespace ns60
 			internal ushort ushort_0;
 
 			internal readonly IList<uint> ilist_0 = new List<uint>();
+
+			/// <summary>The VIN the read was made for (not kept in the tune file).</summary>
+			internal string vin;
+
+			private ItemKind primaryKind;
+
+			private int primaryRequest;
+
+			/// <summary>The hardware kind of the read's main controller.</summary>
+			internal void SetPrimaryKind(ItemKind kind)
+			{
+				this.primaryKind = kind;
+			}
+
+			/// <summary>The request number of the read's main controller.</summary>
+			internal void SetPrimaryRequest(int request)
+			{
+				this.primaryRequest = request;
+			}
 		}
 	}
 }

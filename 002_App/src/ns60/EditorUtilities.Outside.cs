@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Text;
 using System.Windows.Forms;
 using ns27;
 using ns29;
@@ -134,6 +135,400 @@ namespace ns60
 				}
 			}
 			return result;
+		}
+
+		internal static string smethod_1030(VehicleSettings settings)
+		{
+			return settings.string_1;
+		}
+
+		/// <summary>
+		/// Remembers the folder the last read tune went to, for the next one.
+		/// </summary>
+		internal static void smethod_1148(VehicleSettings settings, string folder)
+		{
+			settings.string_1 = folder;
+			settings.method_0();
+		}
+
+		internal static IList<ModelOption> smethod_2245(VehicleSettings settings)
+		{
+			return settings.list_1;
+		}
+
+		/// <summary>
+		/// Records an interface's hardware revision under its serial.
+		/// </summary>
+		internal static void smethod_2411(ushort revision, uint serial)
+		{
+			smethod_47().dictionary_0[serial] = revision;
+			smethod_47().method_0();
+		}
+
+		internal static string smethod_2522()
+		{
+			return "Editor";
+		}
+
+		internal static string smethod_264()
+		{
+			return typeof(EditorUtilities).Assembly.GetName().Version.ToString();
+		}
+
+		internal static void smethod_1194(ns47.Control20 display)
+		{
+			display.MessageLabel.Text = null;
+			display.ProgressBar.Value = 0;
+		}
+
+		internal static bool smethod_1197(CanProtocolInterface connection)
+		{
+			return connection.method_16();
+		}
+
+		internal static bool smethod_1309(EcuConnection connection)
+		{
+			return connection.method_18();
+		}
+
+		internal static void smethod_1770(ns29.ProgressForm form, CanProtocolInterface connection)
+		{
+			connection.method_17(form);
+		}
+
+		internal static void smethod_2321(ns29.ProgressForm form, EcuConnection connection)
+		{
+			connection.method_17(form);
+		}
+
+		internal static void smethod_947(EcuConnection connection, string key)
+		{
+			connection.method_16(key);
+		}
+
+		/// <summary>
+		/// The interface's hardware revision, when it tells one.
+		/// </summary>
+		internal static bool smethod_2004(out uint revision, CanProtocolInterface connection)
+		{
+			revision = connection.ushort_0;
+			return revision != 0;
+		}
+
+		/// <summary>
+		/// Keeps the link open after the interface's records were read.
+		/// </summary>
+		internal static void smethod_3054(CanProtocolInterface connection)
+		{
+			connection.imethod_6();
+		}
+
+		/// <summary>
+		/// A progress dialog in front of interface work: while the work runs it can't be closed;
+		/// when the work is done it closes.
+		/// </summary>
+		internal static void smethod_2121(ns29.ProgressForm form, bool done)
+		{
+			form.CloseButton.Enabled = done;
+			if (done)
+			{
+				form.Close();
+			}
+		}
+
+		internal static void smethod_2779(bool done, ns29.ProgressForm form)
+		{
+			smethod_2121(form, done);
+		}
+
+		/// <summary>
+		/// The folder the records of the interfaces met are kept in.
+		/// </summary>
+		internal static string smethod_1846(string dataFolder)
+		{
+			return System.IO.Path.Combine(dataFolder, "Interfaces");
+		}
+
+		/// <summary>
+		/// Notes an interface in the archive (when first met) and writes its records and counters
+		/// to its file in the record's folder.
+		/// </summary>
+		internal static void smethod_2155(ns50.ArchiveWriter archive, ArchiveInfo info)
+		{
+			if (!archive.dictionary_0.ContainsKey(info.string_0))
+			{
+				archive.dictionary_0[info.string_0] = DateTime.Now;
+			}
+			List<string> lines = new List<string>
+			{
+				"serial\t" + info.string_0,
+				"counters\t" + info.uint_0 + "\t" + info.uint_1 + "\t" + info.uint_2
+			};
+			foreach (IAttachment attachment in info.class_0 ?? new IAttachment[0])
+			{
+				StringBuilder line = new StringBuilder("record\t" + attachment.imethod_0());
+				foreach (KeyValuePair<string, string> field in attachment.imethod_1())
+				{
+					line.Append("\t" + field.Key + "=" + field.Value);
+				}
+				lines.Add(line.ToString());
+			}
+			System.IO.Directory.CreateDirectory(info.string_1);
+			System.IO.File.WriteAllLines(System.IO.Path.Combine(info.string_1, info.string_0 + ".txt"), lines);
+		}
+
+		internal static string smethod_2223(ns45.Form39.ExecutionResult result, ns45.Form40 form)
+		{
+			switch (result)
+			{
+			case ns45.Form39.ExecutionResult.const_0:
+				return "No interface connected.";
+			case ns45.Form39.ExecutionResult.const_1:
+				return "Interface updated. Please try again.";
+			case ns45.Form39.ExecutionResult.const_2:
+				return "Unsupported interface.";
+			case ns45.Form39.ExecutionResult.const_4:
+				return "Interface not registered.";
+			case ns45.Form39.ExecutionResult.const_5:
+				return "Unable to read the interface's licenses.";
+			case ns45.Form39.ExecutionResult.const_6:
+				return "License expired.";
+			default:
+				return null;
+			}
+		}
+
+		internal static string smethod_831(ns45.Form40 form, ns45.Form39.TargetCheck check)
+		{
+			return check == ns45.Form39.TargetCheck.const_2 ? "No controllers found. Check the ignition is on." : "Unable to communicate with the vehicle.";
+		}
+
+		/// <summary>
+		/// Moves the focus to the read button, the next step.
+		/// </summary>
+		internal static void smethod_2374(ns45.Form40 form)
+		{
+			form.readButton.Focus();
+		}
+
+		/// <summary>
+		/// The vehicle's VIN as its controllers report it: the first complete one, else the first
+		/// given, else empty.
+		/// </summary>
+		internal static string smethod_719(ModuleSet controllers)
+		{
+			foreach (ModuleDescriptor controller in controllers)
+			{
+				if (!new SoftwareVersion(controller.string_0).method_0())
+				{
+					return controller.string_0;
+				}
+			}
+			foreach (ModuleDescriptor controller in controllers)
+			{
+				if (!string.IsNullOrEmpty(controller.string_0))
+				{
+					return controller.string_0;
+				}
+			}
+			return string.Empty;
+		}
+
+		/// <summary>
+		/// Puts the engine controller first; the others keep their order.
+		/// </summary>
+		internal static void smethod_258(ModuleSet controllers)
+		{
+			ModuleDescriptor primary = controllers.method_6(ns15.ModuleKind.const_4);
+			if (primary != null && controllers.IndexOf(primary) > 0)
+			{
+				controllers.Remove(primary);
+				controllers.Insert(0, primary);
+			}
+		}
+
+		/// <summary>
+		/// The known controller kind the found controller is, or null.
+		/// </summary>
+		internal static ns15.EcuProtocol smethod_944(ModuleDescriptor controller)
+		{
+			foreach (ns15.EcuProtocol protocol in Class1454.smethod_0())
+			{
+				if (protocol.GetKind() == controller.GetKind())
+				{
+					return protocol;
+				}
+			}
+			return null;
+		}
+
+		internal static ushort smethod_2062(ModuleDescriptor controller)
+		{
+			ushort number;
+			return ushort.TryParse(controller.string_2, out number) ? number : (ushort)0;
+		}
+
+		/// <summary>
+		/// The engine family of the VIN; the program's data names none, so it is empty.
+		/// </summary>
+		internal static VehicleFamily smethod_989(SoftwareVersion version)
+		{
+			return new VehicleFamily(string.Empty);
+		}
+
+		internal static string smethod_2141(ControllerEntry entry)
+		{
+			return entry.string_0;
+		}
+
+		internal static int smethod_2887(ControllerEntry entry)
+		{
+			return (int)entry.enum23_0;
+		}
+
+		internal static ushort smethod_253(int value)
+		{
+			return (ushort)value;
+		}
+
+		internal static string smethod_2583(ns15.VinLicenseForm form)
+		{
+			string text = form.LicenseCombo.Text.Trim();
+			int separator = text.IndexOf(" - ", StringComparison.Ordinal);
+			return separator < 0 ? text : text.Substring(0, separator);
+		}
+
+		internal static void smethod_2601(ns15.VinLicenseForm form, IList<string> names)
+		{
+			foreach (string name in names)
+			{
+				form.LicenseCombo.Items.Add(name);
+			}
+		}
+
+		internal static void smethod_1393(ns47.Control21 row, ns47.Control21.ItemStatus status)
+		{
+			row.StatusLabel.Text = status == ns47.Control21.ItemStatus.None ? string.Empty : status.ToString();
+		}
+
+		internal static void smethod_197(ns47.Control21 row, ns15.EcuProtocol controller)
+		{
+			row.Controller = controller;
+			row.ControllerLabel.Text = controller == null ? "Unknown controller" : controller.method_0();
+		}
+
+		/// <summary>
+		/// Fills a row with the controller found and the kind it is taken for.
+		/// </summary>
+		internal static void smethod_2563(ModuleDescriptor found, ns15.EcuProtocol controller, ns47.Control21 row)
+		{
+			row.TitleLabel.Text = found.GetKind() + " (" + found.protocol.GetKind() + ")";
+			row.NameTextBox.Text = found.string_1;
+			if (controller != null)
+			{
+				row.ControllerComboBox.Items.Add(controller);
+				row.ControllerComboBox.SelectedItem = controller;
+			}
+			smethod_197(row, controller);
+		}
+
+		internal static void smethod_1813(ns47.Control21 row)
+		{
+			row.TitleLabel = NewLabel(8, 6, 200, 18);
+			row.ControllerLabel = NewLabel(8, 28, 200, 18);
+			row.NameTextBox = new TextBox();
+			row.BrickableCheckBox = new CheckBox();
+			row.StatusLabel = NewLabel(300, 6, 120, 18);
+			row.ActionComboBox = new ComboBox();
+			row.ShowAdvancedCheckBox = new CheckBox();
+			row.LogoPictureBox = new PictureBox();
+			row.ControllerComboBox = new ComboBox();
+			row.BrickableWarningLabel = NewLabel(8, 50, 200, 18);
+			row.InternetWarningLabel = NewLabel(210, 50, 200, 18);
+			row.SuspendLayout();
+			row.NameTextBox.Location = new Point(210, 4);
+			row.NameTextBox.Size = new Size(84, 20);
+			row.NameTextBox.ReadOnly = true;
+			row.ControllerComboBox.Location = new Point(210, 26);
+			row.ControllerComboBox.Size = new Size(210, 21);
+			row.ControllerComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			row.ControllerComboBox.SelectedIndexChanged += row.OnControllerSelectionChanged;
+			row.ActionComboBox.Visible = false;
+			row.ActionComboBox.SelectedIndexChanged += row.OnActionSelectionChanged;
+			row.BrickableCheckBox.Visible = false;
+			row.ShowAdvancedCheckBox.Visible = false;
+			row.LogoPictureBox.Visible = false;
+			row.BrickableWarningLabel.Visible = false;
+			row.BrickableWarningLabel.Click += row.OnBrickableActionClick;
+			row.InternetWarningLabel.Visible = false;
+			row.InternetWarningLabel.Click += row.OnInternetActionClick;
+			row.Controls.AddRange(new Control[] { row.TitleLabel, row.ControllerLabel, row.NameTextBox, row.StatusLabel, row.ControllerComboBox, row.ActionComboBox, row.BrickableCheckBox, row.ShowAdvancedCheckBox, row.LogoPictureBox, row.BrickableWarningLabel, row.InternetWarningLabel });
+			row.BorderStyle = BorderStyle.FixedSingle;
+			row.Size = new Size(430, 52);
+			row.ResumeLayout(false);
+		}
+
+		internal static void smethod_1730(ns45.Form40 form)
+		{
+			form.controllerPanel = new Panel();
+			form.CaptionLabel = NewLabel(8, 8, 300, 18);
+			form.VinLabel = NewLabel(8, 30, 300, 18);
+			form.buttonPanel = new Panel();
+			form.gatherButton = NewButton("Gather Info", 8, 8, DialogResult.None);
+			form.readButton = NewButton("Read", 94, 8, DialogResult.None);
+			form.actionButton = NewButton("Close", 342, 8, DialogResult.None);
+			form.statusDisplay = new ns47.Control20();
+			form.SuspendLayout();
+			form.CaptionLabel.Text = "Read the tune from the vehicle's controllers.";
+			form.VinLabel.Text = "VIN: ";
+			form.controllerPanel.Controls.AddRange(new Control[] { form.CaptionLabel, form.VinLabel });
+			form.controllerPanel.Dock = DockStyle.Top;
+			form.controllerPanel.Height = 54;
+			form.gatherButton.Click += form.OnGatherInfoClick;
+			form.readButton.Click += form.OnReadClick;
+			form.actionButton.Click += form.OnAbortClick;
+			form.actionButton.Click += delegate
+			{
+				if (form.actionButton.Text == "Close")
+				{
+					form.Close();
+				}
+			};
+			form.buttonPanel.Controls.AddRange(new Control[] { form.gatherButton, form.readButton, form.actionButton });
+			form.buttonPanel.Dock = DockStyle.Bottom;
+			form.buttonPanel.Height = 42;
+			form.statusDisplay.Dock = DockStyle.Bottom;
+			form.Controls.AddRange(new Control[] { form.controllerPanel, form.statusDisplay, form.buttonPanel });
+			SetDialogFrame(form, "Read Vehicle", 440, 130);
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		internal static void smethod_2643(ns52.Form41 form)
+		{
+			form.statusLabel = NewLabel(8, 30, 420, 18);
+			form.statusLabel.TextAlign = ContentAlignment.MiddleRight;
+			form.controllerPanel.Controls.Add(form.statusLabel);
+		}
+
+		internal static void smethod_474(ns15.VinLicenseForm form)
+		{
+			form.HintLabel = NewLabel(12, 12, 336, 20);
+			form.LicenseCombo = new ComboBox();
+			form.OkButton = NewButton("OK", 182, 70, DialogResult.OK);
+			form.CancelButton = NewButton("Cancel", 268, 70, DialogResult.Cancel);
+			form.SuspendLayout();
+			form.HintLabel.Text = "Enter the vehicle's VIN:";
+			form.LicenseCombo.Location = new Point(12, 38);
+			form.LicenseCombo.Size = new Size(336, 21);
+			form.LicenseCombo.KeyPress += form.OnKeyPressed;
+			form.LicenseCombo.KeyDown += form.OnKeyDownEvent;
+			form.LicenseCombo.TextUpdate += form.OnEnterPressed;
+			form.Controls.AddRange(new Control[] { form.HintLabel, form.LicenseCombo, form.OkButton, form.CancelButton });
+			SetDialogFrame(form, "Vehicle", 360, 106);
+			form.AcceptButton = form.OkButton;
+			form.ResumeLayout(false);
+			form.PerformLayout();
 		}
 	}
 }

@@ -6,6 +6,8 @@ namespace ns60
 	/// </summary>
 	internal enum ItemKind
 	{
-		const_39 = 39
+		const_39 = 39,
+		/// <summary>The electronic throttle controller.</summary>
+		ThrottleController = 40
 	}
 }

@@ -1,0 +1,100 @@
+using System.Windows.Forms;
+using ns46;
+using ns60;
+
+namespace ns45
+{
+	/// <summary>
+	/// Base of the screens that work on a vehicle through the interface: the connection, the
+	/// host's log, and the controllers found on the bus.
+	/// </summary>
+	internal class Form39 : Form
+	{
+		/// <summary>
+		/// Whether the interface is fit for work; Good is, the others say why not.
+		/// </summary>
+		internal enum ExecutionResult
+		{
+			Good,
+			/// <summary>No interface is connected.</summary>
+			const_0,
+			/// <summary>The interface's firmware was brought up to date; try again.</summary>
+			const_1,
+			/// <summary>The interface is not one this program works with.</summary>
+			const_2,
+			/// <summary>The interface is not registered to the user.</summary>
+			const_4 = 5,
+			/// <summary>The interface's licence blocks could not be read.</summary>
+			const_5,
+			/// <summary>The time on the interface's licence has run out.</summary>
+			const_6
+		}
+
+		/// <summary>
+		/// What asking the bus for its controllers gave; None is success.
+		/// </summary>
+		internal enum TargetCheck
+		{
+			None,
+			/// <summary>The bus could not be asked.</summary>
+			const_1,
+			/// <summary>No controller answered.</summary>
+			const_2
+		}
+
+		protected readonly IConnectionSource mADL;
+
+		protected readonly IConverterHost hyper;
+
+		protected readonly ModuleSet selectedControllers = new ModuleSet();
+
+		protected Form39()
+		{
+		}
+
+		protected Form39(IConnectionSource connection, IConverterHost host)
+		{
+			this.mADL = connection;
+			this.hyper = host;
+		}
+
+		/// <summary>
+		/// The interface checked for work, in the state it reports.
+		/// </summary>
+		protected ExecutionResult Conn
+		{
+			get
+			{
+				return this.ExecuteOperation(this.mADL.imethod_5());
+			}
+		}
+
+		protected virtual ExecutionResult ExecuteOperation(ImportMode mode)
+		{
+			return mode >= ImportMode.const_5 ? ExecutionResult.Good : ExecutionResult.const_0;
+		}
+
+		/// <summary>
+		/// Asks the bus for its controllers into the set (the form's own when null) and shows them.
+		/// </summary>
+		protected TargetCheck CheckTarget(ModuleSet target)
+		{
+			ModuleSet found = target ?? this.selectedControllers;
+			found.Clear();
+			if (!this.mADL.FindControllers(found))
+			{
+				return TargetCheck.const_1;
+			}
+			if (found.Count == 0)
+			{
+				return TargetCheck.const_2;
+			}
+			this.RefreshControllers();
+			return TargetCheck.None;
+		}
+
+		protected virtual void RefreshControllers()
+		{
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ns47
+{
+	/// <summary>
+	/// A status line with a progress bar: shows a message, or a percentage with a message.
+	/// </summary>
+	internal sealed class Control20 : UserControl
+	{
+		internal Label MessageLabel;
+
+		internal ProgressBar ProgressBar;
+
+		public Control20()
+		{
+			this.MessageLabel = new Label();
+			this.ProgressBar = new ProgressBar();
+			this.SuspendLayout();
+			this.MessageLabel.Dock = DockStyle.Fill;
+			this.MessageLabel.TextAlign = ContentAlignment.MiddleLeft;
+			this.ProgressBar.Dock = DockStyle.Right;
+			this.ProgressBar.Width = 120;
+			this.Controls.Add(this.MessageLabel);
+			this.Controls.Add(this.ProgressBar);
+			this.Height = 24;
+			this.ResumeLayout(false);
+		}
+
+		internal void DisplayError(string message)
+		{
+			this.MessageLabel.ForeColor = Color.Red;
+			this.MessageLabel.Text = message;
+		}
+
+		internal void DisplayError(Tuple<int, string> progress)
+		{
+			this.MessageLabel.ForeColor = SystemColors.ControlText;
+			this.MessageLabel.Text = progress.Item2;
+			this.ProgressBar.Value = Math.Max(0, Math.Min(100, progress.Item1));
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace ns60
+{
+	/// <summary>
+	/// The actions a controller row offers, as flags.
+	/// </summary>
+	[Flags]
+	internal enum Enum80
+	{
+	}
+}

@@ -1,0 +1,15 @@
+namespace ns60
+{
+	/// <summary>
+	/// The engine family a VIN belongs to (string_0; empty when the program's data doesn't say).
+	/// </summary>
+	internal sealed class VehicleFamily
+	{
+		internal readonly string string_0;
+
+		public VehicleFamily(string name)
+		{
+			this.string_0 = name;
+		}
+	}
+}

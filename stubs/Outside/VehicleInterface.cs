@@ -1,0 +1,110 @@
+// Stand-in for the vehicle interface device (the hardware between the computer and the vehicle's
+// bus). Plain: it is plugged in and open from the start, and answers the program's requests from
+// what it holds: one engine controller (kind 39, VIN, serial, OS) with a small memory image of two
+// segments. It holds no licence records, no credits and no time-limited licence, and its firmware
+// never needs updating. It talks to no hardware and no network.
+using System;
+using System.Collections.Generic;
+using ns60;
+
+namespace Stubs
+{
+	internal sealed class VehicleInterface : CanProtocolInterface
+	{
+		internal readonly List<KeyValuePair<ModuleDescriptor, List<ModuleEntry>>> Controllers = new List<KeyValuePair<ModuleDescriptor, List<ModuleEntry>>>();
+
+		public VehicleInterface()
+		{
+			this.ushort_0 = 1;
+			List<ModuleEntry> image = new List<ModuleEntry>();
+			foreach (uint address in new uint[] { 0x0000, 0x8000 })
+			{
+				byte[] data = new byte[64];
+				for (int i = 0; i < data.Length; i++)
+				{
+					data[i] = (byte)(address / 0x100 + i);
+				}
+				image.Add(new ModuleEntry(address, data));
+			}
+			this.Controllers.Add(new KeyValuePair<ModuleDescriptor, List<ModuleEntry>>(new ModuleDescriptor(ns8.ModuleKind.flag_1, 16, ItemKind.const_39, ns15.ModuleKind.const_4, "1G1YY22G9W5100001", "12345678", "12212156"), image));
+		}
+
+		public override bool imethod_4()
+		{
+			return true;
+		}
+
+		public override ImportMode imethod_5()
+		{
+			return ImportMode.const_5;
+		}
+
+		public override void imethod_6()
+		{
+		}
+
+		public override string imethod_7()
+		{
+			return "20000001";
+		}
+
+		public override string AllowsChecksum()
+		{
+			return "1";
+		}
+
+		public override bool FindControllers(ModuleSet found)
+		{
+			foreach (KeyValuePair<ModuleDescriptor, List<ModuleEntry>> controller in this.Controllers)
+			{
+				found.Add(controller.Key);
+			}
+			return true;
+		}
+
+		public override IList<ModuleEntry> ReadMemory(ModuleDescriptor controller, Action<int> progress, Func<bool> abort)
+		{
+			foreach (KeyValuePair<ModuleDescriptor, List<ModuleEntry>> held in this.Controllers)
+			{
+				if (held.Key != controller)
+				{
+					continue;
+				}
+				List<ModuleEntry> copy = new List<ModuleEntry>();
+				for (int i = 0; i < held.Value.Count; i++)
+				{
+					if (abort())
+					{
+						return null;
+					}
+					copy.Add(new ModuleEntry(held.Value[i].uint_0, (byte[])held.Value[i].byte_0.Clone()));
+					progress((i + 1) * 100 / held.Value.Count);
+				}
+				return copy;
+			}
+			return null;
+		}
+
+		internal override bool method_14(out MemoryLayout layout)
+		{
+			layout = new MemoryLayout(0, 0, 0);
+			return true;
+		}
+
+		internal override bool method_15(out IAttachment[] attachments)
+		{
+			attachments = new IAttachment[0];
+			return true;
+		}
+
+		internal override bool method_16()
+		{
+			return false;
+		}
+
+		internal override void method_17(IProgress<Tuple<int, string>> progress)
+		{
+			progress.Report(Tuple.Create(100, "Up to date"));
+		}
+	}
+}
