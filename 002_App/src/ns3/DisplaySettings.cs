@@ -55,7 +55,7 @@ namespace ns3
 		/// <summary>
 		/// The definition files the user-defined parameters window opened, newest first.
 		/// </summary>
-		internal readonly List<string> list_1 = new List<string>();
+		internal readonly List<string> definitionFiles = new List<string>();
 
 		internal DisplayMode displayMode_0;
 
@@ -133,7 +133,7 @@ namespace ns3
 					settings.list_0.Add(value);
 					break;
 				case "definition":
-					settings.list_1.Add(value);
+					settings.definitionFiles.Add(value);
 					break;
 				default:
 					if (parts[0].StartsWith("bounds:"))
@@ -177,7 +177,7 @@ namespace ns3
 			{
 				lines.Add("recent\t" + file);
 			}
-			foreach (string file in this.list_1)
+			foreach (string file in this.definitionFiles)
 			{
 				lines.Add("definition\t" + file);
 			}

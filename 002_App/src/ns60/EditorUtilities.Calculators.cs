@@ -289,7 +289,7 @@ namespace ns60
 		/// </summary>
 		internal static string smethod_1142(DisplaySettings settings)
 		{
-			return settings.list_1.Count > 0 ? Path.GetDirectoryName(settings.list_1[0]) : string.Empty;
+			return settings.definitionFiles.Count > 0 ? Path.GetDirectoryName(settings.definitionFiles[0]) : string.Empty;
 		}
 
 		/// <summary>
@@ -297,7 +297,7 @@ namespace ns60
 		/// </summary>
 		internal static IList<string> smethod_2802(DisplaySettings settings)
 		{
-			return settings.list_1;
+			return settings.definitionFiles;
 		}
 
 		/// <summary>
@@ -339,8 +339,8 @@ namespace ns60
 			if (remember)
 			{
 				DisplaySettings settings = smethod_2725();
-				settings.list_1.Remove(path);
-				settings.list_1.Insert(0, path);
+				settings.definitionFiles.Remove(path);
+				settings.definitionFiles.Insert(0, path);
 				settings.method_0();
 			}
 			smethod_1292(form);
