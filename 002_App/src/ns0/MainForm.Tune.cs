@@ -188,7 +188,7 @@ namespace ns0
 				App.Validation.IDeviceSession session = form as App.Validation.IDeviceSession;
 				if (session != null)
 				{
-					session.imethod_0(this.comparisonTune);
+					session.LoadModel(this.comparisonTune);
 				}
 			}
 			this.SelectFirstView(null, null);

@@ -327,7 +327,7 @@ namespace ns60
 				App.Validation.IDeviceSession session = child as App.Validation.IDeviceSession;
 				if (session != null)
 				{
-					session.imethod_1(mode);
+					session.ApplyMode(mode);
 				}
 			}
 		}
