@@ -8,4 +8,9 @@ internal static class DpiScaler
 	{
 		return value * dpi / 96;
 	}
+
+	internal static int ScaleValue(int value, int dpi)
+	{
+		return Scale(value, dpi);
+	}
 }

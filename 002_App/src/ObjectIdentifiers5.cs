@@ -4,6 +4,8 @@
 /// </summary>
 internal static class ObjectIdentifiers5
 {
+    public static readonly NamePair2 AppIcon = new NamePair2(nameof(AppIcon), null);
+    public static readonly NamePair2 BrandIcon = new NamePair2(nameof(BrandIcon), null);
     public static readonly NamePair2 chvu = new NamePair2(nameof(chvu), null);
     public static readonly NamePair2 chvw = new NamePair2(nameof(chvw), null);
     public static readonly NamePair2 chwe = new NamePair2(nameof(chwe), null);

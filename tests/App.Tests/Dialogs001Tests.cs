@@ -109,5 +109,14 @@ namespace App.Tests
 				Assert.Single(context.Failures);
 			}
 		}
+
+		[Fact]
+		public void AFailedHttpAnswerMakesTheReleaseCheckInvalid()
+		{
+			ResponseError answer = new ResponseError(System.Net.HttpStatusCode.NotFound);
+			Assert.False(answer.IsValid());
+			Assert.Equal("404 NotFound", answer.GetErrorMessage());
+			Assert.True(new ResponseError(System.Net.HttpStatusCode.OK).IsValid());
+		}
 	}
 }
