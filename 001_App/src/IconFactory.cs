@@ -20,4 +20,9 @@ internal static class IconFactory
 	{
 		return ResourceImages.GetIcon(source, sizes);
 	}
+
+	internal static Image avik(IconSource source, int size)
+	{
+		return ResourceImages.GetImage(source, size);
+	}
 }

@@ -21,4 +21,9 @@ internal static class ItemTagTable
 			Apply(control);
 		}
 	}
+
+	internal static void cokp(Control root)
+	{
+		Apply(root);
+	}
 }

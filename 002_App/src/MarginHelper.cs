@@ -3,6 +3,12 @@ using System.Windows.Forms;
 /// <summary>Spacing of toolbar items (missing from the tree, written from its callers).</summary>
 internal static class MarginHelper
 {
+    /// <summary>The 001_App screens' name for zlc.</summary>
+    internal static Padding ule(Padding margin, int left)
+    {
+        return zlc(margin, left);
+    }
+
     /// <summary>The margin with the given room added on its left, which moves the item right.</summary>
     internal static Padding zlc(Padding margin, int left)
     {
