@@ -14,9 +14,37 @@ namespace ns15
 
 		private readonly InfoReader reader = new InfoReader();
 
+		private readonly ModuleDescriptor.Protocol protocol;
+
+		private readonly ModuleDescriptor.TriggerMethod triggerMethod;
+
 		public EcuProtocol(ItemKind kind)
 		{
 			this.kind = kind;
+		}
+
+		/// <summary>
+		/// A kind the program reads from a vehicle: the bus protocol and request it answers on.
+		/// </summary>
+		public EcuProtocol(ItemKind kind, ns8.ModuleKind protocol, int request) : this(kind)
+		{
+			this.protocol = new ModuleDescriptor.Protocol(protocol);
+			this.triggerMethod = new ModuleDescriptor.TriggerMethod(request);
+		}
+
+		internal ItemKind GetKind()
+		{
+			return this.kind;
+		}
+
+		internal ModuleDescriptor.Protocol GetProtocol()
+		{
+			return this.protocol;
+		}
+
+		internal ModuleDescriptor.TriggerMethod GetTriggerMethod()
+		{
+			return this.triggerMethod;
 		}
 
 		/// <summary>
@@ -59,12 +87,14 @@ namespace ns15
 	}
 
 	/// <summary>
-	/// What an InfoReader can find: flag_1 the VIN, flag_2 the serial, flag_5 the OS.
+	/// What an InfoReader can find: flag_1 the VIN, flag_2 the serial, flag_5 the OS, flag_12
+	/// the controller's notes (a list of PropertyEntry).
 	/// </summary>
 	internal enum InfoKey
 	{
 		flag_1 = 1,
 		flag_2 = 2,
-		flag_5 = 5
+		flag_5 = 5,
+		flag_12 = 12
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using App.Archives;
 
 namespace ns60
 {
@@ -13,6 +14,11 @@ namespace ns60
 		internal readonly ReadInfo class3178_0 = new ReadInfo();
 
 		internal readonly Dictionary<SettingKey, string> dictionary_0 = new Dictionary<SettingKey, string>();
+
+		/// <summary>
+		/// The tune's history: events whose data are earlier versions of it.
+		/// </summary>
+		internal TimestampedList timestampedList_0 = new TimestampedList();
 
 		/// <summary>
 		/// The program name and version that made the tune.
@@ -32,6 +38,25 @@ namespace ns60
 			internal ushort ushort_0;
 
 			internal readonly IList<uint> ilist_0 = new List<uint>();
+
+			/// <summary>The VIN the read was made for (not kept in the tune file).</summary>
+			internal string vin;
+
+			private ItemKind primaryKind;
+
+			private int primaryRequest;
+
+			/// <summary>The hardware kind of the read's main controller.</summary>
+			internal void SetPrimaryKind(ItemKind kind)
+			{
+				this.primaryKind = kind;
+			}
+
+			/// <summary>The request number of the read's main controller.</summary>
+			internal void SetPrimaryRequest(int request)
+			{
+				this.primaryRequest = request;
+			}
 		}
 	}
 }
