@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using App.Archives;
 using ns15;
 using ns26;
@@ -14,7 +13,8 @@ namespace ns60
 {
 	/// <summary>
 	/// The program's static helpers. This part holds the editor core's: the program's folder,
-	/// the keys of its encrypted formats and the look-up of item definitions.
+	/// the keys of its encrypted formats, the look-up of item definitions and the tune's
+	/// history.
 	/// </summary>
 	internal static partial class EditorUtilities
 	{
