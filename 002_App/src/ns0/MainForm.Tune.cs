@@ -85,7 +85,7 @@ namespace ns0
 				return;
 			}
 			this.deviceList = devices;
-			this.currentTune = new ProjectModel(devices);
+			this.currentTune = new ProjectModel(devices, MainForm.databaseCache);
 			this.currentTunePath = path;
 			List<string> recent = EditorUtilities.smethod_316(EditorUtilities.smethod_2725());
 			recent.RemoveAll(file => string.Equals(file, path, StringComparison.OrdinalIgnoreCase));
@@ -180,7 +180,7 @@ namespace ns0
 			{
 				return;
 			}
-			this.comparisonTune = new ProjectModel(devices);
+			this.comparisonTune = new ProjectModel(devices, MainForm.databaseCache);
 			this.comparisonTunePath = name ?? path;
 			EditorUtilities.smethod_2429(this, true);
 			foreach (Form form in base.MdiChildren)
