@@ -1,0 +1,433 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Windows.Forms;
+using C1.Win.C1Chart3D;
+using C1.Win.C1FlexGrid;
+using ns11;
+using ns49;
+
+namespace ns3
+{
+	/// <summary>
+	/// The table view of the table windows and calculators: a grid with the column axis in its
+	/// header row, the row axis in its header column and the table's cells, and a 3D chart of the
+	/// same cells. Every edit of a cell is kept in the history (list_0) until it is cleared, and
+	/// the owner is told of it through the handlers it hooked (method_2 ... method_12).
+	/// </summary>
+	internal class Control2 : UserControl
+	{
+		/// <summary>
+		/// Changes made within this time of the newest one count as one change (an edit that ran
+		/// over several tables).
+		/// </summary>
+		internal static readonly TimeSpan timeSpan_0 = TimeSpan.FromMilliseconds(500.0);
+
+		internal readonly C1FlexGrid c1FlexGrid_0;
+
+		internal readonly C1Chart3D c1Chart3D_0;
+
+		internal EditMode enum8_0;
+
+		internal bool bool_0;
+
+		internal bool bool_1;
+
+		internal bool bool_2;
+
+		internal readonly ICollection<int> icollection_0 = new List<int>();
+
+		internal readonly ICollection<int> icollection_1 = new List<int>();
+
+		/// <summary>
+		/// The history: when, which cell (row, column of the table) and the value it held before.
+		/// </summary>
+		internal readonly List<Tuple<DateTime, int, int, object>> list_0 = new List<Tuple<DateTime, int, int, object>>();
+
+		internal byte byte_0 = 2;
+
+		private Class1012 table;
+
+		private Class1012 compareTable;
+
+		private bool[,] changed;
+
+		private bool filling;
+
+		internal Action action_0;
+
+		internal Action action_1;
+
+		internal Action<C1FlexGrid, int, int, int, int> action_2;
+
+		internal Action action_3;
+
+		internal Action action_4;
+
+		internal Func<ViewAction, bool> func_0;
+
+		internal Func<bool> func_1;
+
+		internal Action action_5;
+
+		internal Func<int, int, double, double, Tuple<double, double>> func_2;
+
+		internal Action action_6;
+
+		public Control2()
+		{
+			this.c1Chart3D_0 = new C1Chart3D();
+			this.c1Chart3D_0.Dock = DockStyle.Fill;
+			this.c1Chart3D_0.Visible = false;
+			this.c1FlexGrid_0 = new C1FlexGrid();
+			this.c1FlexGrid_0.Dock = DockStyle.Fill;
+			this.c1FlexGrid_0.CellChanged += this.OnCellChanged;
+			base.Controls.Add(this.c1FlexGrid_0);
+			base.Controls.Add(this.c1Chart3D_0);
+		}
+
+		/// <summary>
+		/// The table shown. Setting it fills the grid and starts a fresh history.
+		/// </summary>
+		internal Class1012 class1012_0
+		{
+			get
+			{
+				return this.table;
+			}
+			set
+			{
+				this.table = value;
+				this.compareTable = null;
+				this.list_0.Clear();
+				this.changed = new bool[value.gparam_0.GetLength(0), value.gparam_0.GetLength(1)];
+				this.method_1();
+			}
+		}
+
+		/// <summary>
+		/// The unit and decimals the values are shown in.
+		/// </summary>
+		internal CalcResult method_0()
+		{
+			return new CalcResult(this.table?.iaxisValue_0, this.byte_0);
+		}
+
+		/// <summary>
+		/// Writes the table into the grid: the axes into the header row and column, the cells
+		/// (or, with a comparison, the compared values) in the chosen decimals.
+		/// </summary>
+		internal void method_1()
+		{
+			Class1012 t = this.table;
+			this.filling = true;
+			this.c1FlexGrid_0.BeginUpdate();
+			int rows = t.class1013_0.gparam_0.Length;
+			int columns = t.class1013_1.gparam_0.Length;
+			this.c1FlexGrid_0.Rows.Count = rows + 1;
+			this.c1FlexGrid_0.Cols.Count = columns + 1;
+			this.c1FlexGrid_0.Rows.Fixed = 1;
+			this.c1FlexGrid_0.Cols.Fixed = 1;
+			for (int j = 0; j < columns; j++)
+			{
+				this.c1FlexGrid_0[0, j + 1] = Control2.Number(t.class1013_1.gparam_0[j]);
+			}
+			for (int i = 0; i < rows; i++)
+			{
+				this.c1FlexGrid_0[i + 1, 0] = Control2.Number(t.class1013_0.gparam_0[i]);
+				for (int j = 0; j < columns; j++)
+				{
+					double value = this.method_15(i, j);
+					this.c1FlexGrid_0[i + 1, j + 1] = Math.Round(value, this.byte_0);
+				}
+			}
+			this.c1FlexGrid_0.EndUpdate();
+			this.filling = false;
+		}
+
+		internal void method_2(Action handler)
+		{
+			this.action_0 = handler;
+		}
+
+		internal void method_3(Action handler)
+		{
+			this.action_1 = handler;
+		}
+
+		internal void method_4(Action<C1FlexGrid, int, int, int, int> handler)
+		{
+			this.action_2 = handler;
+		}
+
+		internal void method_5(Action handler)
+		{
+			this.action_3 = handler;
+		}
+
+		internal void method_6(Action handler)
+		{
+			this.action_4 = handler;
+		}
+
+		internal void method_7(Func<ViewAction, bool> handler)
+		{
+			this.func_0 = handler;
+		}
+
+		internal void method_8(Func<bool> handler)
+		{
+			this.func_1 = handler;
+		}
+
+		internal void method_9(Action handler)
+		{
+			this.action_5 = handler;
+		}
+
+		internal void method_11(Func<int, int, double, double, Tuple<double, double>> handler)
+		{
+			this.func_2 = handler;
+		}
+
+		internal void method_12(Action handler)
+		{
+			this.action_6 = handler;
+		}
+
+		/// <summary>
+		/// The row axis' unit symbol (the header of the row axis), or "" for plain numbers.
+		/// </summary>
+		internal string method_14()
+		{
+			object first = this.table.class1013_0.gparam_0.Length != 0 ? this.table.class1013_0.gparam_0[0] : null;
+			return first is Amount amount && amount.imethod_1() != null ? amount.imethod_1().imethod_3() : "";
+		}
+
+		/// <summary>
+		/// A cell's value in the shown unit; with a comparison in const_2 the difference to it and
+		/// in const_3 the difference in percent.
+		/// </summary>
+		internal double method_15(int row, int column)
+		{
+			double value = this.Value(this.table.gparam_0[row, column]);
+			if (this.compareTable != null)
+			{
+				double other = this.Value(this.compareTable.gparam_0[row, column]);
+				if (this.enum8_0 == EditMode.const_2)
+				{
+					return value - other;
+				}
+				if (this.enum8_0 == EditMode.const_3)
+				{
+					return other == 0.0 ? 0.0 : (value - other) / other * 100.0;
+				}
+			}
+			return value;
+		}
+
+		/// <summary>
+		/// The row axis' unit, when its values are amounts.
+		/// </summary>
+		internal IAxisValue method_18()
+		{
+			return this.table.class1013_0.gparam_0.Length != 0 && this.table.class1013_0.gparam_0[0] is Amount amount ? amount.imethod_1() : null;
+		}
+
+		/// <summary>
+		/// The column axis' unit, when its values are amounts.
+		/// </summary>
+		internal IAxisValue method_20()
+		{
+			return this.table.class1013_1.gparam_0.Length != 0 && this.table.class1013_1.gparam_0[0] is Amount amount ? amount.imethod_1() : null;
+		}
+
+		/// <summary>
+		/// Shows the given table over the shown one: the shown one stays the reference and the
+		/// given one's cells become the values edited, so what differs from the reference is marked
+		/// changed; mode is the comparison mode (an EditMode's number).
+		/// </summary>
+		internal void method_22(Class1012 values, int mode, bool markChanges, object arg3, object arg4, object arg5, object arg6)
+		{
+			Class1012 reference = this.table;
+			this.table = values;
+			this.compareTable = null;
+			this.list_0.Clear();
+			this.changed = new bool[values.gparam_0.GetLength(0), values.gparam_0.GetLength(1)];
+			if (markChanges && reference.vmethod_0(values))
+			{
+				for (int i = 0; i < this.changed.GetLength(0); i++)
+				{
+					for (int j = 0; j < this.changed.GetLength(1); j++)
+					{
+						this.changed[i, j] = Math.Abs(this.Value(reference.gparam_0[i, j]) - this.Value(values.gparam_0[i, j])) > 1E-09;
+					}
+				}
+			}
+			this.enum8_0 = (EditMode)mode == EditMode.const_3 ? EditMode.const_1 : (EditMode)mode;
+			this.method_1();
+		}
+
+		/// <summary>
+		/// Takes back the newest change in the history.
+		/// </summary>
+		internal void method_23()
+		{
+			if (this.list_0.Count == 0)
+			{
+				return;
+			}
+			Tuple<DateTime, int, int, object> last = this.list_0[this.list_0.Count - 1];
+			this.list_0.RemoveAt(this.list_0.Count - 1);
+			this.table.gparam_0[last.Item2, last.Item3] = last.Item4;
+			this.changed[last.Item2, last.Item3] = this.list_0.Exists(c => c.Item2 == last.Item2 && c.Item3 == last.Item3);
+			this.method_1();
+		}
+
+		/// <summary>
+		/// Which cells were changed since the table was set or the history cleared.
+		/// </summary>
+		internal bool[,] method_62()
+		{
+			return (bool[,])this.changed.Clone();
+		}
+
+		/// <summary>
+		/// The table as it stands now (with the edits) in the given cell and axis types.
+		/// </summary>
+		internal Calculation<TValue, TAxis> method_63<TValue, TAxis>()
+		{
+			TAxis[] rows = Array.ConvertAll(this.table.class1013_0.gparam_0, v => (TAxis)Convert(v, typeof(TAxis)));
+			TAxis[] columns = Array.ConvertAll(this.table.class1013_1.gparam_0, v => (TAxis)Convert(v, typeof(TAxis)));
+			TValue[,] cells = new TValue[this.table.gparam_0.GetLength(0), this.table.gparam_0.GetLength(1)];
+			for (int i = 0; i < cells.GetLength(0); i++)
+			{
+				for (int j = 0; j < cells.GetLength(1); j++)
+				{
+					cells[i, j] = (TValue)Convert(this.table.gparam_0[i, j], typeof(TValue));
+				}
+			}
+			return new Calculation<TValue, TAxis>(rows, columns, cells);
+		}
+
+		/// <summary>
+		/// Starts a fresh history: the table as it stands becomes unchanged.
+		/// </summary>
+		internal void method_64()
+		{
+			this.list_0.Clear();
+			if (this.table != null)
+			{
+				this.changed = new bool[this.table.gparam_0.GetLength(0), this.table.gparam_0.GetLength(1)];
+			}
+		}
+
+		/// <summary>
+		/// Writes a value (in the shown unit) into a cell of the table, keeping the old one in the
+		/// history.
+		/// </summary>
+		internal void method_65(int row, int column, double value)
+		{
+			object old = this.table.gparam_0[row, column];
+			this.list_0.Add(new Tuple<DateTime, int, int, object>(DateTime.Now, row, column, old));
+			this.table.gparam_0[row, column] = this.WithValue(old, value);
+			this.changed[row, column] = true;
+		}
+
+		/// <summary>
+		/// A typed-in cell: a number replaces the cell's value (through the owner's method_11
+		/// handler where it has one), anything else puts the shown value back.
+		/// </summary>
+		private void OnCellChanged(object sender, RowColEventArgs e)
+		{
+			if (this.filling || this.table == null || e.Row < 1 || e.Col < 1)
+			{
+				return;
+			}
+			int row = e.Row - 1;
+			int column = e.Col - 1;
+			object data = this.c1FlexGrid_0[e.Row, e.Col];
+			double value;
+			if (data is double d)
+			{
+				value = d;
+			}
+			else if (data == null || !double.TryParse(data.ToString(), NumberStyles.Float, CultureInfo.CurrentCulture, out value))
+			{
+				this.method_1();
+				return;
+			}
+			if (Math.Abs(value - Math.Round(this.method_15(row, column), this.byte_0)) < 1E-12)
+			{
+				return;
+			}
+			if (this.func_2 != null)
+			{
+				value = this.func_2(column, row, value, this.Value(this.table.gparam_0[row, column])).Item1;
+			}
+			this.method_65(row, column, value);
+			this.method_1();
+			this.action_2?.Invoke(this.c1FlexGrid_0, e.Col, e.Row, e.Col, e.Row);
+			this.action_6?.Invoke();
+		}
+
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (keyData == (Keys.Control | Keys.Z) && this.func_1 != null)
+			{
+				return this.func_1();
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		/// <summary>
+		/// A cell's or axis value's number in the shown unit.
+		/// </summary>
+		private double Value(object cell)
+		{
+			if (cell is Amount amount)
+			{
+				return this.table.iaxisValue_0 != null && amount.imethod_1() != null ? amount.imethod_2(this.table.iaxisValue_0) : amount.imethod_0();
+			}
+			return cell == null ? 0.0 : System.Convert.ToDouble(cell, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// A new cell of the old one's kind holding the value (given in the shown unit).
+		/// </summary>
+		private object WithValue(object old, double value)
+		{
+			if (old is Amount amount)
+			{
+				return this.table.iaxisValue_0 != null && amount.imethod_1() != null ? new Amount(value, this.table.iaxisValue_0).method_0(amount.imethod_1()) : new Amount(value, amount.imethod_1());
+			}
+			if (old is int)
+			{
+				return (int)Math.Round(value);
+			}
+			if (old is decimal)
+			{
+				return (decimal)value;
+			}
+			return value;
+		}
+
+		private static object Number(object axisValue)
+		{
+			return axisValue is Amount amount ? amount.imethod_0() : axisValue;
+		}
+
+		private static object Convert(object value, Type type)
+		{
+			if (value == null || type.IsInstanceOfType(value))
+			{
+				return value;
+			}
+			if (value is Amount amount)
+			{
+				value = amount.imethod_0();
+			}
+			return System.Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+		}
+	}
+}
