@@ -204,5 +204,51 @@ namespace App.Tests
 			App.Streams.TreeNodeInfo info = EditorUtilities.BuildTreeNodeInfo(new ProjectModel(other), new ProjectModel(MakeTune(1)));
 			Assert.Equal(App.Streams.TreeNodeInfo.SectionFlags.Notes, info.GetSections());
 		}
+			[Fact]
+		public void TuneHistoryListsTheVersionsChangedTableAndOpensTheVersionAsComparison()
+		{
+			DeviceList earlier = MakeEcmTune();
+			earlier.ilist_0[0].ilist_0[0].byte_0[0x16] = 50;
+			byte[] earlierBytes;
+			using (MemoryStream stream = new MemoryStream())
+			{
+				new ModuleExporter().method_4(earlier, stream);
+				earlierBytes = stream.ToArray();
+			}
+			DeviceList devices = MakeEcmTune();
+			devices.timestampedList_0.Add(new ns36.LogEvent(1, new System.DateTime(2026, 1, 2, 3, 4, 0, System.DateTimeKind.Utc), ns36.Class889.class889_0, "saved", earlierBytes));
+			ProjectModel tune = new ProjectModel(devices, ShippedDatabase());
+			App.Requests.PageNodeRegistry.pages.Add(new ns2.Holding(100, "Spark advance", ns2.Holding.ListItemKind.Table, new App.Contracts.HoldingDetail("Ignition/Spark")));
+			string opened = null;
+			try
+			{
+				using (ns21.Form9 form = new ns21.Form9(devices, tune, (path, name) => opened = path))
+				{
+					int shown = 0;
+					form.AddSelectionChanged(id => { shown = id; return true; });
+					form.Show();
+					TreeNode item = form.FileTree.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+					Assert.Equal("Spark advance", item.Text);
+					Assert.Equal("0 Master", form.ModuleTree.Nodes[0].Text);
+					Assert.Single(form.ModuleTree.Nodes[0].Nodes);
+					form.OnFileTreeNodeClick(form.FileTree, new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 1, 0, 0));
+					Assert.Equal(100, shown);
+					form.ModuleTree.SelectedNode = form.ModuleTree.Nodes[0].Nodes[0];
+					form.OnShowFileClick(null, System.EventArgs.Empty);
+					Assert.Equal(0, EditorUtilities.smethod_829(form));
+					form.OnExportTempCopyClick(null, System.EventArgs.Empty);
+				}
+				ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(File.ReadAllBytes(opened));
+				Assert.Equal(50, outcome.gparam_0.ilist_0[0].ilist_0[0].byte_0[0x16]);
+			}
+			finally
+			{
+				App.Requests.PageNodeRegistry.pages.Clear();
+				if (opened != null)
+				{
+					File.Delete(opened);
+				}
+			}
+		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -692,6 +693,256 @@ namespace ns60
 					source.method_1(tag.Item2.class1015_0, row, column, other.method_0(tag.Item3.class1015_0, row, column));
 				}
 			}
+		}
+
+		internal static void smethod_105(ns21.Form9 form)
+		{
+			form.components = new System.ComponentModel.Container();
+			form.MainStatusStrip = new StatusStrip();
+			form.StatusLabel = new ToolStripStatusLabel();
+			form.MainTabs = new TabControl();
+			form.ModulesTab = new TabPage("Controllers");
+			form.FilesTab = new TabPage("Versions");
+			form.TreeIcons = new ImageList(form.components);
+			form.FileTree = new TreeView();
+			form.FileTreeMenu = new ContextMenuStrip(form.components);
+			form.ExpandFilesItem = new ToolStripMenuItem("Expand All");
+			form.CollapseFilesItem = new ToolStripMenuItem("Collapse All");
+			form.FileMenuSeparator = new ToolStripSeparator();
+			form.OpenTempCopyItem = new ToolStripMenuItem("Open in a New Window");
+			form.ExportTempCopyItem = new ToolStripMenuItem("Compare with This Version");
+			form.FileToolStrip = new ToolStrip();
+			form.FileExpandButton = new ToolStripButton("Expand All");
+			form.FileCollapseButton = new ToolStripButton("Collapse All");
+			form.FileToolSeparator = new ToolStripSeparator();
+			form.FileOpenButton = new ToolStripButton("Open");
+			form.FileExportButton = new ToolStripButton("Compare");
+			form.ModuleTree = new TreeView();
+			form.ModuleToolStrip = new ToolStrip();
+			form.ModuleExpandButton = new ToolStripButton("Expand All");
+			form.ModuleToolSeparator = new ToolStripSeparator();
+			form.ModuleOpenButton = new ToolStripButton("Show Version");
+			form.ModuleExportButton = new ToolStripButton("Compare");
+			form.ModuleTreeMenu = new ContextMenuStrip(form.components);
+			form.ModuleExpandItem = new ToolStripMenuItem("Expand All");
+			form.ModuleMenuSeparator = new ToolStripSeparator();
+			form.ModuleCollapseItem = new ToolStripMenuItem("Collapse All");
+			form.ModuleOpenItem = new ToolStripMenuItem("Show Version");
+			form.SuspendLayout();
+			form.MainStatusStrip.Items.Add(form.StatusLabel);
+			form.TreeIcons.ImageSize = new Size(16, 16);
+			form.TreeIcons.Images.Add(new Bitmap(16, 16));
+			form.ExpandFilesItem.Click += form.OnExpandFilesClick;
+			form.CollapseFilesItem.Click += form.OnCollapseFilesClick;
+			form.OpenTempCopyItem.Click += form.OnOpenTempCopyClick;
+			form.ExportTempCopyItem.Click += form.OnExportTempCopyClick;
+			form.FileTreeMenu.Items.AddRange(new ToolStripItem[] { form.ExpandFilesItem, form.CollapseFilesItem, form.FileMenuSeparator, form.OpenTempCopyItem, form.ExportTempCopyItem });
+			form.FileExpandButton.Click += form.OnExpandFilesClick;
+			form.FileCollapseButton.Click += form.OnCollapseFilesClick;
+			form.FileOpenButton.Click += form.OnOpenTempCopyClick;
+			form.FileExportButton.Click += form.OnExportTempCopyClick;
+			form.FileToolStrip.Items.AddRange(new ToolStripItem[] { form.FileExpandButton, form.FileCollapseButton, form.FileToolSeparator, form.FileOpenButton, form.FileExportButton });
+			form.FileToolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			form.FileTree.Dock = DockStyle.Fill;
+			form.FileTree.ImageList = form.TreeIcons;
+			form.FileTree.HideSelection = false;
+			form.FileTree.NodeMouseClick += form.OnFileTreeRightClick;
+			form.FileTree.NodeMouseClick += form.OnFileTreeNodeClick;
+			form.FilesTab.Controls.Add(form.FileTree);
+			form.FilesTab.Controls.Add(form.FileToolStrip);
+			form.ModuleExpandItem.Click += form.OnExpandModulesClick;
+			form.ModuleCollapseItem.Click += form.OnCollapseModulesClick;
+			form.ModuleOpenItem.Click += form.OnShowFileClick;
+			form.ModuleTreeMenu.Items.AddRange(new ToolStripItem[] { form.ModuleExpandItem, form.ModuleMenuSeparator, form.ModuleCollapseItem, form.ModuleOpenItem });
+			form.ModuleExpandButton.Click += form.OnExpandModulesClick;
+			form.ModuleOpenButton.Click += form.OnShowFileClick;
+			form.ModuleExportButton.Click += form.OnShowFileClick;
+			form.ModuleExportButton.Click += form.OnExportTempCopyClick;
+			form.ModuleToolStrip.Items.AddRange(new ToolStripItem[] { form.ModuleExpandButton, form.ModuleToolSeparator, form.ModuleOpenButton, form.ModuleExportButton });
+			form.ModuleToolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			form.ModuleTree.Dock = DockStyle.Fill;
+			form.ModuleTree.ImageList = form.TreeIcons;
+			form.ModuleTree.HideSelection = false;
+			form.ModuleTree.NodeMouseClick += form.OnModuleTreeRightClick;
+			form.ModuleTree.NodeMouseClick += form.OnModuleTreeNodeClick;
+			form.ModulesTab.Controls.Add(form.ModuleTree);
+			form.ModulesTab.Controls.Add(form.ModuleToolStrip);
+			form.MainTabs.Dock = DockStyle.Fill;
+			form.MainTabs.TabPages.AddRange(new TabPage[] { form.ModulesTab, form.FilesTab });
+			form.Controls.Add(form.MainTabs);
+			form.Controls.Add(form.MainStatusStrip);
+			form.Text = "Tune History";
+			form.ClientSize = new Size(320, 420);
+			form.ShowIcon = false;
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// The text a stored version is listed under: when it was stored and its message.
+		/// </summary>
+		private static string VersionText(ns36.LogEvent entry)
+		{
+			return entry.GetTimestamp().ToLocalTime().ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture) + " " + entry.GetMessage();
+		}
+
+		/// <summary>
+		/// The first controller of the version of the model's hardware kind, or null.
+		/// </summary>
+		private static Device FindVersionDevice(DeviceList version, ns15.DataModel model)
+		{
+			foreach (Device device in version.ilist_0)
+			{
+				if (device.method_0() == model.enum23_0)
+				{
+					return device;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The ids of the model's tables whose values in the version differ from the tune's (a
+		/// table the version's memory doesn't hold counts as differing).
+		/// </summary>
+		private static List<int> ChangedTables(ns15.DataModel model, Device version)
+		{
+			List<int> ids = new List<int>();
+			foreach (ns36.EditorRecord record in model.ilist_0)
+			{
+				foreach (ns45.DataSource source in record.ilist_2)
+				{
+					if (ids.Contains(source.int_0))
+					{
+						continue;
+					}
+					bool differs = false;
+					try
+					{
+						for (int row = 0; row < source.int_1 && !differs; row++)
+						{
+							for (int column = 0; column < source.int_2 && !differs; column++)
+							{
+								differs = source.method_0(model.class1015_0, row, column) != source.method_0(version, row, column);
+							}
+						}
+					}
+					catch (ArgumentOutOfRangeException)
+					{
+						differs = true;
+					}
+					if (differs)
+					{
+						ids.Add(source.int_0);
+					}
+				}
+			}
+			return ids;
+		}
+
+		/// <summary>
+		/// Adds a node per known item (tag: its id) under the folders of its category.
+		/// </summary>
+		private static void AddItemNodes(TreeNodeCollection nodes, IEnumerable<int> ids)
+		{
+			foreach (int id in ids)
+			{
+				ns2.Holding holding = smethod_2836(id);
+				if (holding == null)
+				{
+					continue;
+				}
+				TreeNode node = new TreeNode(holding.string_0);
+				node.Tag = id;
+				FindOrCreatePathNode(GetCategoryPath(holding.class817_0), new List<string>(), nodes).Nodes.Add(node);
+			}
+		}
+
+		/// <summary>
+		/// Fills both trees from the tune's stored versions, newest first. Versions: each with
+		/// the tables that differ from the tune now. Controllers: each controller of the tune
+		/// with the versions in which it differs (tag: the version) and their tables.
+		/// </summary>
+		internal static void smethod_496(ns21.Form9 form)
+		{
+			ns36.LogEvent[] events = smethod_1918(form.ModuleSource.timestampedList_0);
+			form.FileTree.BeginUpdate();
+			form.ModuleTree.BeginUpdate();
+			form.FileTree.Nodes.Clear();
+			form.ModuleTree.Nodes.Clear();
+			Dictionary<ns15.DataModel, TreeNode> controllerNodes = new Dictionary<ns15.DataModel, TreeNode>();
+			foreach (ns7.ItemPair pair in form.Archive.ilist_0)
+			{
+				foreach (ns15.DataModel model in new ns15.DataModel[] { pair.class23_0, pair.class23_1 })
+				{
+					if (model != null)
+					{
+						controllerNodes[model] = form.ModuleTree.Nodes.Add(model.string_0);
+					}
+				}
+			}
+			for (int index = events.Length - 1; index >= 0; index--)
+			{
+				TreeNode versionNode = form.FileTree.Nodes.Add(VersionText(events[index]));
+				DeviceList version = smethod_1579(form.ModuleSource, index);
+				if (version == null)
+				{
+					continue;
+				}
+				foreach (KeyValuePair<ns15.DataModel, TreeNode> controller in controllerNodes)
+				{
+					Device device = FindVersionDevice(version, controller.Key);
+					List<int> ids = device == null ? new List<int>() : ChangedTables(controller.Key, device);
+					AddItemNodes(versionNode.Nodes, ids);
+					if (ids.Count != 0)
+					{
+						TreeNode node = controller.Value.Nodes.Add(VersionText(events[index]));
+						node.Tag = events[index];
+						AddItemNodes(node.Nodes, ids);
+					}
+				}
+			}
+			form.FileTree.EndUpdate();
+			form.ModuleTree.EndUpdate();
+			form.StatusLabel.Text = events.Length + " stored versions";
+		}
+
+		/// <summary>
+		/// The index in the tune's history of the version selected in the versions tree, or -1
+		/// when none is.
+		/// </summary>
+		internal static int smethod_829(ns21.Form9 form)
+		{
+			TreeNode node = form.FileTree.SelectedNode;
+			if (node == null)
+			{
+				return -1;
+			}
+			while (node.Parent != null)
+			{
+				node = node.Parent;
+			}
+			return form.FileTree.Nodes.Count - 1 - node.Index;
+		}
+
+		/// <summary>
+		/// Selects, in the versions tree, the version the controllers tree's selection lies in.
+		/// </summary>
+		internal static void smethod_2307(ns21.Form9 form)
+		{
+			TreeNode node = form.ModuleTree.SelectedNode;
+			while (node != null && !(node.Tag is ns36.LogEvent))
+			{
+				node = node.Parent;
+			}
+			if (node == null)
+			{
+				return;
+			}
+			ns36.LogEvent[] events = smethod_1918(form.ModuleSource.timestampedList_0);
+			int index = Array.IndexOf(events, (ns36.LogEvent)node.Tag);
+			form.FileTree.SelectedNode = form.FileTree.Nodes[form.FileTree.Nodes.Count - 1 - index];
+			form.MainTabs.SelectedTab = form.FilesTab;
 		}
 	}
 }
