@@ -1,0 +1,27 @@
+using System;
+using System.IO;
+using ns46;
+
+namespace ns6
+{
+	/// <summary>
+	/// What the whole program shares: the data folder, the licences the session holds and the outside parties it talks to.
+	/// </summary>
+	internal static class AppSession
+	{
+		/// <summary>
+		/// The folder the program keeps its own data in (archive of controllers read, reports).
+		/// </summary>
+		internal static string string_1 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Editor");
+
+		/// <summary>
+		/// The licences read from the interface device; empty until a device hands some over.
+		/// </summary>
+		internal static LicenseSet class2822_0 = new LicenseSet();
+
+		/// <summary>
+		/// The converter host exports go through (here its stand-in, stubs/Outside).
+		/// </summary>
+		internal static IConverterHost class888_0 = new Stubs.ConverterHost();
+	}
+}
