@@ -250,5 +250,29 @@ namespace App.Tests
 				}
 			}
 		}
+			[Fact]
+		public void TabsPickedCodeAndFavoritesSurviveTheSettingsFile()
+		{
+			string saved = ns3.DisplaySettings.string_0;
+			ns3.DisplaySettings.string_0 = Path.GetTempFileName();
+			try
+			{
+				ns3.DisplaySettings settings = ns3.DisplaySettings.smethod_0(ns3.DisplaySettings.string_0);
+				settings.list_1.Add(100);
+				settings.method_5(2);
+				settings.method_6(1);
+				settings.method_9(7);
+				ns3.DisplaySettings reread = ns3.DisplaySettings.smethod_0(ns3.DisplaySettings.string_0);
+				Assert.Equal(2, EditorUtilities.smethod_2946(reread));
+				Assert.Equal(1, EditorUtilities.smethod_1788(reread));
+				Assert.Equal(7, EditorUtilities.smethod_2852(reread));
+				Assert.Equal(new[] { 100 }, reread.list_1);
+			}
+			finally
+			{
+				File.Delete(ns3.DisplaySettings.string_0);
+				ns3.DisplaySettings.string_0 = saved;
+			}
+		}
 	}
 }
