@@ -78,6 +78,11 @@ namespace ns3
 		internal ushort ushort_0;
 
 		/// <summary>
+		/// Where the navigator's splitter stood when it last closed (0 = not yet).
+		/// </summary>
+		internal int int_3;
+
+		/// <summary>
 		/// The ids of the favorite items, in the order they were added.
 		/// </summary>
 		internal readonly List<int> list_1 = new List<int>();
@@ -123,6 +128,9 @@ namespace ns3
 				case "historyTab":
 					settings.int_2 = ParseInt(value);
 					break;
+				case "navigatorSplit":
+					settings.int_3 = ParseInt(value);
+					break;
 				case "code":
 					settings.ushort_0 = (ushort)ParseInt(value);
 					break;
@@ -167,7 +175,8 @@ namespace ns3
 				"reopenLast\t" + (this.bool_2 ? "1" : "0"),
 				"detailsTab\t" + this.int_1.ToString(CultureInfo.InvariantCulture),
 				"historyTab\t" + this.int_2.ToString(CultureInfo.InvariantCulture),
-				"code\t" + this.ushort_0.ToString(CultureInfo.InvariantCulture)
+				"code\t" + this.ushort_0.ToString(CultureInfo.InvariantCulture),
+				"navigatorSplit\t" + this.int_3.ToString(CultureInfo.InvariantCulture)
 			};
 			foreach (int id in this.list_1)
 			{
@@ -205,6 +214,12 @@ namespace ns3
 		internal void method_6(int index)
 		{
 			this.int_2 = index;
+			this.method_0();
+		}
+
+		internal void method_7(int distance)
+		{
+			this.int_3 = distance;
 			this.method_0();
 		}
 

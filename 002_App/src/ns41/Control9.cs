@@ -217,7 +217,7 @@ namespace ns41
 								ns62.CardInfo card = ns60.EditorUtilities.FindCard(model, holding.int_0);
 								if (card != null)
 								{
-									ComboControls.Control7 comboControl = new ComboControls.Control7(holding, model, card, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
+									ComboControls.ComboFieldControl comboControl = new ComboControls.ComboFieldControl(holding, model, card, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
 									comboControl.Top = num + 3;
 									comboControl.Width = panel.Width;
 									panel.Controls.Add(comboControl);
@@ -241,7 +241,7 @@ namespace ns41
 								ns34.FlagEntryB entry = ns60.EditorUtilities.FindFlagEntryB(model, holding.int_0);
 								if (entry != null)
 								{
-									ns39.Control6 valueControl = new ns39.Control6(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
+									ns39.ValueFieldControl valueControl = new ns39.ValueFieldControl(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
 									valueControl.Top = num + 3;
 									valueControl.Width = panel.Width;
 									panel.Controls.Add(valueControl);
@@ -272,7 +272,7 @@ namespace ns41
 									{
 										throw new Exception();
 									}
-									App.Validation.Control5 gridControl = new App.Validation.Control5(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
+									App.Validation.GridItemControl gridControl = new App.Validation.GridItemControl(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
 									gridControl.Dock = DockStyle.Fill;
 									panel.Controls.Add(gridControl);
 									// The grid section fills its container rather than taking a
@@ -297,7 +297,7 @@ namespace ns41
 								ns37.ColumnInfo column = ns60.EditorUtilities.FindColumn(holding.int_0, model);
 								if (column != null)
 								{
-									ns39.Control3 actionControl = new ns39.Control3(holding, model, column, this.GetDisplayMode());
+									ns39.ValueInfoControl actionControl = new ns39.ValueInfoControl(holding, model, column, this.GetDisplayMode());
 									actionControl.Top = num + 3;
 									actionControl.Width = panel.Width;
 									panel.Controls.Add(actionControl);

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -73,6 +75,392 @@ namespace ns60
 			control.TitleLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			control.TitleLabel.Cursor = Cursors.Hand;
 			control.ResumeLayout(false);
+		}
+			/// <summary>
+		/// The row that shows the item for the controller, by the item's kind, or null when the
+		/// controller doesn't define it (or the kind has no row).
+		/// </summary>
+		internal static Control CreateItemRow(ns2.Holding holding, ns15.DataModel model, ns49.EditMode mode, ns15.DataModel baseModel)
+		{
+			switch (holding.enum121_0)
+			{
+			case ns2.Holding.ListItemKind.Table:
+			{
+				ns45.DataSource source = smethod_1429(model, holding.int_0);
+				return source == null ? null : new ns16.Control8(holding, model, source, mode, baseModel);
+			}
+			case ns2.Holding.ListItemKind.Choice:
+			{
+				ns62.CardInfo card = FindCard(model, holding.int_0);
+				return card == null ? null : new ComboControls.ComboFieldControl(holding, model, card, mode, baseModel);
+			}
+			case ns2.Holding.ListItemKind.Value:
+			{
+				ns34.FlagEntryB entry = FindFlagEntryB(model, holding.int_0);
+				return entry == null ? null : new ns39.ValueFieldControl(holding, model, entry, mode, baseModel);
+			}
+			case ns2.Holding.ListItemKind.Grid:
+			{
+				ns26.FlagEntryD entry = FindFlagEntryD(model, holding.int_0);
+				return entry == null ? null : new App.Validation.GridItemControl(holding, model, entry, mode, baseModel);
+			}
+			case ns2.Holding.ListItemKind.Command:
+			{
+				ns37.ColumnInfo column = FindColumn(holding.int_0, model);
+				return column == null ? null : new ns39.ValueInfoControl(holding, model, column, mode);
+			}
+			default:
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Empties the view: its sections (and the tabs holding them) go, and it shows no page.
+		/// </summary>
+		internal static void smethod_1490(ns41.Control9 view)
+		{
+			view.SuspendLayout();
+			for (int i = view.Controls.Count - 1; i >= 0; i--)
+			{
+				Control control = view.Controls[i];
+				view.Controls.RemoveAt(i);
+				control.Dispose();
+			}
+			foreach (Panel panel in view.PanelsByKey.Values)
+			{
+				if (!panel.IsDisposed)
+				{
+					panel.Dispose();
+				}
+			}
+			view.PanelsByKey.Clear();
+			view.TrackedKeys.Clear();
+			view.PendingControls.Clear();
+			view.ShownPage = null;
+			view.SelectedSection = null;
+			view.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// True when the category is the page or is filed below it.
+		/// </summary>
+		private static bool IsOnPage(App.Contracts.HoldingDetail category, App.Contracts.HoldingDetail page)
+		{
+			return category.Name == page.Name || category.Name.StartsWith(page.Name + "/", StringComparison.Ordinal);
+		}
+
+		/// <summary>
+		/// Shows a page: one section per category on it (in the order the items come), each
+		/// with the category's items, a grid item always in a section of its own. In the
+		/// second view mode each section gets a tab. Categories none of whose items the tune
+		/// defines are left out.
+		/// </summary>
+		internal static void smethod_2604(ns41.Control9 view, App.Contracts.HoldingDetail page)
+		{
+			List<List<ns2.Holding>> groups = new List<List<ns2.Holding>>();
+			Dictionary<string, List<ns2.Holding>> byCategory = new Dictionary<string, List<ns2.Holding>>();
+			foreach (ns2.Holding holding in App.Requests.PageNodeRegistry.pages)
+			{
+				if (!IsOnPage(holding.class817_0, page))
+				{
+					continue;
+				}
+				List<ns2.Holding> group;
+				if (holding.enum121_0 == ns2.Holding.ListItemKind.Grid)
+				{
+					groups.Add(new List<ns2.Holding> { holding });
+					continue;
+				}
+				if (!byCategory.TryGetValue(holding.class817_0.Name, out group))
+				{
+					group = new List<ns2.Holding>();
+					byCategory[holding.class817_0.Name] = group;
+					groups.Add(group);
+				}
+				group.Add(holding);
+			}
+			view.SuspendLayout();
+			TabControl tabs = null;
+			if (view.GetViewMode() == ns3.DisplaySettings.DisplayMode.const_2)
+			{
+				tabs = new TabControl();
+				tabs.Dock = DockStyle.Fill;
+				tabs.SizeMode = TabSizeMode.Fixed;
+				tabs.Layout += view.OnTabLayout;
+				view.Controls.Add(tabs);
+			}
+			foreach (List<ns2.Holding> group in groups)
+			{
+				if (!GroupIsDefined(view, group))
+				{
+					continue;
+				}
+				Panel panel = view.BuildSection(group);
+				App.Contracts.HoldingDetail key = group[0].class817_0;
+				view.PanelsByKey[key] = panel;
+				view.TrackedKeys.Add(key);
+				if (tabs != null)
+				{
+					IList<string> path = GetCategoryPath(key);
+					TabPage tab = new TabPage(path.Count == 0 ? key.Name : path[path.Count - 1]);
+					tab.AutoScroll = true;
+					tab.Layout += view.OnTabPageLayout;
+					tab.Controls.Add(panel);
+					tabs.TabPages.Add(tab);
+				}
+				else
+				{
+					view.Controls.Add(panel);
+				}
+			}
+			view.ShownPage = page;
+			view.ResumeLayout(true);
+			if (tabs == null)
+			{
+				ArrangeSections(view, view);
+			}
+		}
+
+		private static bool GroupIsDefined(ns41.Control9 view, List<ns2.Holding> group)
+		{
+			foreach (ns2.Holding holding in group)
+			{
+				foreach (ns7.ItemPair pair in view.GetPrimaryItems().ilist_0)
+				{
+					if ((pair.class23_0 != null && smethod_1067(pair.class23_0, holding.int_0)) || (pair.class23_1 != null && smethod_1067(pair.class23_1, holding.int_0)))
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Places the sections the container holds in columns: down a column until the next
+		/// would pass the bottom, then on to the next column, 3 px apart. A section that fills
+		/// its container (a grid) is left to its docking.
+		/// </summary>
+		internal static void ArrangeSections(ns41.Control9 view, Control container)
+		{
+			int left = 0;
+			int top = 0;
+			int columnWidth = 0;
+			foreach (App.Contracts.HoldingDetail key in view.TrackedKeys)
+			{
+				Panel panel;
+				if (!view.PanelsByKey.TryGetValue(key, out panel) || panel.Parent != container || panel.Dock == DockStyle.Fill)
+				{
+					continue;
+				}
+				if (top != 0 && top + panel.Height > container.ClientSize.Height)
+				{
+					left += columnWidth + 3;
+					top = 0;
+					columnWidth = 0;
+				}
+				panel.Location = new Point(left, top);
+				top += panel.Height + 3;
+				columnWidth = Math.Max(columnWidth, panel.Width);
+			}
+		}
+
+		/// <summary>
+		/// The section last brought into view, else the first section shown, else the page.
+		/// </summary>
+		internal static App.Contracts.HoldingDetail smethod_2283(ns41.Control9 view)
+		{
+			if (view.SelectedSection != null)
+			{
+				return view.SelectedSection;
+			}
+			return view.TrackedKeys.Count != 0 ? view.TrackedKeys[0] : view.ShownPage;
+		}
+
+		/// <summary>
+		/// Shows the page again and brings the section of the category into view (its tab, in
+		/// the second view mode).
+		/// </summary>
+		internal static void smethod_2853(App.Contracts.HoldingDetail page, ns41.Control9 view, App.Contracts.HoldingDetail detail)
+		{
+			if (page == null)
+			{
+				return;
+			}
+			smethod_2604(view, page);
+			if (detail == null)
+			{
+				return;
+			}
+			foreach (App.Contracts.HoldingDetail key in view.TrackedKeys)
+			{
+				if (key.Name == detail.Name)
+				{
+					Panel panel = view.PanelsByKey[key];
+					TabPage tab = panel.Parent as TabPage;
+					if (tab != null)
+					{
+						((TabControl)tab.Parent).SelectedTab = tab;
+					}
+					view.SelectedSection = key;
+					return;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Gives the view the display mode; its rows take it through the view's queue.
+		/// </summary>
+		internal static void smethod_588(ns41.Control9 view, ns49.EditMode mode)
+		{
+			view.SetDisplayMode(mode);
+			foreach (Panel panel in view.PanelsByKey.Values)
+			{
+				foreach (Control control in panel.Controls)
+				{
+					if (control is ns26.ItemControl)
+					{
+						view.PendingControls.Enqueue(control);
+					}
+				}
+			}
+		}
+
+		internal static void smethod_771(ns27.HoldingExplorerForm form)
+		{
+			form.Components = new System.ComponentModel.Container();
+			form.SplitContainer = new SplitContainer();
+			form.NavigationTree = new TreeView();
+			form.DetailsView = new ns41.Control9();
+			form.NameBox = new TextBox();
+			form.NodeImages = new ImageList(form.Components);
+			form.MainToolStrip = new ToolStrip();
+			form.ToolButton0 = new ToolStripButton("Expand All");
+			form.ToolButton1 = new ToolStripButton("Collapse All");
+			form.SecondaryToolStrip = new ToolStrip();
+			ToolStripButton[] keyButtons = new ToolStripButton[14];
+			for (int i = 0; i < keyButtons.Length; i++)
+			{
+				keyButtons[i] = new ToolStripButton(i.ToString(System.Globalization.CultureInfo.InvariantCulture));
+				keyButtons[i].CheckOnClick = true;
+				keyButtons[i].Click += form.OnRefreshRequested;
+			}
+			form.ToolButton2 = keyButtons[0];
+			form.ToolButton3 = keyButtons[1];
+			form.ToolButton4 = keyButtons[2];
+			form.ToolButton5 = keyButtons[3];
+			form.ToolButton6 = keyButtons[4];
+			form.ToolButton7 = keyButtons[5];
+			form.ToolButton8 = keyButtons[6];
+			form.ToolButton9 = keyButtons[7];
+			form.ToolButton10 = keyButtons[8];
+			form.ToolButton11 = keyButtons[9];
+			form.ToolButton12 = keyButtons[10];
+			form.ToolButton13 = keyButtons[11];
+			form.ToolButton14 = keyButtons[12];
+			form.ToolButton15 = keyButtons[13];
+			form.ExpertModeButton = new ToolStripButton("Expert");
+			form.FilterBox = new TextBox();
+			form.StatusLabel = new Label();
+			form.SuspendLayout();
+			form.NodeImages.ImageSize = new Size(16, 16);
+			form.NodeImages.Images.Add(new Bitmap(16, 16));
+			form.ToolButton0.Click += form.ExpandTree;
+			form.ToolButton1.Click += form.CollapseTree;
+			form.MainToolStrip.Items.AddRange(new ToolStripItem[] { form.ToolButton0, form.ToolButton1 });
+			form.MainToolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			form.ExpertModeButton.CheckOnClick = true;
+			form.ExpertModeButton.Click += form.OnRefreshRequested;
+			form.SecondaryToolStrip.Items.AddRange(keyButtons);
+			form.SecondaryToolStrip.Items.Add(form.ExpertModeButton);
+			form.SecondaryToolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			form.FilterBox.Dock = DockStyle.Top;
+			form.FilterBox.TextChanged += form.OnReloadRequested;
+			form.FilterBox.Enter += form.SelectFilterText;
+			form.NavigationTree.Dock = DockStyle.Fill;
+			form.NavigationTree.ImageList = form.NodeImages;
+			form.NavigationTree.HideSelection = false;
+			form.NavigationTree.AfterSelect += form.OnNodeSelected;
+			form.StatusLabel.Dock = DockStyle.Bottom;
+			form.StatusLabel.Height = 18;
+			form.NameBox.Dock = DockStyle.Top;
+			form.NameBox.ReadOnly = true;
+			form.DetailsView.Dock = DockStyle.Fill;
+			form.SplitContainer.Dock = DockStyle.Fill;
+			form.SplitContainer.Panel1.Controls.Add(form.NavigationTree);
+			form.SplitContainer.Panel1.Controls.Add(form.FilterBox);
+			form.SplitContainer.Panel1.Controls.Add(form.StatusLabel);
+			form.SplitContainer.Panel2.Controls.Add(form.DetailsView);
+			form.SplitContainer.Panel2.Controls.Add(form.NameBox);
+			form.Controls.Add(form.SplitContainer);
+			form.Controls.Add(form.SecondaryToolStrip);
+			form.Controls.Add(form.MainToolStrip);
+			form.Text = "Navigator";
+			form.ClientSize = new Size(720, 480);
+			form.ShowIcon = false;
+			if (smethod_2725().int_3 > 0)
+			{
+				form.SplitContainer.SplitterDistance = smethod_2725().int_3;
+			}
+			else
+			{
+				form.SplitContainer.SplitterDistance = 240;
+			}
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		internal static void InitializeSourceForm(App.Annotations.Form21 form)
+		{
+			form.itemBrowser = new ns41.Control9();
+			form.SearchBox = new TextBox();
+			form.StatusLabel = new Label();
+			form.SuspendLayout();
+			form.itemBrowser.Dock = DockStyle.Fill;
+			form.SearchBox.Dock = DockStyle.Top;
+			form.StatusLabel.Dock = DockStyle.Bottom;
+			form.StatusLabel.Height = 18;
+			form.Controls.Add(form.itemBrowser);
+			form.Controls.Add(form.SearchBox);
+			form.Controls.Add(form.StatusLabel);
+			form.ClientSize = new Size(700, 480);
+			form.ShowIcon = false;
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// While the window moves it shows through; once it has stood still it is solid again.
+		/// </summary>
+		internal static void UpdateMoveState(App.Annotations.Form21 form, bool settled)
+		{
+			form.Opacity = settled ? 1.0 : 0.85;
+		}
+
+		internal static void smethod_641(ns2.SessionItemsForm form)
+		{
+			form.panel = new Panel();
+			form.SuspendLayout();
+			form.panel.Dock = DockStyle.Fill;
+			form.panel.AutoScroll = true;
+			form.Controls.Add(form.panel);
+			form.Text = "Favorites";
+			form.ClientSize = new Size(260, 400);
+			form.ShowIcon = false;
+			form.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// Removes the favorites' rows, before they are built again.
+		/// </summary>
+		internal static void smethod_2415(ns2.SessionItemsForm form)
+		{
+			for (int i = form.panel.Controls.Count - 1; i >= 0; i--)
+			{
+				Control row = form.panel.Controls[i];
+				form.panel.Controls.RemoveAt(i);
+				row.Dispose();
+			}
 		}
 	}
 }

@@ -944,5 +944,85 @@ namespace ns60
 			form.FileTree.SelectedNode = form.FileTree.Nodes[form.FileTree.Nodes.Count - 1 - index];
 			form.MainTabs.SelectedTab = form.FilesTab;
 		}
+
+		/// <summary>
+		/// The key the controller's entries list the item under and whether it is set (the first
+		/// definition of the item, of any kind); false when none defines it.
+		/// </summary>
+		internal static bool FindDefinitionKey(ns15.DataModel model, int itemId, out int key, out bool set)
+		{
+			foreach (ns36.EditorRecord record in model.ilist_0)
+			{
+				foreach (ns62.CardInfo entry in record.ilist_0)
+				{
+					if (entry.int_0 == itemId)
+					{
+						key = entry.ushort_0;
+						set = entry.bool_0;
+						return true;
+					}
+				}
+				foreach (ns34.FlagEntryB entry in record.ilist_1)
+				{
+					if (entry.int_0 == itemId)
+					{
+						key = entry.ushort_0;
+						set = entry.bool_0;
+						return true;
+					}
+				}
+				foreach (ns45.DataSource entry in record.ilist_2)
+				{
+					if (entry.int_0 == itemId)
+					{
+						key = entry.ushort_0;
+						set = entry.bool_0;
+						return true;
+					}
+				}
+				foreach (ns26.FlagEntryD entry in record.ilist_3)
+				{
+					if (entry.int_0 == itemId)
+					{
+						key = entry.ushort_0;
+						set = entry.bool_0;
+						return true;
+					}
+				}
+				foreach (ns37.ColumnInfo entry in record.ilist_4)
+				{
+					if (entry.int_0 == itemId)
+					{
+						key = entry.ushort_0;
+						set = entry.bool_0;
+						return true;
+					}
+				}
+			}
+			key = 0;
+			set = false;
+			return false;
+		}
+
+		/// <summary>
+		/// The page a category is on: the category of the first part of its path.
+		/// </summary>
+		internal static App.Contracts.HoldingDetail smethod_1689(App.Contracts.HoldingDetail detail)
+		{
+			if (detail == null)
+			{
+				return null;
+			}
+			IList<string> path = GetCategoryPath(detail);
+			return path.Count == 0 ? detail : new App.Contracts.HoldingDetail(path[0]);
+		}
+
+		/// <summary>
+		/// The category of a path written with the separator (e.g. "System").
+		/// </summary>
+		internal static App.Contracts.HoldingDetail smethod_3278(string path, char separator)
+		{
+			return new App.Contracts.HoldingDetail(string.Join("/", path.Split(new char[] { separator }, StringSplitOptions.RemoveEmptyEntries)));
+		}
 	}
 }

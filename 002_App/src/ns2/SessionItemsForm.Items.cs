@@ -1,0 +1,47 @@
+using ns15;
+using ns60;
+using ns7;
+
+namespace ns2
+{
+	internal sealed partial class SessionItemsForm
+	{
+		/// <summary>
+		/// One row per favorite item and controller of the tune that defines it, in the order the
+		/// favorites were added, each compared with its counterpart in the target.
+		/// </summary>
+		private void RebuildItems()
+		{
+			EditorUtilities.smethod_2415(this);
+			int top = 0;
+			foreach (int id in EditorUtilities.smethod_2725().list_1)
+			{
+				Holding holding = EditorUtilities.smethod_2836(id);
+				if (holding == null)
+				{
+					continue;
+				}
+				foreach (ItemPair pair in this.project.ilist_0)
+				{
+					foreach (DataModel model in new DataModel[] { pair.class23_0, pair.class23_1 })
+					{
+						if (model == null)
+						{
+							continue;
+						}
+						System.Windows.Forms.Control row = EditorUtilities.CreateItemRow(holding, model, this.mode, EditorUtilities.smethod_76(model, this.target));
+						if (row == null)
+						{
+							continue;
+						}
+						row.Top = top;
+						row.Width = this.panel.ClientSize.Width;
+						row.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+						this.panel.Controls.Add(row);
+						top = row.Bottom + 3;
+					}
+				}
+			}
+		}
+	}
+}
