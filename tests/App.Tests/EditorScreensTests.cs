@@ -274,5 +274,20 @@ namespace App.Tests
 				ns3.DisplaySettings.string_0 = saved;
 			}
 		}
+			[Fact]
+		public void UndoingATableGivesItTheOpenedValuesAgain()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			ns15.DataModel model = tune.ilist_0[0].class23_0;
+			ns45.DataSource spark = EditorUtilities.smethod_1429(model, 100);
+			bool present;
+			Assert.False(model.CanSelect(spark, out present));
+			spark.method_1(model.class1015_0, 1, 2, 12.5);
+			Assert.True(model.CanSelect(spark, out present));
+			EditorUtilities.UndoChanges(model, spark);
+			Assert.Equal(1.0, spark.method_0(model.class1015_0, 1, 2));
+			Assert.False(model.CanSelect(spark, out present));
+			Assert.True(present);
+		}
 	}
 }

@@ -33,5 +33,32 @@ namespace ns15
 			this.class1015_1 = new Device(device);
 			this.string_0 = name;
 		}
+
+		/// <summary>
+		/// True when the table's values differ from the tune as it was opened (so there is a
+		/// change to undo); present tells whether the controller's memory holds the table at all.
+		/// </summary>
+		internal bool CanSelect(ns45.DataSource source, out bool present)
+		{
+			present = true;
+			try
+			{
+				for (int row = 0; row < source.int_1; row++)
+				{
+					for (int column = 0; column < source.int_2; column++)
+					{
+						if (source.method_0(this.class1015_0, row, column) != source.method_0(this.class1015_1, row, column))
+						{
+							return true;
+						}
+					}
+				}
+			}
+			catch (System.ArgumentOutOfRangeException)
+			{
+				present = false;
+			}
+			return false;
+		}
 	}
 }

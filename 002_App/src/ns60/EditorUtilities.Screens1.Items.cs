@@ -462,5 +462,19 @@ namespace ns60
 				row.Dispose();
 			}
 		}
+			/// <summary>
+		/// Copies the row's table to the clipboard as text; a clipboard that can't be had leaves
+		/// it as it was.
+		/// </summary>
+		internal static void CopyItem(ns16.Control8 control)
+		{
+			try
+			{
+				Clipboard.SetText(TableText(control.context, control.ViewOptions));
+			}
+			catch (System.Runtime.InteropServices.ExternalException)
+			{
+			}
+		}
 	}
 }

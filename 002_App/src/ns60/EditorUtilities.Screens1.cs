@@ -1024,5 +1024,41 @@ namespace ns60
 		{
 			return new App.Contracts.HoldingDetail(string.Join("/", path.Split(new char[] { separator }, StringSplitOptions.RemoveEmptyEntries)));
 		}
+
+		/// <summary>
+		/// Gives the table the values it had when the tune was opened.
+		/// </summary>
+		internal static void UndoChanges(ns15.DataModel model, ns45.DataSource source)
+		{
+			for (int row = 0; row < source.int_1; row++)
+			{
+				for (int column = 0; column < source.int_2; column++)
+				{
+					source.method_1(model.class1015_0, row, column, source.method_0(model.class1015_1, row, column));
+				}
+			}
+		}
+
+		/// <summary>
+		/// The table's values as text: one line a row, tab between values (the table window's
+		/// paste reads the same).
+		/// </summary>
+		internal static string TableText(ns15.DataModel model, ns45.DataSource source)
+		{
+			System.Text.StringBuilder text = new System.Text.StringBuilder();
+			for (int row = 0; row < source.int_1; row++)
+			{
+				for (int column = 0; column < source.int_2; column++)
+				{
+					if (column != 0)
+					{
+						text.Append('\t');
+					}
+					text.Append(source.method_0(model.class1015_0, row, column).ToString(CultureInfo.CurrentCulture));
+				}
+				text.AppendLine();
+			}
+			return text.ToString();
+		}
 	}
 }
