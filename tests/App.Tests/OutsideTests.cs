@@ -119,6 +119,29 @@ namespace App.Tests
 			}
 		}
 
+		[Fact]
+		public void SuiteInfoListsTheInterfacesRecordsAndItHoldsNone()
+		{
+			using (ns58.Form51 form = new ns58.Form51(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), new Stubs.ConverterHost(), "test"))
+			{
+				form.Show();
+				Assert.Equal("Status: No records on the interface.", form.statusLabel.Text);
+				Assert.Equal(string.Empty, form.reportTextBox.Text);
+				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void SuiteInfoWithoutAnInterfaceSaysSo()
+		{
+			using (ns58.Form51 form = new ns58.Form51(new ns60.ConnectionWrapper(null), new Stubs.ConverterHost(), "test"))
+			{
+				form.Show();
+				Assert.Equal("Status: No interface connected.", form.statusLabel.Text);
+				form.Hide();
+			}
+		}
+
 		private static ns52.Form41 NewReader(ns60.ConnectionWrapper connection, string folder)
 		{
 			return new ns52.Form41(connection, new Stubs.ConverterHost(), new ns29.ControllerList(new System.Collections.Generic.List<ns27.ControllerEntry>()), new ns50.ArchiveWriter(folder), selection => true);

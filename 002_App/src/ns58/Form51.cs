@@ -1,10 +1,8 @@
 using App.Annotations;
 using App.Notes;
-using App.Serializers;
 using ns60;
 using ns46;
 using ns47;
-using ns56;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,7 +10,7 @@ using System.Windows.Forms;
 
 namespace ns58
 {
-    internal sealed class Form51 : Form, IProgress<Tuple<int, string>>, IProgress<string>
+    internal sealed partial class Form51 : Form, IProgress<Tuple<int, string>>, IProgress<string>
     {
         /// <summary>
         /// Display rank for each category heading in the report. A lower number prints earlier.

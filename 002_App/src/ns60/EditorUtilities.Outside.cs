@@ -530,5 +530,92 @@ namespace ns60
 			form.ResumeLayout(false);
 			form.PerformLayout();
 		}
+
+		/// <summary>
+		/// The records the connected interface holds; false when there is no interface or it
+		/// can't tell.
+		/// </summary>
+		internal static bool smethod_2163(IDeviceContext context, out IAttachment[] attachments)
+		{
+			attachments = null;
+			ConnectionWrapper wrapper = context as ConnectionWrapper;
+			object connection = wrapper != null ? wrapper.interface28_0 : context;
+			CanProtocolInterface current = connection as CanProtocolInterface;
+			if (current != null)
+			{
+				return current.method_15(out attachments);
+			}
+			EcuConnection earlier = connection as EcuConnection;
+			return earlier != null && earlier.method_14(out attachments);
+		}
+
+		internal static ReportItem smethod_2162(IAttachment attachment)
+		{
+			switch (attachment.imethod_0())
+			{
+			case 1:
+				return new SummaryItem(attachment);
+			case 2:
+				return new DetailItem(attachment);
+			default:
+				return new ReportItem(attachment);
+			}
+		}
+
+		/// <summary>
+		/// The record's text field under the letter, or empty.
+		/// </summary>
+		internal static string smethod_3271(ReportItem item, string letter)
+		{
+			string value;
+			return item.dictionary_0.TryGetValue(letter, out value) ? value : string.Empty;
+		}
+
+		/// <summary>
+		/// The name of an amount's kind.
+		/// </summary>
+		internal static string smethod_2925(int kind)
+		{
+			switch (kind)
+			{
+			case 1:
+				return "Credits";
+			case 2:
+				return "Expires";
+			default:
+				return kind.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			}
+		}
+
+		internal static void smethod_2825(ns58.Form51 form)
+		{
+			form.mainToolStrip = new ToolStrip();
+			form.saveButton = new ToolStripButton("Save");
+			form.separator = new ToolStripSeparator();
+			form.copyButton = new ToolStripButton("Copy");
+			form.statusBar = new StatusStrip();
+			form.statusLabel = new ToolStripStatusLabel("Status: ");
+			form.progressBar = new ToolStripProgressBar();
+			form.reportTextBox = new RichTextBox();
+			form.SuspendLayout();
+			form.saveButton.Click += form.OnSaveClick;
+			form.copyButton.Click += delegate
+			{
+				if (!string.IsNullOrEmpty(form.reportTextBox.Text))
+				{
+					Clipboard.SetText(form.reportTextBox.Text.Replace("\n", "\r\n"));
+				}
+			};
+			form.mainToolStrip.Items.AddRange(new ToolStripItem[] { form.saveButton, form.separator, form.copyButton });
+			form.statusBar.Items.AddRange(new ToolStripItem[] { form.statusLabel, form.progressBar });
+			form.reportTextBox.Dock = DockStyle.Fill;
+			form.reportTextBox.ReadOnly = true;
+			form.reportTextBox.MouseUp += form.ShowContextMenu;
+			form.Controls.AddRange(new Control[] { form.reportTextBox, form.mainToolStrip, form.statusBar });
+			form.Text = "Suite Info";
+			form.ClientSize = new Size(480, 400);
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
 	}
 }
