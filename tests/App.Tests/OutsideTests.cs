@@ -142,6 +142,20 @@ namespace App.Tests
 			}
 		}
 
+		[Fact]
+		public void LogInSignsNobodyIn()
+		{
+			using (ns55.Form48 form = new ns55.Form48(new ns60.ConnectionWrapper(new Stubs.VehicleInterface())))
+			{
+				form.Show();
+				form.OnSignInClick(form.SignInButton, EventArgs.Empty);
+				Pump(() => form.SignInButton.Enabled);
+				Assert.Equal("Interface: 20000001", form.InterfaceLabel.Text);
+				Assert.StartsWith("Sign-in failed.", form.StatusLabel.Text);
+				form.Hide();
+			}
+		}
+
 		private static ns52.Form41 NewReader(ns60.ConnectionWrapper connection, string folder)
 		{
 			return new ns52.Form41(connection, new Stubs.ConverterHost(), new ns29.ControllerList(new System.Collections.Generic.List<ns27.ControllerEntry>()), new ns50.ArchiveWriter(folder), selection => true);
