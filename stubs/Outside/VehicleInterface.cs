@@ -1,8 +1,8 @@
 // Stand-in for the vehicle interface device (the hardware between the computer and the vehicle's
 // bus). Plain: it is plugged in and open from the start, and answers the program's requests from
 // what it holds: one engine controller (kind 39, VIN, serial, OS) with a small memory image of two
-// segments. It holds no licence records, no credits and no time-limited licence, and its firmware
-// never needs updating. It talks to no hardware and no network.
+// segments. It holds no licence records, no credits and no time-limited licence (its licence area
+// is empty), and its firmware never needs updating. It talks to no hardware and no network.
 using System;
 using System.Collections.Generic;
 using ns60;
@@ -16,6 +16,7 @@ namespace Stubs
 		public VehicleInterface()
 		{
 			this.ushort_0 = 1;
+			this.class1215_0.enum61_0 = Enum61.const_1;
 			List<ModuleEntry> image = new List<ModuleEntry>();
 			foreach (uint address in new uint[] { 0x0000, 0x8000 })
 			{
@@ -103,6 +104,11 @@ namespace Stubs
 		}
 
 		internal override void method_17(IProgress<Tuple<int, string>> progress)
+		{
+			progress.Report(Tuple.Create(100, "Up to date"));
+		}
+
+		internal override void method_11(Class914 firmware, IProgress<Tuple<int, string>> progress)
 		{
 			progress.Report(Tuple.Create(100, "Up to date"));
 		}

@@ -156,6 +156,34 @@ namespace App.Tests
 			}
 		}
 
+		[Fact]
+		public void CreditResyncIsRefusedByTheLicenceServer()
+		{
+			Stubs.ConverterHost host = new Stubs.ConverterHost();
+			using (ns55.LicenseResyncForm form = new ns55.LicenseResyncForm(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), host, "test"))
+			{
+				form.Show();
+				Pump(() => form.ActionButton.Text == "Close");
+				Assert.Equal("Resync failed. License not found.", form.StatusLabel.Text);
+				Assert.Contains("Resync failed. License not found.", host.Log);
+				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void CreditResyncWaitsForAnInterfaceUntilCanceled()
+		{
+			using (ns55.LicenseResyncForm form = new ns55.LicenseResyncForm(new ns60.ConnectionWrapper(null), new Stubs.ConverterHost(), "test"))
+			{
+				form.Show();
+				Pump(() => form.StatusLabel.Text == "Please connect an MPVI interface...");
+				form.OnCancelClicked(form.CancelButton, EventArgs.Empty);
+				Pump(() => form.StatusLabel.Text == "Canceled.");
+				Assert.Equal("Canceled.", form.StatusLabel.Text);
+				form.Hide();
+			}
+		}
+
 		private static ns52.Form41 NewReader(ns60.ConnectionWrapper connection, string folder)
 		{
 			return new ns52.Form41(connection, new Stubs.ConverterHost(), new ns29.ControllerList(new System.Collections.Generic.List<ns27.ControllerEntry>()), new ns50.ArchiveWriter(folder), selection => true);

@@ -16,6 +16,20 @@ namespace ns19
 		/// <summary>Present in every complete answer.</summary>
 		const_43 = 43,
 		/// <summary>The name of the result.</summary>
-		const_44 = 44
+		const_44 = 44,
+		/// <summary>Firmware for the interface.</summary>
+		const_51 = 51,
+		/// <summary>The licence block to write to the interface.</summary>
+		const_53 = 53,
+		/// <summary>The licence area to write to the interface.</summary>
+		const_55 = 55,
+		/// <summary>An interface's serial (request).</summary>
+		const_56 = 56,
+		/// <summary>The number of licence records (request).</summary>
+		const_57 = 57,
+		/// <summary>The interface's licence area (request).</summary>
+		const_58 = 58,
+		/// <summary>The interface's licence block (request).</summary>
+		const_59 = 59
 	}
 }

@@ -8,20 +8,15 @@ using System.Windows.Forms;
 using App.Annotations;
 using App.Contracts;
 using App.Flags;
-using App.Serializers;
 using ns60;
 using ns15;
 using ns19;
 using ns2;
 using ns32;
 using ns35;
-using ns41;
 using ns46;
-using ns54;
-using ns57;
 using ns62;
 using ns8;
-using EldevoEditor;
 
 namespace ns55
 {
@@ -249,7 +244,7 @@ namespace ns55
 							// the worker's completion handler calls smethod_2779 with true, and
 							// before that only false is passed.
 							Class914 payload = new Class914((byte[])fields[ResponseKey.const_51]);
-							Form33 form = new Form33();
+							ns29.ProgressForm form = new ns29.ProgressForm();
 							EditorUtilities.smethod_2779(false, form);
 							BackgroundWorker backgroundWorker = new BackgroundWorker();
 							backgroundWorker.DoWork += delegate(object sender, DoWorkEventArgs args)

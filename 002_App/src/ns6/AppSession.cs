@@ -16,7 +16,8 @@ namespace ns6
 		internal static string string_1 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Editor");
 
 		/// <summary>
-		/// The licences read from the interface device; empty until a device hands some over.
+		/// The licences the session holds: none (no interface in this build holds any, and nothing
+		/// else adds to them).
 		/// </summary>
 		internal static LicenseSet class2822_0 = new LicenseSet();
 
@@ -24,6 +25,11 @@ namespace ns6
 		/// The converter host exports go through (here its stand-in, stubs/Outside).
 		/// </summary>
 		internal static IConverterHost class888_0 = new Stubs.ConverterHost();
+
+		/// <summary>
+		/// The licence web service (here its stand-in, stubs/Outside, which refuses every request).
+		/// </summary>
+		internal static ns19.ILicenseServer LicenseServer = new Stubs.LicenseServer();
 
 		/// <summary>
 		/// The link to the vehicle interface (here over its stand-in, stubs/Outside).

@@ -12,6 +12,9 @@ namespace ns60
 		/// <summary>The interface's hardware revision (0: not known).</summary>
 		internal ushort ushort_0;
 
+		/// <summary>The interface's licence memory.</summary>
+		internal readonly InterfaceMemory class1215_0 = new InterfaceMemory();
+
 		public abstract bool imethod_4();
 
 		public abstract ImportMode imethod_5();
@@ -37,6 +40,9 @@ namespace ns60
 
 		/// <summary>Updates the interface's firmware, telling progress.</summary>
 		internal abstract void method_17(IProgress<Tuple<int, string>> progress);
+
+		/// <summary>Writes firmware the licence service sent to the interface, telling progress.</summary>
+		internal abstract void method_11(Class914 firmware, IProgress<Tuple<int, string>> progress);
 
 		/// <summary>
 		/// The time left on a time-limited licence; false when the interface holds none.

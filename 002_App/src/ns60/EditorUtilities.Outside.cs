@@ -617,5 +617,117 @@ namespace ns60
 			form.ResumeLayout(false);
 			form.PerformLayout();
 		}
+
+		/// <summary>
+		/// Cancel: stops a running resync; when none runs, closes the dialog.
+		/// </summary>
+		internal static void smethod_1096(ns55.LicenseResyncForm form)
+		{
+			form.CancelSource.Cancel();
+			if (form.CancelButton.Enabled)
+			{
+				form.DialogResult = DialogResult.Cancel;
+			}
+		}
+
+		/// <summary>
+		/// The number of licence records an earlier interface holds, for the backup.
+		/// </summary>
+		internal static void smethod_914(ns55.LicenseResyncForm form, IAttachment[] records, ref byte count)
+		{
+			count = (byte)records.Length;
+		}
+
+		internal static bool smethod_1094(out Enum61 mode, CanProtocolInterface connection)
+		{
+			mode = connection.class1215_0.enum61_0;
+			return true;
+		}
+
+		/// <summary>
+		/// Shows the interface's credits and licence count before the resync.
+		/// </summary>
+		internal static void smethod_1342(ns55.LicenseResyncForm form, MemoryLayout before, IAttachment[] records)
+		{
+			form.StatusLabel.Text = "Credits: " + before.method_2() + "    Licenses: " + records.Length;
+		}
+
+		/// <summary>
+		/// The resync request: the interface's licence area as it stands.
+		/// </summary>
+		internal static bool smethod_1093(ns46.IConverterHost host, MemoryArea area, ref byte[] request)
+		{
+			request = (byte[])area.byte_0.Clone();
+			return true;
+		}
+
+		/// <summary>
+		/// The interface's licence block, sent along in credit mode.
+		/// </summary>
+		internal static bool smethod_623(ns46.IConverterHost host, ref byte[] license, MemoryArea area)
+		{
+			license = (byte[])area.byte_1.Clone();
+			return true;
+		}
+
+		/// <summary>
+		/// Writes the licence area the service sent into the interface.
+		/// </summary>
+		internal static bool smethod_2879(byte[] data, ns46.IConverterHost host, MemoryArea area)
+		{
+			area.byte_0 = data;
+			area.enum55_0 = Enum55.const_1;
+			return true;
+		}
+
+		/// <summary>
+		/// Writes the licence block the service sent into the interface.
+		/// </summary>
+		internal static bool smethod_781(byte[] block, MemoryArea area, ns46.IConverterHost host)
+		{
+			area.byte_1 = block;
+			return true;
+		}
+
+		internal static void smethod_2580(MemoryArea area, Enum55 state)
+		{
+			area.enum55_0 = state;
+		}
+
+		internal static void smethod_560(ns55.LicenseResyncForm form)
+		{
+			form.HeaderPanel = new Panel();
+			form.TitleLabel = NewLabel(12, 10, 396, 22);
+			form.Step1Label = NewLabel(24, 48, 384, 18);
+			form.Step2Label = NewLabel(24, 68, 384, 18);
+			form.Step3Label = NewLabel(24, 88, 384, 18);
+			form.Step4Label = NewLabel(24, 108, 384, 18);
+			form.StatusLabel = NewLabel(12, 136, 396, 36);
+			form.ProgressBarControl = new ProgressBar();
+			form.FooterPanel = new Panel();
+			form.ActionButton = NewButton("Start", 242, 8, DialogResult.None);
+			form.CancelButton = NewButton("Cancel", 328, 8, DialogResult.None);
+			form.SuspendLayout();
+			form.TitleLabel.Text = "License Backup and Credit Resync";
+			form.TitleLabel.Font = new Font(form.Font, FontStyle.Bold);
+			form.HeaderPanel.Controls.Add(form.TitleLabel);
+			form.HeaderPanel.Dock = DockStyle.Top;
+			form.HeaderPanel.Height = 40;
+			form.Step1Label.Text = "1. Connect the interface.";
+			form.Step2Label.Text = "2. The licenses on the interface are read.";
+			form.Step3Label.Text = "3. They are synchronised with the license server.";
+			form.Step4Label.Text = "4. The result is written back to the interface.";
+			form.ProgressBarControl.Location = new Point(12, 176);
+			form.ProgressBarControl.Size = new Size(396, 18);
+			form.ActionButton.Click += form.OnActionClicked;
+			form.CancelButton.Click += form.OnCancelClicked;
+			form.FooterPanel.Controls.AddRange(new Control[] { form.ActionButton, form.CancelButton });
+			form.FooterPanel.Dock = DockStyle.Bottom;
+			form.FooterPanel.Height = 42;
+			form.Controls.AddRange(new Control[] { form.HeaderPanel, form.Step1Label, form.Step2Label, form.Step3Label, form.Step4Label, form.StatusLabel, form.ProgressBarControl, form.FooterPanel });
+			SetDialogFrame(form, "Suite Options", 420, 244);
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
 	}
 }
