@@ -184,6 +184,21 @@ namespace App.Tests
 			}
 		}
 
+		[Fact]
+		public void ChecksumsBeforeExportOnlyWhereTheTuneAllowsThem()
+		{
+			ns60.DeviceList list = new ns60.DeviceList("test");
+			ns60.Device device = new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "VIN", "1234", "OS");
+			device.ilist_0.Add(new ns60.ModuleEntry(0, new byte[] { 0, 0, 1, 2, 3 }));
+			list.ilist_0.Add(device);
+			ns15.ProjectModel tune = new ns15.ProjectModel(list);
+			Assert.False(ns60.EditorUtilities.smethod_621(tune));
+			list.dictionary_0[ns60.SettingKey.Checksum] = "1";
+			Assert.Equal(1, (byte)ns60.EditorUtilities.smethod_1441(tune));
+			Assert.True(ns60.EditorUtilities.smethod_621(tune));
+			Assert.Equal(0, (byte)ns60.EditorUtilities.smethod_1441(tune));
+		}
+
 		private static ns52.Form41 NewReader(ns60.ConnectionWrapper connection, string folder)
 		{
 			return new ns52.Form41(connection, new Stubs.ConverterHost(), new ns29.ControllerList(new System.Collections.Generic.List<ns27.ControllerEntry>()), new ns50.ArchiveWriter(folder), selection => true);

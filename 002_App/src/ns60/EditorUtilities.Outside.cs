@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using ns27;
 using ns29;
+using ns15;
 
 namespace ns60
 {
@@ -728,6 +729,80 @@ namespace ns60
 			SetDialogFrame(form, "Suite Options", 420, 244);
 			form.ResumeLayout(false);
 			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// How validating a tune's checksums ended: const_0 all segments sum to zero, const_1 some
+		/// don't, const_2 the tune may not be checksummed.
+		/// </summary>
+		internal enum ChecksumResult : byte
+		{
+			const_0,
+			const_1,
+			const_2
+		}
+
+		/// <summary>
+		/// Checksums the tune before an export: in every segment of every controller, the first
+		/// 16-bit word (big-endian) is set so that the segment's words add up to zero. False when
+		/// the tune may not be checksummed (as recorded when it was read) or a segment is too short.
+		/// </summary>
+		internal static bool smethod_621(ProjectModel tune)
+		{
+			string allowed;
+			if (!tune.class3179_0.dictionary_0.TryGetValue(SettingKey.Checksum, out allowed) || allowed != "1")
+			{
+				return false;
+			}
+			foreach (Device device in tune.class3179_0.ilist_0)
+			{
+				foreach (ModuleEntry segment in device.ilist_0)
+				{
+					if (segment.byte_0.Length < 2)
+					{
+						return false;
+					}
+					segment.byte_0[0] = 0;
+					segment.byte_0[1] = 0;
+					ushort sum = (ushort)(0x10000 - SegmentSum(segment.byte_0));
+					segment.byte_0[0] = (byte)(sum >> 8);
+					segment.byte_0[1] = (byte)sum;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Validates the tune's checksums as smethod_621 writes them.
+		/// </summary>
+		internal static ChecksumResult smethod_1441(ProjectModel tune)
+		{
+			string allowed;
+			if (!tune.class3179_0.dictionary_0.TryGetValue(SettingKey.Checksum, out allowed) || allowed != "1")
+			{
+				return ChecksumResult.const_2;
+			}
+			foreach (Device device in tune.class3179_0.ilist_0)
+			{
+				foreach (ModuleEntry segment in device.ilist_0)
+				{
+					if (SegmentSum(segment.byte_0) != 0)
+					{
+						return ChecksumResult.const_1;
+					}
+				}
+			}
+			return ChecksumResult.const_0;
+		}
+
+		private static ushort SegmentSum(byte[] data)
+		{
+			int sum = 0;
+			for (int i = 0; i < data.Length; i += 2)
+			{
+				sum += data[i] << 8 | (i + 1 < data.Length ? data[i + 1] : 0);
+			}
+			return (ushort)sum;
 		}
 	}
 }
