@@ -27,7 +27,7 @@ namespace Stubs
 				}
 				image.Add(new ModuleEntry(address, data));
 			}
-			this.Controllers.Add(new KeyValuePair<ModuleDescriptor, List<ModuleEntry>>(new ModuleDescriptor(ns8.ModuleKind.flag_1, 16, ItemKind.const_39, ns15.ModuleKind.const_4, "1G1YY22G9W5100001", "12345678", "12212156"), image));
+			this.Controllers.Add(new KeyValuePair<ModuleDescriptor, List<ModuleEntry>>(new ModuleDescriptor(ns8.ModuleKind.flag_1, 16, ItemKind.const_39, ns15.ModuleKind.const_4, "1G1YY22GXW5100001", "12345678", "12212156"), image));
 		}
 
 		public override bool imethod_4()

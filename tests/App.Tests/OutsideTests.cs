@@ -93,7 +93,7 @@ namespace App.Tests
 				form.ReadCompleted = path => saved = path;
 				form.Show();
 				form.OnGatherInfoClick(form.gatherButton, EventArgs.Empty);
-				Assert.Equal("VIN: 1G1YY22G9W5100001", form.VinLabel.Text);
+				Assert.Equal("VIN: 1G1YY22GXW5100001", form.VinLabel.Text);
 				form.OnReadClick(form.readButton, EventArgs.Empty);
 				Pump(() => form.actionButton.Text == "Close");
 				form.Hide();
@@ -102,7 +102,7 @@ namespace App.Tests
 			ns60.ParseResult<ns60.DeviceList>.ParseOutcome opened = new ns60.ModuleExporter().method_1(System.IO.File.ReadAllBytes(saved));
 			Assert.Equal(ns60.ParseStatus.const_0, opened.enum19_0);
 			ns15.ProjectModel tune = new ns15.ProjectModel(opened.gparam_0);
-			Assert.Equal("1G1YY22G9W5100001", tune.class3179_0.ilist_0[0].method_2());
+			Assert.Equal("1G1YY22GXW5100001", tune.class3179_0.ilist_0[0].method_2());
 			Assert.Equal(2, tune.class3179_0.ilist_0[0].ilist_0.Count);
 		}
 
@@ -197,6 +197,22 @@ namespace App.Tests
 			Assert.Equal(1, (byte)ns60.EditorUtilities.smethod_1441(tune));
 			Assert.True(ns60.EditorUtilities.smethod_621(tune));
 			Assert.Equal(0, (byte)ns60.EditorUtilities.smethod_1441(tune));
+		}
+
+		[Fact]
+		public void ChangeVinChecksTheNewVin()
+		{
+			ns60.DeviceList list = new ns60.DeviceList("test");
+			list.ilist_0.Add(new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "1G1YY22GXW5100001", "1234", "12212156"));
+			using (App.Markers.Form12 form = new App.Markers.Form12(new ns15.ProjectModel(list)))
+			{
+				form.NewVinBox.Text = "1G1YY22G9W5100001";
+				Assert.Equal("Invalid Checksum", form.ProblemLabel.Text);
+				Assert.False(form.SubmitButton.Enabled);
+				form.NewVinBox.Text = "1M8GDM9AXKP042788";
+				Assert.True(string.IsNullOrEmpty(form.ProblemLabel.Text));
+				Assert.True(form.SubmitButton.Enabled);
+			}
 		}
 
 		private static ns52.Form41 NewReader(ns60.ConnectionWrapper connection, string folder)

@@ -75,6 +75,15 @@ namespace ns15
 			{
 				return new Dictionary<InfoKey, object>();
 			}
+
+			/// <summary>
+			/// Writes an identifier into the segments; where the layout isn't known nothing is
+			/// written and the answer is false.
+			/// </summary>
+			internal virtual bool vmethod_1(ICollection<ModuleEntry> segments, InfoKey key, string value)
+			{
+				return false;
+			}
 		}
 	}
 

@@ -804,5 +804,56 @@ namespace ns60
 			}
 			return (ushort)sum;
 		}
+
+		/// <summary>
+		/// True when the text is no VIN at all (not 17 letters and digits without I, O and Q).
+		/// </summary>
+		internal static bool smethod_2826(SoftwareVersion version)
+		{
+			return version.method_0();
+		}
+
+		internal static bool smethod_2891(SoftwareVersion version)
+		{
+			return version.method_4();
+		}
+
+		internal static void smethod_1313(App.Markers.Form12 form)
+		{
+			form.VinLabel = NewLabel(12, 14, 90, 18);
+			form.CurrentVinBox = new TextBox();
+			form.OsLabel = NewLabel(12, 40, 90, 18);
+			form.ProfileLabel = NewLabel(108, 40, 240, 18);
+			form.NewVinCaption = NewLabel(12, 70, 90, 18);
+			form.NewVinBox = new TextBox();
+			form.SerialCaption = NewLabel(12, 96, 90, 18);
+			form.CurrentOsLabel = NewLabel(108, 96, 240, 18);
+			form.ProblemLabel = NewLabel(12, 120, 336, 18);
+			form.ButtonsPanel = new Panel();
+			form.SubmitButton = NewButton("Change", 268, 8, DialogResult.None);
+			form.SuspendLayout();
+			form.VinLabel.Text = "Current VIN:";
+			form.CurrentVinBox.Location = new Point(108, 12);
+			form.CurrentVinBox.Size = new Size(240, 20);
+			form.CurrentVinBox.ReadOnly = true;
+			form.OsLabel.Text = "Vehicle:";
+			form.NewVinCaption.Text = "New VIN:";
+			form.NewVinBox.Location = new Point(108, 68);
+			form.NewVinBox.Size = new Size(240, 20);
+			form.NewVinBox.MaxLength = 17;
+			form.NewVinBox.CharacterCasing = CharacterCasing.Upper;
+			form.NewVinBox.TextChanged += form.ValidateInput;
+			form.SerialCaption.Text = "New vehicle:";
+			form.ProblemLabel.ForeColor = Color.Red;
+			form.SubmitButton.Enabled = false;
+			form.SubmitButton.Click += form.SubmitVin;
+			form.ButtonsPanel.Controls.Add(form.SubmitButton);
+			form.ButtonsPanel.Dock = DockStyle.Bottom;
+			form.ButtonsPanel.Height = 42;
+			form.Controls.AddRange(new Control[] { form.VinLabel, form.CurrentVinBox, form.OsLabel, form.ProfileLabel, form.NewVinCaption, form.NewVinBox, form.SerialCaption, form.CurrentOsLabel, form.ProblemLabel, form.ButtonsPanel });
+			SetDialogFrame(form, "Change VIN", 360, 186);
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
 	}
 }

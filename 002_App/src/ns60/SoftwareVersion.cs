@@ -35,6 +35,39 @@ namespace ns60
 			return false;
 		}
 
+		/// <summary>
+		/// True when the VIN carries no check digit (made outside North America: its first
+		/// character is not 1 to 5).
+		/// </summary>
+		internal bool method_1()
+		{
+			return this.vin.Length == 0 || this.vin[0] < '1' || this.vin[0] > '5';
+		}
+
+		/// <summary>
+		/// True when the ninth character is the VIN's check digit: the characters' values (letters
+		/// by the standard table) times their position weights, modulo 11, 10 written X.
+		/// </summary>
+		internal bool method_4()
+		{
+			if (this.method_0())
+			{
+				return false;
+			}
+			const string Letters = "ABCDEFGHJKLMNPRSTUVWXYZ";
+			const string Values = "12345678123457923456789";
+			int[] weights = new int[] { 8, 7, 6, 5, 4, 3, 2, 10, 0, 9, 8, 7, 6, 5, 4, 3, 2 };
+			int sum = 0;
+			for (int i = 0; i < 17; i++)
+			{
+				char c = char.ToUpperInvariant(this.vin[i]);
+				int value = char.IsDigit(c) ? c - '0' : Values[Letters.IndexOf(c)] - '0';
+				sum += value * weights[i];
+			}
+			int check = sum % 11;
+			return char.ToUpperInvariant(this.vin[8]) == (check == 10 ? 'X' : (char)('0' + check));
+		}
+
 		/// <summary>The model year, or 0 when the VIN doesn't tell.</summary>
 		internal int method_2()
 		{

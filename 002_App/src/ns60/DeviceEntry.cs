@@ -1,0 +1,30 @@
+namespace ns60
+{
+	/// <summary>
+	/// A controller's VIN, serial and OS as one entry. bool_0 tells whether the VIN and the OS
+	/// make a pair the controller can carry: the program's data holds no table of such pairs, so
+	/// any complete VIN pairs with a controller that reports an OS.
+	/// </summary>
+	internal sealed class DeviceEntry
+	{
+		internal readonly string string_0;
+
+		internal readonly string string_1;
+
+		internal readonly string string_2;
+
+		internal readonly bool bool_0;
+
+		public DeviceEntry(Device device) : this(device.method_2(), device.method_4(), device.method_6())
+		{
+		}
+
+		public DeviceEntry(string vin, string serial, string operatingSystem)
+		{
+			this.string_0 = vin;
+			this.string_1 = serial;
+			this.string_2 = operatingSystem;
+			this.bool_0 = !new SoftwareVersion(vin).method_0() && !string.IsNullOrEmpty(operatingSystem);
+		}
+	}
+}
