@@ -10,4 +10,19 @@ internal static class IconFactory
 	{
 		return ResourceImages.GetImage(source, size);
 	}
+
+	internal static Icon Load(IconSource source, int[] sizes)
+	{
+		return ResourceImages.GetIcon(source, sizes);
+	}
+
+	internal static Icon avik(IconSource source, params int[] sizes)
+	{
+		return ResourceImages.GetIcon(source, sizes);
+	}
+
+	internal static Image avik(IconSource source, int size)
+	{
+		return ResourceImages.GetImage(source, size);
+	}
 }
