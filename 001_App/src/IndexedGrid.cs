@@ -82,11 +82,11 @@ internal class IndexedGrid<T0, T1, T2>
 		}
 		else
 		{
-			bool flag3 = typeof(T2) == typeof(Brush2);
+			bool flag3 = typeof(T2) == typeof(NumericItem);
 			if (flag3)
 			{
-				Handler handler = ((Brush2)(object)Cells[0, 0]).GetSource().GetHandler();
-				Handler handler2 = ((Brush2)(object)other.Cells[0, 0]).GetSource().GetHandler();
+				object handler = ((NumericItem)(object)Cells[0, 0]).GetUnit().GetNamedResource();
+				object handler2 = ((NumericItem)(object)other.Cells[0, 0]).GetUnit().GetNamedResource();
 				// One handler null and the other not means the grids differ.
 				bool flag4 = (handler == null && handler2 != null) || (handler != null && handler2 == null);
 				if (flag4)

@@ -11,7 +11,7 @@ sealed partial class MainForm4
 {
 	readonly DescriptorSet descriptors;
 	readonly List<NamedMetrics> metrics;
-	readonly CurveMapping<PressureUnit> pressureUnit = PressureUnit.InHg;
+	readonly UnitDefinition<PressureUnit> pressureUnit = PressureUnit.InHg;
 	IContainer components;
 	ToolStrip tlsMain;
 	ToolStripButton tlbOpenFolder;
@@ -145,7 +145,7 @@ sealed partial class MainForm4
 		if (UserSettings.Default().TryGetValue(StatusCodes2.TertiaryStatus, out DiagnosticInfo info))
 		{
 			// A stored unit overrides the inHg default for every pressure box below.
-			pressureUnit = (CurveMapping<PressureUnit>)info.GetUnit();
+			pressureUnit = (UnitDefinition<PressureUnit>)info.GetUnit();
 		}
 		chkHeader.Checked = descriptors.GetValue(descriptors.GetTextField(StatusCodes2.QuaternaryStatus), false) == StringVault.Get(453941628);
 

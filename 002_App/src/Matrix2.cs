@@ -1,13 +1,13 @@
 using System;
 
-public sealed partial class Matrix2<T0, T1> : IndexedGrid<T0, T1, Quantity>
+internal sealed partial class Matrix2<T0, T1> : IndexedGrid<T0, T1, Quantity>
 {
     /// <summary>
     /// Grids match when they have the same bounds, the same unit resource in cell [0,0] (both null
     /// counts as equal) and matching column axis and column data. A null argument throws rather
     /// than returning false.
     /// </summary>
-    public override bool IsSameGrid(IndexedGrid<T0, T1, Quantity> other)
+    public override bool IsEquivalentTo(IndexedGrid<T0, T1, Quantity> other)
     {
         if (other == null)
         {
@@ -31,7 +31,7 @@ public sealed partial class Matrix2<T0, T1> : IndexedGrid<T0, T1, Quantity>
         {
             return false;
         }
-        else if (!ColumnAxis.Matches(other.ColumnAxis) || !columnData.Matches(other.columnData))
+        else if (!ColumnIndex.Matches(other.ColumnIndex) || !RowIndex.Matches(other.RowIndex))
         {
             return false;
         }
@@ -44,7 +44,7 @@ public sealed partial class Matrix2<T0, T1> : IndexedGrid<T0, T1, Quantity>
     /// </summary>
     public Matrix2<T0, T1> Subtract(Matrix2<T0, T1> b, int offset)
     {
-        if (!IsSameGrid(b))
+        if (!IsEquivalentTo(b))
         {
             throw new ArgumentException();
         }
@@ -62,16 +62,16 @@ public sealed partial class Matrix2<T0, T1> : IndexedGrid<T0, T1, Quantity>
         }
 
         // offset is passed straight to Combine for both axes.
-        var columns = ColumnAxis.Combine(b.ColumnAxis, offset);
-        for (int i = 0; i < columns.Values.Length; i++)
+        var columns = ColumnIndex.Combine(b.ColumnIndex, offset);
+        for (int i = 0; i < columns.Keys.Length; i++)
         {
-            result.ColumnAxis.Values[i] = columns.Values[i];
+            result.ColumnIndex.Keys[i] = columns.Keys[i];
         }
 
-        var data = columnData.Combine(b.columnData, offset);
-        for (int i = 0; i < data.Values.Length; i++)
+        var data = RowIndex.Combine(b.RowIndex, offset);
+        for (int i = 0; i < data.Keys.Length; i++)
         {
-            result.columnData.Values[i] = data.Values[i];
+            result.RowIndex.Keys[i] = data.Keys[i];
         }
 
         return result;
@@ -82,18 +82,18 @@ public sealed partial class Matrix2<T0, T1> : IndexedGrid<T0, T1, Quantity>
         // Cells are passed as they are, and labels, formats, axis values and the frozen flag are
         // copied after.
         Matrix2<object, object> result = new Matrix2<object, object>(Cells);
-        result.columnData.Label = columnData.Label;
-        result.columnData.Format = columnData.Format;
-        for (int i = 0; i < columnData.Values.Length; i++)
+        result.RowIndex.Label = RowIndex.Label;
+        result.RowIndex.Format = RowIndex.Format;
+        for (int i = 0; i < RowIndex.Keys.Length; i++)
         {
-            result.columnData.Values[i] = columnData.Values[i];
+            result.RowIndex.Keys[i] = RowIndex.Keys[i];
         }
 
-        result.ColumnAxis.Label = ColumnAxis.Label;
-        result.ColumnAxis.Format = ColumnAxis.Format;
-        for (int i = 0; i < ColumnAxis.Values.Length; i++)
+        result.ColumnIndex.Label = ColumnIndex.Label;
+        result.ColumnIndex.Format = ColumnIndex.Format;
+        for (int i = 0; i < ColumnIndex.Keys.Length; i++)
         {
-            result.ColumnAxis.Values[i] = ColumnAxis.Values[i];
+            result.ColumnIndex.Keys[i] = ColumnIndex.Keys[i];
         }
 
         result.IsFrozen = IsFrozen;
