@@ -1,11 +1,14 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 
 namespace ns36
 {
 	/// <summary>
 	/// One event of a log: its number, when it happened, its level, a message and data that
-	/// goes with it. In a tune's history the data is the tune as it was (its file's bytes).
+	/// goes with it. In a tune's history the data is the tune as it was (its file's bytes); in a
+	/// bus log it carries the message's fields (ns50.IExtraFields). An event logged from code may
+	/// carry the exception and the frame it was logged from.
 	/// </summary>
 	internal sealed class LogEvent : IEncryptedWritable
 	{
@@ -17,15 +20,25 @@ namespace ns36
 
 		private readonly string message;
 
-		private readonly byte[] data;
+		private readonly object data;
 
-		public LogEvent(int id, DateTime timestamp, Class889 level, string message, byte[] data)
+		private readonly Exception exception;
+
+		private readonly StackFrame stackFrame;
+
+		public LogEvent(int id, DateTime timestamp, Class889 level, string message, byte[] data) : this(id, timestamp, level, message, (object)data, null, null)
+		{
+		}
+
+		public LogEvent(int id, DateTime timestamp, Class889 level, string message, object data, Exception exception, StackFrame stackFrame)
 		{
 			this.id = id;
 			this.timestamp = timestamp;
 			this.level = level;
 			this.message = message;
 			this.data = data;
+			this.exception = exception;
+			this.stackFrame = stackFrame;
 		}
 
 		public int GetId()
@@ -53,24 +66,36 @@ namespace ns36
 			return this.data;
 		}
 
+		public Exception GetException()
+		{
+			return this.exception;
+		}
+
+		public StackFrame GetStackFrame()
+		{
+			return this.stackFrame;
+		}
+
 		/// <summary>
 		/// Layout: the number, the time (DateTime.ToBinary), the level's number, the message,
-		/// then the data's length (-1 for none) and bytes.
+		/// then the data's length (-1 for none) and bytes. Only byte data is written; the exception,
+		/// the frame and data of other kinds are not kept.
 		/// </summary>
 		void IEncryptedWritable.WriteEncrypted(BinaryWriter output)
 		{
+			byte[] bytes = this.data as byte[];
 			output.Write(this.id);
 			output.Write(this.timestamp.ToBinary());
 			output.Write(this.level.int_0);
 			output.Write(this.message ?? string.Empty);
-			if (this.data == null)
+			if (bytes == null)
 			{
 				output.Write(-1);
 			}
 			else
 			{
-				output.Write(this.data.Length);
-				output.Write(this.data);
+				output.Write(bytes.Length);
+				output.Write(bytes);
 			}
 		}
 
