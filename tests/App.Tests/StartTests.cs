@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
 using ns3;
 using ns60;
 using Xunit;
@@ -52,6 +55,51 @@ namespace App.Tests
 			DisplaySettings stored = DisplaySettings.smethod_0(this.displayPath);
 			Assert.Equal(!reopen, stored.bool_2);
 			Assert.Equal(1, stored.int_0 & 1);
+		}
+
+		[Fact]
+		public void AboutBoxFindsTheNewerReleaseTheServerHolds()
+		{
+			Assert.StartsWith("Update found", CheckForUpdate(new[] { "1.0.0\thttp://localhost/a", "999.0.0\thttp://localhost/b" }));
+		}
+
+		[Fact]
+		public void AboutBoxFindsNoUpdateWhenTheServerHoldsNoNewerRelease()
+		{
+			// The build carries no version of its own (0.0.0.0), so no held release may be newer: none is held.
+			Assert.Equal("No update found.", CheckForUpdate(new string[0]));
+		}
+
+		[Fact]
+		public void AboutBoxReportsAServerItCannotReach()
+		{
+			Assert.Equal("Checking for update failed. ConnectFailure", CheckForUpdate(null));
+		}
+
+		/// <summary>
+		/// Opens the about box against the update stand-in holding these releases (null: nothing
+		/// listens at the address) and returns its update line once the check is done.
+		/// </summary>
+		private static string CheckForUpdate(string[] releases)
+		{
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			string address = "http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/update/";
+			probe.Stop();
+			Environment.SetEnvironmentVariable("EDITOR_UPDATE_URL", address);
+			using (releases == null ? null : new Stubs.UpdateServer(address, releases))
+			using (EldevoEditor.AboutForm form = new EldevoEditor.AboutForm())
+			{
+				form.Show();
+				Control status = form.Controls.Find("lblUpdateCheck", true)[0];
+				DateTime end = DateTime.Now.AddSeconds(10);
+				while (status.Text == "Checking for update..." && DateTime.Now < end)
+				{
+					Application.DoEvents();
+				}
+				form.Hide();
+				return status.Text;
+			}
 		}
 	}
 }

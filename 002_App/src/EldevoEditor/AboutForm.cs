@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using App.Base;
 using ns60;
-using Options;
+using ns19;
 using ns35;
 
 namespace EldevoEditor
@@ -105,7 +105,7 @@ namespace EldevoEditor
 			{
 				return;
 			}
-			if (result.GetStatus() != ResultStatus.Success)
+			if (result.GetStatus() != ResultStatus.const_1)
 			{
 				// Failures are reported in this order: network error, then a non-OK HTTP status
 				// (for example "404 NotFound"), then the service's own status.
@@ -119,7 +119,7 @@ namespace EldevoEditor
 					this.updateStatusLabel.Text = string.Concat(new object[] { "Checking for update failed. ", (int)result.HttpStatus, " ", result.HttpStatus });
 					return;
 				}
-				this.updateStatusLabel.Text = "Checking for update failed. " + StatusText.Describe(result.GetStatus());
+				this.updateStatusLabel.Text = "Checking for update failed. " + StatusText.smethod_0(result.GetStatus());
 				return;
 			}
 			if (result.GetVersion() != null)

@@ -1041,7 +1041,7 @@ namespace ns0
 
 		internal void ShowAbout(object sender, EventArgs e)
 		{
-			using (ns10.Form2 form = new ns10.Form2())
+			using (EldevoEditor.AboutForm form = new EldevoEditor.AboutForm())
 			{
 				form.ShowDialog(this);
 			}
