@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using Xunit;
 
-// WinForms under the test host keeps one UI at a time: the form tests run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace App.Tests
 {
 	public class OutsideTests
@@ -31,6 +28,108 @@ namespace App.Tests
 			{
 				RunUntilDone(form);
 				Assert.Equal("Not supported.", form.ErrorLabel.Text);
+			}
+		}
+
+		[Fact]
+		public void RegisteringATunesControllerForExportIsRefusedWithoutALicence()
+		{
+			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
+			ns60.DeviceList tune = new ns60.DeviceList("test");
+			tune.ilist_0.Add(new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "VIN", "1234", "OS"));
+			using (ns9.Form1 form = new ns9.Form1("tune.bin", tune, false, true))
+			{
+				form.Show();
+				Assert.Equal("Not registered", form.ControllerView.Items[0].SubItems[2].Text);
+				form.ControllerView.Items[0].Selected = true;
+				form.OnRegisterClick(form.RegisterButton, EventArgs.Empty);
+				Assert.StartsWith("License not found", form.MessageLabel.Text);
+				Assert.False(ns60.EditorUtilities.smethod_847(tune, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1));
+				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void ControllerListRemovesButAddsNothingWithoutALicence()
+		{
+			ns27.ControllerEntry known = new ns27.ControllerEntry(ns60.ItemKind.const_39, "1234");
+			using (ns35.Form34 form = new ns35.Form34(new[] { known }))
+			{
+				form.SerialBox.Text = "5678";
+				form.OnAddClick(form.AddButton, EventArgs.Empty);
+				Assert.StartsWith("License not found", form.MessageLabel.Text);
+				Assert.Equal(new[] { known }, form);
+				form.EntryList.SelectedIndex = 0;
+				form.OnRemoveClick(form.RemoveButton, EventArgs.Empty);
+				Assert.Empty(form);
+			}
+		}
+
+		[Fact]
+		public void VehicleInfoListsTheRegisteredControllers()
+		{
+			ns27.ControllerEntry known = new ns27.ControllerEntry(ns60.ItemKind.const_39, "1234");
+			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-archive");
+			ns50.ArchiveWriter archive = new ns50.ArchiveWriter(folder);
+			archive.dictionary_0[ns60.EditorUtilities.smethod_1080(known)] = new DateTime(2020, 1, 2);
+			ns60.EditorUtilities.smethod_701(archive);
+			using (ns35.Form35 form = new ns35.Form35(new[] { known }, ns60.EditorUtilities.smethod_645(new[] { known }, folder)))
+			{
+				Assert.Equal("1234", form.EntryView.Items[0].SubItems[1].Text);
+				Assert.Equal(new DateTime(2020, 1, 2).ToString("g"), form.EntryView.Items[0].SubItems[2].Text);
+			}
+		}
+
+		[Fact]
+		public void ReadingTheVehicleThroughTheInterfaceSavesATuneThatOpens()
+		{
+			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-read-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(folder);
+			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
+			ns60.EditorUtilities.smethod_1148(ns60.EditorUtilities.smethod_47(), folder);
+			string saved = null;
+			using (ns52.Form41 form = NewReader(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), folder))
+			{
+				form.ReadCompleted = path => saved = path;
+				form.Show();
+				form.OnGatherInfoClick(form.gatherButton, EventArgs.Empty);
+				Assert.Equal("VIN: 1G1YY22G9W5100001", form.VinLabel.Text);
+				form.OnReadClick(form.readButton, EventArgs.Empty);
+				Pump(() => form.actionButton.Text == "Close");
+				form.Hide();
+			}
+			Assert.NotNull(saved);
+			ns60.ParseResult<ns60.DeviceList>.ParseOutcome opened = new ns60.ModuleExporter().method_1(System.IO.File.ReadAllBytes(saved));
+			Assert.Equal(ns60.ParseStatus.const_0, opened.enum19_0);
+			ns15.ProjectModel tune = new ns15.ProjectModel(opened.gparam_0);
+			Assert.Equal("1G1YY22G9W5100001", tune.class3179_0.ilist_0[0].method_2());
+			Assert.Equal(2, tune.class3179_0.ilist_0[0].ilist_0.Count);
+		}
+
+		[Fact]
+		public void ReadingWithoutAnInterfaceSaysSo()
+		{
+			string folder = System.IO.Path.GetTempPath();
+			using (ns52.Form41 form = NewReader(new ns60.ConnectionWrapper(null), folder))
+			{
+				form.Show();
+				form.OnGatherInfoClick(form.gatherButton, EventArgs.Empty);
+				Assert.Equal("No interface connected.", form.statusDisplay.MessageLabel.Text);
+				form.Hide();
+			}
+		}
+
+		private static ns52.Form41 NewReader(ns60.ConnectionWrapper connection, string folder)
+		{
+			return new ns52.Form41(connection, new Stubs.ConverterHost(), new ns29.ControllerList(new System.Collections.Generic.List<ns27.ControllerEntry>()), new ns50.ArchiveWriter(folder), selection => true);
+		}
+
+		private static void Pump(Func<bool> done)
+		{
+			DateTime end = DateTime.Now.AddSeconds(10);
+			while (!done() && DateTime.Now < end)
+			{
+				Application.DoEvents();
 			}
 		}
 

@@ -52,6 +52,11 @@ namespace ns3
 
 		internal readonly List<string> list_0 = new List<string>();
 
+		/// <summary>
+		/// The definition files the user-defined parameters window opened, newest first.
+		/// </summary>
+		internal readonly List<string> definitionFiles = new List<string>();
+
 		internal DisplayMode displayMode_0;
 
 		internal int int_0;
@@ -61,6 +66,21 @@ namespace ns3
 		internal bool bool_1;
 
 		internal bool bool_2;
+
+		/// <summary>
+		/// The tab the calibration details window (int_1) and the tune history window (int_2)
+		/// last showed, and the code last picked for a tune (0 = none).
+		/// </summary>
+		internal int int_1;
+
+		internal int int_2;
+
+		internal ushort ushort_0;
+
+		/// <summary>
+		/// The ids of the favorite items, in the order they were added.
+		/// </summary>
+		internal readonly List<int> list_1 = new List<int>();
 
 		/// <summary>
 		/// A missing or unreadable file gives the defaults; a line that can't be read is skipped.
@@ -97,8 +117,23 @@ namespace ns3
 				case "reopenLast":
 					settings.bool_2 = value == "1";
 					break;
+				case "detailsTab":
+					settings.int_1 = ParseInt(value);
+					break;
+				case "historyTab":
+					settings.int_2 = ParseInt(value);
+					break;
+				case "code":
+					settings.ushort_0 = (ushort)ParseInt(value);
+					break;
+				case "favorite":
+					settings.list_1.Add(ParseInt(value));
+					break;
 				case "recent":
 					settings.list_0.Add(value);
+					break;
+				case "definition":
+					settings.definitionFiles.Add(value);
 					break;
 				default:
 					if (parts[0].StartsWith("bounds:"))
@@ -129,11 +164,22 @@ namespace ns3
 				"flags\t" + this.int_0.ToString(CultureInfo.InvariantCulture),
 				"flag\t" + (this.bool_0 ? "1" : "0"),
 				"keepRecent\t" + (this.bool_1 ? "1" : "0"),
-				"reopenLast\t" + (this.bool_2 ? "1" : "0")
+				"reopenLast\t" + (this.bool_2 ? "1" : "0"),
+				"detailsTab\t" + this.int_1.ToString(CultureInfo.InvariantCulture),
+				"historyTab\t" + this.int_2.ToString(CultureInfo.InvariantCulture),
+				"code\t" + this.ushort_0.ToString(CultureInfo.InvariantCulture)
 			};
+			foreach (int id in this.list_1)
+			{
+				lines.Add("favorite\t" + id.ToString(CultureInfo.InvariantCulture));
+			}
 			foreach (string file in this.list_0)
 			{
 				lines.Add("recent\t" + file);
+			}
+			foreach (string file in this.definitionFiles)
+			{
+				lines.Add("definition\t" + file);
 			}
 			foreach (KeyValuePair<string, WindowBounds> entry in this.dictionary_0)
 			{
@@ -147,6 +193,24 @@ namespace ns3
 		internal void method_1(string key, WindowBounds bounds)
 		{
 			this.dictionary_0[key] = bounds;
+			this.method_0();
+		}
+
+		internal void method_5(int index)
+		{
+			this.int_1 = index;
+			this.method_0();
+		}
+
+		internal void method_6(int index)
+		{
+			this.int_2 = index;
+			this.method_0();
+		}
+
+		internal void method_9(ushort code)
+		{
+			this.ushort_0 = code;
 			this.method_0();
 		}
 
