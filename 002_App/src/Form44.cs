@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ns29;
 using ns3;
 using ns60;
 
@@ -14,7 +15,7 @@ internal sealed class Form44 : Form
 	{
 		this.InitializeComponent();
 		DisplaySettings display = EditorUtilities.smethod_2725();
-		SuiteSettings suite = EditorUtilities.smethod_47();
+		VehicleSettings suite = EditorUtilities.smethod_47();
 		this.SuiteInfoCheckBox.Checked = (EditorUtilities.smethod_2667(display) & 1) != 0;
 		this.SecondActionCheckBox.Checked = (EditorUtilities.smethod_2667(display) & 2) != 0;
 		this.KeepRecentCheckBox.Checked = EditorUtilities.smethod_2521(display);
@@ -100,9 +101,9 @@ internal sealed class Form44 : Form
 		display.bool_1 = this.KeepRecentCheckBox.Checked;
 		display.bool_2 = this.ReopenLastCheckBox.Checked;
 		display.method_0();
-		SuiteSettings suite = EditorUtilities.smethod_47();
-		suite.bool_0 = this.ShareModeCheckBox.Checked;
-		suite.method_2(this.ReadFolderTextBox.Text);
+		VehicleSettings suite = EditorUtilities.smethod_47();
+		suite.string_1 = this.ReadFolderTextBox.Text;
+		suite.method_0(this.ShareModeCheckBox.Checked);
 	}
 
 	internal GroupBox StartupGroup;

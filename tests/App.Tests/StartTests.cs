@@ -22,7 +22,7 @@ namespace App.Tests
 			this.displayPath = Path.Combine(folder, "Settings.txt");
 			this.suitePath = Path.Combine(folder, "Suite.txt");
 			DisplaySettings.string_0 = this.displayPath;
-			SuiteSettings.string_0 = this.suitePath;
+			ns29.VehicleSettings.string_0 = this.suitePath;
 		}
 
 		[Fact]
@@ -39,7 +39,7 @@ namespace App.Tests
 				EditorUtilities.smethod_47().method_0(EditorUtilities.smethod_178(form));
 			}
 			Assert.Equal(DisplaySettings.DisplayMode.const_1, DisplaySettings.smethod_0(this.displayPath).displayMode_0);
-			Assert.True(SuiteSettings.smethod_0(this.suitePath).bool_0);
+			Assert.True(ns29.VehicleSettings.smethod_0(this.suitePath).bool_0);
 		}
 
 		[Fact]

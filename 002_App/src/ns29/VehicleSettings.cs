@@ -27,6 +27,11 @@ namespace ns29
 		internal string string_1;
 
 		/// <summary>
+		/// Chosen beside the display mode on the first start: use the mode in the suite's other programs too.
+		/// </summary>
+		internal bool bool_0;
+
+		/// <summary>
 		/// A missing file gives an empty store; a line that can't be read is skipped.
 		/// </summary>
 		internal static VehicleSettings smethod_0(string path)
@@ -58,6 +63,10 @@ namespace ns29
 				{
 					settings.string_1 = parts[1];
 				}
+				else if (parts.Length == 2 && parts[0] == "shareMode")
+				{
+					settings.bool_0 = parts[1] == "1";
+				}
 			}
 			return settings;
 		}
@@ -81,8 +90,15 @@ namespace ns29
 			{
 				lines.Add("readFolder\t" + this.string_1);
 			}
+			lines.Add("shareMode\t" + (this.bool_0 ? "1" : "0"));
 			Directory.CreateDirectory(Path.GetDirectoryName(string_0));
 			File.WriteAllLines(string_0, lines);
+		}
+
+		internal void method_0(bool value)
+		{
+			this.bool_0 = value;
+			this.method_0();
 		}
 
 		/// <summary>

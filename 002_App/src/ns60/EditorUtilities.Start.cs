@@ -1,49 +1,22 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using ns3;
-using ns27;
+using ns29;
 
 namespace ns60
 {
 	/// <summary>
-	/// The program's static helpers. This part holds the start's: the suite's settings store, the
-	/// first-run mode dialog's values and the program's name.
+	/// The program's static helpers. This part holds the start's: the first-run mode dialog's values,
+	/// the settings kept beside them and the program's name.
 	/// </summary>
 	internal static partial class EditorUtilities
 	{
-		private static SuiteSettings suiteSettings;
-
-		internal static SuiteSettings smethod_47()
-		{
-			return suiteSettings ?? (suiteSettings = SuiteSettings.smethod_0(SuiteSettings.string_0));
-		}
-
-		internal static bool smethod_1444(SuiteSettings settings)
+		/// <summary>
+		/// The choice made beside the display mode on the first start.
+		/// </summary>
+		internal static bool smethod_1444(VehicleSettings settings)
 		{
 			return settings.bool_0;
-		}
-
-		/// <summary>
-		/// The registered controllers; the list is the store's own.
-		/// </summary>
-		internal static IList<ControllerEntry> smethod_1676(SuiteSettings settings)
-		{
-			return settings.list_0;
-		}
-
-		/// <summary>
-		/// The folder tunes read from a vehicle are saved in: the folder of the last one read, or
-		/// the Documents folder before the first.
-		/// </summary>
-		internal static string smethod_1030(SuiteSettings settings)
-		{
-			return string.IsNullOrEmpty(settings.string_1) ? Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) : settings.string_1;
-		}
-
-		internal static void smethod_1148(SuiteSettings settings, string folder)
-		{
-			settings.method_2(folder);
 		}
 
 		internal static void smethod_2135(ns11.Form3 form, DisplaySettings.DisplayMode mode)
