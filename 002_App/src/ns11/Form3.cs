@@ -28,10 +28,10 @@ namespace ns11
 			this.PromptLabel.Text = "How should the editor show the tune?";
 			this.ModeOneButton.Location = new Point(24, 38);
 			this.ModeOneButton.Size = new Size(324, 20);
-			this.ModeOneButton.Text = "Standard: the common tables";
+			this.ModeOneButton.Text = "Standard";
 			this.ModeTwoButton.Location = new Point(24, 62);
 			this.ModeTwoButton.Size = new Size(324, 20);
-			this.ModeTwoButton.Text = "Expert: every table";
+			this.ModeTwoButton.Text = "Expert";
 			this.ShareModeCheckBox.Location = new Point(12, 94);
 			this.ShareModeCheckBox.Size = new Size(336, 20);
 			this.ShareModeCheckBox.Text = "Use this mode in the suite's other programs too";

@@ -1,5 +1,3 @@
-using System;
-using System.Windows.Forms;
 using ns3;
 using ns29;
 
@@ -47,9 +45,12 @@ namespace ns60
 			return form.ShareModeCheckBox.Checked;
 		}
 
+		/// <summary>
+		/// The program's name, as the vehicle screens give it (smethod_2522).
+		/// </summary>
 		internal static string GetApplicationName()
 		{
-			return Application.ProductName;
+			return smethod_2522();
 		}
 	}
 }
