@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using ns27;
 using ns29;
+using ns15;
 
 namespace ns60
 {
@@ -527,6 +528,330 @@ namespace ns60
 			form.Controls.AddRange(new Control[] { form.HintLabel, form.LicenseCombo, form.OkButton, form.CancelButton });
 			SetDialogFrame(form, "Vehicle", 360, 106);
 			form.AcceptButton = form.OkButton;
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// The records the connected interface holds; false when there is no interface or it
+		/// can't tell.
+		/// </summary>
+		internal static bool smethod_2163(IDeviceContext context, out IAttachment[] attachments)
+		{
+			attachments = null;
+			ConnectionWrapper wrapper = context as ConnectionWrapper;
+			object connection = wrapper != null ? wrapper.interface28_0 : context;
+			CanProtocolInterface current = connection as CanProtocolInterface;
+			if (current != null)
+			{
+				return current.method_15(out attachments);
+			}
+			EcuConnection earlier = connection as EcuConnection;
+			return earlier != null && earlier.method_14(out attachments);
+		}
+
+		internal static ReportItem smethod_2162(IAttachment attachment)
+		{
+			switch (attachment.imethod_0())
+			{
+			case 1:
+				return new SummaryItem(attachment);
+			case 2:
+				return new DetailItem(attachment);
+			default:
+				return new ReportItem(attachment);
+			}
+		}
+
+		/// <summary>
+		/// The record's text field under the letter, or empty.
+		/// </summary>
+		internal static string smethod_3271(ReportItem item, string letter)
+		{
+			string value;
+			return item.dictionary_0.TryGetValue(letter, out value) ? value : string.Empty;
+		}
+
+		/// <summary>
+		/// The name of an amount's kind.
+		/// </summary>
+		internal static string smethod_2925(int kind)
+		{
+			switch (kind)
+			{
+			case 1:
+				return "Credits";
+			case 2:
+				return "Expires";
+			default:
+				return kind.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			}
+		}
+
+		internal static void smethod_2825(ns58.Form51 form)
+		{
+			form.mainToolStrip = new ToolStrip();
+			form.saveButton = new ToolStripButton("Save");
+			form.separator = new ToolStripSeparator();
+			form.copyButton = new ToolStripButton("Copy");
+			form.statusBar = new StatusStrip();
+			form.statusLabel = new ToolStripStatusLabel("Status: ");
+			form.progressBar = new ToolStripProgressBar();
+			form.reportTextBox = new RichTextBox();
+			form.SuspendLayout();
+			form.saveButton.Click += form.OnSaveClick;
+			form.copyButton.Click += delegate
+			{
+				if (!string.IsNullOrEmpty(form.reportTextBox.Text))
+				{
+					Clipboard.SetText(form.reportTextBox.Text.Replace("\n", "\r\n"));
+				}
+			};
+			form.mainToolStrip.Items.AddRange(new ToolStripItem[] { form.saveButton, form.separator, form.copyButton });
+			form.statusBar.Items.AddRange(new ToolStripItem[] { form.statusLabel, form.progressBar });
+			form.reportTextBox.Dock = DockStyle.Fill;
+			form.reportTextBox.ReadOnly = true;
+			form.reportTextBox.MouseUp += form.ShowContextMenu;
+			form.Controls.AddRange(new Control[] { form.reportTextBox, form.mainToolStrip, form.statusBar });
+			form.Text = "Suite Info";
+			form.ClientSize = new Size(480, 400);
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// Cancel: stops a running resync; when none runs, closes the dialog.
+		/// </summary>
+		internal static void smethod_1096(ns55.LicenseResyncForm form)
+		{
+			form.CancelSource.Cancel();
+			if (form.CancelButton.Enabled)
+			{
+				form.DialogResult = DialogResult.Cancel;
+			}
+		}
+
+		/// <summary>
+		/// The number of licence records an earlier interface holds, for the backup.
+		/// </summary>
+		internal static void smethod_914(ns55.LicenseResyncForm form, IAttachment[] records, ref byte count)
+		{
+			count = (byte)records.Length;
+		}
+
+		internal static bool smethod_1094(out Enum61 mode, CanProtocolInterface connection)
+		{
+			mode = connection.class1215_0.enum61_0;
+			return true;
+		}
+
+		/// <summary>
+		/// Shows the interface's credits and licence count before the resync.
+		/// </summary>
+		internal static void smethod_1342(ns55.LicenseResyncForm form, MemoryLayout before, IAttachment[] records)
+		{
+			form.StatusLabel.Text = "Credits: " + before.method_2() + "    Licenses: " + records.Length;
+		}
+
+		/// <summary>
+		/// The resync request: the interface's licence area as it stands.
+		/// </summary>
+		internal static bool smethod_1093(ns46.IConverterHost host, MemoryArea area, ref byte[] request)
+		{
+			request = (byte[])area.byte_0.Clone();
+			return true;
+		}
+
+		/// <summary>
+		/// The interface's licence block, sent along in credit mode.
+		/// </summary>
+		internal static bool smethod_623(ns46.IConverterHost host, ref byte[] license, MemoryArea area)
+		{
+			license = (byte[])area.byte_1.Clone();
+			return true;
+		}
+
+		/// <summary>
+		/// Writes the licence area the service sent into the interface.
+		/// </summary>
+		internal static bool smethod_2879(byte[] data, ns46.IConverterHost host, MemoryArea area)
+		{
+			area.byte_0 = data;
+			area.enum55_0 = Enum55.const_1;
+			return true;
+		}
+
+		/// <summary>
+		/// Writes the licence block the service sent into the interface.
+		/// </summary>
+		internal static bool smethod_781(byte[] block, MemoryArea area, ns46.IConverterHost host)
+		{
+			area.byte_1 = block;
+			return true;
+		}
+
+		internal static void smethod_2580(MemoryArea area, Enum55 state)
+		{
+			area.enum55_0 = state;
+		}
+
+		internal static void smethod_560(ns55.LicenseResyncForm form)
+		{
+			form.HeaderPanel = new Panel();
+			form.TitleLabel = NewLabel(12, 10, 396, 22);
+			form.Step1Label = NewLabel(24, 48, 384, 18);
+			form.Step2Label = NewLabel(24, 68, 384, 18);
+			form.Step3Label = NewLabel(24, 88, 384, 18);
+			form.Step4Label = NewLabel(24, 108, 384, 18);
+			form.StatusLabel = NewLabel(12, 136, 396, 36);
+			form.ProgressBarControl = new ProgressBar();
+			form.FooterPanel = new Panel();
+			form.ActionButton = NewButton("Start", 242, 8, DialogResult.None);
+			form.CancelButton = NewButton("Cancel", 328, 8, DialogResult.None);
+			form.SuspendLayout();
+			form.TitleLabel.Text = "License Backup and Credit Resync";
+			form.TitleLabel.Font = new Font(form.Font, FontStyle.Bold);
+			form.HeaderPanel.Controls.Add(form.TitleLabel);
+			form.HeaderPanel.Dock = DockStyle.Top;
+			form.HeaderPanel.Height = 40;
+			form.Step1Label.Text = "1. Connect the interface.";
+			form.Step2Label.Text = "2. The licenses on the interface are read.";
+			form.Step3Label.Text = "3. They are synchronised with the license server.";
+			form.Step4Label.Text = "4. The result is written back to the interface.";
+			form.ProgressBarControl.Location = new Point(12, 176);
+			form.ProgressBarControl.Size = new Size(396, 18);
+			form.ActionButton.Click += form.OnActionClicked;
+			form.CancelButton.Click += form.OnCancelClicked;
+			form.FooterPanel.Controls.AddRange(new Control[] { form.ActionButton, form.CancelButton });
+			form.FooterPanel.Dock = DockStyle.Bottom;
+			form.FooterPanel.Height = 42;
+			form.Controls.AddRange(new Control[] { form.HeaderPanel, form.Step1Label, form.Step2Label, form.Step3Label, form.Step4Label, form.StatusLabel, form.ProgressBarControl, form.FooterPanel });
+			SetDialogFrame(form, "Suite Options", 420, 244);
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// How validating a tune's checksums ended: const_0 all segments sum to zero, const_1 some
+		/// don't, const_2 the tune may not be checksummed.
+		/// </summary>
+		internal enum ChecksumResult : byte
+		{
+			const_0,
+			const_1,
+			const_2
+		}
+
+		/// <summary>
+		/// Checksums the tune before an export: in every segment of every controller, the first
+		/// 16-bit word (big-endian) is set so that the segment's words add up to zero. False when
+		/// the tune may not be checksummed (as recorded when it was read) or a segment is too short.
+		/// </summary>
+		internal static bool smethod_621(ProjectModel tune)
+		{
+			string allowed;
+			if (!tune.class3179_0.dictionary_0.TryGetValue(SettingKey.Checksum, out allowed) || allowed != "1")
+			{
+				return false;
+			}
+			foreach (Device device in tune.class3179_0.ilist_0)
+			{
+				foreach (ModuleEntry segment in device.ilist_0)
+				{
+					if (segment.byte_0.Length < 2)
+					{
+						return false;
+					}
+					segment.byte_0[0] = 0;
+					segment.byte_0[1] = 0;
+					ushort sum = (ushort)(0x10000 - SegmentSum(segment.byte_0));
+					segment.byte_0[0] = (byte)(sum >> 8);
+					segment.byte_0[1] = (byte)sum;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Validates the tune's checksums as smethod_621 writes them.
+		/// </summary>
+		internal static ChecksumResult smethod_1441(ProjectModel tune)
+		{
+			string allowed;
+			if (!tune.class3179_0.dictionary_0.TryGetValue(SettingKey.Checksum, out allowed) || allowed != "1")
+			{
+				return ChecksumResult.const_2;
+			}
+			foreach (Device device in tune.class3179_0.ilist_0)
+			{
+				foreach (ModuleEntry segment in device.ilist_0)
+				{
+					if (SegmentSum(segment.byte_0) != 0)
+					{
+						return ChecksumResult.const_1;
+					}
+				}
+			}
+			return ChecksumResult.const_0;
+		}
+
+		private static ushort SegmentSum(byte[] data)
+		{
+			int sum = 0;
+			for (int i = 0; i < data.Length; i += 2)
+			{
+				sum += data[i] << 8 | (i + 1 < data.Length ? data[i + 1] : 0);
+			}
+			return (ushort)sum;
+		}
+
+		/// <summary>
+		/// True when the text is no VIN at all (not 17 letters and digits without I, O and Q).
+		/// </summary>
+		internal static bool smethod_2826(SoftwareVersion version)
+		{
+			return version.method_0();
+		}
+
+		internal static bool smethod_2891(SoftwareVersion version)
+		{
+			return version.method_4();
+		}
+
+		internal static void smethod_1313(App.Markers.Form12 form)
+		{
+			form.VinLabel = NewLabel(12, 14, 90, 18);
+			form.CurrentVinBox = new TextBox();
+			form.OsLabel = NewLabel(12, 40, 90, 18);
+			form.ProfileLabel = NewLabel(108, 40, 240, 18);
+			form.NewVinCaption = NewLabel(12, 70, 90, 18);
+			form.NewVinBox = new TextBox();
+			form.SerialCaption = NewLabel(12, 96, 90, 18);
+			form.CurrentOsLabel = NewLabel(108, 96, 240, 18);
+			form.ProblemLabel = NewLabel(12, 120, 336, 18);
+			form.ButtonsPanel = new Panel();
+			form.SubmitButton = NewButton("Change", 268, 8, DialogResult.None);
+			form.SuspendLayout();
+			form.VinLabel.Text = "Current VIN:";
+			form.CurrentVinBox.Location = new Point(108, 12);
+			form.CurrentVinBox.Size = new Size(240, 20);
+			form.CurrentVinBox.ReadOnly = true;
+			form.OsLabel.Text = "Vehicle:";
+			form.NewVinCaption.Text = "New VIN:";
+			form.NewVinBox.Location = new Point(108, 68);
+			form.NewVinBox.Size = new Size(240, 20);
+			form.NewVinBox.MaxLength = 17;
+			form.NewVinBox.CharacterCasing = CharacterCasing.Upper;
+			form.NewVinBox.TextChanged += form.ValidateInput;
+			form.SerialCaption.Text = "New vehicle:";
+			form.ProblemLabel.ForeColor = Color.Red;
+			form.SubmitButton.Enabled = false;
+			form.SubmitButton.Click += form.SubmitVin;
+			form.ButtonsPanel.Controls.Add(form.SubmitButton);
+			form.ButtonsPanel.Dock = DockStyle.Bottom;
+			form.ButtonsPanel.Height = 42;
+			form.Controls.AddRange(new Control[] { form.VinLabel, form.CurrentVinBox, form.OsLabel, form.ProfileLabel, form.NewVinCaption, form.NewVinBox, form.SerialCaption, form.CurrentOsLabel, form.ProblemLabel, form.ButtonsPanel });
+			SetDialogFrame(form, "Change VIN", 360, 186);
 			form.ResumeLayout(false);
 			form.PerformLayout();
 		}
