@@ -341,5 +341,90 @@ namespace ns60
 			form.StartupModeOneMenuItem.Checked = mode == DisplaySettings.DisplayMode.const_1;
 			form.StartupModeTwoMenuItem.Checked = mode == DisplaySettings.DisplayMode.const_2;
 		}
+
+		/// <summary>
+		/// The category pages window, opened when it isn't, placed where it was last closed.
+		/// </summary>
+		private static App.Annotations.Form21 OpenPagesWindow(ns0.MainForm form)
+		{
+			foreach (Form child in form.MdiChildren)
+			{
+				if (child is App.Annotations.Form21)
+				{
+					child.Activate();
+					return (App.Annotations.Form21)child;
+				}
+			}
+			App.Annotations.Form21 pages = new App.Annotations.Form21(form.currentTune, smethod_14(smethod_2725()), smethod_1926(form), form.comparisonTune);
+			pages.MdiParent = form;
+			DisplaySettings.WindowBounds bounds = smethod_921("parameterGroup", smethod_2725());
+			if (!bounds.size_0.IsEmpty)
+			{
+				pages.Size = bounds.size_0;
+				pages.StartPosition = FormStartPosition.Manual;
+				pages.Location = bounds.point_0;
+			}
+			ns0.MainForm.ParameterGroupsClosing closing = new ns0.MainForm.ParameterGroupsClosing();
+			closing.parameterGroupsForm = pages;
+			closing.mainForm = form;
+			pages.FormClosing += closing.OnParameterGroupsClosing;
+			pages.Show();
+			return pages;
+		}
+
+		/// <summary>
+		/// Shows a category page in the pages window; the page's toolbar button is the one checked.
+		/// </summary>
+		internal static void smethod_2524(App.Contracts.HoldingDetail page, ns0.MainForm form)
+		{
+			if (form.currentTune == null)
+			{
+				return;
+			}
+			smethod_2853(page, OpenPagesWindow(form).itemBrowser, null);
+			foreach (ToolStripItem item in form.MainToolbar.Items)
+			{
+				ToolStripButton button = item as ToolStripButton;
+				if (button != null)
+				{
+					button.Checked = button.Text == page.Name;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Shows an item that is no table: its category page, scrolled to the item's section.
+		/// </summary>
+		internal static void smethod_1516(ns0.MainForm form, App.Contracts.HoldingDetail page, App.Contracts.HoldingDetail detail)
+		{
+			smethod_2524(page, form);
+			foreach (Form child in form.MdiChildren)
+			{
+				if (child is App.Annotations.Form21)
+				{
+					smethod_2853(page, ((App.Annotations.Form21)child).itemBrowser, detail);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The display mode the closing pages window was in.
+		/// </summary>
+		internal static DisplaySettings.DisplayMode smethod_2929(App.Annotations.Form21 pages)
+		{
+			return pages.itemBrowser.GetViewMode();
+		}
+
+		/// <summary>
+		/// Keeps the display mode the pages window was left in as the startup mode.
+		/// </summary>
+		internal static void smethod_812(ns0.MainForm form, DisplaySettings.DisplayMode mode)
+		{
+			if (mode != DisplaySettings.DisplayMode.const_0)
+			{
+				smethod_2725().method_14(mode);
+			}
+			smethod_2789(form);
+		}
 	}
 }
