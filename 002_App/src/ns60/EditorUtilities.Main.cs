@@ -426,5 +426,61 @@ namespace ns60
 			}
 			smethod_2789(form);
 		}
+
+		/// <summary>
+		/// Whether the tools menu shows the virtual VE calculator: the tune has its model.
+		/// </summary>
+		internal static bool smethod_2115(ProjectModel tune)
+		{
+			return tune != null && smethod_3011(tune) != null;
+		}
+
+		/// <summary>
+		/// Whether the tools menu shows the virtual torque calculator.
+		/// </summary>
+		internal static bool smethod_1680(ProjectModel tune)
+		{
+			return tune != null && smethod_2600(tune) != null;
+		}
+
+		/// <summary>
+		/// Whether the tools menu shows speed density.
+		/// </summary>
+		internal static bool smethod_116(ProjectModel tune)
+		{
+			return tune != null && smethod_2838(tune) != null;
+		}
+
+		/// <summary>
+		/// Whether the tools menu shows torque inverse.
+		/// </summary>
+		internal static bool smethod_2763(ProjectModel tune)
+		{
+			return tune != null && smethod_2838(tune) != null;
+		}
+
+		/// <summary>
+		/// Whether the tools menu shows effective area.
+		/// </summary>
+		internal static bool smethod_2154(ProjectModel tune)
+		{
+			return tune != null && smethod_2838(tune) != null;
+		}
+
+		/// <summary>
+		/// Whether the tools menu shows the scale parameters: any open tune has them.
+		/// </summary>
+		internal static bool smethod_2240(ProjectModel tune)
+		{
+			return tune != null;
+		}
+
+		/// <summary>
+		/// Whether the tools menu offers to add slave data: a controller of the tune has none yet.
+		/// </summary>
+		internal static bool smethod_3113(ProjectModel tune)
+		{
+			return tune != null && tune.ilist_0.Any(pair => pair.class23_1 == null);
+		}
 	}
 }
