@@ -1,8 +1,9 @@
 // Stand-in for the vehicle interface device (the hardware between the computer and the vehicle's
 // bus). Plain: it is plugged in and open from the start, and answers the program's requests from
 // what it holds: one engine controller (kind 39, VIN, serial, OS) with a small memory image of two
-// segments. It holds no licence records, no credits and no time-limited licence (its licence area
-// is empty), and its firmware never needs updating. It talks to no hardware and no network.
+// segments, which a write replaces. It holds no licence records, no credits and no time-limited
+// licence (its licence area is empty), and its firmware never needs updating. It talks to no
+// hardware and no network.
 using System;
 using System.Collections.Generic;
 using ns60;
@@ -84,6 +85,31 @@ namespace Stubs
 				return copy;
 			}
 			return null;
+		}
+
+		public override bool WriteMemory(ModuleDescriptor controller, IList<ModuleEntry> segments, IProcessor<ProcessResult, ProgressInfo> progress, Func<bool> abort)
+		{
+			foreach (KeyValuePair<ModuleDescriptor, List<ModuleEntry>> held in this.Controllers)
+			{
+				if (held.Key != controller)
+				{
+					continue;
+				}
+				List<ModuleEntry> written = new List<ModuleEntry>();
+				for (int i = 0; i < segments.Count; i++)
+				{
+					if (abort() || progress.Process(new ProgressInfo(ProgressInfo.ProgressKind.Writing, i * 100 / segments.Count, "Writing")) == ProcessResult.Abort)
+					{
+						return false;
+					}
+					written.Add(new ModuleEntry(segments[i].uint_0, (byte[])segments[i].byte_0.Clone()));
+				}
+				progress.Process(new ProgressInfo(ProgressInfo.ProgressKind.Committing, 100, "Committing"));
+				held.Value.Clear();
+				held.Value.AddRange(written);
+				return true;
+			}
+			return false;
 		}
 
 		internal override bool method_14(out MemoryLayout layout)

@@ -215,6 +215,42 @@ namespace App.Tests
 			}
 		}
 
+		[Fact]
+		public void WritingToTheVehicleIsRefusedWithoutALicence()
+		{
+			Stubs.VehicleInterface device = new Stubs.VehicleInterface();
+			using (ns61.Form43 form = NewWriter(new ns60.ConnectionWrapper(device)))
+			{
+				form.Show();
+				form.OnWriteClick(form.startButton, EventArgs.Empty);
+				Assert.StartsWith("License not found", form.statusPanel.MessageLabel.Text);
+				Assert.Equal("Close", form.abortButton.Text);
+				form.Hide();
+			}
+			Assert.Equal(0x80, device.Controllers[0].Value[1].byte_0[0]);
+		}
+
+		[Fact]
+		public void WritingWithoutAnInterfaceSaysSo()
+		{
+			using (ns61.Form43 form = NewWriter(new ns60.ConnectionWrapper(null)))
+			{
+				form.Show();
+				form.OnWriteClick(form.startButton, EventArgs.Empty);
+				Assert.Equal("No interface connected.", form.statusPanel.MessageLabel.Text);
+				form.Hide();
+			}
+		}
+
+		private static ns61.Form43 NewWriter(ns60.ConnectionWrapper connection)
+		{
+			ns60.DeviceList tune = new ns60.DeviceList("test");
+			ns60.Device ecm = new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "1G1YY22GXW5100001", "12345678", "12212156");
+			ecm.ilist_0.Add(new ns60.ModuleEntry(0x8000, new byte[64]));
+			tune.ilist_0.Add(ecm);
+			return new ns61.Form43(connection, new Stubs.ConverterHost(), tune, "tune.bin", new ns29.ControllerList(new System.Collections.Generic.List<ns27.ControllerEntry>()), new ns50.ArchiveWriter(System.IO.Path.GetTempPath()), (vehicle, records) => true);
+		}
+
 		private static ns52.Form41 NewReader(ns60.ConnectionWrapper connection, string folder)
 		{
 			return new ns52.Form41(connection, new Stubs.ConverterHost(), new ns29.ControllerList(new System.Collections.Generic.List<ns27.ControllerEntry>()), new ns50.ArchiveWriter(folder), selection => true);

@@ -6,22 +6,17 @@ using System.Windows.Forms;
 using App.Annotations;
 using App.Contracts;
 using ns60;
-using Records;
-using ns5;
 using ns15;
-using ns21;
-using ns23;
 using ns27;
-using ns44;
+using ns45;
 using ns46;
 using ns47;
 using ns50;
-using ns55;
 using ns62;
 
 namespace ns35
 {
-    internal partial class ControllerWriterForm : ConnectedForm, IProcessor<ProcessResult, ProgressInfo>, IProgress<ProgressInfo>
+    internal partial class ControllerWriterForm : Form39, IProcessor<ProcessResult, ProgressInfo>, IProgress<ProgressInfo>
     {
         /// <summary>
         /// Leaves vehicle null, so OnShown adds no rows and a write click has no controller to read
@@ -72,7 +67,7 @@ namespace ns35
             // form grows 30 and moves up 15.
             foreach (Device device in this.vehicle.ilist_0)
             {
-                ControllerRow row = new ControllerRow();
+                Control21 row = new Control21();
                 this.Controls.Add(row);
                 row.BringToFront();
                 if (this.Top > 100)
@@ -108,20 +103,20 @@ namespace ns35
             EditorUtilities.ClearStatus(this.statusPanel);
             foreach (object control in this.Controls)
             {
-                if (control is ControllerRow)
+                if (control is Control21)
                 {
-                    EditorUtilities.SetRowStatus(control as ControllerRow, ControllerRow.ItemStatus.None);
+                    EditorUtilities.SetRowStatus(control as Control21, Control21.ItemStatus.None);
                 }
             }
-            if (this.converterHost != null)
+            if (this.hyper != null)
             {
-                this.converterHost.Log(string.Concat(EditorUtilities.GetApplicationName(), " ", EditorUtilities.GetVersion(), ": Controller Writer Write"));
+                this.hyper.imethod_12(string.Concat(EditorUtilities.GetApplicationName(), " ", EditorUtilities.GetVersion(), ": Controller Writer Write"));
             }
 
-            ConnectedForm.ExecutionResult execution = this.CheckExecution();
-            if (execution != ConnectedForm.ExecutionResult.Success)
+            Form39.ExecutionResult execution = this.Conn;
+            if (execution != Form39.ExecutionResult.Good)
             {
-                this.statusPanel.ShowError(EditorUtilities.DescribeExecutionResult(execution, this));
+                this.statusPanel.DisplayError(EditorUtilities.DescribeExecutionResult(execution, this));
                 this.startButton.Enabled = true;
                 this.abortButton.Enabled = true;
                 return;
@@ -129,18 +124,18 @@ namespace ns35
 
             // The license is read from the first row's controller only. First() throws when there
             // are no rows.
-            ConnectedForm.LicenseResult license = this.CheckLicense(this.rows.First().Key.Controller.GetLicenseInfo());
+            Form39.LicenseResult license = this.CheckLicense(this.rows.First().Key.Controller.GetKind());
             // Error always stops the write. Unlicensed stops it only when ConfirmWrite returns
             // false.
-            if (license == ConnectedForm.LicenseResult.Error || (license == ConnectedForm.LicenseResult.Unlicensed && !this.ConfirmWrite()))
+            if (license == Form39.LicenseResult.Error || (license == Form39.LicenseResult.Unlicensed && !this.ConfirmWrite()))
             {
-                if (license == ConnectedForm.LicenseResult.Error)
+                if (license == Form39.LicenseResult.Error)
                 {
-                    this.statusPanel.ShowError(EditorUtilities.DescribeLicenseResult(this, license));
+                    this.statusPanel.DisplayError(EditorUtilities.DescribeLicenseResult(this, license));
                 }
                 else
                 {
-                    this.statusPanel.ShowError("Unlicensed Vehicle");
+                    this.statusPanel.DisplayError("Unlicensed Vehicle");
                 }
                 this.startButton.Enabled = true;
                 this.abortButton.Enabled = true;
@@ -148,20 +143,20 @@ namespace ns35
                 return;
             }
 
-            foreach (KeyValuePair<ControllerRow, Device> entry in this.rows)
+            foreach (KeyValuePair<Control21, Device> entry in this.rows)
             {
                 // Only rows set to Write that have a controller are checked. Rows without an
                 // operating system ID or a known module are skipped, not failed.
-                if (entry.Key.Actions != ModuleStatus.Write || entry.Key.Controller == null)
+                if (entry.Key.Actions != Enum80.Write || entry.Key.Controller == null)
                 {
                     continue;
                 }
-                Dictionary<InfoKey, object> info = entry.Key.Controller.GetInfoReader().ReadInfo(entry.Value.ilist_0);
-                if (!info.ContainsKey(InfoKey.OperatingSystemId))
+                Dictionary<InfoKey, object> info = entry.Key.Controller.method_24().vmethod_0(entry.Value.ilist_0);
+                if (!info.ContainsKey(InfoKey.flag_5))
                 {
                     continue;
                 }
-                ModuleDescriptor module = this.moduleCatalog.FindDescriptor(entry.Key.Controller.GetModule().GetId());
+                ModuleDescriptor module = this.moduleCatalog.FindDescriptor(entry.Key.Controller.GetKind());
                 if (module == null)
                 {
                     continue;
@@ -172,21 +167,21 @@ namespace ns35
                 // is still missing, only the module-flag check below can report a mismatch.
                 if (calibration == null)
                 {
-                    new CalibrationWriter(this.connectionSource, this.converterHost).Download(module, entry.Key.Controller.Kind, null);
+                    new CalibrationWriter(this.mADL, this.hyper).Download(module, entry.Key.Controller.GetKind(), null);
                     calibration = EditorUtilities.FindCalibration(module, out fileName);
                 }
                 bool mismatch = false;
-                if (calibration != null && TrimFileName(fileName, entry.Key.Controller.Kind) != info[InfoKey.OperatingSystemId].ToString())
+                if (calibration != null && TrimFileName(fileName, entry.Key.Controller.GetKind()) != info[InfoKey.flag_5].ToString())
                 {
                     mismatch = true;
                 }
-                if ((module.GetFlags() & ModuleDescriptor.ModuleFlags.MatchOperatingSystem) != 0 && TrimFileName(module.GetFileName(), entry.Key.Controller.Kind) != info[InfoKey.OperatingSystemId].ToString())
+                if ((module.GetFlags() & ModuleDescriptor.ModuleFlags.MatchOperatingSystem) != 0 && TrimFileName(module.GetFileName(), entry.Key.Controller.GetKind()) != info[InfoKey.flag_5].ToString())
                 {
                     mismatch = true;
                 }
                 if (mismatch)
                 {
-                    this.statusPanel.ShowError(string.Concat("Write calibration selected for [", entry.Key.Controller.GetName(), "] but operating system ID's are different."));
+                    this.statusPanel.DisplayError(string.Concat("Write calibration selected for [", entry.Key.Controller.method_0(), "] but operating system ID's are different."));
                     this.startButton.Enabled = true;
                     this.abortButton.Enabled = true;
                     EditorUtilities.RefreshRows(this);
@@ -276,7 +271,7 @@ namespace ns35
 
         protected readonly DeviceList vehicle;
 
-        private readonly Dictionary<ControllerRow, Device> rows = new Dictionary<ControllerRow, Device>();
+        private readonly Dictionary<Control21, Device> rows = new Dictionary<Control21, Device>();
 
         private BackgroundWorker writeWorker;
 
@@ -290,7 +285,7 @@ namespace ns35
 
         internal Label titleLabel;
 
-        internal StatusPanel statusPanel;
+        internal Control20 statusPanel;
 
         internal Panel buttonPanel;
 

@@ -22,8 +22,10 @@ namespace ns45
 			const_1,
 			/// <summary>The interface is not one this program works with.</summary>
 			const_2,
+			/// <summary>The interface's licences wait for a resync.</summary>
+			const_3,
 			/// <summary>The interface is not registered to the user.</summary>
-			const_4 = 5,
+			const_4,
 			/// <summary>The interface's licence blocks could not be read.</summary>
 			const_5,
 			/// <summary>The time on the interface's licence has run out.</summary>
@@ -40,6 +42,17 @@ namespace ns45
 			const_1,
 			/// <summary>No controller answered.</summary>
 			const_2
+		}
+
+		/// <summary>
+		/// Whether a controller may be written: Licensed; Unlicensed (no licence for its kind, but
+		/// the interface has credits, one of which the write takes); Error (neither).
+		/// </summary>
+		internal enum LicenseResult
+		{
+			Licensed,
+			Unlicensed,
+			Error
 		}
 
 		protected readonly IConnectionSource mADL;
@@ -95,6 +108,25 @@ namespace ns45
 
 		protected virtual void RefreshControllers()
 		{
+		}
+
+		/// <summary>
+		/// The licence check in front of a write to a controller of the kind.
+		/// </summary>
+		protected LicenseResult CheckLicense(ItemKind kind)
+		{
+			if (App.Markers.FeatureGate.smethod_2(ns6.AppSession.class2822_0, kind))
+			{
+				return LicenseResult.Licensed;
+			}
+			ConnectionWrapper wrapper = this.mADL as ConnectionWrapper;
+			CanProtocolInterface current = (wrapper != null ? wrapper.interface28_0 : this.mADL) as CanProtocolInterface;
+			MemoryLayout layout;
+			if (current != null && current.method_14(out layout) && layout.method_2() > 0)
+			{
+				return LicenseResult.Unlicensed;
+			}
+			return LicenseResult.Error;
 		}
 	}
 }

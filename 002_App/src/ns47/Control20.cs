@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ns60;
 
 namespace ns47
 {
@@ -32,6 +33,19 @@ namespace ns47
 		{
 			this.MessageLabel.ForeColor = Color.Red;
 			this.MessageLabel.Text = message;
+		}
+
+		/// <summary>
+		/// Shows a write's progress; the write always goes on.
+		/// </summary>
+		internal ProcessResult Process(ProgressInfo progress)
+		{
+			if (this.InvokeRequired)
+			{
+				return (ProcessResult)this.Invoke(new Func<ProcessResult>(() => this.Process(progress)));
+			}
+			this.DisplayError(new Tuple<int, string>(progress.Percent, progress.Text));
+			return ProcessResult.Continue;
 		}
 
 		internal void DisplayError(Tuple<int, string> progress)

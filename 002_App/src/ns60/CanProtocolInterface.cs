@@ -29,6 +29,8 @@ namespace ns60
 
 		public abstract IList<ModuleEntry> ReadMemory(ModuleDescriptor controller, Action<int> progress, Func<bool> abort);
 
+		public abstract bool WriteMemory(ModuleDescriptor controller, IList<ModuleEntry> segments, IProcessor<ProcessResult, ProgressInfo> progress, Func<bool> abort);
+
 		/// <summary>The credit counters; false when they can't be read.</summary>
 		internal abstract bool method_14(out MemoryLayout layout);
 

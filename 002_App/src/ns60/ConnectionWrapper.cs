@@ -79,5 +79,10 @@ namespace ns60
 		{
 			return this.interface28_0 == null ? null : this.interface28_0.ReadMemory(controller, progress, abort);
 		}
+
+		public bool WriteMemory(ModuleDescriptor controller, IList<ModuleEntry> segments, IProcessor<ProcessResult, ProgressInfo> progress, Func<bool> abort)
+		{
+			return this.interface28_0 != null && this.interface28_0.WriteMemory(controller, segments, progress, abort);
+		}
 	}
 }

@@ -31,6 +31,14 @@ namespace ns60
 		}
 
 		/// <summary>
+		/// The VIN of the first controller, or empty when there is none.
+		/// </summary>
+		internal string GetVin()
+		{
+			return this.ilist_0.Count == 0 ? string.Empty : this.ilist_0[0].method_2();
+		}
+
+		/// <summary>
 		/// The code chosen for the tune (0 = none) and the module numbers that go with it.
 		/// </summary>
 		internal sealed class ReadInfo

@@ -24,6 +24,8 @@ namespace ns60
 
 		public abstract IList<ModuleEntry> ReadMemory(ModuleDescriptor controller, Action<int> progress, Func<bool> abort);
 
+		public abstract bool WriteMemory(ModuleDescriptor controller, IList<ModuleEntry> segments, IProcessor<ProcessResult, ProgressInfo> progress, Func<bool> abort);
+
 		/// <summary>True when the interface's firmware must be updated before any work.</summary>
 		internal abstract bool method_7();
 

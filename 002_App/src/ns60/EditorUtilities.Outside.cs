@@ -192,12 +192,12 @@ namespace ns60
 			return connection.method_18();
 		}
 
-		internal static void smethod_1770(ns29.ProgressForm form, CanProtocolInterface connection)
+		internal static void smethod_1770(IProgress<Tuple<int, string>> form, CanProtocolInterface connection)
 		{
 			connection.method_17(form);
 		}
 
-		internal static void smethod_2321(ns29.ProgressForm form, EcuConnection connection)
+		internal static void smethod_2321(IProgress<Tuple<int, string>> form, EcuConnection connection)
 		{
 			connection.method_17(form);
 		}
@@ -280,6 +280,11 @@ namespace ns60
 
 		internal static string smethod_2223(ns45.Form39.ExecutionResult result, ns45.Form40 form)
 		{
+			return ExecutionText(result);
+		}
+
+		private static string ExecutionText(ns45.Form39.ExecutionResult result)
+		{
 			switch (result)
 			{
 			case ns45.Form39.ExecutionResult.const_0:
@@ -288,6 +293,8 @@ namespace ns60
 				return "Interface updated. Please try again.";
 			case ns45.Form39.ExecutionResult.const_2:
 				return "Unsupported interface.";
+			case ns45.Form39.ExecutionResult.const_3:
+				return "The interface's licenses need a resync (Suite Options).";
 			case ns45.Form39.ExecutionResult.const_4:
 				return "Interface not registered.";
 			case ns45.Form39.ExecutionResult.const_5:
@@ -854,6 +861,134 @@ namespace ns60
 			SetDialogFrame(form, "Change VIN", 360, 186);
 			form.ResumeLayout(false);
 			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// The folder the calibrations fetched from the licence service are kept in.
+		/// </summary>
+		internal static string CalibrationFolder()
+		{
+			return System.IO.Path.Combine(ns6.AppSession.string_1, "Calibrations");
+		}
+
+		/// <summary>
+		/// The calibration of the catalogue entry when it was fetched: the controller kind it is
+		/// for, and its file name; null when it isn't there.
+		/// </summary>
+		internal static ns15.EcuProtocol FindCalibration(ModuleDescriptor module, out string fileName)
+		{
+			fileName = module.GetFileName();
+			if (string.IsNullOrEmpty(fileName) || !System.IO.File.Exists(System.IO.Path.Combine(CalibrationFolder(), fileName)))
+			{
+				return null;
+			}
+			return ns15.EcuProtocolFactory.smethod_0(module.GetKind());
+		}
+
+		internal static string GetApplicationName()
+		{
+			return smethod_2522();
+		}
+
+		internal static string GetVersion()
+		{
+			return smethod_264();
+		}
+
+		internal static void ClearStatus(ns47.Control20 display)
+		{
+			smethod_1194(display);
+		}
+
+		internal static void SetRowStatus(ns47.Control21 row, ns47.Control21.ItemStatus status)
+		{
+			smethod_1393(row, status);
+		}
+
+		/// <summary>
+		/// Repaints the rows with their current status.
+		/// </summary>
+		internal static void RefreshRows(ns35.ControllerWriterForm form)
+		{
+			foreach (Control control in form.Controls)
+			{
+				if (control is ns47.Control21)
+				{
+					control.Refresh();
+				}
+			}
+		}
+
+		internal static string DescribeExecutionResult(ns45.Form39.ExecutionResult result, ns35.ControllerWriterForm form)
+		{
+			return ExecutionText(result);
+		}
+
+		internal static string DescribeLicenseResult(ns35.ControllerWriterForm form, ns45.Form39.LicenseResult result)
+		{
+			return result == ns45.Form39.LicenseResult.Error ? "License not found. No license or credit for this vehicle." : null;
+		}
+
+		/// <summary>
+		/// Fills a write row with the tune's controller: the kind the program takes it for, its
+		/// serial, and the actions (write, or leave it).
+		/// </summary>
+		internal static void BindControllerRow(ns47.Control21 row, Device device)
+		{
+			row.ModuleInfo = device;
+			row.TitleLabel.Text = device.method_0() + " (" + device.GetModuleKind() + ")";
+			row.NameTextBox.Text = device.method_4();
+			ns15.EcuProtocol controller = ns15.EcuProtocolFactory.smethod_0(device.method_0());
+			row.ControllerComboBox.Items.Add(controller);
+			row.ControllerComboBox.SelectedItem = controller;
+			smethod_197(row, controller);
+			row.ActionComboBox.Items.Add(new ns47.Control21.LabeledValue<Enum80>(Enum80.Write, "Write"));
+			row.ActionComboBox.Items.Add(new ns47.Control21.LabeledValue<Enum80>(default(Enum80), "Skip"));
+			row.ActionComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			row.ActionComboBox.Location = new Point(300, 26);
+			row.ActionComboBox.Size = new Size(120, 21);
+			row.ActionComboBox.Visible = true;
+			row.ActionComboBox.SelectedIndex = 0;
+			row.ControllerComboBox.Size = new Size(84, 21);
+		}
+
+		internal static void InitializeWriterForm(ns35.ControllerWriterForm form)
+		{
+			form.headerPanel = new Panel();
+			form.titleLabel = NewLabel(8, 8, 420, 18);
+			form.nameLabel = NewLabel(8, 28, 420, 18);
+			form.vinLabel = NewLabel(8, 48, 420, 18);
+			form.statusPanel = new ns47.Control20();
+			form.buttonPanel = new Panel();
+			form.startButton = NewButton("Write", 256, 8, DialogResult.None);
+			form.abortButton = NewButton("Close", 342, 8, DialogResult.None);
+			form.SuspendLayout();
+			form.titleLabel.Text = "Write the tune to the vehicle's controllers.";
+			form.headerPanel.Controls.AddRange(new Control[] { form.titleLabel, form.nameLabel, form.vinLabel });
+			form.headerPanel.Dock = DockStyle.Top;
+			form.headerPanel.Height = 72;
+			form.startButton.Click += form.OnWriteClick;
+			form.abortButton.Click += form.OnAbortClick;
+			form.abortButton.Click += delegate
+			{
+				if (form.abortButton.Text == "Close")
+				{
+					form.Close();
+				}
+			};
+			form.buttonPanel.Controls.AddRange(new Control[] { form.startButton, form.abortButton });
+			form.buttonPanel.Dock = DockStyle.Bottom;
+			form.buttonPanel.Height = 42;
+			form.statusPanel.Dock = DockStyle.Bottom;
+			form.Controls.AddRange(new Control[] { form.headerPanel, form.statusPanel, form.buttonPanel });
+			SetDialogFrame(form, "Write Vehicle", 440, 150);
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		internal static void smethod_2314(ns61.Form43 form)
+		{
+			form.titleLabel.Text = "Write the tune to the vehicle's controllers through the interface.";
 		}
 	}
 }

@@ -8,5 +8,6 @@ namespace ns60
 	[Flags]
 	internal enum Enum80
 	{
+		Write = 1
 	}
 }

@@ -34,5 +34,11 @@ namespace ns60
 		/// when the read failed or was aborted.
 		/// </summary>
 		IList<ModuleEntry> ReadMemory(ModuleDescriptor controller, Action<int> progress, Func<bool> abort);
+
+		/// <summary>
+		/// Writes the segments into the controller's memory, telling progress; false when the
+		/// write failed or was stopped.
+		/// </summary>
+		bool WriteMemory(ModuleDescriptor controller, IList<ModuleEntry> segments, IProcessor<ProcessResult, ProgressInfo> progress, Func<bool> abort);
 	}
 }

@@ -9,6 +9,18 @@ namespace ns60
 		internal readonly MemoryArea class1220_0 = new MemoryArea();
 
 		internal Enum61 enum61_0;
+
+		/// <summary>const_1 while the interface's licences wait for a resync.</summary>
+		internal Enum25 enum25_0;
+	}
+
+	/// <summary>
+	/// Whether an interface's licences wait for a resync (const_1) or not (const_0).
+	/// </summary>
+	internal enum Enum25
+	{
+		const_0,
+		const_1
 	}
 
 	/// <summary>

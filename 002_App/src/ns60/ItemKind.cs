@@ -8,6 +8,8 @@ namespace ns60
 	{
 		const_39 = 39,
 		/// <summary>The electronic throttle controller.</summary>
-		ThrottleController = 40
+		ThrottleController = 40,
+		/// <summary>A controller whose OS identifiers are ten characters long.</summary>
+		ShortIdController = 41
 	}
 }

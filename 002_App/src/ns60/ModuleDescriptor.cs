@@ -35,7 +35,19 @@ namespace ns60
 			}
 		}
 
+		/// <summary>What a calibration of the catalogue asks of a write.</summary>
+		[System.Flags]
+		internal enum ModuleFlags
+		{
+			/// <summary>The tune's OS must be the calibration's.</summary>
+			MatchOperatingSystem = 1
+		}
+
 		internal readonly Protocol protocol;
+
+		private readonly ModuleFlags flags;
+
+		private readonly string fileName;
 
 		internal readonly TriggerMethod triggerMethod;
 
@@ -58,6 +70,25 @@ namespace ns60
 			this.string_0 = vin;
 			this.string_1 = serial;
 			this.string_2 = operatingSystem;
+		}
+
+		/// <summary>
+		/// A calibration of the catalogue: the kind it is for, what it asks, its file.
+		/// </summary>
+		public ModuleDescriptor(ItemKind kind, ModuleFlags flags, string fileName) : this(default(ns8.ModuleKind), 0, kind, default(ModuleKind), null, null, null)
+		{
+			this.flags = flags;
+			this.fileName = fileName;
+		}
+
+		internal ModuleFlags GetFlags()
+		{
+			return this.flags;
+		}
+
+		internal string GetFileName()
+		{
+			return this.fileName;
 		}
 
 		internal ItemKind GetKind()

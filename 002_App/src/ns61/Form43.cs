@@ -7,28 +7,22 @@ using System.Windows.Forms;
 using App.Annotations;
 using App.Contracts;
 using App.Markers;
-using App.Serializers;
-using App.Vehicles;
 using ns60;
-using ns0;
 using ns15;
 using ns19;
 using ns2;
-using ns23;
 using ns26;
 using ns27;
 using ns29;
 using ns35;
-using ns41;
 using ns46;
+using ns45;
 using ns50;
 using ns52;
-using ns56;
-using ns57;
 
 namespace ns61
 {
-	internal sealed class Form43 : Form42
+	internal sealed class Form43 : ControllerWriterForm
 	{
 		/// <summary>
 		/// All three extra dependencies are required; the base constructor has already run before
@@ -55,15 +49,15 @@ namespace ns61
 		protected override Form39.ExecutionResult ExecuteOperation(ImportMode mode)
 		{
 			ActionContext context = new ActionContext();
-			context.ExportSource = (this.interface28_0 as EcuConnection);
-			context.ImportSource = (this.interface28_0 as CanProtocolInterface);
+			context.ExportSource = (this.mADL as EcuConnection);
+			context.ImportSource = (this.mADL as CanProtocolInterface);
 			// A wrapper is unwrapped only when the outer connection matched neither concrete type,
 			// so only one level of wrapping is looked through.
-			bool flag = context.ExportSource == null && context.ImportSource == null && this.interface28_0 is ConnectionWrapper;
+			bool flag = context.ExportSource == null && context.ImportSource == null && this.mADL is ConnectionWrapper;
 			if (flag)
 			{
-				context.ExportSource = ((ConnectionWrapper)this.interface28_0).interface28_0 as EcuConnection;
-				context.ImportSource = ((ConnectionWrapper)this.interface28_0).interface28_0 as CanProtocolInterface;
+				context.ExportSource = ((ConnectionWrapper)this.mADL).interface28_0 as EcuConnection;
+				context.ImportSource = ((ConnectionWrapper)this.mADL).interface28_0 as CanProtocolInterface;
 			}
 			bool flag2 = context.ExportSource != null;
 			if (flag2)
@@ -75,7 +69,7 @@ namespace ns61
 				{
 					ExportWorker exportWorker = new ExportWorker();
 					exportWorker.context = context;
-					exportWorker.progressForm = new Form32();
+					exportWorker.progressForm = new ns29.ProgressForm();
 					EditorUtilities.smethod_2121(exportWorker.progressForm, false);
 					BackgroundWorker backgroundWorker = new BackgroundWorker();
 					backgroundWorker.DoWork += exportWorker.RunExport;
@@ -157,7 +151,7 @@ namespace ns61
 					{
 						ImportWorker importWorker = new ImportWorker();
 						importWorker.context = context;
-						importWorker.progressForm = new Form33();
+						importWorker.progressForm = new ns29.ProgressForm();
 						EditorUtilities.smethod_2779(false, importWorker.progressForm);
 						BackgroundWorker backgroundWorker2 = new BackgroundWorker();
 						backgroundWorker2.DoWork += importWorker.RunImport;
@@ -211,7 +205,7 @@ namespace ns61
 				{
 					// With neither connection type, only imethod_4 decides between const_2 and
 					// const_0.
-					bool flag18 = this.interface28_0.imethod_4();
+					bool flag18 = this.mADL.imethod_4();
 					if (flag18)
 					{
 						return Form39.ExecutionResult.const_2;
@@ -227,9 +221,9 @@ namespace ns61
 		/// </summary>
 		protected override void SaveState()
 		{
-			SessionLauncher session = new SessionLauncher(this.interface28_0, this.interface8_0);
-			session.method_6(this.class2865_0, null);
-			ModelOption next = new ModelOption(this.class2865_0);
+			SessionLauncher session = new SessionLauncher(this.mADL, this.hyper);
+			session.method_6(this.selectedControllers, null);
+			ModelOption next = new ModelOption(this.selectedControllers);
 			EditorUtilities.smethod_47().method_1(ModelListBuilder.smethod_0(EditorUtilities.smethod_2245(EditorUtilities.smethod_47()), next));
 			base.SaveState();
 		}
@@ -238,7 +232,7 @@ namespace ns61
 		/// The first controller whose name matches wins; otherwise the lookup falls back to the
 		/// base class.
 		/// </summary>
-		protected override ushort FindVehicleCode(string name)
+		protected override ushort ParseAddress(string name)
 		{
 			foreach (ControllerEntry entry in this.controllers)
 			{
@@ -248,7 +242,7 @@ namespace ns61
 					return EditorUtilities.smethod_253(EditorUtilities.smethod_2887(entry));
 				}
 			}
-			return base.FindVehicleCode(name);
+			return base.ParseAddress(name);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -298,7 +292,7 @@ namespace ns61
 			/// </summary>
 			internal void RunExport(object sender, DoWorkEventArgs e)
 			{
-				DeviceBase device = this.context.ExportSource;
+				EcuConnection device = this.context.ExportSource;
 				IProgress<Tuple<int, string>> progress = this.progressForm;
 				EditorUtilities.smethod_2321(progress, device);
 			}
@@ -311,7 +305,7 @@ namespace ns61
 				EditorUtilities.smethod_2121(this.progressForm, true);
 			}
 
-			public Form32 progressForm;
+			public ns29.ProgressForm progressForm;
 
 			public ActionContext context;
 		}
@@ -324,7 +318,7 @@ namespace ns61
 
 			internal void RunImport(object sender, DoWorkEventArgs e)
 			{
-				VehicleData data = this.context.ImportSource;
+				CanProtocolInterface data = this.context.ImportSource;
 				IProgress<Tuple<int, string>> progress = this.progressForm;
 				EditorUtilities.smethod_1770(progress, data);
 			}
@@ -334,7 +328,7 @@ namespace ns61
 				EditorUtilities.smethod_2779(true, this.progressForm);
 			}
 
-			public Form33 progressForm;
+			public ns29.ProgressForm progressForm;
 
 			public ActionContext context;
 		}
