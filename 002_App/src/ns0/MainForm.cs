@@ -962,7 +962,7 @@ namespace ns0
 			{
 				// Choosing a file stores its path and closes the dialog. Closing it any other way
 				// leaves the path null, and nothing is opened.
-				relay.dialog.action_0 = (Action<string>)Delegate.Combine(relay.dialog.action_0, new Action<string>(relay.OnSelectionMade));
+				relay.dialog.ReadCompleted = (Action<string>)Delegate.Combine(relay.dialog.ReadCompleted, new Action<string>(relay.OnSelectionMade));
 				relay.dialog.ShowDialog(this);
 			}
 			if (result.selectedFilePath != null)
@@ -1111,7 +1111,7 @@ namespace ns0
 
 		internal void ShowSuiteOptions(object sender, EventArgs e)
 		{
-			using (ns55.Form49 form = new ns55.Form49(ns6.AppSession.class1067_0, ns6.AppSession.class888_0, ns6.AppSession.string_1))
+			using (ns55.LicenseResyncForm form = new ns55.LicenseResyncForm(ns6.AppSession.class1067_0, ns6.AppSession.class888_0, ns6.AppSession.string_1))
 			{
 				form.ShowDialog(this);
 			}
