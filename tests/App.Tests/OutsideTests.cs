@@ -6,6 +6,12 @@ namespace App.Tests
 {
 	public class OutsideTests
 	{
+		public OutsideTests()
+		{
+			// The vehicle settings the screens write go to a file of the tests'.
+			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
+		}
+
 		[Fact]
 		public void ExportIsRefusedWithoutALicenceForTheController()
 		{
@@ -34,7 +40,6 @@ namespace App.Tests
 		[Fact]
 		public void RegisteringATunesControllerForExportIsRefusedWithoutALicence()
 		{
-			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
 			ns60.DeviceList tune = new ns60.DeviceList("test");
 			tune.ilist_0.Add(new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "VIN", "1234", "OS"));
 			using (ns9.Form1 form = new ns9.Form1("tune.bin", tune, false, true))
@@ -85,7 +90,6 @@ namespace App.Tests
 		{
 			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-read-" + Guid.NewGuid().ToString("N"));
 			System.IO.Directory.CreateDirectory(folder);
-			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
 			ns60.EditorUtilities.smethod_1148(ns60.EditorUtilities.smethod_47(), folder);
 			string saved = null;
 			using (ns52.Form41 form = NewReader(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), folder))
