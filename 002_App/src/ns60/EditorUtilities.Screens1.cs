@@ -583,7 +583,7 @@ namespace ns60
 			form.nodeTree.ImageList = form.nodeImages;
 			form.nodeTree.HideSelection = false;
 			form.nodeTree.NodeMouseClick += form.ShowContextMenuOnRightClick;
-			form.nodeTree.NodeMouseClick += form.OnNodeClicked;
+			form.nodeTree.NodeMouseDoubleClick += form.OnNodeClicked;
 			form.Controls.Add(form.nodeTree);
 			form.Controls.Add(form.mainToolStrip);
 			form.Text = "Comparison Log";
@@ -747,7 +747,7 @@ namespace ns60
 			form.FileTree.ImageList = form.TreeIcons;
 			form.FileTree.HideSelection = false;
 			form.FileTree.NodeMouseClick += form.OnFileTreeRightClick;
-			form.FileTree.NodeMouseClick += form.OnFileTreeNodeClick;
+			form.FileTree.NodeMouseDoubleClick += form.OnFileTreeNodeClick;
 			form.FilesTab.Controls.Add(form.FileTree);
 			form.FilesTab.Controls.Add(form.FileToolStrip);
 			form.ModuleExpandItem.Click += form.OnExpandModulesClick;
@@ -764,7 +764,7 @@ namespace ns60
 			form.ModuleTree.ImageList = form.TreeIcons;
 			form.ModuleTree.HideSelection = false;
 			form.ModuleTree.NodeMouseClick += form.OnModuleTreeRightClick;
-			form.ModuleTree.NodeMouseClick += form.OnModuleTreeNodeClick;
+			form.ModuleTree.NodeMouseDoubleClick += form.OnModuleTreeNodeClick;
 			form.ModulesTab.Controls.Add(form.ModuleTree);
 			form.ModulesTab.Controls.Add(form.ModuleToolStrip);
 			form.MainTabs.Dock = DockStyle.Fill;
