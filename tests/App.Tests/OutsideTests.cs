@@ -93,7 +93,7 @@ namespace App.Tests
 				form.ReadCompleted = path => saved = path;
 				form.Show();
 				form.OnGatherInfoClick(form.gatherButton, EventArgs.Empty);
-				Assert.Equal("VIN: 1G1YY22G9W5100001", form.VinLabel.Text);
+				Assert.Equal("VIN: 1G1YY22GXW5100001", form.VinLabel.Text);
 				form.OnReadClick(form.readButton, EventArgs.Empty);
 				Pump(() => form.actionButton.Text == "Close");
 				form.Hide();
@@ -102,7 +102,7 @@ namespace App.Tests
 			ns60.ParseResult<ns60.DeviceList>.ParseOutcome opened = new ns60.ModuleExporter().method_1(System.IO.File.ReadAllBytes(saved));
 			Assert.Equal(ns60.ParseStatus.const_0, opened.enum19_0);
 			ns15.ProjectModel tune = new ns15.ProjectModel(opened.gparam_0);
-			Assert.Equal("1G1YY22G9W5100001", tune.class3179_0.ilist_0[0].method_2());
+			Assert.Equal("1G1YY22GXW5100001", tune.class3179_0.ilist_0[0].method_2());
 			Assert.Equal(2, tune.class3179_0.ilist_0[0].ilist_0.Count);
 		}
 
@@ -116,6 +116,102 @@ namespace App.Tests
 				form.OnGatherInfoClick(form.gatherButton, EventArgs.Empty);
 				Assert.Equal("No interface connected.", form.statusDisplay.MessageLabel.Text);
 				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void SuiteInfoListsTheInterfacesRecordsAndItHoldsNone()
+		{
+			using (ns58.Form51 form = new ns58.Form51(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), new Stubs.ConverterHost(), "test"))
+			{
+				form.Show();
+				Assert.Equal("Status: No records on the interface.", form.statusLabel.Text);
+				Assert.Equal(string.Empty, form.reportTextBox.Text);
+				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void SuiteInfoWithoutAnInterfaceSaysSo()
+		{
+			using (ns58.Form51 form = new ns58.Form51(new ns60.ConnectionWrapper(null), new Stubs.ConverterHost(), "test"))
+			{
+				form.Show();
+				Assert.Equal("Status: No interface connected.", form.statusLabel.Text);
+				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void LogInSignsNobodyIn()
+		{
+			using (ns55.Form48 form = new ns55.Form48(new ns60.ConnectionWrapper(new Stubs.VehicleInterface())))
+			{
+				form.Show();
+				form.OnSignInClick(form.SignInButton, EventArgs.Empty);
+				Pump(() => form.SignInButton.Enabled);
+				Assert.Equal("Interface: 20000001", form.InterfaceLabel.Text);
+				Assert.StartsWith("Sign-in failed.", form.StatusLabel.Text);
+				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void CreditResyncIsRefusedByTheLicenceServer()
+		{
+			Stubs.ConverterHost host = new Stubs.ConverterHost();
+			using (ns55.LicenseResyncForm form = new ns55.LicenseResyncForm(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), host, "test"))
+			{
+				form.Show();
+				Pump(() => form.ActionButton.Text == "Close");
+				Assert.Equal("Resync failed. License not found.", form.StatusLabel.Text);
+				Assert.Contains("Resync failed. License not found.", host.Log);
+				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void CreditResyncWaitsForAnInterfaceUntilCanceled()
+		{
+			using (ns55.LicenseResyncForm form = new ns55.LicenseResyncForm(new ns60.ConnectionWrapper(null), new Stubs.ConverterHost(), "test"))
+			{
+				form.Show();
+				Pump(() => form.StatusLabel.Text == "Please connect an MPVI interface...");
+				form.OnCancelClicked(form.CancelButton, EventArgs.Empty);
+				Pump(() => form.StatusLabel.Text == "Canceled.");
+				Assert.Equal("Canceled.", form.StatusLabel.Text);
+				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void ChecksumsBeforeExportOnlyWhereTheTuneAllowsThem()
+		{
+			ns60.DeviceList list = new ns60.DeviceList("test");
+			ns60.Device device = new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "VIN", "1234", "OS");
+			device.ilist_0.Add(new ns60.ModuleEntry(0, new byte[] { 0, 0, 1, 2, 3 }));
+			list.ilist_0.Add(device);
+			ns15.ProjectModel tune = new ns15.ProjectModel(list);
+			Assert.False(ns60.EditorUtilities.smethod_621(tune));
+			list.dictionary_0[ns60.SettingKey.Checksum] = "1";
+			Assert.Equal(1, (byte)ns60.EditorUtilities.smethod_1441(tune));
+			Assert.True(ns60.EditorUtilities.smethod_621(tune));
+			Assert.Equal(0, (byte)ns60.EditorUtilities.smethod_1441(tune));
+		}
+
+		[Fact]
+		public void ChangeVinChecksTheNewVin()
+		{
+			ns60.DeviceList list = new ns60.DeviceList("test");
+			list.ilist_0.Add(new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "1G1YY22GXW5100001", "1234", "12212156"));
+			using (App.Markers.Form12 form = new App.Markers.Form12(new ns15.ProjectModel(list)))
+			{
+				form.NewVinBox.Text = "1G1YY22G9W5100001";
+				Assert.Equal("Invalid Checksum", form.ProblemLabel.Text);
+				Assert.False(form.SubmitButton.Enabled);
+				form.NewVinBox.Text = "1M8GDM9AXKP042788";
+				Assert.True(string.IsNullOrEmpty(form.ProblemLabel.Text));
+				Assert.True(form.SubmitButton.Enabled);
 			}
 		}
 
