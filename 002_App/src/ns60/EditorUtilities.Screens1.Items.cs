@@ -278,8 +278,8 @@ namespace ns60
 		}
 
 		/// <summary>
-		/// Shows the page again and brings the section of the category into view (its tab, in
-		/// the second view mode).
+		/// Shows the page in place of what the view showed and brings the section of the
+		/// category into view (its tab, in the second view mode).
 		/// </summary>
 		internal static void smethod_2853(App.Contracts.HoldingDetail page, ns41.Control9 view, App.Contracts.HoldingDetail detail)
 		{
@@ -287,6 +287,7 @@ namespace ns60
 			{
 				return;
 			}
+			smethod_1490(view);
 			smethod_2604(view, page);
 			if (detail == null)
 			{
