@@ -165,6 +165,14 @@ namespace ns3
 		}
 
 		/// <summary>
+		/// True when both give the same unit and decimals.
+		/// </summary>
+		internal bool __n64bee2ee77db68a2dda1ab0f(CalcResult other)
+		{
+			return other.unit == this.unit && other.byte_0 == this.byte_0;
+		}
+
+		/// <summary>
 		/// The decimals to show a value in the given unit with: this result's own for its unit,
 		/// else -1 (none chosen).
 		/// </summary>

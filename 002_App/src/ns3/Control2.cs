@@ -74,6 +74,18 @@ namespace ns3
 
 		internal Action action_6;
 
+		/// <summary>
+		/// Whether the table may be edited now (the owner's check, smethod_1856).
+		/// </summary>
+		internal Func<bool> func_3;
+
+		/// <summary>
+		/// Whether the row axis and the column axis may be edited (smethod_2680).
+		/// </summary>
+		internal bool bool_3;
+
+		internal bool bool_4;
+
 		public Control2()
 		{
 			this.c1Chart3D_0 = new C1Chart3D();
@@ -346,6 +358,11 @@ namespace ns3
 			}
 			int row = e.Row - 1;
 			int column = e.Col - 1;
+			if (this.func_3 != null && !this.func_3())
+			{
+				this.method_1();
+				return;
+			}
 			object data = this.c1FlexGrid_0[e.Row, e.Col];
 			double value;
 			if (data is double d)

@@ -83,6 +83,11 @@ namespace ns3
 		internal readonly List<int> list_1 = new List<int>();
 
 		/// <summary>
+		/// The unit and decimals chosen for a table, by the table's id.
+		/// </summary>
+		internal readonly Dictionary<int, CalcResult> dictionary_1 = new Dictionary<int, CalcResult>();
+
+		/// <summary>
 		/// A missing or unreadable file gives the defaults; a line that can't be read is skipped.
 		/// </summary>
 		internal static DisplaySettings smethod_0(string path)
@@ -136,6 +141,14 @@ namespace ns3
 					settings.definitionFiles.Add(value);
 					break;
 				default:
+					if (parts[0].StartsWith("unit:"))
+					{
+						int comma = value.LastIndexOf(',');
+						if (comma > 0)
+						{
+							settings.dictionary_1[ParseInt(parts[0].Substring(5))] = new CalcResult(ns60.EditorUtilities.smethod_3302(value.Substring(0, comma)), (byte)ParseInt(value.Substring(comma + 1)));
+						}
+					}
 					if (parts[0].StartsWith("bounds:"))
 					{
 						string[] numbers = value.Split(',');
@@ -181,6 +194,10 @@ namespace ns3
 			{
 				lines.Add("definition\t" + file);
 			}
+			foreach (KeyValuePair<int, CalcResult> entry in this.dictionary_1)
+			{
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "unit:{0}\t{1},{2}", entry.Key, entry.Value.method_0().imethod_3(), entry.Value.byte_0));
+			}
 			foreach (KeyValuePair<string, WindowBounds> entry in this.dictionary_0)
 			{
 				WindowBounds bounds = entry.Value;
@@ -211,6 +228,27 @@ namespace ns3
 		internal void method_9(ushort code)
 		{
 			this.ushort_0 = code;
+			this.method_0();
+		}
+
+		/// <summary>
+		/// The unit and decimals chosen for the table, or the given default when none was.
+		/// </summary>
+		internal CalcResult method_16(int id, CalcResult byDefault)
+		{
+			CalcResult result;
+			return this.dictionary_1.TryGetValue(id, out result) ? result : byDefault;
+		}
+
+		internal void method_17(int id, CalcResult result)
+		{
+			this.dictionary_1[id] = result;
+			this.method_0();
+		}
+
+		internal void method_18(int id)
+		{
+			this.dictionary_1.Remove(id);
 			this.method_0();
 		}
 

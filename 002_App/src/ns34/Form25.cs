@@ -6,7 +6,6 @@ using ns60;
 using ns11;
 using ns12;
 using ns15;
-using ns21;
 using ns3;
 using ns36;
 using ns63;
@@ -121,7 +120,7 @@ namespace ns34
 			tableEditor.method_4(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_26));
 			tableEditor.method_5(new Action(ExpandAll));
 			tableEditor.method_6(new Action(CollapseAll));
-			tableEditor.method_7(new Func<DisplayMode, bool>(SetDisplayMode));
+			tableEditor.method_7(new Func<ViewAction, bool>(SetDisplayMode));
 			tableEditor.method_8(new Func<bool>(Recalculate));
 			tableEditor.method_9(new Action(RevertChanges));
 			tableEditor.method_12(new Action(MarkChanged));
@@ -238,7 +237,7 @@ namespace ns34
 
 		internal void OnDisplayModeClick(object sender, EventArgs e)
 		{
-			SetDisplayMode(DisplayMode.const_0);
+			SetDisplayMode(ViewAction.const_0);
 		}
 
 		internal void OnTabOneClick(object sender, EventArgs e)
@@ -435,7 +434,7 @@ namespace ns34
 			EditorUtilities.smethod_1077(true, this);
 		}
 
-		private bool SetDisplayMode(DisplayMode mode)
+		private bool SetDisplayMode(ViewAction mode)
 		{
 			return EditorUtilities.smethod_2048(tableEditor, mode);
 		}

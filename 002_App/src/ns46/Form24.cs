@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ns60;
 using ns11;
 using ns15;
-using ns21;
 using ns3;
 using ns36;
 using ns45;
@@ -141,7 +140,7 @@ namespace ns46
 			tableEditor.method_4(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_27));
 			tableEditor.method_5(new Action(ExpandAll));
 			tableEditor.method_6(new Action(CollapseAll));
-			tableEditor.method_7(new Func<DisplayMode, bool>(SetDisplayMode));
+			tableEditor.method_7(new Func<ViewAction, bool>(SetDisplayMode));
 			tableEditor.method_8(new Func<bool>(Recalculate));
 			tableEditor.method_9(new Action(RevertChanges));
 			tableEditor.method_12(new Action(MarkChanged));
@@ -263,7 +262,7 @@ namespace ns46
 
 		internal void OnDisplayModeClick(object sender, EventArgs e)
 		{
-			SetDisplayMode(DisplayMode.const_0);
+			SetDisplayMode(ViewAction.const_0);
 		}
 
 		internal void OnTabOneClick(object sender, EventArgs e)
@@ -465,7 +464,7 @@ namespace ns46
 			EditorUtilities.smethod_2074(this, true);
 		}
 
-		private bool SetDisplayMode(DisplayMode mode)
+		private bool SetDisplayMode(ViewAction mode)
 		{
 			return EditorUtilities.smethod_2048(tableEditor, mode);
 		}

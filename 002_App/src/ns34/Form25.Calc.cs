@@ -1,0 +1,98 @@
+using System;
+using C1.Win.C1FlexGrid;
+using ns3;
+using ns45;
+using ns60;
+using ns9;
+
+namespace ns34
+{
+	internal sealed partial class Form25
+	{
+		/// <summary>
+		/// The upstream (ambient) conditions the flow is taken at: the standard atmosphere,
+		/// 101.325 kPa and 15 °C.
+		/// </summary>
+		private const double UpstreamPressure = 101.325;
+
+		private const double UpstreamTemperature = 288.15;
+
+		/// <summary>
+		/// Shows the airflow table (ReferenceIds.int_1) in the unit and decimals chosen for the
+		/// pair (its own unit with one decimal by default).
+		/// </summary>
+		private void method_0()
+		{
+			DataSource flow = EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_1);
+			defaultResult = new CalcResult(EditorUtilities.smethod_3302(flow.string_0), 1);
+			CalcResult shown = EditorUtilities.smethod_2725().method_16(ReferenceIds.int_0, defaultResult);
+			tableEditor.class1012_0 = EditorUtilities.smethod_3303(dataModel, flow, shown.method_0());
+			EditorUtilities.smethod_1174(tableEditor, shown.byte_0);
+		}
+
+		/// <summary>
+		/// Calculate: the edited airflow goes into the tune, and the effective area of each
+		/// throttle position follows from it by the compressible flow equation into the area
+		/// table (ReferenceIds.int_0).
+		/// </summary>
+		internal void method_25(object sender, EventArgs e)
+		{
+			DataSource area = EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_0);
+			DataSource flow = EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_1);
+			EditorUtilities.smethod_3305(dataModel, flow, tableEditor.method_63<Amount, Amount>());
+			double[,] flows = EditorUtilities.smethod_3304(dataModel, flow);
+			double[,] gramsPerSecond = new double[flows.GetLength(0), flows.GetLength(1)];
+			for (int i = 0; i < flows.GetLength(0); i++)
+			{
+				for (int j = 0; j < flows.GetLength(1); j++)
+				{
+					gramsPerSecond[i, j] = new Amount(flows[i, j], EditorUtilities.smethod_3302(flow.string_0)).imethod_2(ns63.Struct148.class878_1);
+				}
+			}
+			// Columns in a pressure unit are the manifold pressure, divided by the upstream
+			// pressure; other columns are the pressure ratio itself.
+			double[] ratios = new double[flow.double_3.Length];
+			bool pressure = EditorUtilities.smethod_957(EditorUtilities.smethod_3302(flow.string_2)) == Frequency.Group;
+			for (int j = 0; j < ratios.Length; j++)
+			{
+				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.smethod_3302(flow.string_2)).imethod_2(Frequency.class878_1) / UpstreamPressure : flow.double_3[j];
+			}
+			double[] areas = EditorUtilities.smethod_3313(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature);
+			double[,] values = new double[area.int_1, area.int_2];
+			for (int i = 0; i < area.int_1; i++)
+			{
+				double mm2 = EditorUtilities.smethod_3307(flow.double_2, areas, area.double_2[i]);
+				for (int j = 0; j < area.int_2; j++)
+				{
+					values[i, j] = new Amount(mm2, Area.class878_1).imethod_2(EditorUtilities.smethod_3302(area.string_0));
+				}
+			}
+			EditorUtilities.smethod_3306(dataModel, area, values);
+			EditorUtilities.smethod_559(tableEditor);
+			calculateButton.Enabled = false;
+			applyButton.Enabled = false;
+			method_0();
+			EditorUtilities.smethod_3264(tableEditor);
+		}
+
+		/// <summary>
+		/// After an edit: the status shows the edited row's effective area as it now follows.
+		/// </summary>
+		private void method_26(C1FlexGrid grid, int c1, int r1, int c2, int r2)
+		{
+			DataSource flow = EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_1);
+			Calculation<Amount, Amount> table = tableEditor.method_63<Amount, Amount>();
+			int row = r1 - 1;
+			double[,] gramsPerSecond = new double[1, flow.int_2];
+			double[] ratios = new double[flow.int_2];
+			bool pressure = EditorUtilities.smethod_957(EditorUtilities.smethod_3302(flow.string_2)) == Frequency.Group;
+			for (int j = 0; j < flow.int_2; j++)
+			{
+				gramsPerSecond[0, j] = table.gparam_0[row, j].imethod_2(ns63.Struct148.class878_1);
+				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.smethod_3302(flow.string_2)).imethod_2(Frequency.class878_1) / UpstreamPressure : flow.double_3[j];
+			}
+			double mm2 = EditorUtilities.smethod_3313(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature)[0];
+			statusLabel.Text = "Effective area " + Math.Round(mm2, 1) + " " + Area.class878_1.imethod_3();
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace ns34
+{
+	/// <summary>
+	/// The effective area window's fixed pair of items: the effective throttle area by throttle
+	/// position (int_0) and the airflow by throttle position and manifold pressure (int_1).
+	/// </summary>
+	internal static class ReferenceIds
+	{
+		internal const int int_0 = 2300;
+
+		internal const int int_1 = 2301;
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using C1.Win.C1FlexGrid;
+using ns3;
+using ns45;
+using ns60;
+
+namespace ns46
+{
+	internal sealed partial class Form24
+	{
+		/// <summary>
+		/// Shows the chosen pair's torque table in the unit and decimals chosen for it (the
+		/// table's own unit with one decimal by default).
+		/// </summary>
+		private void method_0()
+		{
+			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
+			DataSource torque = EditorUtilities.smethod_1429(dataModel, entry.int_0);
+			defaultResult = new CalcResult(EditorUtilities.smethod_3302(torque.string_0), 1);
+			CalcResult shown = EditorUtilities.smethod_2725().method_16(entry.int_0, defaultResult);
+			tableEditor.class1012_0 = EditorUtilities.smethod_3303(dataModel, torque, shown.method_0());
+			EditorUtilities.smethod_1174(tableEditor, shown.byte_0);
+			unitLabel.Text = torque.string_1 + " by " + torque.string_2;
+		}
+
+		/// <summary>
+		/// Another pair: its torque table is shown, unapplied edits are dropped.
+		/// </summary>
+		internal void OnSelectionChanged(object sender, EventArgs e)
+		{
+			if (tableEditor == null || selectionEntries == null)
+			{
+				return;
+			}
+			EditorUtilities.smethod_559(tableEditor);
+			calculateButton.Enabled = false;
+			applyButton.Enabled = false;
+			method_0();
+			EditorUtilities.smethod_3264(tableEditor);
+		}
+
+		/// <summary>
+		/// Calculate: the edited torque table goes into the tune and its inverse is worked out
+		/// into the pair's inverse table.
+		/// </summary>
+		internal void method_26(object sender, EventArgs e)
+		{
+			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
+			DataSource torque = EditorUtilities.smethod_1429(dataModel, entry.int_0);
+			DataSource inverse = EditorUtilities.smethod_1429(dataModel, entry.int_1);
+			EditorUtilities.smethod_3305(dataModel, torque, tableEditor.method_63<Amount, Amount>());
+			double[,] values = EditorUtilities.smethod_3304(dataModel, torque);
+			// The inverse's torque axis may be in another torque unit than the table's values.
+			double[] torques = new double[inverse.double_3.Length];
+			for (int k = 0; k < torques.Length; k++)
+			{
+				torques[k] = new Amount(inverse.double_3[k], EditorUtilities.smethod_3302(inverse.string_2)).imethod_2(EditorUtilities.smethod_3302(torque.string_0));
+			}
+			EditorUtilities.smethod_3306(dataModel, inverse, EditorUtilities.smethod_3308(torque.double_2, torque.double_3, values, inverse.double_2, torques));
+			EditorUtilities.smethod_559(tableEditor);
+			calculateButton.Enabled = false;
+			applyButton.Enabled = false;
+			method_0();
+			EditorUtilities.smethod_3264(tableEditor);
+		}
+
+		/// <summary>
+		/// After an edit: the status tells when a row no longer rises, so its inverse takes the
+		/// first crossing of each torque.
+		/// </summary>
+		private void method_27(C1FlexGrid grid, int c1, int r1, int c2, int r2)
+		{
+			double[,] values = new double[tableEditor.class1012_0.gparam_0.GetLength(0), tableEditor.class1012_0.gparam_0.GetLength(1)];
+			for (int i = 0; i < values.GetLength(0); i++)
+			{
+				for (int j = 0; j < values.GetLength(1); j++)
+				{
+					values[i, j] = tableEditor.method_15(i, j);
+				}
+			}
+			statusLabel.Text = EditorUtilities.smethod_3309(values) ? tableEditor.method_0().method_0().imethod_3() : "Torque falls along a row: the inverse takes the first crossing";
+		}
+	}
+}

@@ -1,0 +1,890 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using C1.Win.C1Chart3D;
+using C1.Win.C1FlexGrid;
+using ns11;
+using ns15;
+using ns3;
+using ns45;
+using ns63;
+using ns9;
+
+namespace ns60
+{
+	/// <summary>
+	/// The program's static helpers. This part holds the table calculators': the table view's
+	/// (Control2) tools, reading and writing a calculator's tables in the tune, the formulas and
+	/// the calculator windows' layouts.
+	/// </summary>
+	internal static partial class EditorUtilities
+	{
+		// ---- the table view's tools ----
+
+		/// <summary>
+		/// The chart beside the grid: shown when one of the first three view buttons is on.
+		/// </summary>
+		internal static void smethod_1525(Control2 control, bool first, bool second, bool third, bool labels, bool lines, bool rotated)
+		{
+			control.c1Chart3D_0.Visible = first || second || third;
+			control.c1Chart3D_0.Dock = DockStyle.Bottom;
+			control.c1Chart3D_0.Height = control.Height / 2;
+		}
+
+		/// <summary>
+		/// Whether the row axis and the column axis may be edited.
+		/// </summary>
+		internal static void smethod_2680(Control2 control, bool rows, bool columns)
+		{
+			control.bool_3 = rows;
+			control.bool_4 = columns;
+		}
+
+		/// <summary>
+		/// Hooks the owner's edit check and its unit choice: the grid's menu offers the units of
+		/// the values' quantity, and picking one runs selectUnit. The axis unit handlers are
+		/// taken for the axes' menus when the owner has them.
+		/// </summary>
+		internal static void smethod_1856(Func<bool> editable, Action<IAxisValue> selectUnit, Control2 control, Action<IAxisValue> selectColumnUnit, Action<IAxisValue> selectRowUnit)
+		{
+			control.func_3 = editable;
+			if (selectUnit == null)
+			{
+				return;
+			}
+			ContextMenuStrip menu = new ContextMenuStrip();
+			menu.Opening += (sender, e) =>
+			{
+				menu.Items.Clear();
+				ItemGroup group = smethod_957(control.method_0().method_0());
+				if (group == null)
+				{
+					e.Cancel = true;
+					return;
+				}
+				foreach (IAxisValue unit in group.method_2())
+				{
+					IAxisValue chosen = unit;
+					ToolStripMenuItem item = new ToolStripMenuItem(unit.imethod_2() + " (" + unit.imethod_3() + ")");
+					item.Checked = unit == control.method_0().method_0();
+					item.Click += (s, a) => selectUnit(chosen);
+					menu.Items.Add(item);
+				}
+			};
+			control.c1FlexGrid_0.ContextMenuStrip = menu;
+		}
+
+		/// <summary>
+		/// Redraws the chart from the shown table (its rows along x, its columns along y).
+		/// </summary>
+		internal static void smethod_3264(Control2 control)
+		{
+			Class1012 table = control.class1012_0;
+			if (table == null)
+			{
+				return;
+			}
+			int rows = table.class1013_0.gparam_0.Length;
+			int columns = table.class1013_1.gparam_0.Length;
+			double[] x = new double[rows];
+			double[] y = new double[columns];
+			double[,] z = new double[rows, columns];
+			for (int i = 0; i < rows; i++)
+			{
+				x[i] = AxisNumber(table.class1013_0.gparam_0[i]);
+				for (int j = 0; j < columns; j++)
+				{
+					z[i, j] = control.method_15(i, j);
+				}
+			}
+			for (int j = 0; j < columns; j++)
+			{
+				y[j] = AxisNumber(table.class1013_1.gparam_0[j]);
+			}
+			control.c1Chart3D_0.ChartGroups[0].ChartData.Set = new Chart3DDataSetIrGrid(x, y, z);
+			control.c1Chart3D_0.Invalidate();
+		}
+
+		private static double AxisNumber(object value)
+		{
+			return value is Amount amount ? amount.imethod_0() : Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// Empties the history: the table as it stands counts as unchanged.
+		/// </summary>
+		internal static void smethod_559(Control2 control)
+		{
+			control.method_64();
+		}
+
+		/// <summary>
+		/// The selected cells, or all when one cell or none is selected: first row, first column,
+		/// last row, last column of the table.
+		/// </summary>
+		private static int[] SelectedCells(Control2 control)
+		{
+			CellRange range = control.c1FlexGrid_0.Selection;
+			int rows = control.class1012_0.gparam_0.GetLength(0);
+			int columns = control.class1012_0.gparam_0.GetLength(1);
+			int r1 = Math.Max(Math.Min(range.r1, range.r2), 1) - 1;
+			int r2 = Math.Min(Math.Max(range.r1, range.r2), rows) - 1;
+			int c1 = Math.Max(Math.Min(range.c1, range.c2), 1) - 1;
+			int c2 = Math.Min(Math.Max(range.c1, range.c2), columns) - 1;
+			if (r2 <= r1 && c2 <= c1)
+			{
+				return new int[] { 0, 0, rows - 1, columns - 1 };
+			}
+			return new int[] { r1, c1, r2, c2 };
+		}
+
+		/// <summary>
+		/// Writes the new values of a block of cells as one change: the owner's refresh is off
+		/// while they are written, and it hears of the change once.
+		/// </summary>
+		private static void WriteBlock(Control2 control, int[] cells, double[,] values)
+		{
+			if (control.func_3 != null && !control.func_3())
+			{
+				return;
+			}
+			control.action_3?.Invoke();
+			bool any = false;
+			for (int i = cells[0]; i <= cells[2]; i++)
+			{
+				for (int j = cells[1]; j <= cells[3]; j++)
+				{
+					double value = values[i - cells[0], j - cells[1]];
+					if (Math.Abs(value - control.method_15(i, j)) > 1E-09)
+					{
+						control.method_65(i, j, value);
+						any = true;
+					}
+				}
+			}
+			control.method_1();
+			control.action_4?.Invoke();
+			if (any)
+			{
+				control.action_2?.Invoke(control.c1FlexGrid_0, cells[1] + 1, cells[0] + 1, cells[3] + 1, cells[2] + 1);
+				control.action_6?.Invoke();
+				smethod_3264(control);
+			}
+		}
+
+		/// <summary>
+		/// Fills the selection in straight lines between its edges: down each column from the
+		/// first to the last selected row (rows), along each row from the first to the last
+		/// selected column (columns), or both (the mean of the two).
+		/// </summary>
+		internal static void smethod_2533(Control2 control, bool rows, bool columns)
+		{
+			int[] cells = SelectedCells(control);
+			double[,] block = Block(control, cells);
+			smethod_3300(block, control.class1012_0, cells, rows, columns);
+			WriteBlock(control, cells, block);
+		}
+
+		/// <summary>
+		/// The straight-line fill of smethod_2533 on a block of values, placed along the axis
+		/// values (cells gives the block's first row and column in the table).
+		/// </summary>
+		internal static void smethod_3300(double[,] block, Class1012 table, int[] cells, bool rows, bool columns)
+		{
+			int n = block.GetLength(0);
+			int m = block.GetLength(1);
+			double[,] down = (double[,])block.Clone();
+			double[,] across = (double[,])block.Clone();
+			if (rows && n > 2)
+			{
+				double first = AxisNumber(table.class1013_0.gparam_0[cells[0]]);
+				double last = AxisNumber(table.class1013_0.gparam_0[cells[0] + n - 1]);
+				for (int j = 0; j < m; j++)
+				{
+					for (int i = 1; i < n - 1; i++)
+					{
+						double t = last == first ? (double)i / (n - 1) : (AxisNumber(table.class1013_0.gparam_0[cells[0] + i]) - first) / (last - first);
+						down[i, j] = block[0, j] + (block[n - 1, j] - block[0, j]) * t;
+					}
+				}
+			}
+			if (columns && m > 2)
+			{
+				double first = AxisNumber(table.class1013_1.gparam_0[cells[1]]);
+				double last = AxisNumber(table.class1013_1.gparam_0[cells[1] + m - 1]);
+				for (int i = 0; i < n; i++)
+				{
+					for (int j = 1; j < m - 1; j++)
+					{
+						double t = last == first ? (double)j / (m - 1) : (AxisNumber(table.class1013_1.gparam_0[cells[1] + j]) - first) / (last - first);
+						across[i, j] = block[i, 0] + (block[i, m - 1] - block[i, 0]) * t;
+					}
+				}
+			}
+			for (int i = 0; i < n; i++)
+			{
+				for (int j = 0; j < m; j++)
+				{
+					block[i, j] = rows && columns ? (down[i, j] + across[i, j]) / 2.0 : (rows ? down[i, j] : across[i, j]);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Smooths the selection: each cell inside it becomes the mean of itself and its
+		/// neighbours above and below (rows), left and right (columns), or all four (both).
+		/// </summary>
+		internal static void smethod_181(Control2 control, bool rows, bool columns)
+		{
+			int[] cells = SelectedCells(control);
+			double[,] block = Block(control, cells);
+			WriteBlock(control, cells, smethod_3301(block, rows, columns));
+		}
+
+		/// <summary>
+		/// The smoothing of smethod_181 on a block of values; the block's edges stay.
+		/// </summary>
+		internal static double[,] smethod_3301(double[,] block, bool rows, bool columns)
+		{
+			int n = block.GetLength(0);
+			int m = block.GetLength(1);
+			double[,] result = (double[,])block.Clone();
+			for (int i = 0; i < n; i++)
+			{
+				for (int j = 0; j < m; j++)
+				{
+					double sum = block[i, j];
+					int count = 1;
+					if (rows && i > 0 && i < n - 1)
+					{
+						sum += block[i - 1, j] + block[i + 1, j];
+						count += 2;
+					}
+					if (columns && j > 0 && j < m - 1)
+					{
+						sum += block[i, j - 1] + block[i, j + 1];
+						count += 2;
+					}
+					result[i, j] = sum / count;
+				}
+			}
+			return result;
+		}
+
+		private static double[,] Block(Control2 control, int[] cells)
+		{
+			double[,] block = new double[cells[2] - cells[0] + 1, cells[3] - cells[1] + 1];
+			for (int i = 0; i < block.GetLength(0); i++)
+			{
+				for (int j = 0; j < block.GetLength(1); j++)
+				{
+					block[i, j] = control.method_15(cells[0] + i, cells[1] + j);
+				}
+			}
+			return block;
+		}
+
+		/// <summary>
+		/// The number of decimals the values are shown with.
+		/// </summary>
+		internal static void smethod_1174(Control2 control, byte decimals)
+		{
+			control.byte_0 = decimals;
+			control.method_1();
+		}
+
+		/// <summary>
+		/// Fits the grid's columns to their contents.
+		/// </summary>
+		internal static void smethod_213(Control2 control)
+		{
+			control.c1FlexGrid_0.AutoSizeCols(4);
+		}
+
+		/// <summary>
+		/// const_0: brings the grid's current cell into view and gives it the focus.
+		/// </summary>
+		internal static bool smethod_2048(Control2 control, ViewAction action)
+		{
+			if (action != ViewAction.const_0 || control.class1012_0 == null)
+			{
+				return false;
+			}
+			C1FlexGrid grid = control.c1FlexGrid_0;
+			grid.Select(Math.Max(grid.Row, 1), Math.Max(grid.Col, 1), Math.Max(grid.Row, 1), Math.Max(grid.Col, 1));
+			grid.Focus();
+			return true;
+		}
+
+		/// <summary>
+		/// The quantity the unit belongs to (its other units), or null.
+		/// </summary>
+		internal static ItemGroup smethod_957(IAxisValue unit)
+		{
+			foreach (ItemGroup group in UnitGroups())
+			{
+				if (group.method_2().Contains(unit))
+				{
+					return group;
+				}
+			}
+			return null;
+		}
+
+		private static IEnumerable<ItemGroup> UnitGroups()
+		{
+			return new ItemGroup[] { Frequency.Group, EngineType.Group, Struct142.Group, Struct147.Group, Struct148.Group, Area.Group };
+		}
+
+		private static readonly Dictionary<string, IAxisValue> plainUnits = new Dictionary<string, IAxisValue>();
+
+		/// <summary>
+		/// The unit a table definition names by its symbol: one of the known quantities' units, or
+		/// a unit of its own that converts to nothing else.
+		/// </summary>
+		internal static IAxisValue smethod_3302(string symbol)
+		{
+			foreach (ItemGroup group in UnitGroups())
+			{
+				foreach (IAxisValue unit in group.method_2())
+				{
+					if (unit.imethod_3() == symbol)
+					{
+						return unit;
+					}
+				}
+			}
+			IAxisValue plain;
+			if (!plainUnits.TryGetValue(symbol ?? "", out plain))
+			{
+				plain = new Convention<ItemGroup>(symbol ?? "", symbol ?? "", 1.0, 0.0);
+				plainUnits[symbol ?? ""] = plain;
+			}
+			return plain;
+		}
+
+		/// <summary>
+		/// True when the model's controller has the data set (its definition is there), so it can
+		/// be edited.
+		/// </summary>
+		internal static bool smethod_2193(int id, DataModel model)
+		{
+			return smethod_1429(model, id) != null;
+		}
+
+		/// <summary>
+		/// Puts the data set back as the tune was opened (from the model's unchanged copy).
+		/// </summary>
+		internal static void smethod_2176(DataModel model, DataSource source)
+		{
+			if (source == null)
+			{
+				return;
+			}
+			for (int i = 0; i < source.int_1; i++)
+			{
+				for (int j = 0; j < source.int_2; j++)
+				{
+					source.method_1(model.class1015_0, i, j, source.method_0(model.class1015_1, i, j));
+				}
+			}
+		}
+
+		// ---- a calculator's tables in the tune ----
+
+		/// <summary>
+		/// A table of the tune as the grid shows it: its cells as amounts in its unit, shown in
+		/// the given unit (the table's own when null), over its two axes.
+		/// </summary>
+		internal static Class1012 smethod_3303(DataModel model, DataSource source, IAxisValue shown)
+		{
+			IAxisValue unit = smethod_3302(source.string_0);
+			IAxisValue rowUnit = smethod_3302(source.string_1);
+			IAxisValue columnUnit = smethod_3302(source.string_2);
+			object[] rows = new object[source.int_1];
+			object[] columns = new object[source.int_2];
+			object[,] cells = new object[source.int_1, source.int_2];
+			for (int i = 0; i < source.int_1; i++)
+			{
+				rows[i] = new Amount(i < source.double_2.Length ? source.double_2[i] : i, rowUnit);
+				for (int j = 0; j < source.int_2; j++)
+				{
+					cells[i, j] = new Amount(source.method_0(model.class1015_0, i, j), unit);
+				}
+			}
+			for (int j = 0; j < source.int_2; j++)
+			{
+				columns[j] = new Amount(j < source.double_3.Length ? source.double_3[j] : j, columnUnit);
+			}
+			return new Class1012(rows, columns, cells, shown ?? unit);
+		}
+
+		/// <summary>
+		/// A table's values in its own unit [row, column].
+		/// </summary>
+		internal static double[,] smethod_3304(DataModel model, DataSource source)
+		{
+			double[,] values = new double[source.int_1, source.int_2];
+			for (int i = 0; i < source.int_1; i++)
+			{
+				for (int j = 0; j < source.int_2; j++)
+				{
+					values[i, j] = source.method_0(model.class1015_0, i, j);
+				}
+			}
+			return values;
+		}
+
+		/// <summary>
+		/// Writes the grid's table (amounts) into the tune's table, each in the table's unit.
+		/// </summary>
+		internal static void smethod_3305(DataModel model, DataSource source, Calculation<Amount, Amount> table)
+		{
+			IAxisValue unit = smethod_3302(source.string_0);
+			for (int i = 0; i < source.int_1; i++)
+			{
+				for (int j = 0; j < source.int_2; j++)
+				{
+					source.method_1(model.class1015_0, i, j, table.gparam_0[i, j].imethod_2(unit));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Writes values [row, column] in the table's own unit into the tune's table.
+		/// </summary>
+		internal static void smethod_3306(DataModel model, DataSource source, double[,] values)
+		{
+			for (int i = 0; i < source.int_1; i++)
+			{
+				for (int j = 0; j < source.int_2; j++)
+				{
+					source.method_1(model.class1015_0, i, j, values[i, j]);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The value at x of the line through the points (xs, ys), xs rising; outside them the
+		/// nearest end's value.
+		/// </summary>
+		internal static double smethod_3307(double[] xs, double[] ys, double x)
+		{
+			if (x <= xs[0])
+			{
+				return ys[0];
+			}
+			for (int i = 1; i < xs.Length; i++)
+			{
+				if (x <= xs[i])
+				{
+					return xs[i] == xs[i - 1] ? ys[i] : ys[i - 1] + (ys[i] - ys[i - 1]) * (x - xs[i - 1]) / (xs[i] - xs[i - 1]);
+				}
+			}
+			return ys[ys.Length - 1];
+		}
+
+		// ---- torque inverse ----
+
+		/// <summary>
+		/// The torque tables of the model and their inverses: a torque table holds torque over a
+		/// row axis and a column axis (e.g. rpm by airflow or pedal); its inverse holds values in
+		/// the torque table's column unit over a row axis of the same unit and a torque column
+		/// axis. Each pair is shown by the tables' titles.
+		/// </summary>
+		internal static List<ns46.SelectionEntry> smethod_2639(DataModel model)
+		{
+			List<ns46.SelectionEntry> pairs = new List<ns46.SelectionEntry>();
+			List<DataSource> sources = model.ilist_0.SelectMany(r => r.ilist_2).ToList();
+			foreach (DataSource torque in sources)
+			{
+				if (smethod_957(smethod_3302(torque.string_0)) != Struct147.Group)
+				{
+					continue;
+				}
+				foreach (DataSource inverse in sources)
+				{
+					if (inverse != torque && smethod_957(smethod_3302(inverse.string_2)) == Struct147.Group && inverse.string_0 == torque.string_2 && inverse.string_1 == torque.string_1)
+					{
+						pairs.Add(new ns46.SelectionEntry(TableTitle(torque.int_0) + " / " + TableTitle(inverse.int_0), torque.int_0, inverse.int_0));
+					}
+				}
+			}
+			return pairs;
+		}
+
+		private static string TableTitle(int id)
+		{
+			foreach (ns2.Holding item in App.Requests.PageNodeRegistry.pages)
+			{
+				if (item.int_0 == id)
+				{
+					return item.string_0;
+				}
+			}
+			return "Table " + id;
+		}
+
+		/// <summary>
+		/// The inverse of a torque table: for each row value of the inverse (the torque table's
+		/// rows interpolated at it) and each torque of the inverse's columns, the column value of
+		/// the torque table at which that torque is reached, by straight lines between its
+		/// columns. The first pair of neighbouring columns whose torques enclose it is taken; a
+		/// torque below or above the whole row gives the first or last column's value.
+		/// </summary>
+		internal static double[,] smethod_3308(double[] rows, double[] columns, double[,] torque, double[] inverseRows, double[] torques)
+		{
+			double[,] result = new double[inverseRows.Length, torques.Length];
+			for (int r = 0; r < inverseRows.Length; r++)
+			{
+				double[] row = new double[columns.Length];
+				for (int j = 0; j < columns.Length; j++)
+				{
+					double[] down = new double[rows.Length];
+					for (int i = 0; i < rows.Length; i++)
+					{
+						down[i] = torque[i, j];
+					}
+					row[j] = smethod_3307(rows, down, inverseRows[r]);
+				}
+				for (int k = 0; k < torques.Length; k++)
+				{
+					result[r, k] = InvertRow(columns, row, torques[k]);
+				}
+			}
+			return result;
+		}
+
+		private static double InvertRow(double[] columns, double[] row, double target)
+		{
+			for (int j = 1; j < row.Length; j++)
+			{
+				double low = Math.Min(row[j - 1], row[j]);
+				double high = Math.Max(row[j - 1], row[j]);
+				if (target >= low && target <= high)
+				{
+					return row[j] == row[j - 1] ? columns[j - 1] : columns[j - 1] + (columns[j] - columns[j - 1]) * (target - row[j - 1]) / (row[j] - row[j - 1]);
+				}
+			}
+			return target < row.Min() ? columns[Array.IndexOf(row, row.Min())] : columns[Array.IndexOf(row, row.Max())];
+		}
+
+		/// <summary>
+		/// True when the torque rises (never falls) along every row, so each torque has one
+		/// column value.
+		/// </summary>
+		internal static bool smethod_3309(double[,] torque)
+		{
+			for (int i = 0; i < torque.GetLength(0); i++)
+			{
+				for (int j = 1; j < torque.GetLength(1); j++)
+				{
+					if (torque[i, j] < torque[i, j - 1])
+					{
+						return false;
+					}
+				}
+			}
+			return true;
+		}
+
+		// ---- effective area (compressible flow through the throttle) ----
+
+		private const double Gamma = 1.4;
+
+		private const double GasConstant = 287.05;
+
+		/// <summary>
+		/// The flow function of the compressible flow equation for a pressure ratio (downstream
+		/// over upstream): sqrt(2γ/(γ-1) (r^(2/γ) - r^((γ+1)/γ))) above the critical ratio
+		/// (2/(γ+1))^(γ/(γ-1)) ≈ 0.528, and its choked value sqrt(γ) (2/(γ+1))^((γ+1)/(2(γ-1)))
+		/// at or below it; 0 at a ratio of 1 or more (no flow).
+		/// </summary>
+		internal static double smethod_3310(double ratio)
+		{
+			if (ratio >= 1.0)
+			{
+				return 0.0;
+			}
+			double critical = Math.Pow(2.0 / (Gamma + 1.0), Gamma / (Gamma - 1.0));
+			if (ratio <= critical)
+			{
+				return Math.Sqrt(Gamma) * Math.Pow(2.0 / (Gamma + 1.0), (Gamma + 1.0) / (2.0 * (Gamma - 1.0)));
+			}
+			return Math.Sqrt(2.0 * Gamma / (Gamma - 1.0) * (Math.Pow(ratio, 2.0 / Gamma) - Math.Pow(ratio, (Gamma + 1.0) / Gamma)));
+		}
+
+		/// <summary>
+		/// The air mass flow in g/s through an effective area in mm² at a pressure ratio, with the
+		/// upstream pressure in kPa and temperature in kelvin: A p0 / sqrt(R T0) times the flow
+		/// function.
+		/// </summary>
+		internal static double smethod_3311(double area, double ratio, double pressure, double temperature)
+		{
+			return area * 1E-06 * pressure * 1000.0 / Math.Sqrt(GasConstant * temperature) * smethod_3310(ratio) * 1000.0;
+		}
+
+		/// <summary>
+		/// The effective area in mm² that passes the flow (g/s) at the pressure ratio; 0 where
+		/// the ratio lets nothing through.
+		/// </summary>
+		internal static double smethod_3312(double flow, double ratio, double pressure, double temperature)
+		{
+			double unit = smethod_3311(1.0, ratio, pressure, temperature);
+			return unit == 0.0 ? 0.0 : flow / unit;
+		}
+
+		/// <summary>
+		/// The effective area of each throttle row: the mean of the areas that pass each column's
+		/// flow at its pressure ratio (columns given as manifold pressure in kPa over the
+		/// upstream pressure, or as ratios when no pressure unit), leaving out the columns at a
+		/// ratio of 1 or more, where no area follows from the flow.
+		/// </summary>
+		internal static double[] smethod_3313(double[,] flows, double[] ratios, double pressure, double temperature)
+		{
+			double[] areas = new double[flows.GetLength(0)];
+			for (int i = 0; i < areas.Length; i++)
+			{
+				double sum = 0.0;
+				int count = 0;
+				for (int j = 0; j < ratios.Length; j++)
+				{
+					if (ratios[j] < 1.0)
+					{
+						sum += smethod_3312(flows[i, j], ratios[j], pressure, temperature);
+						count++;
+					}
+				}
+				areas[i] = count == 0 ? 0.0 : sum / count;
+			}
+			return areas;
+		}
+
+		// ---- the calculator windows' layouts ----
+
+		private static ToolStripButton NewToolButton(string text, EventHandler click)
+		{
+			ToolStripButton button = new ToolStripButton(text);
+			button.DisplayStyle = ToolStripItemDisplayStyle.Text;
+			if (click != null)
+			{
+				button.Click += click;
+			}
+			return button;
+		}
+
+		private static ToolStripButton NewToggle(string text, bool on, EventHandler click)
+		{
+			ToolStripButton button = NewToolButton(text, click);
+			button.CheckOnClick = false;
+			button.Checked = on;
+			return button;
+		}
+
+		/// <summary>
+		/// The grid's enabling while a block of cells is written (false) and after (true): the
+		/// window's tool bars.
+		/// </summary>
+		internal static void smethod_2074(ns46.Form24 form, bool enabled)
+		{
+			form.mainToolStrip.Enabled = enabled;
+			form.secondaryToolStrip.Enabled = enabled;
+		}
+
+		internal static void smethod_1077(bool enabled, ns34.Form25 form)
+		{
+			form.mainToolStrip.Enabled = enabled;
+			form.secondaryToolStrip.Enabled = enabled;
+		}
+
+		/// <summary>
+		/// The view tabs: 1 the grid alone, 2 the grid and the chart, 3 the chart alone.
+		/// </summary>
+		private static void ShowTab(Control2 control, int tab)
+		{
+			control.c1FlexGrid_0.Visible = tab != 3;
+			control.c1Chart3D_0.Visible = tab != 1;
+			control.c1Chart3D_0.Dock = tab == 3 ? DockStyle.Fill : DockStyle.Bottom;
+			smethod_3264(control);
+		}
+
+		internal static void smethod_1912(int tab, ns46.Form24 form)
+		{
+			ShowTab(form.tableEditor, tab);
+		}
+
+		internal static void smethod_3142(int tab, ns34.Form25 form)
+		{
+			ShowTab(form.tableEditor, tab);
+		}
+
+		/// <summary>
+		/// The number of decimals, as a change of the shown unit's result.
+		/// </summary>
+		internal static void smethod_416(ns46.Form24 form, int decimals)
+		{
+			form.ApplyUnit(new CalcResult(form.tableEditor.method_0().method_0(), (byte)decimals));
+		}
+
+		internal static void smethod_2357(int decimals, ns34.Form25 form)
+		{
+			form.ApplyUnit(new CalcResult(form.tableEditor.method_0().method_0(), (byte)decimals));
+		}
+
+		internal static void smethod_1097(ns46.Form24 form)
+		{
+			MessageBox.Show(form, "Edit the torque table, then Calculate: the chosen inverse table is worked out from it (for each row and torque, the column value at which the torque is reached) and both are written into the tune.", "Torque inverse", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		}
+
+		/// <summary>
+		/// After the table is built: the decimals can only go down from above 0; the status shows
+		/// the values' unit.
+		/// </summary>
+		internal static void smethod_2434(ns46.Form24 form)
+		{
+			form.previousUnitButton.Enabled = form.tableEditor.method_0().byte_0 > 0;
+			form.statusLabel.Text = form.tableEditor.method_0().method_0().imethod_3();
+		}
+
+		internal static void smethod_2006(ns34.Form25 form)
+		{
+			form.previousUnitButton.Enabled = form.tableEditor.method_0().byte_0 > 0;
+			form.statusLabel.Text = form.tableEditor.method_0().method_0().imethod_3();
+		}
+
+		/// <summary>
+		/// The torque inverse window: the view tool bar, the calculate tool bar, the pair choice
+		/// and the table view.
+		/// </summary>
+		internal static void smethod_1780(ns46.Form24 form)
+		{
+			form.SuspendLayout();
+			form.Text = "Torque Inverse";
+			form.ClientSize = new Size(900, 600);
+			form.mainToolStrip = new ToolStrip();
+			form.pointsModeButton = NewToggle("Points", true, form.OnPointsModeChecked);
+			form.linesModeButton = NewToggle("Lines", false, form.OnLinesModeChecked);
+			form.surfaceModeButton = NewToggle("Surface", false, form.OnSurfaceModeChecked);
+			form.firstSeparator = new ToolStripSeparator();
+			form.labelsButton = NewToggle("Labels", true, form.OnLabelsChecked);
+			form.gridLinesButton = NewToggle("Grid lines", false, form.OnGridLinesChecked);
+			form.previousUnitButton = NewToolButton("-.0", form.OnPreviousUnitClick);
+			form.addRowButton = NewToolButton("+.0", form.OnNextUnitClick);
+			form.deleteRowButton = NewToolButton("Fill", form.OnSelectBothClick);
+			form.copyButton = NewToolButton("Fill rows", form.OnSelectLeftClick);
+			form.pasteButton = NewToolButton("Fill columns", form.OnSelectRightClick);
+			form.zoomInButton = NewToolButton("Smooth", form.OnSetBothClick);
+			form.zoomOutButton = NewToolButton("Smooth rows", form.OnSetLeftClick);
+			form.fitToWindowButton = NewToolButton("Smooth columns", form.OnSetRightClick);
+			form.mainToolStrip.Items.AddRange(new ToolStripItem[] { form.pointsModeButton, form.linesModeButton, form.surfaceModeButton, form.firstSeparator, form.labelsButton, form.gridLinesButton, form.previousUnitButton, form.addRowButton, form.deleteRowButton, form.copyButton, form.pasteButton, form.zoomInButton, form.zoomOutButton, form.fitToWindowButton });
+			form.secondaryToolStrip = new ToolStrip();
+			form.importButton = NewToolButton("Import", form.OnFeatureNoticeClick);
+			form.exportButton = NewToolButton("Export", form.OnPlannedFeatureClick);
+			form.exportCsvButton = NewToolButton("Print", form.OnPrintGridClick);
+			form.secondSeparator = new ToolStripSeparator();
+			form.calculateButton = NewToolButton("Undo", form.OnRecalculateClick);
+			form.calculateButton.Enabled = false;
+			form.thirdSeparator = new ToolStripSeparator();
+			form.previousPageButton = NewToolButton("Grid", form.OnTabOneClick);
+			form.nextPageButton = NewToolButton("Grid and chart", form.OnTabTwoClick);
+			form.fourthSeparator = new ToolStripSeparator();
+			form.selectBothButton = NewToolButton("Chart", form.OnTabThreeClick);
+			form.selectLeftButton = NewToolButton("Show cell", form.OnDisplayModeClick);
+			form.selectRightButton = NewToolButton("Help", form.OnShowHelpClick);
+			form.searchTextBox = new ToolStripTextBox();
+			form.searchTextBox.Visible = false;
+			form.statusLabel = new ToolStripLabel();
+			form.secondaryToolStrip.Items.AddRange(new ToolStripItem[] { form.importButton, form.exportButton, form.exportCsvButton, form.secondSeparator, form.calculateButton, form.thirdSeparator, form.previousPageButton, form.nextPageButton, form.fourthSeparator, form.selectBothButton, form.selectLeftButton, form.selectRightButton, form.searchTextBox, form.statusLabel });
+			form.gridPanel = new Panel();
+			form.gridPanel.Dock = DockStyle.Top;
+			form.gridPanel.Height = 36;
+			form.selectionLabel = NewLabel(8, 10, 60, 17);
+			form.selectionLabel.Text = "Tables";
+			form.selectionComboBox = new ComboBox();
+			form.selectionComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			form.selectionComboBox.Location = new Point(70, 7);
+			form.selectionComboBox.Width = 360;
+			form.selectionComboBox.SelectedIndexChanged += form.OnSelectionChanged;
+			form.applyButton = new Button();
+			form.applyButton.Text = "Calculate";
+			form.applyButton.Location = new Point(440, 6);
+			form.applyButton.Enabled = false;
+			form.applyButton.Click += form.method_26;
+			form.unitLabel = NewLabel(530, 10, 300, 17);
+			form.gridPanel.Controls.AddRange(new Control[] { form.selectionLabel, form.selectionComboBox, form.applyButton, form.unitLabel });
+			form.tableEditor = new Control2();
+			form.tableEditor.Dock = DockStyle.Fill;
+			form.tableEditor.MouseClick += form.OnGridMouseClick;
+			form.Controls.Add(form.tableEditor);
+			form.Controls.Add(form.gridPanel);
+			form.Controls.Add(form.secondaryToolStrip);
+			form.Controls.Add(form.mainToolStrip);
+			form.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// The effective area window: as the torque inverse window without the pair choice.
+		/// </summary>
+		internal static void smethod_329(ns34.Form25 form)
+		{
+			form.SuspendLayout();
+			form.Text = "Effective Area";
+			form.ClientSize = new Size(900, 600);
+			form.mainToolStrip = new ToolStrip();
+			form.pointsModeButton = NewToggle("Points", true, form.OnPointsModeChecked);
+			form.linesModeButton = NewToggle("Lines", false, form.OnLinesModeChecked);
+			form.surfaceModeButton = NewToggle("Surface", false, form.OnSurfaceModeChecked);
+			form.firstSeparator = new ToolStripSeparator();
+			form.labelsButton = NewToggle("Labels", true, form.OnLabelsChecked);
+			form.gridLinesButton = NewToggle("Grid lines", false, form.OnGridLinesChecked);
+			form.previousUnitButton = NewToolButton("-.0", form.OnPreviousUnitClick);
+			form.addRowButton = NewToolButton("+.0", form.OnNextUnitClick);
+			form.deleteRowButton = NewToolButton("Fill", form.OnSelectBothClick);
+			form.copyButton = NewToolButton("Fill rows", form.OnSelectLeftClick);
+			form.pasteButton = NewToolButton("Fill columns", form.OnSelectRightClick);
+			form.zoomInButton = NewToolButton("Smooth", form.OnSetBothClick);
+			form.zoomOutButton = NewToolButton("Smooth rows", form.OnSetLeftClick);
+			form.fitToWindowButton = NewToolButton("Smooth columns", form.OnSetRightClick);
+			form.mainToolStrip.Items.AddRange(new ToolStripItem[] { form.pointsModeButton, form.linesModeButton, form.surfaceModeButton, form.firstSeparator, form.labelsButton, form.gridLinesButton, form.previousUnitButton, form.addRowButton, form.deleteRowButton, form.copyButton, form.pasteButton, form.zoomInButton, form.zoomOutButton, form.fitToWindowButton });
+			form.secondaryToolStrip = new ToolStrip();
+			form.importButton = NewToolButton("Import", form.OnFeatureNoticeClick);
+			form.exportButton = NewToolButton("Export", form.OnPlannedFeatureClick);
+			form.exportCsvButton = NewToolButton("Print", form.OnPrintGridClick);
+			form.secondSeparator = new ToolStripSeparator();
+			form.calculateButton = NewToolButton("Undo", form.OnRecalculateClick);
+			form.calculateButton.Enabled = false;
+			form.thirdSeparator = new ToolStripSeparator();
+			form.previousPageButton = NewToolButton("Grid", form.OnTabOneClick);
+			form.nextPageButton = NewToolButton("Grid and chart", form.OnTabTwoClick);
+			form.fourthSeparator = new ToolStripSeparator();
+			form.selectBothButton = NewToolButton("Chart", form.OnTabThreeClick);
+			form.selectLeftButton = NewToolButton("Show cell", form.OnDisplayModeClick);
+			form.selectRightButton = NewToolButton("Expand", form.OnExpandAllClick);
+			form.searchTextBox = new ToolStripTextBox();
+			form.searchTextBox.Visible = false;
+			form.statusLabel = new ToolStripLabel();
+			form.secondaryToolStrip.Items.AddRange(new ToolStripItem[] { form.importButton, form.exportButton, form.exportCsvButton, form.secondSeparator, form.calculateButton, form.thirdSeparator, form.previousPageButton, form.nextPageButton, form.fourthSeparator, form.selectBothButton, form.selectLeftButton, form.selectRightButton, form.searchTextBox, form.statusLabel });
+			form.gridPanel = new Panel();
+			form.gridPanel.Dock = DockStyle.Top;
+			form.gridPanel.Height = 36;
+			form.selectionLabel = NewLabel(8, 10, 420, 17);
+			form.selectionLabel.Text = "Airflow by throttle and manifold pressure";
+			form.applyButton = new Button();
+			form.applyButton.Text = "Calculate";
+			form.applyButton.Location = new Point(440, 6);
+			form.applyButton.Enabled = false;
+			form.applyButton.Click += form.method_25;
+			form.gridPanel.Controls.AddRange(new Control[] { form.selectionLabel, form.applyButton });
+			form.tableEditor = new Control2();
+			form.tableEditor.Dock = DockStyle.Fill;
+			form.tableEditor.MouseClick += form.OnGridMouseClick;
+			form.Controls.Add(form.tableEditor);
+			form.Controls.Add(form.gridPanel);
+			form.Controls.Add(form.secondaryToolStrip);
+			form.Controls.Add(form.mainToolStrip);
+			form.ResumeLayout(false);
+		}
+	}
+}
