@@ -128,5 +128,29 @@ namespace App.Tests
 			double[,] smooth = EditorUtilities.smethod_3301(new double[,] { { 0, 3, 0 } }, false, true);
 			Assert.Equal(new double[] { 0, 1, 0 }, new[] { smooth[0, 0], smooth[0, 1], smooth[0, 2] });
 		}
+			[Fact]
+		public void SlaveDataIsAddedToEachMasterAndPairsUpWhenTheSavedTuneIsOpenedAgain()
+		{
+			ProjectModel project = MakeTune();
+			project.class3179_0.ilist_0[0].ilist_0[0].byte_0[7] = 0x5A;
+			Assert.True(new ns19.SlaveDataWriter().method_0(project));
+			Assert.Null(project.ilist_0[0].class23_1);
+			string path = System.IO.Path.GetTempFileName();
+			try
+			{
+				Assert.True(new ModuleExporter().method_3(project.class3179_0, path));
+				ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(System.IO.File.ReadAllBytes(path));
+				ProjectModel reopened = new ProjectModel(outcome.gparam_0);
+				Assert.Single(reopened.ilist_0);
+				Assert.Equal("0 Slave", reopened.ilist_0[0].class23_1.string_0);
+				Assert.Equal(0x5A, reopened.ilist_0[0].class23_1.class1015_0.ilist_0[0].byte_0[7]);
+				Assert.False(new ns19.SlaveDataWriter().method_0(reopened));
+			}
+			finally
+			{
+				System.IO.File.Delete(path);
+			}
+			Assert.False(new ns19.SlaveDataWriter().method_0(null));
+		}
 	}
 }

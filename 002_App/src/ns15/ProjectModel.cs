@@ -21,8 +21,23 @@ namespace ns15
 		public ProjectModel(DeviceList devices)
 		{
 			this.class3179_0 = devices;
+			string slaves;
+			devices.dictionary_0.TryGetValue(SettingKey.Slaves, out slaves);
+			List<string> slaveIndexes = new List<string>((slaves ?? "").Split(','));
 			for (int i = 0; i < devices.ilist_0.Count; i++)
 			{
+				if (slaveIndexes.Contains(i.ToString()))
+				{
+					for (int j = this.ilist_0.Count - 1; j >= 0; j--)
+					{
+						if (this.ilist_0[j].class23_1 == null && this.ilist_0[j].class23_0.enum23_0 == devices.ilist_0[i].method_0())
+						{
+							this.ilist_0[j] = new ItemPair(this.ilist_0[j].class23_0, new DataModel(devices.ilist_0[i], j + " Slave"));
+							break;
+						}
+					}
+					continue;
+				}
 				this.ilist_0.Add(new ItemPair(new DataModel(devices.ilist_0[i], i + " Master"), null));
 			}
 		}

@@ -7,6 +7,9 @@ namespace ns60
 	internal enum SettingKey
 	{
 		Note = 0,
-		Checksum = 1
+		Checksum = 1,
+		// The indexes (comma-separated) of the controllers that are slaves: each belongs to the
+		// controller of the same kind before it (SlaveDataWriter).
+		Slaves = 2
 	}
 }

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using ns15;
+using ns60;
+using ns7;
+
+namespace ns19
+{
+	/// <summary>
+	/// Adds slave data to a tune: each master controller without a slave gets one, a copy of
+	/// its own memory, appended to the tune's controllers and listed under SettingKey.Slaves.
+	/// The open tune's pairs stay as they are: the slaves pair up when the saved tune is opened
+	/// again.
+	/// </summary>
+	internal sealed class SlaveDataWriter
+	{
+		/// <summary>
+		/// False (nothing changed) when there is no tune or every master already has its slave.
+		/// </summary>
+		internal bool method_0(ProjectModel tune)
+		{
+			if (tune == null)
+			{
+				return false;
+			}
+			List<string> slaves = new List<string>();
+			string listed;
+			if (tune.class3179_0.dictionary_0.TryGetValue(SettingKey.Slaves, out listed) && listed.Length != 0)
+			{
+				slaves.AddRange(listed.Split(','));
+			}
+			int added = 0;
+			foreach (ItemPair pair in tune.ilist_0)
+			{
+				if (pair.class23_1 != null)
+				{
+					continue;
+				}
+				slaves.Add(tune.class3179_0.ilist_0.Count.ToString());
+				tune.class3179_0.ilist_0.Add(new Device(pair.class23_0.class1015_0));
+				added++;
+			}
+			if (added == 0)
+			{
+				return false;
+			}
+			tune.class3179_0.dictionary_0[SettingKey.Slaves] = string.Join(",", slaves);
+			return true;
+		}
+	}
+}
