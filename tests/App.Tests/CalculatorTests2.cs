@@ -152,5 +152,54 @@ namespace App.Tests
 			}
 			Assert.False(new ns19.SlaveDataWriter().method_0(null));
 		}
+			private static ProjectModel MakeVeTune()
+		{
+			double[] rpms = { 800, 3200, 5600 };
+			double[] one = { 0 };
+			DataSource c0 = Table(2400, 0x8000, "%", 0.01, rpms, "rpm", one, "");
+			c0.double_1 = -100;
+			DataSource c1 = Table(2401, 0x8010, "", 1e-4, rpms, "rpm", one, "");
+			c1.double_1 = -2;
+			DataSource c2 = Table(2402, 0x8020, "", 1e-6, rpms, "rpm", one, "");
+			c2.double_1 = -0.02;
+			return MakeTune(Tuple.Create(c0, new double[,] { { 10 }, { 10 }, { 10 } }), Tuple.Create(c1, new double[,] { { 0.8 }, { 0.8 }, { 0.8 } }), Tuple.Create(c2, new double[,] { { -0.002 }, { -0.002 }, { -0.002 } }));
+		}
+
+		[Fact]
+		public void VirtualVeShowsTheCoefficientTablesAsVeAndRefitsTheEditedRpm()
+		{
+			DataModel model = MakeVeTune().ilist_0[0].class23_0;
+			using (ns9.Form8 form = new ns9.Form8(model))
+			{
+				Assert.Equal("All cylinders", form.ConfigurationBox.Text);
+				// 50 kPa, 800 rpm: 10 + 0.8 * 50 - 0.002 * 2500.
+				Assert.Equal(45.0, form.TableControl.c1FlexGrid_0[5, 2]);
+				Assert.Equal(800.0, EditorUtilities.smethod_1985(form.TableControl, 0, 2));
+				form.TableControl.c1FlexGrid_0[5, 2] = "55";
+				Assert.True(form.SaveButton.Enabled);
+				form.OnRecalculateClick(null, EventArgs.Empty);
+				Assert.False(form.SaveButton.Enabled);
+				Assert.True((double)form.TableControl.c1FlexGrid_0[5, 2] > 45.0);
+			}
+			DataSource c0 = EditorUtilities.smethod_1429(model, 2400);
+			Assert.NotEqual(10.0, c0.method_0(model.class1015_0, 0, 0), 6);
+			Assert.Equal(10.0, c0.method_0(model.class1015_0, 1, 0), 6);
+		}
+
+		[Fact]
+		public void CoefficientFitIsExactForAQuadraticAndNeedsAChangeAndThreeRows()
+		{
+			double[] c = ns9.CoefficientTableCalculator.smethod_0(new double[] { 20, 40, 60, 80 }, new double[] { 25.2, 38.8, 50.8, 61.2 });
+			Assert.Equal(10.0, c[0], 6);
+			Assert.Equal(0.8, c[1], 6);
+			Assert.Equal(-0.002, c[2], 6);
+			DataModel model = MakeVeTune().ilist_0[0].class23_0;
+			ns9.CoefficientTableCalculator calculator = new ns9.CoefficientTableCalculator(model);
+			ns3.Calculation<double, int> table = new ns3.Calculation<double, int>(new[] { 20, 40, 60 }, new[] { 800, 1600 }, new double[3, 2]);
+			Assert.False(calculator.method_0(ns9.ConfigurationKind.const_0, table, new bool[3, 2]));
+			Assert.False(calculator.method_0(ns9.ConfigurationKind.const_1, table, new bool[,] { { true, false }, { false, false }, { false, false } }));
+			ns3.Calculation<double, int> twoRows = new ns3.Calculation<double, int>(new[] { 20, 40 }, new[] { 800 }, new double[2, 1]);
+			Assert.False(calculator.method_0(ns9.ConfigurationKind.const_0, twoRows, new bool[,] { { true }, { true } }));
+		}
 	}
 }

@@ -88,6 +88,16 @@ namespace ns3
 		internal readonly Dictionary<int, CalcResult> dictionary_1 = new Dictionary<int, CalcResult>();
 
 		/// <summary>
+		/// The virtual VE window's axes: rpm (list_3), manifold pressure in kPa (list_4) and
+		/// the load as a pressure ratio (list_5).
+		/// </summary>
+		internal readonly List<decimal> list_3 = new List<decimal>();
+
+		internal readonly List<decimal> list_4 = new List<decimal>();
+
+		internal readonly List<decimal> list_5 = new List<decimal>();
+
+		/// <summary>
 		/// A missing or unreadable file gives the defaults; a line that can't be read is skipped.
 		/// </summary>
 		internal static DisplaySettings smethod_0(string path)
@@ -130,6 +140,19 @@ namespace ns3
 					break;
 				case "code":
 					settings.ushort_0 = (ushort)ParseInt(value);
+					break;
+				case "rpmAxis":
+				case "pressureAxis":
+				case "ratioAxis":
+					List<decimal> axis = parts[0] == "rpmAxis" ? settings.list_3 : (parts[0] == "pressureAxis" ? settings.list_4 : settings.list_5);
+					foreach (string number in value.Split(' '))
+					{
+						decimal entry;
+						if (decimal.TryParse(number, NumberStyles.Number, CultureInfo.InvariantCulture, out entry))
+						{
+							axis.Add(entry);
+						}
+					}
 					break;
 				case "favorite":
 					settings.list_1.Add(ParseInt(value));
@@ -182,6 +205,15 @@ namespace ns3
 				"historyTab\t" + this.int_2.ToString(CultureInfo.InvariantCulture),
 				"code\t" + this.ushort_0.ToString(CultureInfo.InvariantCulture)
 			};
+			string[] axisNames = { "rpmAxis", "pressureAxis", "ratioAxis" };
+			List<decimal>[] axes = { this.list_3, this.list_4, this.list_5 };
+			for (int i = 0; i < axes.Length; i++)
+			{
+				if (axes[i].Count != 0)
+				{
+					lines.Add(axisNames[i] + "\t" + string.Join(" ", axes[i].ConvertAll(v => v.ToString(CultureInfo.InvariantCulture))));
+				}
+			}
 			foreach (int id in this.list_1)
 			{
 				lines.Add("favorite\t" + id.ToString(CultureInfo.InvariantCulture));
@@ -232,12 +264,11 @@ namespace ns3
 		}
 
 		/// <summary>
-		/// The unit and decimals chosen for the table, or the given default when none was.
+		/// The unit and decimals chosen for the table; false when none was.
 		/// </summary>
-		internal CalcResult method_16(int id, CalcResult byDefault)
+		internal bool method_16(int id, out CalcResult result)
 		{
-			CalcResult result;
-			return this.dictionary_1.TryGetValue(id, out result) ? result : byDefault;
+			return this.dictionary_1.TryGetValue(id, out result);
 		}
 
 		internal void method_17(int id, CalcResult result)
@@ -249,6 +280,27 @@ namespace ns3
 		internal void method_18(int id)
 		{
 			this.dictionary_1.Remove(id);
+			this.method_0();
+		}
+
+		internal void method_10(IList<decimal> values)
+		{
+			this.list_3.Clear();
+			this.list_3.AddRange(values);
+			this.method_0();
+		}
+
+		internal void method_11(IList<decimal> values)
+		{
+			this.list_4.Clear();
+			this.list_4.AddRange(values);
+			this.method_0();
+		}
+
+		internal void method_12(IList<decimal> values)
+		{
+			this.list_5.Clear();
+			this.list_5.AddRange(values);
 			this.method_0();
 		}
 

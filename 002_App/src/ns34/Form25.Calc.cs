@@ -25,7 +25,11 @@ namespace ns34
 		{
 			DataSource flow = EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_1);
 			defaultResult = new CalcResult(EditorUtilities.smethod_3302(flow.string_0), 1);
-			CalcResult shown = EditorUtilities.smethod_2725().method_16(ReferenceIds.int_0, defaultResult);
+			CalcResult shown;
+			if (!EditorUtilities.smethod_2725().method_16(ReferenceIds.int_0, out shown))
+			{
+				shown = defaultResult;
+			}
 			tableEditor.class1012_0 = EditorUtilities.smethod_3303(dataModel, flow, shown.method_0());
 			EditorUtilities.smethod_1174(tableEditor, shown.byte_0);
 		}

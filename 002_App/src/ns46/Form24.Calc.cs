@@ -17,7 +17,11 @@ namespace ns46
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
 			DataSource torque = EditorUtilities.smethod_1429(dataModel, entry.int_0);
 			defaultResult = new CalcResult(EditorUtilities.smethod_3302(torque.string_0), 1);
-			CalcResult shown = EditorUtilities.smethod_2725().method_16(entry.int_0, defaultResult);
+			CalcResult shown;
+			if (!EditorUtilities.smethod_2725().method_16(entry.int_0, out shown))
+			{
+				shown = defaultResult;
+			}
 			tableEditor.class1012_0 = EditorUtilities.smethod_3303(dataModel, torque, shown.method_0());
 			EditorUtilities.smethod_1174(tableEditor, shown.byte_0);
 			unitLabel.Text = torque.string_1 + " by " + torque.string_2;

@@ -886,5 +886,243 @@ namespace ns60
 			form.Controls.Add(form.mainToolStrip);
 			form.ResumeLayout(false);
 		}
+			// ---- virtual VE ----
+
+		/// <summary>
+		/// The VE (%) of a configuration at each manifold pressure (rows, kPa) and rpm
+		/// (columns): c0 + c1 p + c2 p², each coefficient taken from its table over rpm by
+		/// straight lines between its breakpoints.
+		/// </summary>
+		internal static double[,] smethod_3314(DataModel model, ConfigurationKind kind, double[] pressures, double[] rpms)
+		{
+			double[][] coefficients = new double[3][];
+			double[] breakpoints = null;
+			for (int k = 0; k < 3; k++)
+			{
+				DataSource table = smethod_1429(model, Class34.int_0[(int)kind][k]);
+				breakpoints = table.double_2;
+				coefficients[k] = new double[table.int_1];
+				for (int b = 0; b < table.int_1; b++)
+				{
+					coefficients[k][b] = table.method_0(model.class1015_0, b, 0);
+				}
+			}
+			double[,] ve = new double[pressures.Length, rpms.Length];
+			for (int j = 0; j < rpms.Length; j++)
+			{
+				double c0 = smethod_3307(breakpoints, coefficients[0], rpms[j]);
+				double c1 = smethod_3307(breakpoints, coefficients[1], rpms[j]);
+				double c2 = smethod_3307(breakpoints, coefficients[2], rpms[j]);
+				for (int i = 0; i < pressures.Length; i++)
+				{
+					ve[i, j] = c0 + c1 * pressures[i] + c2 * pressures[i] * pressures[i];
+				}
+			}
+			return ve;
+		}
+
+		/// <summary>
+		/// Shows the chosen configuration's VE over the window's axes (from the settings store,
+		/// else 10 to 100 kPa by 10 and 400 to 6400 rpm by 400).
+		/// </summary>
+		internal static void smethod_3179(Form8 form)
+		{
+			DisplaySettings settings = smethod_2725();
+			List<decimal> pressureAxis = settings.list_4.Count != 0 ? settings.list_4 : Enumerable.Range(1, 10).Select(i => (decimal)(i * 10)).ToList();
+			List<decimal> rpmAxis = settings.list_3.Count != 0 ? settings.list_3 : Enumerable.Range(1, 16).Select(i => (decimal)(i * 400)).ToList();
+			double[] pressures = pressureAxis.Select(v => (double)v).ToArray();
+			double[] rpms = rpmAxis.Select(v => (double)v).ToArray();
+			ConfigurationKind kind = ConfigurationNameFormatter.smethod_1(form.ConfigurationBox.SelectedItem.ToString());
+			double[,] ve = smethod_3314(form.Project, kind, pressures, rpms);
+			IAxisValue percent = smethod_3302("%");
+			object[,] cells = new object[pressures.Length, rpms.Length];
+			for (int i = 0; i < pressures.Length; i++)
+			{
+				for (int j = 0; j < rpms.Length; j++)
+				{
+					cells[i, j] = new Amount(ve[i, j], percent);
+				}
+			}
+			object[] rows = pressures.Select(p => (object)new Amount(p, Frequency.class878_1)).ToArray();
+			object[] columns = rpms.Select(r => (object)new Amount(r, smethod_3302("rpm"))).ToArray();
+			form.TableControl.class1012_0 = new Class1012(rows, columns, cells, percent);
+			form.StatusLabel.Text = ConfigurationNameFormatter.smethod_0(kind);
+			smethod_213(form.TableControl);
+			smethod_3264(form.TableControl);
+		}
+
+		/// <summary>
+		/// Nothing to apply yet when the window opens.
+		/// </summary>
+		internal static void smethod_937(Form8 form)
+		{
+			form.SaveButton.Enabled = false;
+			form.ApplyChangesButton.Enabled = false;
+		}
+
+		internal static void smethod_1920(Form8 form, int tab)
+		{
+			ShowTab(form.TableControl, tab);
+		}
+
+		internal static void smethod_3124(int decimals, Form8 form)
+		{
+			smethod_1174(form.TableControl, (byte)Math.Max(decimals, 0));
+			form.PreviousPageButton.Enabled = decimals > 0;
+		}
+
+		internal static void smethod_2025(bool enabled, Form8 form)
+		{
+			form.MainToolStrip.Enabled = enabled;
+			form.SecondaryToolStrip.Enabled = enabled;
+		}
+
+		/// <summary>
+		/// The VE can be edited when the model has a configuration's coefficient tables.
+		/// </summary>
+		internal static bool smethod_3073(DataModel model)
+		{
+			return new Class34(model).ilist_0.Count != 0;
+		}
+
+		/// <summary>
+		/// Puts every configuration's coefficient tables back as the tune was opened.
+		/// </summary>
+		internal static void smethod_2237(DataModel model)
+		{
+			foreach (ConfigurationKind kind in new Class34(model).ilist_0)
+			{
+				foreach (int id in Class34.int_0[(int)kind])
+				{
+					smethod_2176(model, smethod_1429(model, id));
+				}
+			}
+		}
+
+		internal static void smethod_990(Form8 form)
+		{
+			MessageBox.Show("This feature will be implemented in a future release.");
+		}
+
+		/// <summary>
+		/// The number in a cell of the grid (row 0 holds the column axis, column 0 the row axis).
+		/// </summary>
+		internal static double smethod_1985(Control2 control, int row, int column)
+		{
+			return Convert.ToDouble(control.c1FlexGrid_0[row, column], System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		internal static void smethod_2502(ns37.ValueListForm form, string unit)
+		{
+			form.Text = "Axis values (" + unit + ")";
+			form.promptLabel.Text = "Values in " + unit + ", separated by spaces:";
+		}
+
+		/// <summary>
+		/// Offers a list of values among the saved lists (the first entry only invites a choice).
+		/// </summary>
+		internal static void smethod_2440(IList<decimal> values, string name, ns37.ValueListForm form)
+		{
+			if (form.savedListsBox.Items.Count == 0)
+			{
+				form.savedListsBox.Items.Add("Choose a list...");
+			}
+			form.savedListsBox.Items.Add(new ns37.ValueListForm.NamedValueList(name.Length != 0 ? name : values.First() + " to " + values.Last(), values));
+		}
+
+		/// <summary>
+		/// The values entered, in the order entered.
+		/// </summary>
+		internal static List<decimal> smethod_968(ns37.ValueListForm form)
+		{
+			return form.valuesBox.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(part => decimal.Parse(part, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentUICulture)).ToList();
+		}
+
+		/// <summary>
+		/// The virtual VE window: the view tool bar, the tool bar of loading, undo and print, the
+		/// configuration and the table view.
+		/// </summary>
+		internal static void smethod_1858(Form8 form)
+		{
+			form.SuspendLayout();
+			form.Text = "Virtual VE";
+			form.ClientSize = new Size(900, 600);
+			form.MainToolStrip = new ToolStrip();
+			form.ShowLabelsButton = NewToggle("Points", true, form.OnViewModeOneClick);
+			form.ShowValuesButton = NewToggle("Lines", false, form.OnViewModeTwoClick);
+			form.ShowTotalsButton = NewToggle("Surface", false, form.OnViewModeThreeClick);
+			form.MainSeparatorOne = new ToolStripSeparator();
+			form.ShowGridLinesButton = NewToggle("Labels", true, form.OnViewModeFourClick);
+			form.ShowHeadersButton = NewToggle("Grid lines", false, form.OnViewModeFiveClick);
+			form.ZoomInButton = NewToolButton("Fill", form.OnFillBothClick);
+			form.ZoomOutButton = NewToolButton("Smooth", form.OnApplyBothClick);
+			form.PreviousPageButton = NewToolButton("-.0", form.OnPreviousPageClick);
+			form.NextPageButton = NewToolButton("+.0", form.OnNextPageClick);
+			form.FillBothButton = NewToolButton("Fill all", form.OnFillBothClick);
+			form.FillRowButton = NewToolButton("Fill rows", form.OnFillRowClick);
+			form.FillColumnButton = NewToolButton("Fill columns", form.OnFillColumnClick);
+			form.ApplyBothButton = NewToolButton("Smooth rows", form.OnApplyRowClick);
+			form.MainToolStrip.Items.AddRange(new ToolStripItem[] { form.ShowLabelsButton, form.ShowValuesButton, form.ShowTotalsButton, form.MainSeparatorOne, form.ShowGridLinesButton, form.ShowHeadersButton, form.ZoomInButton, form.ZoomOutButton, form.PreviousPageButton, form.NextPageButton, form.FillBothButton, form.FillRowButton, form.FillColumnButton, form.ApplyBothButton });
+			form.SecondaryToolStrip = new ToolStrip();
+			form.LoadDefaultsButton = NewToolButton("Load defaults", form.OnLoadDefaultsClick);
+			form.LoadBaselineButton = NewToolButton("Load baseline", form.OnLoadBaselineClick);
+			form.LoadSeedButton = NewToolButton("Load seed", form.OnLoadSeedClick);
+			form.SecondarySeparatorOne = new ToolStripSeparator();
+			form.SaveButton = NewToolButton("Calculate", form.OnRecalculateClick);
+			form.SecondarySeparatorTwo = new ToolStripSeparator();
+			form.PrintButton = NewToolButton("Print", form.OnPrintGridClick);
+			form.RefreshButton = NewToolButton("Undo", form.OnRefreshClick);
+			form.SecondarySeparatorThree = new ToolStripSeparator();
+			form.LevelOneButton = NewToolButton("Grid", form.OnLevelOneClick);
+			form.LevelTwoButton = NewToolButton("Grid and chart", form.OnLevelTwoClick);
+			form.LevelThreeButton = NewToolButton("Chart", form.OnLevelThreeClick);
+			form.SearchBox = new ToolStripTextBox();
+			form.SearchBox.Visible = false;
+			form.SecondaryToolStrip.Items.AddRange(new ToolStripItem[] { form.LoadDefaultsButton, form.LoadBaselineButton, form.LoadSeedButton, form.SecondarySeparatorOne, form.SaveButton, form.SecondarySeparatorTwo, form.PrintButton, form.RefreshButton, form.SecondarySeparatorThree, form.LevelOneButton, form.LevelTwoButton, form.LevelThreeButton, form.SearchBox });
+			form.SettingsPanel = new Panel();
+			form.SettingsPanel.Dock = DockStyle.Top;
+			form.SettingsPanel.Height = 36;
+			form.ConfigurationLabel = NewLabel(8, 10, 90, 17);
+			form.ConfigurationLabel.Text = "Configuration";
+			form.ConfigurationBox = new ComboBox();
+			form.ConfigurationBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			form.ConfigurationBox.Location = new Point(100, 7);
+			form.ConfigurationBox.Width = 180;
+			form.ConfigurationBox.SelectedIndexChanged += (sender, e) =>
+			{
+				if (form.Project != null)
+				{
+					smethod_559(form.TableControl);
+					form.SaveButton.Enabled = false;
+					form.ApplyChangesButton.Enabled = false;
+					smethod_3179(form);
+				}
+			};
+			form.ApplyChangesButton = new Button();
+			form.ApplyChangesButton.Text = "Apply";
+			form.ApplyChangesButton.Location = new Point(290, 6);
+			form.ApplyChangesButton.Click += form.OnRecalculateClick;
+			form.AutoRecalculateCheckBox = new CheckBox();
+			form.AutoRecalculateCheckBox.Text = "Apply each change";
+			form.AutoRecalculateCheckBox.Location = new Point(380, 8);
+			form.AutoRecalculateCheckBox.Width = 140;
+			form.StatusLabel = NewLabel(530, 10, 200, 17);
+			// The form declares these; the layout leaves them unused.
+			form.MinimumValueLabel = NewLabel(0, 0, 0, 0);
+			form.StepLabel = NewLabel(0, 0, 0, 0);
+			form.UnitLabel = NewLabel(0, 0, 0, 0);
+			form.MinimumValueInput = new NumericUpDown();
+			form.MinimumValueInput.Visible = false;
+			form.StepInput = new NumericUpDown();
+			form.StepInput.Visible = false;
+			form.SettingsPanel.Controls.AddRange(new Control[] { form.ConfigurationLabel, form.ConfigurationBox, form.ApplyChangesButton, form.AutoRecalculateCheckBox, form.StatusLabel });
+			form.TableControl = new Control2();
+			form.TableControl.Dock = DockStyle.Fill;
+			form.Controls.Add(form.TableControl);
+			form.Controls.Add(form.SettingsPanel);
+			form.Controls.Add(form.SecondaryToolStrip);
+			form.Controls.Add(form.MainToolStrip);
+			form.ResumeLayout(false);
+		}
 	}
 }

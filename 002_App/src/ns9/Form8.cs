@@ -116,7 +116,7 @@ namespace ns9
 
         internal void OnSetDefaultFilterClick(object sender, EventArgs e)
         {
-            ApplyDisplayMode(DisplayMode.const_0);
+            ApplyDisplayMode(ViewAction.const_0);
             return;
         }
 
@@ -410,7 +410,7 @@ namespace ns9
             return;
         }
 
-        private bool ApplyDisplayMode(DisplayMode mode)
+        private bool ApplyDisplayMode(ViewAction mode)
         {
             return EditorUtilities.smethod_2048(TableControl, mode);
         }
