@@ -78,9 +78,29 @@ namespace ns3
 		internal ushort ushort_0;
 
 		/// <summary>
+		/// Where the navigator's splitter stood when it last closed (0 = not yet).
+		/// </summary>
+		internal int int_3;
+
+		/// <summary>
 		/// The ids of the favorite items, in the order they were added.
 		/// </summary>
 		internal readonly List<int> list_1 = new List<int>();
+
+		/// <summary>
+		/// The unit and decimals chosen for a table, by the table's id.
+		/// </summary>
+		internal readonly Dictionary<int, CalcResult> dictionary_1 = new Dictionary<int, CalcResult>();
+
+		/// <summary>
+		/// The virtual VE window's axes: rpm (list_3), manifold pressure in kPa (list_4) and
+		/// the load as a pressure ratio (list_5).
+		/// </summary>
+		internal readonly List<decimal> list_3 = new List<decimal>();
+
+		internal readonly List<decimal> list_4 = new List<decimal>();
+
+		internal readonly List<decimal> list_5 = new List<decimal>();
 
 		/// <summary>
 		/// A missing or unreadable file gives the defaults; a line that can't be read is skipped.
@@ -123,8 +143,24 @@ namespace ns3
 				case "historyTab":
 					settings.int_2 = ParseInt(value);
 					break;
+				case "navigatorSplit":
+					settings.int_3 = ParseInt(value);
+					break;
 				case "code":
 					settings.ushort_0 = (ushort)ParseInt(value);
+					break;
+				case "rpmAxis":
+				case "pressureAxis":
+				case "ratioAxis":
+					List<decimal> axis = parts[0] == "rpmAxis" ? settings.list_3 : (parts[0] == "pressureAxis" ? settings.list_4 : settings.list_5);
+					foreach (string number in value.Split(' '))
+					{
+						decimal entry;
+						if (decimal.TryParse(number, NumberStyles.Number, CultureInfo.InvariantCulture, out entry))
+						{
+							axis.Add(entry);
+						}
+					}
 					break;
 				case "favorite":
 					settings.list_1.Add(ParseInt(value));
@@ -136,6 +172,14 @@ namespace ns3
 					settings.definitionFiles.Add(value);
 					break;
 				default:
+					if (parts[0].StartsWith("unit:"))
+					{
+						int comma = value.LastIndexOf(',');
+						if (comma > 0)
+						{
+							settings.dictionary_1[ParseInt(parts[0].Substring(5))] = new CalcResult(ns60.EditorUtilities.smethod_3302(value.Substring(0, comma)), (byte)ParseInt(value.Substring(comma + 1)));
+						}
+					}
 					if (parts[0].StartsWith("bounds:"))
 					{
 						string[] numbers = value.Split(',');
@@ -167,8 +211,18 @@ namespace ns3
 				"reopenLast\t" + (this.bool_2 ? "1" : "0"),
 				"detailsTab\t" + this.int_1.ToString(CultureInfo.InvariantCulture),
 				"historyTab\t" + this.int_2.ToString(CultureInfo.InvariantCulture),
-				"code\t" + this.ushort_0.ToString(CultureInfo.InvariantCulture)
+				"code\t" + this.ushort_0.ToString(CultureInfo.InvariantCulture),
+				"navigatorSplit\t" + this.int_3.ToString(CultureInfo.InvariantCulture)
 			};
+			string[] axisNames = { "rpmAxis", "pressureAxis", "ratioAxis" };
+			List<decimal>[] axes = { this.list_3, this.list_4, this.list_5 };
+			for (int i = 0; i < axes.Length; i++)
+			{
+				if (axes[i].Count != 0)
+				{
+					lines.Add(axisNames[i] + "\t" + string.Join(" ", axes[i].ConvertAll(v => v.ToString(CultureInfo.InvariantCulture))));
+				}
+			}
 			foreach (int id in this.list_1)
 			{
 				lines.Add("favorite\t" + id.ToString(CultureInfo.InvariantCulture));
@@ -180,6 +234,10 @@ namespace ns3
 			foreach (string file in this.definitionFiles)
 			{
 				lines.Add("definition\t" + file);
+			}
+			foreach (KeyValuePair<int, CalcResult> entry in this.dictionary_1)
+			{
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "unit:{0}\t{1},{2}", entry.Key, entry.Value.method_0().imethod_3(), entry.Value.byte_0));
 			}
 			foreach (KeyValuePair<string, WindowBounds> entry in this.dictionary_0)
 			{
@@ -208,9 +266,56 @@ namespace ns3
 			this.method_0();
 		}
 
+		internal void method_7(int distance)
+		{
+			this.int_3 = distance;
+			this.method_0();
+		}
+
 		internal void method_9(ushort code)
 		{
 			this.ushort_0 = code;
+			this.method_0();
+		}
+
+		/// <summary>
+		/// The unit and decimals chosen for the table; false when none was.
+		/// </summary>
+		internal bool method_16(int id, out CalcResult result)
+		{
+			return this.dictionary_1.TryGetValue(id, out result);
+		}
+
+		internal void method_17(int id, CalcResult result)
+		{
+			this.dictionary_1[id] = result;
+			this.method_0();
+		}
+
+		internal void method_18(int id)
+		{
+			this.dictionary_1.Remove(id);
+			this.method_0();
+		}
+
+		internal void method_10(IList<decimal> values)
+		{
+			this.list_3.Clear();
+			this.list_3.AddRange(values);
+			this.method_0();
+		}
+
+		internal void method_11(IList<decimal> values)
+		{
+			this.list_4.Clear();
+			this.list_4.AddRange(values);
+			this.method_0();
+		}
+
+		internal void method_12(IList<decimal> values)
+		{
+			this.list_5.Clear();
+			this.list_5.AddRange(values);
 			this.method_0();
 		}
 

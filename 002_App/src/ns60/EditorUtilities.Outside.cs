@@ -885,11 +885,6 @@ namespace ns60
 			return ns15.EcuProtocolFactory.smethod_0(module.GetKind());
 		}
 
-		internal static string GetApplicationName()
-		{
-			return smethod_2522();
-		}
-
 		internal static string GetVersion()
 		{
 			return smethod_264();
