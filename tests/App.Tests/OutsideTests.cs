@@ -6,6 +6,12 @@ namespace App.Tests
 {
 	public class OutsideTests
 	{
+		public OutsideTests()
+		{
+			// The vehicle settings the screens write go to a file of the tests'.
+			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
+		}
+
 		[Fact]
 		public void ExportIsRefusedWithoutALicenceForTheController()
 		{
@@ -34,7 +40,6 @@ namespace App.Tests
 		[Fact]
 		public void RegisteringATunesControllerForExportIsRefusedWithoutALicence()
 		{
-			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
 			ns60.DeviceList tune = new ns60.DeviceList("test");
 			tune.ilist_0.Add(new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "VIN", "1234", "OS"));
 			using (ns9.Form1 form = new ns9.Form1("tune.bin", tune, false, true))
@@ -85,7 +90,6 @@ namespace App.Tests
 		{
 			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-read-" + Guid.NewGuid().ToString("N"));
 			System.IO.Directory.CreateDirectory(folder);
-			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
 			ns60.EditorUtilities.smethod_1148(ns60.EditorUtilities.smethod_47(), folder);
 			string saved = null;
 			using (ns52.Form41 form = NewReader(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), folder))
@@ -213,6 +217,42 @@ namespace App.Tests
 				Assert.True(string.IsNullOrEmpty(form.ProblemLabel.Text));
 				Assert.True(form.SubmitButton.Enabled);
 			}
+		}
+
+		[Fact]
+		public void WritingToTheVehicleIsRefusedWithoutALicence()
+		{
+			Stubs.VehicleInterface device = new Stubs.VehicleInterface();
+			using (ns61.Form43 form = NewWriter(new ns60.ConnectionWrapper(device)))
+			{
+				form.Show();
+				form.OnWriteClick(form.startButton, EventArgs.Empty);
+				Assert.StartsWith("License not found", form.statusPanel.MessageLabel.Text);
+				Assert.Equal("Close", form.abortButton.Text);
+				form.Hide();
+			}
+			Assert.Equal(0x80, device.Controllers[0].Value[1].byte_0[0]);
+		}
+
+		[Fact]
+		public void WritingWithoutAnInterfaceSaysSo()
+		{
+			using (ns61.Form43 form = NewWriter(new ns60.ConnectionWrapper(null)))
+			{
+				form.Show();
+				form.OnWriteClick(form.startButton, EventArgs.Empty);
+				Assert.Equal("No interface connected.", form.statusPanel.MessageLabel.Text);
+				form.Hide();
+			}
+		}
+
+		private static ns61.Form43 NewWriter(ns60.ConnectionWrapper connection)
+		{
+			ns60.DeviceList tune = new ns60.DeviceList("test");
+			ns60.Device ecm = new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "1G1YY22GXW5100001", "12345678", "12212156");
+			ecm.ilist_0.Add(new ns60.ModuleEntry(0x8000, new byte[64]));
+			tune.ilist_0.Add(ecm);
+			return new ns61.Form43(connection, new Stubs.ConverterHost(), tune, "tune.bin", new ns29.ControllerList(new System.Collections.Generic.List<ns27.ControllerEntry>()), new ns50.ArchiveWriter(System.IO.Path.GetTempPath()), (vehicle, records) => true);
 		}
 
 		private static ns52.Form41 NewReader(ns60.ConnectionWrapper connection, string folder)
