@@ -25,14 +25,6 @@ namespace ns60
 			return item;
 		}
 
-		private static ToolStripButton NewToolButton(string text, EventHandler handler)
-		{
-			ToolStripButton button = new ToolStripButton(text);
-			button.DisplayStyle = ToolStripItemDisplayStyle.Text;
-			button.Click += handler;
-			return button;
-		}
-
 		/// <summary>
 		/// The main window's designer code: the menu, the category toolbar and the secondary
 		/// toolbar, each item hooked to the MainForm handler its name says. Items that need an open
