@@ -14,17 +14,17 @@ internal class ListResult<T> : ResponseError {
     public ListResult(HttpStatusCode status) : base(status) {
     }
 
-    public ListResult(Kind kind) : base(kind) {
+    public ListResult(ResponseStatus kind) : base(kind) {
     }
 
     /// <summary>
     /// A list given without a kind counts as success.
     /// </summary>
-    public ListResult(IList<T> items) : base(Kind.Success) {
+    public ListResult(IList<T> items) : base(ResponseStatus.Success) {
         Items = items;
     }
 
-    public ListResult(Kind kind, IList<T> items) : base(kind) {
+    public ListResult(ResponseStatus kind, IList<T> items) : base(kind) {
         Items = items;
     }
 
