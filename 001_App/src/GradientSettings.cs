@@ -1,7 +1,7 @@
 using System.ComponentModel;
 
 [
-    TypeConverter(typeof(gaw))
+    TypeConverter(typeof(AppearanceConverter))
 ]
 internal class GradientSettings
 {
