@@ -1,0 +1,57 @@
+using System;
+using Xunit;
+
+namespace App.Tests
+{
+	public class ChartEditorTests
+	{
+		private struct Length
+		{
+		}
+
+		private struct Mass
+		{
+		}
+
+		private static readonly UnitDefinition<Length> Metre = new UnitDefinition<Length>((UnitCode)1, "metre", "m");
+		private static readonly UnitDefinition<Length> Kilometre = new UnitDefinition<Length>((UnitCode)2, "kilometre", "km", 1000.0, 3);
+		private static readonly UnitDefinition<Length> Inch = new UnitDefinition<Length>((UnitCode)3, "inch", "in", 0.0254, 0);
+		private static readonly UnitDefinition<Length> Decibel = new UnitDefinition<Length>((UnitCode)4, "log", "dB", v => Math.Pow(10, v / 10), v => 10 * Math.Log10(v), 0);
+		private static readonly UnitDefinition<Mass> Kilogram = new UnitDefinition<Mass>((UnitCode)5, "kilogram", "kg");
+
+		[Fact]
+		public void QuantityConvertsThroughTheBaseUnitOfItsKind()
+		{
+			Assert.Equal(1500.0, new Quantity(1.5, Kilometre).GetValue(Metre), 9);
+			Assert.Equal(1.0, new Quantity(0.0254, Metre).GetValue(Inch), 9);
+			Assert.Equal(20.0, new Quantity(100.0, Metre).GetValue(Decibel), 9);
+			Assert.Throws<InvalidCastException>(() => new Quantity(1.0, Metre).GetValue(Kilogram));
+		}
+
+		[Fact]
+		public void ArithmeticKeepsTheLeftUnitAndComparisonsUseNormalizedValues()
+		{
+			Quantity sum = new Quantity(1.5, Kilometre) + new Quantity(500.0, Metre);
+			Assert.Same(Kilometre, sum.Unit);
+			Assert.Equal(2.0, sum.Value, 9);
+			Quantity plain = new Quantity(5.0, ValueToken.Empty) + new Quantity(3.0, Metre);
+			Assert.Same(Metre, plain.Unit);
+			Assert.Equal(8.0, plain.Value, 9);
+			Assert.True(new Quantity(1.0, Kilometre) == new Quantity(1000.0, Metre));
+			Assert.True(new Quantity(1.0, Kilometre) > new Quantity(999.0, Metre));
+		}
+
+		[Fact]
+		public void MatrixSubtractsCellByCellAndRefusesGridsThatDontMatch()
+		{
+			Matrix2<object, object> a = new Matrix2<object, object>(new[,] { { new Quantity(2.0, Kilometre), new Quantity(3.0, Kilometre) } });
+			Matrix2<object, object> b = new Matrix2<object, object>(new[,] { { new Quantity(500.0, Metre), new Quantity(1.0, Kilometre) } });
+			Matrix2<object, object> difference = a.Subtract(b, 2);
+			Assert.Equal(1.5, difference.Cells[0, 0].Value, 9);
+			Assert.Equal(2.0, difference.Cells[0, 1].Value, 9);
+			Matrix2<object, object> other = new Matrix2<object, object>(new[,] { { new Quantity(1.0, Kilogram), new Quantity(1.0, Kilogram) } });
+			Assert.Throws<ArgumentException>(() => a.Subtract(other, 2));
+			Assert.Throws<ArgumentException>(() => a.Subtract(new Matrix2<object, object>(2, 2), 2));
+		}
+	}
+}
