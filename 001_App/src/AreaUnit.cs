@@ -1,4 +1,4 @@
-internal readonly partial struct AreaUnit : IComparable2<AreaUnit>, Handler {
+internal readonly partial struct AreaUnit : IUnitBase<AreaUnit>, INamedResource {
     public static readonly UnitDefinition<AreaUnit> SquareFoot = new UnitDefinition<AreaUnit>(UnitCode.SquareFoot, UnitNameResolver.Get(1716090501), UnitNameResolver.Get(1142341892));
     /// <summary>
     /// The factor is square metres per unit: 1 mm² is 1e-06 m², 1 cm² is 0.0001 m², and 1 in² is
@@ -9,6 +9,6 @@ internal readonly partial struct AreaUnit : IComparable2<AreaUnit>, Handler {
     public static readonly UnitDefinition<AreaUnit> SquareInch = new UnitDefinition<AreaUnit>(UnitCode.SquareInch, UnitNameResolver.Get(901514788), UnitNameResolver.Get(2066108599), 0.00064516, 0);
 
     public override string ToString() {
-        return Format();
+        return this.GetName();
     }
 }

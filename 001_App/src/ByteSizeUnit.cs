@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 
-internal readonly partial struct ByteSizeUnit : IComparable2<ByteSizeUnit>, Handler
+internal readonly partial struct ByteSizeUnit : IUnitBase<ByteSizeUnit>, INamedResource
 {
 	public static readonly UnitDefinition<ByteSizeUnit> Byte = new UnitDefinition<ByteSizeUnit>(UnitCode.Byte, UnitStrings.Get(503983015), UnitStrings.Get(425177013));
 
@@ -33,7 +33,7 @@ internal readonly partial struct ByteSizeUnit : IComparable2<ByteSizeUnit>, Hand
 
 	public override string ToString()
 	{
-		string text = Format();
+		string text = this.GetName();
 		return text;
 	}
 }

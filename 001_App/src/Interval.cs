@@ -1,6 +1,6 @@
 #pragma warning disable CA1069
 
-internal readonly partial struct Interval : IComparable2<Interval>, Handler
+internal readonly partial struct Interval : IUnitBase<Interval>, INamedResource
 {
     public static readonly UnitDefinition<Interval> Instant = new(UnitCode.Second, Text2.Get(1548327323), Text2.Get(431350388));
 
@@ -22,13 +22,13 @@ internal readonly partial struct Interval : IComparable2<Interval>, Handler
     /// <summary>
     /// The sub-second units take a scale code in place of a count of seconds.
     /// </summary>
-    public static readonly UnitDefinition<Interval> MinusThree = new(UnitCode.Millisecond, Text2.Get(2101531886), CodeValue.Milli);
+    public static readonly UnitDefinition<Interval> MinusThree = new(UnitCode.Millisecond, Text2.Get(2101531886), Code.Milli);
 
-    public static readonly UnitDefinition<Interval> MinusSix = new(UnitCode.Microsecond, Text2.Get(71778329), CodeValue.Micro);
+    public static readonly UnitDefinition<Interval> MinusSix = new(UnitCode.Microsecond, Text2.Get(71778329), Code.Micro);
 
     public override string ToString()
     {
-        string tmp = FormatValue();
+        string tmp = this.GetName();
         return tmp;
     }
 }

@@ -1,4 +1,4 @@
-internal readonly partial struct PlanetPreset : IComparable2<PlanetPreset>, Handler
+internal readonly partial struct PlanetPreset : IUnitBase<PlanetPreset>, INamedResource
 {
     /// <summary>
     /// This is the base acceleration unit. The next three scale from it by SI prefix.
@@ -7,13 +7,13 @@ internal readonly partial struct PlanetPreset : IComparable2<PlanetPreset>, Hand
         new UnitDefinition<PlanetPreset>(UnitCode.MetrePerSecondSquared, UnitStrings.Get(1189638306), UnitStrings.Get(47287939));
 
     public static readonly UnitDefinition<PlanetPreset> Level2 =
-        new UnitDefinition<PlanetPreset>(UnitCode.KilometrePerSecondSquared, UnitStrings.Get(345436269), CodeValue.Kilo);
+        new UnitDefinition<PlanetPreset>(UnitCode.KilometrePerSecondSquared, UnitStrings.Get(345436269), Code.Kilo);
 
     public static readonly UnitDefinition<PlanetPreset> Level3 =
-        new UnitDefinition<PlanetPreset>(UnitCode.CentimetrePerSecondSquared, UnitStrings.Get(1782119919), CodeValue.Centi);
+        new UnitDefinition<PlanetPreset>(UnitCode.CentimetrePerSecondSquared, UnitStrings.Get(1782119919), Code.Centi);
 
     public static readonly UnitDefinition<PlanetPreset> Level4 =
-        new UnitDefinition<PlanetPreset>(UnitCode.MillimetrePerSecondSquared, UnitStrings.Get(1527190869), CodeValue.Milli);
+        new UnitDefinition<PlanetPreset>(UnitCode.MillimetrePerSecondSquared, UnitStrings.Get(1527190869), Code.Milli);
 
     /// <summary>
     /// Standard gravity has no prefix, so it carries an explicit factor: 1 unit = 9.80665 m/s², so
@@ -25,7 +25,7 @@ internal readonly partial struct PlanetPreset : IComparable2<PlanetPreset>, Hand
     public override string ToString()
     {
         string text;
-        text = Describe();
+        text = this.GetName();
 
         return text;
     }

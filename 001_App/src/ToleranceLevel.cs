@@ -1,4 +1,4 @@
-internal readonly partial struct ToleranceLevel : IComparable2<ToleranceLevel>, Handler {
+internal readonly partial struct ToleranceLevel : IUnitBase<ToleranceLevel>, INamedResource {
     /// <summary>
     /// Unit codes are 155 to 157. Standard passes 0.01 and -2, Fine passes 0.000001 and -4, and
     /// Default passes an empty second string and neither number.
@@ -7,7 +7,7 @@ internal readonly partial struct ToleranceLevel : IComparable2<ToleranceLevel>, 
     public static readonly UnitDefinition<ToleranceLevel> StandardTolerance = new UnitDefinition<ToleranceLevel>((UnitCode)(byte)156, StringSource2.Get(2037901948), StringSource2.Get(1282693372), 0.01, -2);
     public static readonly UnitDefinition<ToleranceLevel> FineTolerance = new UnitDefinition<ToleranceLevel>((UnitCode)(byte)157, StringSource2.Get(206937975), StringSource2.Get(1072183868), 0.000001, -4);
     public override string ToString() {
-        string text = Describe();
+        string text = this.GetName();
         return text;
     }
 }

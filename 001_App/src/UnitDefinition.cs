@@ -9,20 +9,38 @@ using System;
 /// </summary>
 internal class UnitDefinition<T> : ActionItem
 {
-    public readonly UnitCode Code;
+    public readonly UnitCode UnitCode;
     public readonly string Name;
     public readonly double Factor;
     public readonly int Exponent;
 
+    /// <summary>The first unit of T declared without a factor: the one the others convert to.</summary>
+    public static UnitDefinition<T> Base;
+
     public UnitDefinition(UnitCode code, string name, string symbol)
         : this(code, name, symbol, 1.0, 0)
+    {
+        if (Base == null)
+        {
+            Base = this;
+        }
+    }
+
+    /// <summary>The base unit of T with a decimal prefix: (Code)3 is the kilo- unit, 1000 base units.</summary>
+    public UnitDefinition(UnitCode code, Code prefix)
+        : this(code, PrefixName(prefix) + Base.Name, prefix)
+    {
+    }
+
+    public UnitDefinition(UnitCode code, string name, Code prefix)
+        : this(code, name, PrefixSymbol(prefix) + Base.GetSymbol(), System.Math.Pow(10, (int)prefix), (int)prefix)
     {
     }
 
     public UnitDefinition(UnitCode code, string name, string symbol, double factor, int exponent)
         : base(symbol, v => v * factor, v => v / factor)
     {
-        Code = code;
+        UnitCode = code;
         Name = name;
         Factor = factor;
         Exponent = exponent;
@@ -31,7 +49,7 @@ internal class UnitDefinition<T> : ActionItem
     public UnitDefinition(UnitCode code, string name, string symbol, Func<double, double> toBase, Func<double, double> fromBase, int exponent)
         : base(symbol, toBase, fromBase)
     {
-        Code = code;
+        UnitCode = code;
         Name = name;
         Factor = double.NaN;
         Exponent = exponent;
@@ -39,7 +57,31 @@ internal class UnitDefinition<T> : ActionItem
 
     public override object GetNamedResource()
     {
-        return typeof(T);
+        return default(T);
+    }
+
+    private static string PrefixName(Code prefix)
+    {
+        return prefix.ToString().ToLowerInvariant();
+    }
+
+    private static string PrefixSymbol(Code prefix)
+    {
+        switch (prefix)
+        {
+            case Code.Micro:
+                return "\u00b5";
+            case Code.Milli:
+                return "m";
+            case Code.Centi:
+                return "c";
+            case Code.Kilo:
+                return "k";
+            case Code.Mega:
+                return "M";
+        }
+
+        return "1e" + (int)prefix + " ";
     }
 
     public override string ToString()

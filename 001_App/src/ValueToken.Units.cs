@@ -3,9 +3,9 @@
 /// titles.</summary>
 internal readonly partial struct ValueToken
 {
-    public static readonly UnitDefinition<ValueToken> Empty = new UnitDefinition<ValueToken>((UnitCode)210, string.Empty, string.Empty);
+    public static UnitDefinition<ValueToken> Empty => Sentinel;
 
-    public static readonly UnitDefinition<ValueToken> bgut = Empty;
+    public static UnitDefinition<ValueToken> bgut => Sentinel;
 
-    public static readonly UnitDefinition<ValueToken> Default = Empty;
+    public static UnitDefinition<ValueToken> Default => Sentinel;
 }

@@ -1,8 +1,8 @@
-internal readonly partial struct ValueToken : IComparable2<ValueToken>, Handler
+internal readonly partial struct ValueToken : IUnitBase<ValueToken>, INamedResource
 {
 	public override string ToString()
 	{
-		string result = this.__nfe543e201dd7e4dfc65b411c();
+		string result = this.GetName();
 		return result;
 	}
 

@@ -7,7 +7,7 @@ internal readonly partial struct CurveParameters5 : IUnitBase<CurveParameters5>,
     public static readonly UnitDefinition<CurveParameters5> SecondCurve = new UnitDefinition<CurveParameters5>(UnitCode.PoundForce, SaltTables4.GetString(75662563), SaltTables4.GetString(364580659), 4.44822, 1);
     public override string ToString()
     {
-        string text = FormatValue();
+        string text = this.GetName();
         return text;
     }
 }

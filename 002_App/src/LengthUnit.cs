@@ -32,7 +32,7 @@ internal readonly partial struct LengthUnit : IUnitBase<LengthUnit>, INamedResou
 
     public override string ToString()
     {
-        string result = __nfe543e201dd7e4dfc65b411c();
+        string result = this.GetName();
         return result;
     }
 }

@@ -15,7 +15,7 @@ internal readonly partial struct MeasureUnit2 : IUnitBase<MeasureUnit2>, INamedR
 
     public override string ToString()
     {
-        string text = __nfe543e201dd7e4dfc65b411c();
+        string text = this.GetName();
         return text;
     }
 }

@@ -17,7 +17,7 @@ readonly partial struct ParameterSet4 : IUnitBase<ParameterSet4>, INamedResource
     public static readonly UnitDefinition<ParameterSet4> LargeSet = new UnitDefinition<ParameterSet4>((UnitCode)62, bdg.adhn(136804223), bdg.adhn(799937413), 1000d, 0);
     public override string ToString()
     {
-        string text = __nfe543e201dd7e4dfc65b411c();
+        string text = this.GetName();
         return text;
     }
 }

@@ -31,6 +31,6 @@ internal readonly partial struct PressureUnit : IUnitBase<PressureUnit>, INamedR
 
 	public override string ToString()
 	{
-		return __nfe543e201dd7e4dfc65b411c();
+		return this.GetName();
 	}
 }

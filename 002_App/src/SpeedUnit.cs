@@ -22,7 +22,7 @@ internal readonly partial struct SpeedUnit : IUnitBase<SpeedUnit>, INamedResourc
 
     public override string ToString()
     {
-        string s = GetDisplayName();
+        string s = this.GetName();
         return s;
     }
 }

@@ -29,6 +29,19 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void TheTreesUnitsConvertByTheirFactorsAndPrefixes()
+		{
+			Assert.Equal(6894.757, new Quantity(1.0, PressureUnit.PoundPerSquareInch).GetValue(PressureUnit.Pascal), 6);
+			Assert.Equal(101.325, new Quantity(101325.0, PressureUnit.Pascal).GetValue(PressureUnit.Kilopascal), 9);
+			Assert.Equal("k" + PressureUnit.Pascal.GetSymbol(), PressureUnit.Kilopascal.GetSymbol());
+			Assert.Equal(2048.0, new Quantity(2.0, ByteSizeUnit.Kibibyte).GetValue(ByteSizeUnit.Byte), 9);
+			Assert.Equal(1.5, new Quantity(5400.0, Interval.Instant).GetValue(Interval.Hour), 9);
+			Assert.Equal(250.0, new Quantity(0.25, Interval.Instant).GetValue(Interval.MinusThree), 9);
+			Assert.Equal(PressureUnit.Pascal.Name, default(PressureUnit).GetName());
+			Assert.Throws<InvalidCastException>(() => new Quantity(1.0, PressureUnit.Pascal).GetValue(ByteSizeUnit.Byte));
+		}
+
+		[Fact]
 		public void ArithmeticKeepsTheLeftUnitAndComparisonsUseNormalizedValues()
 		{
 			Quantity sum = new Quantity(1.5, Kilometre) + new Quantity(500.0, Metre);
