@@ -3,7 +3,7 @@
 /// </summary>
 internal sealed class CompositeKey2
 {
-    public CompositeKey2(Handler a, System.Collections.Generic.IList<AxisInfo> b)
+    public CompositeKey2(Handler a, System.Collections.Generic.IList<ActionItem> b)
     {
         BasicCategory = a;
         ImageList = b;
@@ -11,7 +11,7 @@ internal sealed class CompositeKey2
 
     public Handler BasicCategory { get; set; }
 
-    public System.Collections.Generic.IList<AxisInfo> ImageList { get; set; }
+    public System.Collections.Generic.IList<ActionItem> ImageList { get; set; }
 
     // returns a string representation of the object
     public override string ToString()

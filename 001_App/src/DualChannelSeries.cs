@@ -13,7 +13,7 @@ internal sealed class DualChannelSeries
 
 	private ErrorCode primaryStatus = ErrorCode.None;
 
-	private AxisInfo primaryAxis = PointMarker.Default;
+	private ActionItem primaryAxis = PointMarker.Default;
 
 	private IList<double> primaryValues = new List<double>();
 
@@ -21,7 +21,7 @@ internal sealed class DualChannelSeries
 
 	private ErrorCode secondaryStatus = ErrorCode.None;
 
-	private AxisInfo secondaryAxis = PointMarker.Default;
+	private ActionItem secondaryAxis = PointMarker.Default;
 
 	private IList<double> secondaryValues = new List<double>();
 

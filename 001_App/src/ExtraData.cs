@@ -2,7 +2,7 @@ using System;
 
 internal readonly partial struct ExtraData : IEquatable<ExtraData>
 {
-    private readonly AxisInfo axis;
+    private readonly ActionItem axis;
     public readonly byte Kind;
 
     public ExtraData(UnitCode alphabetType, byte octetLength)
@@ -12,7 +12,7 @@ internal readonly partial struct ExtraData : IEquatable<ExtraData>
         Kind = octetLength;
     }
 
-    public ExtraData(AxisInfo xmlSchemaSimpleType, byte octetLength)
+    public ExtraData(ActionItem xmlSchemaSimpleType, byte octetLength)
     {
         // This overload rejects null, unlike the UnitCode overload, which substitutes None.
         if (xmlSchemaSimpleType == null)

@@ -8,7 +8,7 @@ internal abstract class HostWindow : NodeResult
     /// Axes default to PointMarker.None, colours to white, lists to empty and steps to 1, so an
     /// untouched window has no null members.
     /// </summary>
-    private AxisInfo primaryAxis = PointMarker.None;
+    private ActionItem primaryAxis = PointMarker.None;
     private byte flags;
     private Color primaryColor = Color.White;
     private int secondaryValue;
@@ -17,11 +17,11 @@ internal abstract class HostWindow : NodeResult
     private double interval;
     private Color secondaryColor = Color.White;
     private int tertiaryValue;
-    private AxisInfo secondaryAxis = PointMarker.None;
+    private ActionItem secondaryAxis = PointMarker.None;
     private IList<double> primaryValues = new List<double>();
     private int primaryStep = 1;
     private int offset;
-    private AxisInfo tertiaryAxis = PointMarker.None;
+    private ActionItem tertiaryAxis = PointMarker.None;
     private IList<double> secondaryValues = new List<double>();
     private int secondaryStep = 1;
 

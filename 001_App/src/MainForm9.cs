@@ -57,9 +57,9 @@ internal sealed partial class MainForm9 : Form
 
 	private ExtraData _valueData;
 
-	private AxisInfo _xAxis;
+	private ActionItem _xAxis;
 
-	private AxisInfo _yAxis;
+	private ActionItem _yAxis;
 
 	private DisplayMode _displayMode;
 

@@ -9,7 +9,7 @@ public sealed partial class OptionsForm : System.Windows.Forms.Form
     private readonly SeriesSet myCheckList;
     private readonly string myTitle;
     private readonly Func<int, HexNamedIdentifier> originalTimeUnit;
-    private readonly Dictionary<ChartData, Tuple<AxisInfo, Func<double, double>>> chartLabels;
+    private readonly Dictionary<ChartData, Tuple<ActionItem, Func<double, double>>> chartLabels;
     private string mySelectedLabel;
     private System.ComponentModel.IContainer components = null;
     private GroupBox groupBoxForX;
@@ -27,7 +27,7 @@ public sealed partial class OptionsForm : System.Windows.Forms.Form
     /// Throws before InitializeComponent, so a null log never gets a half-built form; the other
     /// arguments are stored without any null check.
     /// </summary>
-    public OptionsForm(SessionRecord log, SeriesSet checkList, string title, Func<int, HexNamedIdentifier> timeUnit, Dictionary<ChartData, Tuple<AxisInfo, Func<double, double>>> labels)
+    public OptionsForm(SessionRecord log, SeriesSet checkList, string title, Func<int, HexNamedIdentifier> timeUnit, Dictionary<ChartData, Tuple<ActionItem, Func<double, double>>> labels)
     {
         if (log == null) { throw new ArgumentNullException(); }
         InitializeComponent();

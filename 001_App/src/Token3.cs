@@ -4,7 +4,7 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using Microsoft.Extensions.Logging;
 
-internal readonly partial struct Token3 : IComparable2<Token3>, Handler
+internal readonly partial struct Token3 : IUnitBase<Token3>, INamedResource
 {
 	/// <summary>
 	/// Shared default definition for the Token unit.
@@ -13,6 +13,6 @@ internal readonly partial struct Token3 : IComparable2<Token3>, Handler
 
 	public override string ToString()
 	{
-		return __nfe543e201dd7e4dfc65b411c();
+		return this.GetName();
 	}
 }

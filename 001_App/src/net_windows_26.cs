@@ -718,7 +718,7 @@ internal sealed class TaggedBoxWrapper : ValueEquality
 }
 internal sealed class DisplayState
 {
-    private AxisInfo marker;
+    private ActionItem marker;
 
     public TimeSpan Delay;
 
