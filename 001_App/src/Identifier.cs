@@ -1,6 +1,7 @@
 /// <summary>
-/// Value kind held by ValueHolder9. The type is not in the tree; ValueHolder9 only casts 0 to it.
+/// A kind of quantity (Command's handler of one entry); also the value kind held by ValueHolder9, which
+/// starts at its default. The type is not in the tree.
 /// </summary>
-internal enum Identifier
+internal readonly struct Identifier : IUnitBase<Identifier>, INamedResource
 {
 }

@@ -2,8 +2,8 @@ using System;
 
 internal class IndexedGrid<T0, T1, T2>
 {
-	public readonly GridAxis<T0> RowIndex;
-	public readonly GridAxis<T1> ColumnIndex;
+	public readonly Sequence<T0> RowIndex;
+	public readonly Sequence<T1> ColumnIndex;
 
 	public readonly T2[,] Cells;
 
@@ -13,21 +13,21 @@ internal class IndexedGrid<T0, T1, T2>
 	/// Both axes must exist and hold at least one key; the cell array is sized rows by columns,
 	/// e.g. 3 and 4 keys give 12 cells.
 	/// </summary>
-	public IndexedGrid(GridAxis<T0> rows, GridAxis<T1> columns)
+	public IndexedGrid(Sequence<T0> rows, Sequence<T1> columns)
 	{
 		bool flag = rows == null || columns == null;
 		if (flag)
 		{
 			throw new ArgumentNullException();
 		}
-		bool flag2 = rows.Keys.Length < 1 || columns.Keys.Length < 1;
+		bool flag2 = rows.items.Length < 1 || columns.items.Length < 1;
 		if (flag2)
 		{
 			throw new ArgumentException();
 		}
 		RowIndex = rows;
 		ColumnIndex = columns;
-		Cells = new T2[rows.Keys.Length, columns.Keys.Length];
+		Cells = new T2[rows.items.Length, columns.items.Length];
 	}
 
 	/// <summary>
@@ -40,8 +40,8 @@ internal class IndexedGrid<T0, T1, T2>
 		{
 			throw new ArgumentException();
 		}
-		RowIndex = new GridAxis<T0>(rowCount);
-		ColumnIndex = new GridAxis<T1>(columnCount);
+		RowIndex = new Sequence<T0>(rowCount);
+		ColumnIndex = new Sequence<T1>(columnCount);
 		Cells = new T2[rowCount, columnCount];
 	}
 
@@ -58,8 +58,8 @@ internal class IndexedGrid<T0, T1, T2>
 		}
 		// GetUpperBound is the last index, so plus one gives the length, e.g. bound 7 means 8
 		// rows.
-		RowIndex = new GridAxis<T0>(cells.GetUpperBound(0) + 1);
-		ColumnIndex = new GridAxis<T1>(cells.GetUpperBound(1) + 1);
+		RowIndex = new Sequence<T0>(cells.GetUpperBound(0) + 1);
+		ColumnIndex = new Sequence<T1>(cells.GetUpperBound(1) + 1);
 		Cells = cells;
 	}
 
@@ -99,7 +99,7 @@ internal class IndexedGrid<T0, T1, T2>
 					return false;
 				}
 			}
-			bool flag6 = !ColumnIndex.Matches(other.ColumnIndex) || !RowIndex.Matches(other.RowIndex);
+			bool flag6 = !ColumnIndex.HasSameElements(other.ColumnIndex) || !RowIndex.HasSameElements(other.RowIndex);
 			if (flag6)
 			{
 				result = false;

@@ -2,7 +2,7 @@ internal sealed class Sequence<T> {
     public bool isReadOnly;
     public string label;
     public readonly T[] items;
-    public ErrorCode errorCode = ErrorCode.None;
+    public Command errorCode = Command.Root;
     public Sequence(int length) {
         items = new T[length];
     }
@@ -11,7 +11,7 @@ internal sealed class Sequence<T> {
     }
     /// <summary>
     /// Only the lengths and the first elements are compared. The first elements must be both null,
-    /// or of the same runtime type, and for Brush2 must have the same unit (both null or Equals).
+    /// or of the same runtime type, and for NumericItem must have the same unit (both null or Equals).
     /// Later elements are not inspected. A null argument throws.
     /// </summary>
     public bool HasSameElements(Sequence<T> other) {
@@ -34,13 +34,13 @@ internal sealed class Sequence<T> {
         if (items[0].GetType() != other.items[0].GetType()) {
             return false;
         }
-        if (items[0] is Brush2) {
-            Brush2 first = items[0] as Brush2;
-            Brush2 second = other.items[0] as Brush2;
-            if (first.GetQuantity().GetUnit() == null && second.GetQuantity().GetUnit() != null || first.GetQuantity().GetUnit() != null && second.GetQuantity().GetUnit() == null) {
+        if (items[0] is NumericItem) {
+            NumericItem first = items[0] as NumericItem;
+            NumericItem second = other.items[0] as NumericItem;
+            if (first.GetUnit().GetNamedResource() == null && second.GetUnit().GetNamedResource() != null || first.GetUnit().GetNamedResource() != null && second.GetUnit().GetNamedResource() == null) {
                 return false;
             }
-            if (first.GetQuantity().GetUnit() != null && !first.GetQuantity().GetUnit().Equals(second.GetQuantity().GetUnit())) {
+            if (first.GetUnit().GetNamedResource() != null && !first.GetUnit().GetNamedResource().Equals(second.GetUnit().GetNamedResource())) {
                 return false;
             }
         }
@@ -52,7 +52,7 @@ internal sealed class Sequence<T> {
     /// numeric test.
     /// </summary>
     public bool IsWithinTolerance(Sequence<T> other, double tolerance) {
-        Brush2 otherBrush = default;
+        NumericItem otherBrush = default;
         int index;
         if (!HasSameElements(other)) {
             return false;
@@ -64,12 +64,12 @@ internal sealed class Sequence<T> {
                     return false;
                 }
                 if (!items[index].Equals(other.items[index])) {
-                    Brush2 current = items[index] as Brush2;
-                    // Differing elements that are not both Brush2 fail at once.
-                    if (current != null & (other.items[index] as Brush2) is var candidate && candidate != null) {
+                    NumericItem current = items[index] as NumericItem;
+                    // Differing elements that are not both NumericItem fail at once.
+                    if (current != null & (other.items[index] as NumericItem) is var candidate && candidate != null) {
                         otherBrush = candidate;
-                        double own = current.GetQuantity();
-                        double converted = otherBrush.GetQuantity(current.GetQuantity());
+                        double own = current.GetValue();
+                        double converted = otherBrush.GetValue(current.GetUnit());
                         double deviation = (own - converted) / ((own + converted) / 2d) * 100d;
                         // A NaN deviation counts as out of tolerance. Both values being zero gives
                         // 0/0, so it fails.
@@ -86,7 +86,7 @@ internal sealed class Sequence<T> {
     }
     /// <summary>
     /// This throws ArgumentException unless HasSameElements holds. Only sequences whose first item
-    /// is Brush2 get filled; any other element type returns a same-length sequence of default
+    /// is NumericItem get filled; any other element type returns a same-length sequence of default
     /// values.
     /// </summary>
     public Sequence<T> Subtract(Sequence<T> other, int mode) {
@@ -100,10 +100,10 @@ internal sealed class Sequence<T> {
         if (items.Length == 0) {
             result = difference;
         } else {
-            if (items[0] is Brush2) {
+            if (items[0] is NumericItem) {
                 allEqual = true;
                 for (compareIndex = 0; compareIndex < items.Length; compareIndex++) {
-                    if (!((Brush2)(object)items[compareIndex]).Equals((Brush2)(object)other.items[compareIndex])) {
+                    if (!((NumericItem)(object)items[compareIndex]).Equals((NumericItem)(object)other.items[compareIndex])) {
                         allEqual = false;
                         break;
                     }

@@ -3,7 +3,7 @@ class ValueHolder9
     /// <summary>
     /// The parameterless constructor leaves the value at zero.
     /// </summary>
-    public readonly Identifier Value = (Identifier)0;
+    public readonly Identifier Value = default(Identifier);
     public ValueHolder9()
     {
     }

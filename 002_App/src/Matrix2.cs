@@ -31,7 +31,7 @@ internal sealed partial class Matrix2<T0, T1> : IndexedGrid<T0, T1, Quantity>
         {
             return false;
         }
-        else if (!ColumnIndex.Matches(other.ColumnIndex) || !RowIndex.Matches(other.RowIndex))
+        else if (!ColumnIndex.HasSameElements(other.ColumnIndex) || !RowIndex.HasSameElements(other.RowIndex))
         {
             return false;
         }
@@ -62,16 +62,16 @@ internal sealed partial class Matrix2<T0, T1> : IndexedGrid<T0, T1, Quantity>
         }
 
         // offset is passed straight to Combine for both axes.
-        var columns = ColumnIndex.Combine(b.ColumnIndex, offset);
-        for (int i = 0; i < columns.Keys.Length; i++)
+        var columns = ColumnIndex.Subtract(b.ColumnIndex, offset);
+        for (int i = 0; i < columns.items.Length; i++)
         {
-            result.ColumnIndex.Keys[i] = columns.Keys[i];
+            result.ColumnIndex.items[i] = columns.items[i];
         }
 
-        var data = RowIndex.Combine(b.RowIndex, offset);
-        for (int i = 0; i < data.Keys.Length; i++)
+        var data = RowIndex.Subtract(b.RowIndex, offset);
+        for (int i = 0; i < data.items.Length; i++)
         {
-            result.RowIndex.Keys[i] = data.Keys[i];
+            result.RowIndex.items[i] = data.items[i];
         }
 
         return result;
@@ -82,18 +82,18 @@ internal sealed partial class Matrix2<T0, T1> : IndexedGrid<T0, T1, Quantity>
         // Cells are passed as they are, and labels, formats, axis values and the frozen flag are
         // copied after.
         Matrix2<object, object> result = new Matrix2<object, object>(Cells);
-        result.RowIndex.Label = RowIndex.Label;
-        result.RowIndex.Format = RowIndex.Format;
-        for (int i = 0; i < RowIndex.Keys.Length; i++)
+        result.RowIndex.label = RowIndex.label;
+        result.RowIndex.errorCode = RowIndex.errorCode;
+        for (int i = 0; i < RowIndex.items.Length; i++)
         {
-            result.RowIndex.Keys[i] = RowIndex.Keys[i];
+            result.RowIndex.items[i] = RowIndex.items[i];
         }
 
-        result.ColumnIndex.Label = ColumnIndex.Label;
-        result.ColumnIndex.Format = ColumnIndex.Format;
-        for (int i = 0; i < ColumnIndex.Keys.Length; i++)
+        result.ColumnIndex.label = ColumnIndex.label;
+        result.ColumnIndex.errorCode = ColumnIndex.errorCode;
+        for (int i = 0; i < ColumnIndex.items.Length; i++)
         {
-            result.ColumnIndex.Keys[i] = ColumnIndex.Keys[i];
+            result.ColumnIndex.items[i] = ColumnIndex.items[i];
         }
 
         result.IsFrozen = IsFrozen;
