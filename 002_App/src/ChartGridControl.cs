@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using C1.Win.Chart;
 using C1.Win.FlexGrid;
 
-internal sealed class ChartGridControl : UserControl
+internal sealed partial class ChartGridControl : UserControl
 {
     #region Fields.Dispose
     private System.ComponentModel.IContainer components = null;
@@ -163,7 +163,7 @@ internal sealed class ChartGridControl : UserControl
     public ChartGridControl()
     {
         InitializeComponent();
-        ToolStripTags.fwfs(this);
+        ToolStripTags.Apply(this);
 
         int imageSize = this.contextMenu.ImageScalingSize.Width;
         this.copyMenuItem.Image = ResourceImages.aelt(ObjectIdentifiers5.chwm, imageSize);
@@ -396,7 +396,7 @@ internal sealed class ChartGridControl : UserControl
                 // The baseline comes from the model cell, converted to the current display unit
                 // when that cell carries a unit, so grid and baseline are compared in the same
                 // unit.
-                double baseline = data.__nb750e486a9f28b27f698c086().__n180426de02f3bb2745139e5b() != null ? data.__nb750e486a9f28b27f698c086(GetDiagnosticInfo().fvxz()) : data.__nb750e486a9f28b27f698c086();
+                double baseline = data.GetUnit().GetNamedResource() != null ? data.GetValue(GetDiagnosticInfo().fvxz()) : data.GetValue();
 
                 ApplyCellStyle(ir, ic, baseline);
             }
@@ -548,7 +548,7 @@ internal sealed class ChartGridControl : UserControl
     public bool[,] GetEditedCells()
     {
         // The matrix is indexed [row, column] while a CellEdit holds X as column and Y as row.
-        bool[,] updates = new bool[AppModel.bmge.aykk.Length, AppModel.ColumnAxis.aykk.Length];
+        bool[,] updates = new bool[AppModel.RowIndex.items.Length, AppModel.ColumnIndex.items.Length];
 
         foreach (var entry in this.EditHistory)
         {
@@ -716,13 +716,13 @@ internal sealed class ChartGridControl : UserControl
     {
         if (primary == null)
         {
-            if (AppModel.bmge.ayki != null && AppModel.bmge.ayki != Command.Root)
+            if (AppModel.RowIndex.errorCode != null && AppModel.RowIndex.errorCode != Command.Root)
             {
-                primary = AppModel.bmge.ayki.ahix;
+                primary = AppModel.RowIndex.errorCode.Name;
             }
-            else if (!string.IsNullOrEmpty(AppModel.bmge.aykj))
+            else if (!string.IsNullOrEmpty(AppModel.RowIndex.label))
             {
-                primary = AppModel.bmge.aykj;
+                primary = AppModel.RowIndex.label;
             }
 
             // The unit name is added to a title only when it is not the bgut token.
@@ -740,13 +740,13 @@ internal sealed class ChartGridControl : UserControl
 
         if (secondary == null)
         {
-            if (AppModel.ColumnAxis.ayki != null && AppModel.ColumnAxis.ayki != Command.Root)
+            if (AppModel.ColumnIndex.errorCode != null && AppModel.ColumnIndex.errorCode != Command.Root)
             {
-                secondary = AppModel.ColumnAxis.ayki.ahix;
+                secondary = AppModel.ColumnIndex.errorCode.Name;
             }
-            else if (!string.IsNullOrEmpty(AppModel.ColumnAxis.aykj))
+            else if (!string.IsNullOrEmpty(AppModel.ColumnIndex.label))
             {
-                secondary = AppModel.ColumnAxis.aykj;
+                secondary = AppModel.ColumnIndex.label;
             }
 
             if (this.GetSecondaryItem() != null && this.GetSecondaryItem() != ValueToken.bgut)
@@ -764,28 +764,29 @@ internal sealed class ChartGridControl : UserControl
 
     public void LoadDataSet(Matrix2<object, object> data, byte decimals, bool editable, ActionItem rowItem, ActionItem columnItem, string rowTitle, string columnTitle)
     {
+        this.AppModel = data;
         this.typicalLabel.Visible = this.ToggleChecked;
 
         // The display unit is taken from the first data cell, so every cell is assumed to share
         // it.
-        SetDiagnosticInfo(new DiagnosticInfo(data.Cells[0, 0].__nb750e486a9f28b27f698c086(), decimals));
+        SetDiagnosticInfo(new DiagnosticInfo(data.Cells[0, 0].GetUnit(), decimals));
 
         if (rowItem != null)
         {
             SetPrimaryItem(rowItem);
         }
-        else if (data.bmge.aykk.Length > 0 && data.bmge.aykk[0] is NumericItem)
+        else if (data.RowIndex.items.Length > 0 && data.RowIndex.items[0] is NumericItem)
         {
-            SetPrimaryItem((data.bmge.aykk[0] as NumericItem).__nb750e486a9f28b27f698c086());
+            SetPrimaryItem((data.RowIndex.items[0] as NumericItem).GetUnit());
         }
 
         if (columnItem != null)
         {
             SetSecondaryItem(columnItem);
         }
-        else if (data.ColumnAxis.aykk.Length > 0 && data.ColumnAxis.aykk[0] is NumericItem)
+        else if (data.ColumnIndex.items.Length > 0 && data.ColumnIndex.items[0] is NumericItem)
         {
-            SetSecondaryItem((data.ColumnAxis.aykk[0] as NumericItem).__nb750e486a9f28b27f698c086());
+            SetSecondaryItem((data.ColumnIndex.items[0] as NumericItem).GetUnit());
         }
 
         UpdateTitles(rowTitle, columnTitle);
@@ -830,26 +831,26 @@ internal sealed class ChartGridControl : UserControl
         {
             for (int r = 1; r < this.DataGrid.Rows.Count; r++)
             {
-                if (data.bmge.aykk.Length >= r)
+                if (data.RowIndex.items.Length >= r)
                 {
-                    if (data.bmge.aykk[r - 1] is NumericItem)
+                    if (data.RowIndex.items[r - 1] is NumericItem)
                     {
-                        this.DataGrid.SetData(r, 0, (data.bmge.aykk[r - 1] as NumericItem).__nb750e486a9f28b27f698c086());
-                        headerValues.Add((data.bmge.aykk[r - 1] as NumericItem).__nb750e486a9f28b27f698c086());
+                        this.DataGrid.SetData(r, 0, (data.RowIndex.items[r - 1] as NumericItem).GetValue());
+                        headerValues.Add((data.RowIndex.items[r - 1] as NumericItem).GetValue());
                     }
-                    else if (data.bmge.aykk[r - 1] is double)
+                    else if (data.RowIndex.items[r - 1] is double)
                     {
-                        this.DataGrid.SetData(r, 0, (double)data.bmge.aykk[r - 1]);
-                        headerValues.Add((double)data.bmge.aykk[r - 1]);
+                        this.DataGrid.SetData(r, 0, (double)data.RowIndex.items[r - 1]);
+                        headerValues.Add((double)data.RowIndex.items[r - 1]);
                     }
-                    else if (data.bmge.aykk[r - 1] is int)
+                    else if (data.RowIndex.items[r - 1] is int)
                     {
-                        this.DataGrid.SetData(r, 0, (int)data.bmge.aykk[r - 1]);
-                        headerValues.Add((int)data.bmge.aykk[r - 1]);
+                        this.DataGrid.SetData(r, 0, (int)data.RowIndex.items[r - 1]);
+                        headerValues.Add((int)data.RowIndex.items[r - 1]);
                     }
                     else
                     {
-                        this.DataGrid.SetData(r, 0, data.bmge.aykk[r - 1]);
+                        this.DataGrid.SetData(r, 0, data.RowIndex.items[r - 1]);
                     }
                 }
             }
@@ -876,26 +877,26 @@ internal sealed class ChartGridControl : UserControl
         {
             for (int c = 1; c < this.DataGrid.Cols.Count; c++)
             {
-                if (data.ColumnAxis.aykk.Length >= c)
+                if (data.ColumnIndex.items.Length >= c)
                 {
-                    if (data.ColumnAxis.aykk[c - 1] is NumericItem)
+                    if (data.ColumnIndex.items[c - 1] is NumericItem)
                     {
-                        this.DataGrid.SetData(0, c, (data.ColumnAxis.aykk[c - 1] as NumericItem).__nb750e486a9f28b27f698c086());
-                        headerValues.Add((data.ColumnAxis.aykk[c - 1] as NumericItem).__nb750e486a9f28b27f698c086());
+                        this.DataGrid.SetData(0, c, (data.ColumnIndex.items[c - 1] as NumericItem).GetValue());
+                        headerValues.Add((data.ColumnIndex.items[c - 1] as NumericItem).GetValue());
                     }
-                    else if (data.ColumnAxis.aykk[c - 1] is double)
+                    else if (data.ColumnIndex.items[c - 1] is double)
                     {
-                        this.DataGrid.SetData(0, c, (double)data.ColumnAxis.aykk[c - 1]);
-                        headerValues.Add((double)data.ColumnAxis.aykk[c - 1]);
+                        this.DataGrid.SetData(0, c, (double)data.ColumnIndex.items[c - 1]);
+                        headerValues.Add((double)data.ColumnIndex.items[c - 1]);
                     }
-                    else if (data.ColumnAxis.aykk[c - 1] is int)
+                    else if (data.ColumnIndex.items[c - 1] is int)
                     {
-                        this.DataGrid.SetData(0, c, (int)data.ColumnAxis.aykk[c - 1]);
-                        headerValues.Add((int)data.ColumnAxis.aykk[c - 1]);
+                        this.DataGrid.SetData(0, c, (int)data.ColumnIndex.items[c - 1]);
+                        headerValues.Add((int)data.ColumnIndex.items[c - 1]);
                     }
                     else
                     {
-                        this.DataGrid.SetData(0, c, data.ColumnAxis.aykk[c - 1]);
+                        this.DataGrid.SetData(0, c, data.ColumnIndex.items[c - 1]);
                     }
                 }
             }
@@ -917,24 +918,24 @@ internal sealed class ChartGridControl : UserControl
                 {
                     if (c == 1)
                     {
-                        this.DataGrid.SetData(r, c, (data.bmge.aykk[((r - 1) * 2) + 0] as NumericItem).__nb750e486a9f28b27f698c086());
+                        this.DataGrid.SetData(r, c, (data.RowIndex.items[((r - 1) * 2) + 0] as NumericItem).GetValue());
                     }
                     else if (c == 3)
                     {
-                        this.DataGrid.SetData(r, c, (data.bmge.aykk[((r - 1) * 2) + 1] as NumericItem).__nb750e486a9f28b27f698c086());
+                        this.DataGrid.SetData(r, c, (data.RowIndex.items[((r - 1) * 2) + 1] as NumericItem).GetValue());
                     }
                     if (c == 2)
                     {
-                        this.DataGrid.SetData(r, c, data.Cells[(r - 1) * 2, 0].__nb750e486a9f28b27f698c086());
+                        this.DataGrid.SetData(r, c, data.Cells[(r - 1) * 2, 0].GetValue());
                     }
                     else if (c == 4)
                     {
-                        this.DataGrid.SetData(r, c, data.Cells[((r - 1) * 2) + 1, 0].__nb750e486a9f28b27f698c086());
+                        this.DataGrid.SetData(r, c, data.Cells[((r - 1) * 2) + 1, 0].GetValue());
                     }
                 }
                 else
                 {
-                    this.DataGrid.SetData(r, c, data.Cells[r - 1, c - 1].__nb750e486a9f28b27f698c086());
+                    this.DataGrid.SetData(r, c, data.Cells[r - 1, c - 1].GetValue());
                 }
             }
         }
@@ -1083,7 +1084,7 @@ internal sealed class ChartGridControl : UserControl
 
             // The axis arrays are sized from the model axes while the loops follow the grid, so
             // the two must have matching lengths.
-            double[] xdata = new double[data.bmge.aykk.Length];
+            double[] xdata = new double[data.RowIndex.items.Length];
             for (int i = 1; i < this.DataGrid.Rows.Count; i++)
             {
                 if (this.DataGrid[i, 0] is double)
@@ -1113,7 +1114,7 @@ internal sealed class ChartGridControl : UserControl
                 }
             }
 
-            double[] zdata = new double[data.ColumnAxis.aykk.Length];
+            double[] zdata = new double[data.ColumnIndex.items.Length];
             for (int i = 1; i < this.DataGrid.Cols.Count; i++)
             {
                 if (this.DataGrid[0, i] is double)
@@ -1140,7 +1141,7 @@ internal sealed class ChartGridControl : UserControl
                 }
             }
 
-            double[,] ydata = new double[data.bmge.aykk.Length, data.ColumnAxis.aykk.Length];
+            double[,] ydata = new double[data.RowIndex.items.Length, data.ColumnIndex.items.Length];
             for (int i = 1; i < this.DataGrid.Rows.Count; i++)
             {
                 for (int j = 1; j < this.DataGrid.Cols.Count; j++)
@@ -1300,7 +1301,7 @@ internal sealed class ChartGridControl : UserControl
         foreach (var entry in this.EditHistory[this.EditHistory.Count - 1].Item2)
         {
             this.SetCellValue(entry.Position.Y, entry.Position.X,
-                entry.Value.__nb750e486a9f28b27f698c086(this.GetDiagnosticInfo().fvxz()), false, Double.NaN);
+                entry.Value.GetValue(this.GetDiagnosticInfo().fvxz()), false, Double.NaN);
         }
 
         this.EditHistory.RemoveAt(this.EditHistory.Count - 1);
@@ -1640,7 +1641,7 @@ internal sealed class ChartGridControl : UserControl
 
         // Unit submenus are filled only when a unit has at least two choices. Items are added on
         // every call, so calling this again adds duplicates.
-        graphMenuItem.Enabled = this.GetDiagnosticInfo().fvxz() != ValueToken.bgut && this.GetDiagnosticInfo().fvxz().__n180426de02f3bb2745139e5b() != null && valueItemPicked != null;
+        graphMenuItem.Enabled = this.GetDiagnosticInfo().fvxz() != ValueToken.bgut && this.GetDiagnosticInfo().fvxz().GetNamedResource() != null && valueItemPicked != null;
         if (graphMenuItem.Enabled)
         {
             var binding = EnumCatalog.cjmm(this.GetDiagnosticInfo().fvxz());
@@ -1651,7 +1652,7 @@ internal sealed class ChartGridControl : UserControl
                 {
                     foreach (var entry in binding.gaye())
                     {
-                        var item = graphMenuItem.DropDownItems.Add($"{entry.__n180426de02f3bb2745139e5b()} - {entry.__na8813e8f2fb8f1323c8ebfb3()}");
+                        var item = graphMenuItem.DropDownItems.Add($"{entry.GetNamedResource()} - {entry.__na8813e8f2fb8f1323c8ebfb3()}");
                         item.Tag = entry;
                         item.Click += (sender, e) => valueItemPicked(item.Tag as ActionItem);
 
@@ -1664,7 +1665,7 @@ internal sealed class ChartGridControl : UserControl
             }
         }
 
-        selectRowMenuItem.Enabled = this.GetSecondaryItem() != null && this.GetSecondaryItem() != ValueToken.bgut && this.GetSecondaryItem().__n180426de02f3bb2745139e5b() != null && secondaryItemPicked != null;
+        selectRowMenuItem.Enabled = this.GetSecondaryItem() != null && this.GetSecondaryItem() != ValueToken.bgut && this.GetSecondaryItem().GetNamedResource() != null && secondaryItemPicked != null;
         if (selectRowMenuItem.Enabled)
         {
             var binding = EnumCatalog.cjmm(this.GetSecondaryItem());
@@ -1673,7 +1674,7 @@ internal sealed class ChartGridControl : UserControl
             {
                 foreach (var entry in binding.gaye())
                 {
-                    var item = selectRowMenuItem.DropDownItems.Add($"{entry.__n180426de02f3bb2745139e5b()} - {entry.__na8813e8f2fb8f1323c8ebfb3()}");
+                    var item = selectRowMenuItem.DropDownItems.Add($"{entry.GetNamedResource()} - {entry.__na8813e8f2fb8f1323c8ebfb3()}");
                     item.Tag = entry;
                     item.Click += (sender, e) => secondaryItemPicked(item.Tag as ActionItem);
 
@@ -1689,7 +1690,7 @@ internal sealed class ChartGridControl : UserControl
 
         setBaseLineMenuItem.Enabled = this.primaryTitleBox.Cursor == Cursors.Hand;
 
-        assessmentMenuItem.Enabled = this.GetPrimaryItem() != null && this.GetPrimaryItem() != ValueToken.bgut && this.GetPrimaryItem().__n180426de02f3bb2745139e5b() != null && primaryItemPicked != null;
+        assessmentMenuItem.Enabled = this.GetPrimaryItem() != null && this.GetPrimaryItem() != ValueToken.bgut && this.GetPrimaryItem().GetNamedResource() != null && primaryItemPicked != null;
         if (assessmentMenuItem.Enabled)
         {
             var binding = EnumCatalog.cjmm(this.GetPrimaryItem());
@@ -1698,7 +1699,7 @@ internal sealed class ChartGridControl : UserControl
             {
                 foreach (var entry in binding.gaye())
                 {
-                    var item = assessmentMenuItem.DropDownItems.Add($"{entry.__n180426de02f3bb2745139e5b()} - {entry.__na8813e8f2fb8f1323c8ebfb3()}");
+                    var item = assessmentMenuItem.DropDownItems.Add($"{entry.GetNamedResource()} - {entry.__na8813e8f2fb8f1323c8ebfb3()}");
                     item.Tag = entry;
                     item.Click += (sender, e) => primaryItemPicked(item.Tag as ActionItem);
 
@@ -2225,43 +2226,43 @@ internal sealed class ChartGridControl : UserControl
     /// </summary>
     public Matrix2<TY, TX> CreateDataSet<TY, TX>()
     {
-        Matrix2<TY, TX> result = new Matrix2<TY, TX>(AppModel.bmge.aykk.Length, AppModel.ColumnAxis.aykk.Length);
-        result.bmge.ayki = AppModel.bmge.ayki;
-        result.bmge.aykj = AppModel.bmge.aykj;
+        Matrix2<TY, TX> result = new Matrix2<TY, TX>(AppModel.RowIndex.items.Length, AppModel.ColumnIndex.items.Length);
+        result.RowIndex.errorCode = AppModel.RowIndex.errorCode;
+        result.RowIndex.label = AppModel.RowIndex.label;
 
-        result.ColumnAxis.ayki = AppModel.ColumnAxis.ayki;
-        result.ColumnAxis.aykj = AppModel.ColumnAxis.aykj;
+        result.ColumnIndex.errorCode = AppModel.ColumnIndex.errorCode;
+        result.ColumnIndex.label = AppModel.ColumnIndex.label;
 
-        for (int r = 1; r <= AppModel.bmge.aykk.Length; r++)
+        for (int r = 1; r <= AppModel.RowIndex.items.Length; r++)
         {
             if (this.GetPrimaryItem() != null && typeof(TY) == typeof(object))
             {
-                result.bmge.aykk[r - 1] = (TY)(object)new Quantity(this.GetNumericCell(r, 0), this.GetPrimaryItem());
+                result.RowIndex.items[r - 1] = (TY)(object)new Quantity(this.GetNumericCell(r, 0), this.GetPrimaryItem());
             }
             else if (typeof(NumericItem).IsAssignableFrom(typeof(TY)))
             {
-                result.bmge.aykk[r - 1] = (TY)Convert.ChangeType(new Quantity(this.GetNumericCell(r, 0), this.GetPrimaryItem()), typeof(TY));
+                result.RowIndex.items[r - 1] = (TY)Convert.ChangeType(new Quantity(this.GetNumericCell(r, 0), this.GetPrimaryItem()), typeof(TY));
             }
             else
             {
-                result.bmge.aykk[r - 1] = (TY)Convert.ChangeType(this.DataGrid[r, 0], typeof(TY));
+                result.RowIndex.items[r - 1] = (TY)Convert.ChangeType(this.DataGrid[r, 0], typeof(TY));
             }
 
-            for (int c = 1; c <= AppModel.ColumnAxis.aykk.Length; c++)
+            for (int c = 1; c <= AppModel.ColumnIndex.items.Length; c++)
             {
                 if (r == 1)
                 {
                     if (this.GetSecondaryItem() != null && typeof(TX) == typeof(object))
                     {
-                        result.ColumnAxis.aykk[c - 1] = (TX)(object)new Quantity(this.GetNumericCell(0, c), this.GetSecondaryItem());
+                        result.ColumnIndex.items[c - 1] = (TX)(object)new Quantity(this.GetNumericCell(0, c), this.GetSecondaryItem());
                     }
                     else if (typeof(NumericItem).IsAssignableFrom(typeof(TX)))
                     {
-                        result.ColumnAxis.aykk[c - 1] = (TX)Convert.ChangeType(new Quantity(this.GetNumericCell(0, c), this.GetSecondaryItem()), typeof(TX));
+                        result.ColumnIndex.items[c - 1] = (TX)Convert.ChangeType(new Quantity(this.GetNumericCell(0, c), this.GetSecondaryItem()), typeof(TX));
                     }
                     else
                     {
-                        result.ColumnAxis.aykk[c - 1] = (TX)Convert.ChangeType(this.DataGrid[0, c], typeof(TX));
+                        result.ColumnIndex.items[c - 1] = (TX)Convert.ChangeType(this.DataGrid[0, c], typeof(TX));
                     }
                 }
 
@@ -2274,7 +2275,7 @@ internal sealed class ChartGridControl : UserControl
 
     private void SetCellQuantity(int r, int c, Quantity value)
     {
-        this.SetCellValue(r, c, value.__nb750e486a9f28b27f698c086(this.GetDiagnosticInfo().fvxz()), true, double.NaN);
+        this.SetCellValue(r, c, value.GetValue(this.GetDiagnosticInfo().fvxz()), true, double.NaN);
     }
 
     public void SmoothCells(bool horz, bool vert)

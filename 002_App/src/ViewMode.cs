@@ -6,5 +6,7 @@ internal enum ViewMode
 {
     Absolute,
     Factor,
-    Offset
+    Offset,
+    CustomGraph,
+    Other
 }
