@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Xunit;
 
 namespace App.Tests
@@ -18,6 +19,50 @@ namespace App.Tests
 		private static readonly UnitDefinition<Length> Inch = new UnitDefinition<Length>((UnitCode)3, "inch", "in", 0.0254, 0);
 		private static readonly UnitDefinition<Length> Decibel = new UnitDefinition<Length>((UnitCode)4, "log", "dB", v => Math.Pow(10, v / 10), v => 10 * Math.Log10(v), 0);
 		private static readonly UnitDefinition<Mass> Kilogram = new UnitDefinition<Mass>((UnitCode)5, "kilogram", "kg");
+
+		[Fact]
+		public void ChartGridShowsATablesValuesAxesAndTitles()
+		{
+			Matrix2<object, object> table = new Matrix2<object, object>(new[,]
+			{
+				{ new Quantity(100.0, PressureUnit.Kilopascal), new Quantity(120.0, PressureUnit.Kilopascal), new Quantity(140.0, PressureUnit.Kilopascal) },
+				{ new Quantity(150.0, PressureUnit.Kilopascal), new Quantity(175.0, PressureUnit.Kilopascal), new Quantity(200.0, PressureUnit.Kilopascal) },
+			});
+			table.RowIndex.label = "Load";
+			table.RowIndex.items[0] = new Quantity(10.0, Interval.Instant);
+			table.RowIndex.items[1] = new Quantity(20.0, Interval.Instant);
+			table.ColumnIndex.label = "Speed";
+			for (int c = 0; c < 3; c++)
+			{
+				table.ColumnIndex.items[c] = 1000.0 * (c + 1);
+			}
+
+			using (Form host = new Form())
+			{
+				ChartGridControl grid = new ChartGridControl();
+				grid.Dock = DockStyle.Fill;
+				host.Controls.Add(grid);
+				host.Show();
+				grid.LoadDataSet(table, 1, true, null, null, null, null);
+
+				Assert.Equal(3, grid.DataGrid.Rows.Count);
+				Assert.Equal(4, grid.DataGrid.Cols.Count);
+				Assert.Equal(175.0, grid.GetNumericCell(2, 2));
+				Assert.Equal(20.0, grid.GetNumericCell(2, 0));
+				Assert.Equal(3000.0, grid.GetNumericCell(0, 3));
+				Assert.Equal("Load (" + Interval.Instant.GetSymbol() + ")", grid.GetPrimaryTitle());
+				Assert.Equal("Speed", grid.GetSecondaryTitle());
+				Assert.Same(PressureUnit.Kilopascal, grid.GetDiagnosticInfo().fvxz());
+
+				grid.SetCellValue(0, 2, 145.0, true, double.NaN);
+				Assert.Equal(145.0, grid.GetNumericCell(1, 3));
+				Assert.True(grid.GetEditedCells()[0, 2]);
+				Assert.False(grid.GetEditedCells()[1, 1]);
+				Matrix2<object, object> edited = grid.CreateDataSet<object, object>();
+				Assert.Equal(145.0, edited.Cells[0, 2].GetValue(PressureUnit.Kilopascal), 9);
+				Assert.Equal(150.0, edited.Cells[1, 0].GetValue(PressureUnit.Kilopascal), 9);
+			}
+		}
 
 		[Fact]
 		public void QuantityConvertsThroughTheBaseUnitOfItsKind()
