@@ -430,9 +430,9 @@ internal sealed partial class MainForm9 : Form
 	{
 		public readonly Point Location;
 
-		public readonly Brush2 Value;
+		public readonly NumericItem Value;
 
-		public CellHit(Point location, Brush2 value)
+		public CellHit(Point location, NumericItem value)
 		{
 			Location = location;
 			Value = value;

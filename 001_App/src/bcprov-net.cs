@@ -558,7 +558,7 @@ internal partial class CacheStore : ConfigBlock, IRecordWriter
     };
 }
 
-internal readonly partial struct UnitOfMass : IComparable2<UnitOfMass>, Handler
+internal readonly partial struct UnitOfMass : IUnitBase<UnitOfMass>, INamedResource
 {
     public static readonly UnitDefinition<UnitOfMass> Kilogram = new UnitDefinition<UnitOfMass>(UnitCode.Kilogram, dih.aqha(1212950156), dih.aqha(1020373935));
 
@@ -576,7 +576,7 @@ internal readonly partial struct UnitOfMass : IComparable2<UnitOfMass>, Handler
 
     public override string ToString()
     {
-        return __nfe543e201dd7e4dfc65b411c();
+        return this.GetName();
     }
 }
 
