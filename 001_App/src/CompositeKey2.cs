@@ -3,13 +3,13 @@
 /// </summary>
 internal sealed class CompositeKey2
 {
-    public CompositeKey2(Handler a, System.Collections.Generic.IList<ActionItem> b)
+    public CompositeKey2(INamedResource a, System.Collections.Generic.IList<ActionItem> b)
     {
         BasicCategory = a;
         ImageList = b;
     }
 
-    public Handler BasicCategory { get; set; }
+    public INamedResource BasicCategory { get; set; }
 
     public System.Collections.Generic.IList<ActionItem> ImageList { get; set; }
 
