@@ -43,6 +43,7 @@ namespace App.Tests
 				grid.Dock = DockStyle.Fill;
 				host.Controls.Add(grid);
 				host.Show();
+				grid.Show3DChart = true;
 				grid.LoadDataSet(table, 1, true, null, null, null, null);
 
 				Assert.Equal(3, grid.DataGrid.Rows.Count);
@@ -53,9 +54,11 @@ namespace App.Tests
 				Assert.Equal("Load (" + Interval.Instant.GetSymbol() + ")", grid.GetPrimaryTitle());
 				Assert.Equal("Speed", grid.GetSecondaryTitle());
 				Assert.Same(PressureUnit.Kilopascal, grid.GetDiagnosticInfo().fvxz());
+				Assert.Equal(175.0, grid.Chart3D.ChartGroups[0].ChartData.SetIrGrid[1, 1]);
 
 				grid.SetCellValue(0, 2, 145.0, true, double.NaN);
 				Assert.Equal(145.0, grid.GetNumericCell(1, 3));
+				Assert.Equal(145.0, grid.Chart3D.ChartGroups[0].ChartData.SetIrGrid[0, 2]);
 				Assert.True(grid.GetEditedCells()[0, 2]);
 				Assert.False(grid.GetEditedCells()[1, 1]);
 				Matrix2<object, object> edited = grid.CreateDataSet<object, object>();
