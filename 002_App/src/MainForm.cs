@@ -55,7 +55,7 @@ internal sealed partial class MainForm : Form
 
         this.Icon = ResourceImages.aelt(new NamePair2("Resources.EditorIcon.ico", null), Array.Empty<int>());
 
-        ToolStripTags.fwfs(this);
+        ToolStripTags.Apply(this);
         // The icon size is scaled to the toolstrip's DPI, so 24 logical pixels become 48 at 192
         // DPI. The image margin adds 6 device pixels.
         int iconSize = DpiScaler.dvif(24, chartToolStrip.DeviceDpi);

@@ -11,7 +11,7 @@ sealed partial class MainForm4
 {
 	readonly DescriptorSet descriptors;
 	readonly List<NamedMetrics> metrics;
-	readonly UnitDefinition<PressureUnit> pressureUnit = PressureUnit.InHg;
+	readonly UnitDefinition<PressureUnit> pressureUnit = PressureUnit.InchOfMercury;
 	IContainer components;
 	ToolStrip tlsMain;
 	ToolStripButton tlbOpenFolder;
@@ -145,7 +145,7 @@ sealed partial class MainForm4
 		if (UserSettings.Default().TryGetValue(StatusCodes2.TertiaryStatus, out DiagnosticInfo info))
 		{
 			// A stored unit overrides the inHg default for every pressure box below.
-			pressureUnit = (UnitDefinition<PressureUnit>)info.GetUnit();
+			pressureUnit = (UnitDefinition<PressureUnit>)info.fvxz();
 		}
 		chkHeader.Checked = descriptors.GetValue(descriptors.GetTextField(StatusCodes2.QuaternaryStatus), false) == StringVault.Get(453941628);
 
@@ -154,7 +154,7 @@ sealed partial class MainForm4
 		txt_Pressure_Factor.Text = num.ToString(CultureInfo.CurrentCulture);
 
 		// The requested pressure starts at 29.91 inHg, shown in the chosen unit.
-		t = new Quantity(29.91, PressureUnit.InHg);
+		t = new Quantity(29.91, PressureUnit.InchOfMercury);
 		num = t.GetValue(pressureUnit);
 		txt_ReqPres.Text = num.ToString(CultureInfo.CurrentCulture);
 
@@ -167,17 +167,17 @@ sealed partial class MainForm4
 
 		// Reference comparison works only because the units are shared instances; a different unit
 		// shows 5 inHg converted.
-		if (ReferenceEquals(pressureUnit, PressureUnit.InHg))
+		if (ReferenceEquals(pressureUnit, PressureUnit.InchOfMercury))
 		{
 			txt_ReqPres_Unit.Text = StringVault.Get(1404165156);
 		}
-		else if (ReferenceEquals(pressureUnit, PressureUnit.Psi))
+		else if (ReferenceEquals(pressureUnit, PressureUnit.PoundPerSquareInch))
 		{
 			txt_ReqPres_Unit.Text = StringVault.Get(1982598936);
 		}
 		else
 		{
-			t = new Quantity(5L, PressureUnit.InHg);
+			t = new Quantity(5L, PressureUnit.InchOfMercury);
 			num = t.GetValue(pressureUnit);
 			txt_ReqPres_Unit.Text = num.ToString(CultureInfo.CurrentCulture);
 		}

@@ -52,7 +52,7 @@ public sealed partial class ResourcePickerForm : Form
     {
         abjt();
         Icon = ResourceImages.aelt(new NamePair2(EncodingTablesAS.fsny(2109914738), (string)null), Array.Empty<int>());
-        ToolStripTags.fwfs(this);
+        ToolStripTags.Apply(this);
         // The 24-pixel icon size is scaled to the strip's DPI; each button slot is the icon plus 6
         // pixels, so at 24 pixels a slot is 30.
         int iconSize = DpiScaler.dvif(24, editToolStrip.DeviceDpi);
