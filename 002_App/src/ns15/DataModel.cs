@@ -35,6 +35,16 @@ namespace ns15
 		}
 
 		/// <summary>
+		/// Writes the value into the table's cell at column x, row y, converted into the table's
+		/// unit; quiet is for windows that write several cells at once.
+		/// </summary>
+		internal void method_7(ns45.DataSource source, int x, int y, ns3.ISeriesItem value, bool quiet)
+		{
+			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.smethod_3302(source.string_0));
+			source.method_1(this.class1015_0, y, x, number);
+		}
+
+		/// <summary>
 		/// True when the table's values differ from the tune as it was opened (so there is a
 		/// change to undo); present tells whether the controller's memory holds the table at all.
 		/// </summary>

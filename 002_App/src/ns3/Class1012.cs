@@ -92,12 +92,61 @@ namespace ns3
 			table.class1013_1.bool_0 = this.class1013_1.bool_0;
 			return table;
 		}
+
+		/// <summary>
+		/// The grid takes a computed table as it shows it (method_1).
+		/// </summary>
+		public static implicit operator Class1012(Calculation<TValue, TAxis> calculation)
+		{
+			return calculation?.method_1();
+		}
+
+		/// <summary>
+		/// Whether another table can be compared with this one cell by cell (the same number of
+		/// rows and columns).
+		/// </summary>
+		internal bool vmethod_0(Calculation<TValue, TAxis> other)
+		{
+			return other != null && other.gparam_0.GetLength(0) == this.gparam_0.GetLength(0) && other.gparam_0.GetLength(1) == this.gparam_0.GetLength(1);
+		}
+
+		/// <summary>
+		/// This table less factor times the other, cell by cell, each cell in this one's unit;
+		/// the axes are this table's.
+		/// </summary>
+		internal Calculation<TValue, TAxis> vmethod_1(Calculation<TValue, TAxis> other, int factor)
+		{
+			TValue[,] cells = new TValue[this.gparam_0.GetLength(0), this.gparam_0.GetLength(1)];
+			for (int i = 0; i < cells.GetLength(0); i++)
+			{
+				for (int j = 0; j < cells.GetLength(1); j++)
+				{
+					object own = this.gparam_0[i, j];
+					object theirs = other.gparam_0[i, j];
+					double value = Number(own, null) - factor * Number(theirs, own is Amount mine ? mine.imethod_1() : null);
+					cells[i, j] = (TValue)(own is Amount amount ? new Amount(value, amount.imethod_1()) : (object)value);
+				}
+			}
+			Calculation<TValue, TAxis> result = new Calculation<TValue, TAxis>(this.class1013_0.gparam_0, this.class1013_1.gparam_0, cells);
+			result.class1013_0.bool_0 = this.class1013_0.bool_0;
+			result.class1013_1.bool_0 = this.class1013_1.bool_0;
+			return result;
+		}
+
+		private static double Number(object cell, IAxisValue unit)
+		{
+			if (cell is Amount amount)
+			{
+				return unit != null && amount.imethod_1() != null ? amount.imethod_2(unit) : amount.imethod_0();
+			}
+			return Convert.ToDouble(cell, System.Globalization.CultureInfo.InvariantCulture);
+		}
 	}
 
 	/// <summary>
 	/// A value with its unit, of any quantity.
 	/// </summary>
-	internal readonly struct Amount
+	internal readonly struct Amount : ISeriesItem
 	{
 		private readonly double value;
 
@@ -112,12 +161,12 @@ namespace ns3
 		/// <summary>
 		/// The value in its own unit.
 		/// </summary>
-		internal double imethod_0()
+		public double imethod_0()
 		{
 			return this.value;
 		}
 
-		internal IAxisValue imethod_1()
+		public IAxisValue imethod_1()
 		{
 			return this.unit;
 		}
@@ -125,7 +174,7 @@ namespace ns3
 		/// <summary>
 		/// The value converted into the given unit of the same quantity.
 		/// </summary>
-		internal double imethod_2(IAxisValue target)
+		public double imethod_2(IAxisValue target)
 		{
 			return target == this.unit ? this.value : target.FromBase(this.unit.ToBase(this.value));
 		}

@@ -50,6 +50,11 @@ namespace ns3
 
 		private Class1012 compareTable;
 
+		/// <summary>
+		/// The table as it was set (class1012_0): what method_22 marks changes against.
+		/// </summary>
+		private Class1012 reference;
+
 		private bool[,] changed;
 
 		private bool filling;
@@ -86,6 +91,14 @@ namespace ns3
 
 		internal bool bool_4;
 
+		/// <summary>
+		/// The owner's handlers for a new selection in the grid (method_10) and for the grid
+		/// filled anew by method_22 (method_13).
+		/// </summary>
+		internal Action action_7;
+
+		internal Action action_8;
+
 		public Control2()
 		{
 			this.c1Chart3D_0 = new C1Chart3D();
@@ -94,6 +107,7 @@ namespace ns3
 			this.c1FlexGrid_0 = new C1FlexGrid();
 			this.c1FlexGrid_0.Dock = DockStyle.Fill;
 			this.c1FlexGrid_0.CellChanged += this.OnCellChanged;
+			this.c1FlexGrid_0.SelChange += (sender, e) => this.action_7?.Invoke();
 			base.Controls.Add(this.c1FlexGrid_0);
 			base.Controls.Add(this.c1Chart3D_0);
 		}
@@ -110,6 +124,7 @@ namespace ns3
 			set
 			{
 				this.table = value;
+				this.reference = value;
 				this.compareTable = null;
 				this.list_0.Clear();
 				this.changed = new bool[value.gparam_0.GetLength(0), value.gparam_0.GetLength(1)];
@@ -197,6 +212,11 @@ namespace ns3
 			this.action_5 = handler;
 		}
 
+		internal void method_10(Action handler)
+		{
+			this.action_7 = handler;
+		}
+
 		internal void method_11(Func<int, int, double, double, Tuple<double, double>> handler)
 		{
 			this.func_2 = handler;
@@ -205,6 +225,11 @@ namespace ns3
 		internal void method_12(Action handler)
 		{
 			this.action_6 = handler;
+		}
+
+		internal void method_13(Action handler)
+		{
+			this.action_8 = handler;
 		}
 
 		/// <summary>
@@ -255,13 +280,13 @@ namespace ns3
 		}
 
 		/// <summary>
-		/// Shows the given table over the shown one: the shown one stays the reference and the
+		/// Shows the given table over the one last set: that one stays the reference and the
 		/// given one's cells become the values edited, so what differs from the reference is marked
 		/// changed; mode is the comparison mode (an EditMode's number).
 		/// </summary>
 		internal void method_22(Class1012 values, int mode, bool markChanges, object arg3, object arg4, object arg5, object arg6)
 		{
-			Class1012 reference = this.table;
+			Class1012 reference = this.reference ?? this.table;
 			this.table = values;
 			this.compareTable = null;
 			this.list_0.Clear();
@@ -278,10 +303,11 @@ namespace ns3
 			}
 			this.enum8_0 = (EditMode)mode == EditMode.const_3 ? EditMode.const_1 : (EditMode)mode;
 			this.method_1();
+			this.action_8?.Invoke();
 		}
 
 		/// <summary>
-		/// Takes back the newest change in the history.
+		/// Takes back the newest change in the history; the owner hears of the cell as of an edit.
 		/// </summary>
 		internal void method_23()
 		{
@@ -294,6 +320,7 @@ namespace ns3
 			this.table.gparam_0[last.Item2, last.Item3] = last.Item4;
 			this.changed[last.Item2, last.Item3] = this.list_0.Exists(c => c.Item2 == last.Item2 && c.Item3 == last.Item3);
 			this.method_1();
+			this.action_2?.Invoke(this.c1FlexGrid_0, last.Item3 + 1, last.Item2 + 1, last.Item3 + 1, last.Item2 + 1);
 		}
 
 		/// <summary>

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
+using ns11;
 
 namespace ns3
 {
@@ -93,6 +94,17 @@ namespace ns3
 		internal readonly Dictionary<int, CalcResult> dictionary_1 = new Dictionary<int, CalcResult>();
 
 		/// <summary>
+		/// The unit chosen for a table's row axis (dictionary_2) and column axis (dictionary_3),
+		/// and how its window last showed it (dictionary_4: view, decimals, rotation kind and the
+		/// chart's two angles), by the table's id.
+		/// </summary>
+		internal readonly Dictionary<int, IAxisValue> dictionary_2 = new Dictionary<int, IAxisValue>();
+
+		internal readonly Dictionary<int, IAxisValue> dictionary_3 = new Dictionary<int, IAxisValue>();
+
+		internal readonly Dictionary<int, Tuple<int, int, int, int, int>> dictionary_4 = new Dictionary<int, Tuple<int, int, int, int, int>>();
+
+		/// <summary>
 		/// The virtual VE window's axes: rpm (list_3), manifold pressure in kPa (list_4) and
 		/// the load as a pressure ratio (list_5).
 		/// </summary>
@@ -180,6 +192,22 @@ namespace ns3
 							settings.dictionary_1[ParseInt(parts[0].Substring(5))] = new CalcResult(ns60.EditorUtilities.smethod_3302(value.Substring(0, comma)), (byte)ParseInt(value.Substring(comma + 1)));
 						}
 					}
+					if (parts[0].StartsWith("rowUnit:"))
+					{
+						settings.dictionary_2[ParseInt(parts[0].Substring(8))] = ns60.EditorUtilities.smethod_3302(value);
+					}
+					if (parts[0].StartsWith("columnUnit:"))
+					{
+						settings.dictionary_3[ParseInt(parts[0].Substring(11))] = ns60.EditorUtilities.smethod_3302(value);
+					}
+					if (parts[0].StartsWith("view:"))
+					{
+						string[] view = value.Split(',');
+						if (view.Length == 5)
+						{
+							settings.dictionary_4[ParseInt(parts[0].Substring(5))] = new Tuple<int, int, int, int, int>(ParseInt(view[0]), ParseInt(view[1]), ParseInt(view[2]), ParseInt(view[3]), ParseInt(view[4]));
+						}
+					}
 					if (parts[0].StartsWith("bounds:"))
 					{
 						string[] numbers = value.Split(',');
@@ -239,6 +267,19 @@ namespace ns3
 			{
 				lines.Add(string.Format(CultureInfo.InvariantCulture, "unit:{0}\t{1},{2}", entry.Key, entry.Value.method_0().imethod_3(), entry.Value.byte_0));
 			}
+			foreach (KeyValuePair<int, IAxisValue> entry in this.dictionary_2)
+			{
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "rowUnit:{0}\t{1}", entry.Key, entry.Value.imethod_3()));
+			}
+			foreach (KeyValuePair<int, IAxisValue> entry in this.dictionary_3)
+			{
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "columnUnit:{0}\t{1}", entry.Key, entry.Value.imethod_3()));
+			}
+			foreach (KeyValuePair<int, Tuple<int, int, int, int, int>> entry in this.dictionary_4)
+			{
+				Tuple<int, int, int, int, int> view = entry.Value;
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "view:{0}\t{1},{2},{3},{4},{5}", entry.Key, view.Item1, view.Item2, view.Item3, view.Item4, view.Item5));
+			}
 			foreach (KeyValuePair<string, WindowBounds> entry in this.dictionary_0)
 			{
 				WindowBounds bounds = entry.Value;
@@ -295,6 +336,62 @@ namespace ns3
 		internal void method_18(int id)
 		{
 			this.dictionary_1.Remove(id);
+			this.method_0();
+		}
+
+		/// <summary>
+		/// The unit chosen for the table's row axis, kept (method_20) or dropped (method_21).
+		/// </summary>
+		internal void method_20(int id, IAxisValue unit)
+		{
+			this.dictionary_2[id] = unit;
+			this.method_0();
+		}
+
+		internal void method_21(int id)
+		{
+			this.dictionary_2.Remove(id);
+			this.method_0();
+		}
+
+		/// <summary>
+		/// The unit chosen for the table's column axis, kept (method_23) or dropped (method_24).
+		/// </summary>
+		internal void method_23(int id, IAxisValue unit)
+		{
+			this.dictionary_3[id] = unit;
+			this.method_0();
+		}
+
+		internal void method_24(int id)
+		{
+			this.dictionary_3.Remove(id);
+			this.method_0();
+		}
+
+		/// <summary>
+		/// How the table's window last showed it; all zero when it never closed.
+		/// </summary>
+		internal Tuple<int, int, int, int, int> method_25(int id)
+		{
+			Tuple<int, int, int, int, int> view;
+			return this.dictionary_4.TryGetValue(id, out view) ? view : new Tuple<int, int, int, int, int>(0, 0, 0, 0, 0);
+		}
+
+		internal void method_26(int id, int view, int decimals, int rotation, double rotationX, double rotationZ)
+		{
+			this.dictionary_4[id] = new Tuple<int, int, int, int, int>(view, decimals, rotation, (int)Math.Round(rotationX), (int)Math.Round(rotationZ));
+			this.method_0();
+		}
+
+		/// <summary>
+		/// Keeps the list as the favorites.
+		/// </summary>
+		internal void method_27(IList<int> ids)
+		{
+			List<int> kept = new List<int>(ids);
+			this.list_1.Clear();
+			this.list_1.AddRange(kept);
 			this.method_0();
 		}
 

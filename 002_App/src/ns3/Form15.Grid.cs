@@ -1,0 +1,135 @@
+using System;
+using C1.Win.C1FlexGrid;
+using ns11;
+using ns49;
+using ns60;
+
+namespace ns3 {
+    internal partial class Form15
+    {
+        /// <summary>
+        /// Fills the grid anew: the values ResolveGrid gives for the mode, in the unit and
+        /// decimals chosen for the table (the stored ones, else the table's own with two), each
+        /// axis in the unit chosen for it; what differs from the table as it was set is marked
+        /// changed. The history starts afresh.
+        /// </summary>
+        internal void method_0() {
+            Class1012 values = this.ResolveGrid();
+            IAxisValue unit = values.gparam_0.Length != 0 && values.gparam_0[0, 0] is Amount amount ? amount.imethod_1() : null;
+            this.defaultLocation = new CalcResult(unit, 2);
+            CalcResult location;
+            if (!EditorUtilities.smethod_2725().method_16(this.Table.int_0, out location) || (location.method_0() != unit && (EditorUtilities.smethod_957(unit) == null || EditorUtilities.smethod_957(location.method_0()) != EditorUtilities.smethod_957(unit)))) {
+                location = this.defaultLocation;
+            }
+            values.iaxisValue_0 = location.method_0();
+            this.TableView.byte_0 = location.byte_0;
+            this.defaultRowAxis = AxisUnit(values.class1013_0.gparam_0);
+            this.defaultColumnAxis = AxisUnit(values.class1013_1.gparam_0);
+            DisplaySettings store = EditorUtilities.smethod_2725();
+            if (store.dictionary_2.ContainsKey(this.Table.int_0)) {
+                ConvertAxis(values.class1013_0.gparam_0, store.dictionary_2[this.Table.int_0]);
+            }
+            if (store.dictionary_3.ContainsKey(this.Table.int_0)) {
+                ConvertAxis(values.class1013_1.gparam_0, store.dictionary_3[this.Table.int_0]);
+            }
+            EditMode mode = this.TableView.enum8_0;
+            this.TableView.method_22(values, (int)mode, mode != EditMode.const_3, null, null, null, null);
+            this.TableView.enum8_0 = mode;
+            this.ShowHistoryButton.Enabled = false;
+            this.ReduceButton.Enabled = location.byte_0 > 0;
+        }
+
+        private static IAxisValue AxisUnit(object[] axis) {
+            return axis.Length != 0 && axis[0] is Amount amount ? amount.imethod_1() : null;
+        }
+
+        /// <summary>
+        /// The axis' amounts in the unit, where it is one of their quantity's.
+        /// </summary>
+        private static void ConvertAxis(object[] axis, IAxisValue unit) {
+            IAxisValue own = AxisUnit(axis);
+            if (own == null || unit == null || EditorUtilities.smethod_957(own) == null || EditorUtilities.smethod_957(own) != EditorUtilities.smethod_957(unit)) {
+                return;
+            }
+            for (int i = 0; i < axis.Length; i++) {
+                axis[i] = ((Amount)axis[i]).method_0(unit);
+            }
+        }
+
+        /// <summary>
+        /// The grid was filled anew: the chart follows it.
+        /// </summary>
+        private void method_31() {
+            EditorUtilities.smethod_3264(this.TableView);
+        }
+
+        /// <summary>
+        /// The values were changed in the grid: the chart follows them.
+        /// </summary>
+        private void method_32() {
+            EditorUtilities.smethod_3264(this.TableView);
+        }
+
+        /// <summary>
+        /// Cells of the grid (columns c1..c2, rows r1..r2, the axes at 0) were edited: their
+        /// values go into the tune. The comparison shown as it is takes no edit; in the
+        /// difference mode the grid is filled anew, as it shows a difference.
+        /// </summary>
+        internal void method_33(C1FlexGrid grid, int c1, int r1, int c2, int r2) {
+            if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_2) {
+                return;
+            }
+            Class1012 table = this.TableView.class1012_0;
+            for (int row = Math.Max(Math.Min(r1, r2), 1); row <= Math.Min(Math.Max(r1, r2), table.gparam_0.GetLength(0)); row++) {
+                for (int column = Math.Max(Math.Min(c1, c2), 1); column <= Math.Min(Math.Max(c1, c2), table.gparam_0.GetLength(1)); column++) {
+                    object cell = table.gparam_0[row - 1, column - 1];
+                    ISeriesItem item = cell is Amount amount ? (ISeriesItem)amount : new Amount(Convert.ToDouble(cell, System.Globalization.CultureInfo.InvariantCulture), null);
+                    this.WriteValue(column - 1, row - 1, item, false);
+                }
+            }
+            if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_3) {
+                this.method_0();
+            }
+            this.method_32();
+        }
+
+        private bool method_37(ViewAction action) {
+            return EditorUtilities.smethod_2048(this.TableView, action);
+        }
+
+        /// <summary>
+        /// A new selection: the status line names the cell and, with a comparison, its value
+        /// there.
+        /// </summary>
+        private void method_40() {
+            this.StatusLabel.Text = this.CellText();
+        }
+
+        /// <summary>
+        /// The grid was filled anew.
+        /// </summary>
+        private void method_43() {
+            this.method_31();
+            this.StatusLabel.Text = this.CellText();
+        }
+
+        /// <summary>
+        /// The selected cell's axis values and value in the shown unit; with a comparison, its
+        /// value in the comparison too.
+        /// </summary>
+        private string CellText() {
+            Class1012 table = this.TableView.class1012_0;
+            int row = this.TableView.c1FlexGrid_0.Row - 1;
+            int column = this.TableView.c1FlexGrid_0.Col - 1;
+            string unit = this.TableView.method_0().method_0() == null ? "" : " " + this.TableView.method_0().method_0().imethod_3();
+            if (table == null || row < 0 || column < 0 || row >= table.gparam_0.GetLength(0) || column >= table.gparam_0.GetLength(1)) {
+                return unit.Trim();
+            }
+            string text = string.Format("{0} / {1}: {2}{3}", table.class1013_0.gparam_0[row], table.class1013_1.gparam_0[column], Math.Round(this.TableView.method_15(row, column), this.TableView.byte_0), unit);
+            if (this.ActiveModel != null) {
+                text += string.Format(" (comparison {0}{1})", Math.Round(this.ComputeOffsetFunction(column, row).imethod_2(this.TableView.method_0().method_0() ?? this.ComputeOffsetFunction(column, row).imethod_1()), this.TableView.byte_0), unit);
+            }
+            return text;
+        }
+    }
+}

@@ -1,0 +1,315 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Text;
+using System.Windows.Forms;
+using ns11;
+using ns15;
+using ns3;
+using ns45;
+using C1.Win.C1FlexGrid;
+
+namespace ns60
+{
+	/// <summary>
+	/// The program's static helpers. This part holds the table windows' (ns3.Form15 and the
+	/// windows built on it): their layout, the tune's tables as their grid shows them, and the
+	/// members their buttons use.
+	/// </summary>
+	internal static partial class EditorUtilities
+	{
+		internal static void smethod_2329(Form15 form)
+		{
+			form.MainToolStrip = new ToolStrip();
+			form.SaveButton = NewToolButton("Save", form.ShowPlannedFeatureMessage);
+			form.LoadButton = NewToolButton("Load", form.ShowPlannedFeatureNotice);
+			form.ImportButton = NewToolButton("Print", form.PrintTable);
+			form.FirstSeparator = new ToolStripSeparator();
+			form.AddToListButton = NewToolButton("Add to Favorites", form.AddTableToList);
+			form.RemoveFromListButton = NewToolButton("Remove from Favorites", form.RemoveTableFromList);
+			form.SecondSeparator = new ToolStripSeparator();
+			form.ValuesModeButton = NewToolButton("Values", form.SwitchToValuesMode);
+			form.ChangesModeButton = NewToolButton("Comparison", form.SwitchToChangesMode);
+			form.SelectModeButton = NewToolButton("Difference", form.SwitchToSelectMode);
+			form.ThirdSeparator = new ToolStripSeparator();
+			form.FourthSeparator = new ToolStripSeparator();
+			form.ZoomButton = NewToolButton("Go to Cell", form.OnViewActionClicked);
+			form.UndoButton = NewToolButton("Undo", form.OnUndoClicked);
+			form.FifthSeparator = new ToolStripSeparator();
+			form.CopyButton = NewToolButton("Copy", form.SelectDisplayModeOne);
+			form.PasteButton = NewToolButton("Paste", form.SelectDisplayModeTwo);
+			form.ClearButton = NewToolButton("Revert", form.SelectDisplayModeThree);
+			form.ShowHistoryButton = NewToolButton("Changed", form.OnUndoClicked);
+			form.ViewToolStrip = new ToolStrip();
+			form.ShowAllButton = NewToolButton("Grid", form.ApplyViewAll);
+			form.ShowHighlightButton = NewToolButton("Chart", form.ApplyViewHighlight);
+			form.ShowCompareButton = NewToolButton("Chart with Comparison", form.ApplyViewCompare);
+			form.SixthSeparator = new ToolStripSeparator();
+			form.ShowRowsButton = NewToolButton("Rows", form.ApplyViewRows);
+			form.RotateXButton = NewToolButton("Tilt", form.ApplyRotationX);
+			form.RotateZButton = NewToolButton("Turn", form.ApplyRotationZ);
+			form.ReduceButton = NewToolButton("Fewer Decimals", form.StepToPreviousLocation);
+			form.ResetViewButton = NewToolButton("Grid Lines", form.SetBothGridLines);
+			form.ZoomInButton = NewToolButton("Row Lines", form.SetRowGridLines);
+			form.ZoomOutButton = NewToolButton("Column Lines", form.SetColumnGridLines);
+			form.GridLinesButton = NewToolButton("Highlight Row", form.SetRowHighlight);
+			form.HighlightButton = NewToolButton("Highlight Column", form.SetColumnHighlight);
+			form.PreviousLocationButton = NewToolButton("<", form.StepToPreviousLocation);
+			form.NextLocationButton = NewToolButton(">", form.StepToNextLocation);
+			form.SearchBox = new ToolStripTextBox();
+			form.StatusLabel = new ToolStripLabel();
+			form.TableView = new Control2();
+			form.SuspendLayout();
+			form.ShowAllButton.Checked = true;
+			form.ShowRowsButton.Checked = true;
+			form.SearchBox.ReadOnly = true;
+			form.StatusLabel.MouseDown += form.CycleToNextItem;
+			form.MainToolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			form.MainToolStrip.Items.AddRange(new ToolStripItem[]
+			{
+				form.SaveButton, form.LoadButton, form.ImportButton, form.FirstSeparator, form.AddToListButton, form.RemoveFromListButton,
+				form.SecondSeparator, form.ValuesModeButton, form.ChangesModeButton, form.SelectModeButton, form.ThirdSeparator,
+				form.ZoomButton, form.FourthSeparator, form.UndoButton, form.ShowHistoryButton, form.FifthSeparator, form.CopyButton,
+				form.PasteButton, form.ClearButton
+			});
+			form.ViewToolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			form.ViewToolStrip.Dock = DockStyle.Bottom;
+			form.ViewToolStrip.Items.AddRange(new ToolStripItem[]
+			{
+				form.ShowAllButton, form.ShowHighlightButton, form.ShowCompareButton, form.SixthSeparator, form.ShowRowsButton,
+				form.RotateXButton, form.RotateZButton, form.ResetViewButton, form.ZoomInButton, form.ZoomOutButton,
+				form.GridLinesButton, form.HighlightButton, form.ReduceButton, form.PreviousLocationButton, form.NextLocationButton,
+				form.SearchBox, form.StatusLabel
+			});
+			form.TableView.Dock = DockStyle.Fill;
+			form.Controls.Add(form.TableView);
+			form.Controls.Add(form.ViewToolStrip);
+			form.Controls.Add(form.MainToolStrip);
+			form.ClientSize = new Size(640, 360);
+			form.ShowIcon = false;
+			form.StartPosition = FormStartPosition.Manual;
+			form.ResumeLayout(false);
+			form.PerformLayout();
+		}
+
+		/// <summary>
+		/// The window's buttons as it opens: the favorites' buttons by whether the table is one,
+		/// the mode buttons by whether there is a comparison.
+		/// </summary>
+		internal static void smethod_1568(Form15 form)
+		{
+			bool favorite = smethod_291(smethod_2725()).Contains(form.Table.int_0);
+			form.AddToListButton.Enabled = !favorite;
+			form.RemoveFromListButton.Enabled = favorite;
+			bool comparison = form.ActiveModel != null;
+			form.ValuesModeButton.Enabled = comparison;
+			form.ChangesModeButton.Enabled = comparison;
+			form.SelectModeButton.Enabled = comparison;
+			form.ValuesModeButton.Checked = comparison && form.TableView.enum8_0 == ns49.EditMode.const_1;
+			form.ChangesModeButton.Checked = comparison && form.TableView.enum8_0 == ns49.EditMode.const_2;
+			form.SelectModeButton.Checked = comparison && form.TableView.enum8_0 == ns49.EditMode.const_3;
+			form.ShowCompareButton.Enabled = comparison;
+			form.ShowHistoryButton.Enabled = form.TableView.list_0.Count != 0;
+		}
+
+		/// <summary>
+		/// The favorites (ids of the items), as a list the caller may change.
+		/// </summary>
+		internal static IList<int> smethod_291(DisplaySettings settings)
+		{
+			return new List<int>(settings.list_1);
+		}
+
+		/// <summary>
+		/// A table of the model as the table windows' grid shows it: each cell an amount in the
+		/// table's unit, the axes amounts in theirs (a position where the axis has no values);
+		/// from the tune as it was opened when original is set.
+		/// </summary>
+		internal static Calculation<object, object> smethod_861(DataModel model, DataSource source, ns2.Holding table, bool original)
+		{
+			IAxisValue unit = smethod_3302(source.string_0);
+			IAxisValue rowUnit = smethod_3302(source.string_1);
+			IAxisValue columnUnit = smethod_3302(source.string_2);
+			Device device = original ? model.class1015_1 : model.class1015_0;
+			object[] rows = new object[source.int_1];
+			object[] columns = new object[source.int_2];
+			object[,] cells = new object[source.int_1, source.int_2];
+			for (int i = 0; i < source.int_1; i++)
+			{
+				rows[i] = new Amount(i < source.double_2.Length ? source.double_2[i] : i, rowUnit);
+				for (int j = 0; j < source.int_2; j++)
+				{
+					cells[i, j] = new Amount(source.method_0(device, i, j), unit);
+				}
+			}
+			for (int j = 0; j < source.int_2; j++)
+			{
+				columns[j] = new Amount(j < source.double_3.Length ? source.double_3[j] : j, columnUnit);
+			}
+			return new Calculation<object, object>(rows, columns, cells);
+		}
+
+		/// <summary>
+		/// The comparison model's grid of the table.
+		/// </summary>
+		internal static Calculation<object, object> smethod_627(bool original, ns2.Holding table, DataModel model)
+		{
+			return smethod_861(model, smethod_1429(model, table.int_0), table, original);
+		}
+
+		/// <summary>
+		/// The model's value of the table at the row and column, in the table's unit.
+		/// </summary>
+		internal static Amount smethod_2842(int row, DataModel model, bool original, int column, DataSource source, ns2.Holding table)
+		{
+			return new Amount(source.method_0(original ? model.class1015_1 : model.class1015_0, row, column), smethod_3302(source.string_0));
+		}
+
+		/// <summary>
+		/// The comparison model's value of the table at the row and column, in the table's unit.
+		/// </summary>
+		internal static Amount smethod_82(int id, int row, ns2.Holding table, DataModel model, bool original, int column)
+		{
+			return smethod_2842(row, model, original, column, smethod_1429(model, id), table);
+		}
+
+		/// <summary>
+		/// True when the tune's controller holds the table, so it can be edited.
+		/// </summary>
+		internal static bool smethod_3041(DataSource source, DataModel model)
+		{
+			bool present;
+			model.CanSelect(source, out present);
+			return present;
+		}
+
+		/// <summary>
+		/// The chart's height in the window (kept with the window's view).
+		/// </summary>
+		internal static int smethod_2992(Control2 control)
+		{
+			return control.c1Chart3D_0.Height;
+		}
+
+		internal static void smethod_1139(Control2 control, int height)
+		{
+			control.c1Chart3D_0.Height = height;
+		}
+
+		/// <summary>
+		/// Shows the values with the number of decimals (0 to 6); any other number is ignored.
+		/// </summary>
+		internal static void smethod_2668(Form15 form, int decimals)
+		{
+			if (decimals < 0 || decimals > 6)
+			{
+				return;
+			}
+			form.ApplyLocation(new CalcResult(form.TableView.method_0().method_0(), (byte)decimals));
+		}
+
+		/// <summary>
+		/// While a change runs over many cells the window shows it is busy.
+		/// </summary>
+		internal static void smethod_1230(Form15 form, bool enabled)
+		{
+			form.UseWaitCursor = !enabled;
+		}
+
+		/// <summary>
+		/// Writes a value (in the shown unit) into the grid's cell at column x, row y; the owner
+		/// hears of it as of an edit.
+		/// </summary>
+		internal static void smethod_802(Control2 control, int x, int y, double value, bool notify, double reference)
+		{
+			control.method_65(y, x, value);
+			control.method_1();
+			if (notify)
+			{
+				control.action_2?.Invoke(control.c1FlexGrid_0, x + 1, y + 1, x + 1, y + 1);
+				control.action_6?.Invoke();
+			}
+		}
+
+		/// <summary>
+		/// The clipboard buttons: 1 copies the selected cells as text (tab between columns, a line
+		/// a row), 2 pastes such text from the selected cell on, 3 puts the table back as the tune
+		/// was opened.
+		/// </summary>
+		internal static void smethod_1536(Form15 form, int operation)
+		{
+			Control2 control = form.TableView;
+			CellRange range = control.c1FlexGrid_0.Selection;
+			int row = Math.Max(Math.Min(range.r1, range.r2), 1) - 1;
+			int column = Math.Max(Math.Min(range.c1, range.c2), 1) - 1;
+			if (operation == 1)
+			{
+				StringBuilder text = new StringBuilder();
+				for (int i = row; i <= Math.Max(range.r1, range.r2) - 1; i++)
+				{
+					List<string> line = new List<string>();
+					for (int j = column; j <= Math.Max(range.c1, range.c2) - 1; j++)
+					{
+						line.Add(Math.Round(control.method_15(i, j), control.byte_0).ToString(CultureInfo.CurrentCulture));
+					}
+					text.AppendLine(string.Join("\t", line));
+				}
+				try
+				{
+					Clipboard.SetText(text.ToString());
+				}
+				catch (System.Runtime.InteropServices.ExternalException)
+				{
+				}
+			}
+			else if (operation == 2)
+			{
+				string text;
+				try
+				{
+					text = Clipboard.GetText();
+				}
+				catch (System.Runtime.InteropServices.ExternalException)
+				{
+					return;
+				}
+				PasteText(control, row, column, text);
+			}
+			else if (operation == 3)
+			{
+				control.action_5?.Invoke();
+			}
+		}
+
+		/// <summary>
+		/// Writes text of numbers (tab between columns, a line a row) into the grid from the row
+		/// and column on, as far as the table goes; what isn't a number is skipped.
+		/// </summary>
+		private static void PasteText(Control2 control, int row, int column, string text)
+		{
+			string[] lines = text.Replace("\r", "").Split('\n');
+			int rows = control.class1012_0.gparam_0.GetLength(0);
+			int columns = control.class1012_0.gparam_0.GetLength(1);
+			int lastRow = row;
+			int lastColumn = column;
+			for (int i = 0; i < lines.Length && row + i < rows; i++)
+			{
+				string[] numbers = lines[i].Split('\t');
+				for (int j = 0; j < numbers.Length && column + j < columns; j++)
+				{
+					double value;
+					if (double.TryParse(numbers[j], NumberStyles.Float, CultureInfo.CurrentCulture, out value))
+					{
+						control.method_65(row + i, column + j, value);
+						lastRow = Math.Max(lastRow, row + i);
+						lastColumn = Math.Max(lastColumn, column + j);
+					}
+				}
+			}
+			control.method_1();
+			control.action_2?.Invoke(control.c1FlexGrid_0, column + 1, row + 1, lastColumn + 1, lastRow + 1);
+			control.action_6?.Invoke();
+		}
+	}
+}
