@@ -12,7 +12,6 @@ using ns3;
 using ns38;
 using ns45;
 using ns49;
-using ns61;
 using ns62;
 namespace ns10
 {
@@ -126,9 +125,9 @@ namespace ns10
 			{
 				return;
 			}
-			EditorUtilities.smethod_559(base.control2_0);
+			EditorUtilities.smethod_559(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
-			base.control2_0.class1012_0 = EditorUtilities.smethod_791(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			base.TableView.class1012_0 = EditorUtilities.smethod_791(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			if (this.ActiveModel != null && EditorUtilities.smethod_1067(this.ActiveModel, base.Table.int_0))
 			{
 				DataSource activeSource = EditorUtilities.smethod_1429(this.ActiveModel, base.Table.int_0);
@@ -146,9 +145,9 @@ namespace ns10
 			{
 				return;
 			}
-			EditorUtilities.smethod_559(base.control2_0);
+			EditorUtilities.smethod_559(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
-			base.control2_0.class1012_0 = EditorUtilities.smethod_791(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			base.TableView.class1012_0 = EditorUtilities.smethod_791(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			if (this.ActiveModel != null && EditorUtilities.smethod_1067(this.ActiveModel, base.Table.int_0))
 			{
 				DataSource activeSource = EditorUtilities.smethod_1429(this.ActiveModel, base.Table.int_0);
@@ -164,11 +163,11 @@ namespace ns10
 		protected override Calculation<object, object> ResolveGrid()
 		{
 			Calculation<object, object> result;
-			if (this.ActiveModel != null && base.control2_0.enum8_0 == EditMode.const_2)
+			if (this.ActiveModel != null && base.TableView.enum8_0 == EditMode.const_2)
 			{
 				result = this.CurrentGrid;
 			}
-			else if (this.ActiveModel != null && base.control2_0.enum8_0 == EditMode.const_3)
+			else if (this.ActiveModel != null && base.TableView.enum8_0 == EditMode.const_3)
 			{
 				Calculation<object, object> grid = EditorUtilities.smethod_791(this.valueTable, base.Model.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 				result = grid.vmethod_1(this.CurrentGrid, 1);

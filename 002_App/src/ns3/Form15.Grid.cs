@@ -126,8 +126,8 @@ namespace ns3 {
                 return unit.Trim();
             }
             string text = string.Format("{0} / {1}: {2}{3}", table.class1013_0.gparam_0[row], table.class1013_1.gparam_0[column], Math.Round(this.TableView.method_15(row, column), this.TableView.byte_0), unit);
-            if (this.ActiveModel != null) {
-                text += string.Format(" (comparison {0}{1})", Math.Round(this.ComputeOffsetFunction(column, row).imethod_2(this.TableView.method_0().method_0() ?? this.ComputeOffsetFunction(column, row).imethod_1()), this.TableView.byte_0), unit);
+            if (this.ActiveModel != null && this.CurrentGrid != null && this.CurrentGrid.gparam_0[row, column] is Amount other) {
+                text += string.Format(" (comparison {0}{1})", Math.Round(other.imethod_2(this.TableView.method_0().method_0() ?? other.imethod_1()), this.TableView.byte_0), unit);
             }
             return text;
         }

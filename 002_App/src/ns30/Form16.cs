@@ -6,7 +6,6 @@ using App.Archives;
 using ns2;
 using ns3;
 using App.Annotations;
-using ns61;
 using ns15;
 using App.Contracts;
 using ns45;
@@ -101,10 +100,10 @@ namespace ns30
 			{
 				return;
 			}
-			EditorUtilities.smethod_559(this.control2_0);
+			EditorUtilities.smethod_559(this.TableView);
 			this.ShowHistoryButton.Enabled = false;
 			// The table grid is reloaded for the breakpoint now selected.
-			this.control2_0.class1012_0 = EditorUtilities.smethod_3231(this.coefficientSource, this.Model.class1015_1, this.valueBox.SelectedIndex);
+			this.TableView.class1012_0 = EditorUtilities.smethod_3231(this.coefficientSource, this.Model.class1015_1, this.valueBox.SelectedIndex);
 			// A slave comparison grid is built only when the active model holds the same table.
 			if (this.ActiveModel != null && EditorUtilities.smethod_1067(this.ActiveModel, this.Table.int_0))
 			{
@@ -121,13 +120,13 @@ namespace ns30
 			Calculation<object, object> result;
 			// In one mode the other segment grid is shown as is; in another the own grid is
 			// combined with it; otherwise only the own grid is used.
-			if (this.ActiveModel != null && this.control2_0.enum8_0 == EditMode.const_2)
+			if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_2)
 			{
 				result = this.CurrentGrid;
 			}
 			else
 			{
-				if (this.ActiveModel != null && this.control2_0.enum8_0 == EditMode.const_3)
+				if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_3)
 				{
 					result = EditorUtilities.smethod_3231(this.coefficientSource, this.Model.class1015_0, this.valueBox.SelectedIndex);
 					result = result.vmethod_1(this.CurrentGrid, 1);

@@ -311,5 +311,128 @@ namespace ns60
 			control.action_2?.Invoke(control.c1FlexGrid_0, column + 1, row + 1, lastColumn + 1, lastRow + 1);
 			control.action_6?.Invoke();
 		}
+			/// <summary>
+		/// The values of a selector as amounts in its unit.
+		/// </summary>
+		private static ItemList<object> SelectorItems(Class2541 selector)
+		{
+			IAxisValue unit = smethod_3302(selector.string_1);
+			return new ItemList<object>(Array.ConvertAll(selector.double_0, v => (object)new Amount(v, unit)));
+		}
+
+		internal static ItemList<object> smethod_114(CoefficientSource source, Device device)
+		{
+			return SelectorItems(source.class2541_2);
+		}
+
+		internal static ItemList<object> smethod_1775(ValueTable source, Device device)
+		{
+			return SelectorItems(source.class2541_2);
+		}
+
+		internal static ItemList<object> smethod_1052(ValueTable source, Device device)
+		{
+			return SelectorItems(source.class2541_3);
+		}
+
+		/// <summary>
+		/// The fewest decimals (at most max) that show each of the values as it is.
+		/// </summary>
+		internal static int smethod_318(List<double> values, int max)
+		{
+			int decimals = 0;
+			foreach (double value in values)
+			{
+				while (decimals < max && Math.Abs(Math.Round(value, Math.Min(decimals, 15)) - value) > 1E-09)
+				{
+					decimals++;
+				}
+			}
+			return decimals;
+		}
+
+		/// <summary>
+		/// The slice at the index of a table of slices, as the grid shows it.
+		/// </summary>
+		internal static Calculation<object, object> smethod_3231(CoefficientSource source, Device device, int index)
+		{
+			DataSource slice = source.method_4(Math.Max(index, 0));
+			return SliceGrid(slice, device);
+		}
+
+		internal static Calculation<object, object> smethod_791(ValueTable source, Device device, int first, int second)
+		{
+			DataSource slice = source.method_4(Math.Max(first, 0) * source.class2541_3.double_0.Length + Math.Max(second, 0));
+			return SliceGrid(slice, device);
+		}
+
+		private static Calculation<object, object> SliceGrid(DataSource source, Device device)
+		{
+			IAxisValue unit = smethod_3302(source.string_0);
+			IAxisValue rowUnit = smethod_3302(source.string_1);
+			IAxisValue columnUnit = smethod_3302(source.string_2);
+			object[] rows = new object[source.int_1];
+			object[] columns = new object[source.int_2];
+			object[,] cells = new object[source.int_1, source.int_2];
+			for (int i = 0; i < source.int_1; i++)
+			{
+				rows[i] = new Amount(i < source.double_2.Length ? source.double_2[i] : i, rowUnit);
+				for (int j = 0; j < source.int_2; j++)
+				{
+					cells[i, j] = new Amount(source.method_0(device, i, j), unit);
+				}
+			}
+			for (int j = 0; j < source.int_2; j++)
+			{
+				columns[j] = new Amount(j < source.double_3.Length ? source.double_3[j] : j, columnUnit);
+			}
+			return new Calculation<object, object>(rows, columns, cells);
+		}
+
+		private static Panel NewSelectorPanel(int height)
+		{
+			Panel panel = new Panel();
+			panel.Dock = DockStyle.Top;
+			panel.Height = height;
+			return panel;
+		}
+
+		private static ComboBox NewSelectorBox(int x, int y)
+		{
+			ComboBox box = new ComboBox();
+			box.DropDownStyle = ComboBoxStyle.DropDownList;
+			box.Location = new Point(x, y);
+			box.Size = new Size(120, 21);
+			return box;
+		}
+
+		internal static void smethod_184(ns30.Form16 form)
+		{
+			form.valueLabel = NewLabel(4, 7, 80, 16);
+			form.valueLabel.Text = "Slice:";
+			form.valueBox = NewSelectorBox(88, 4);
+			form.sourceLabel = NewLabel(216, 7, 200, 16);
+			form.valueBox.SelectedIndexChanged += form.OnApplySegmentClick;
+			Panel panel = NewSelectorPanel(30);
+			panel.Controls.AddRange(new Control[] { form.valueLabel, form.valueBox, form.sourceLabel });
+			form.Controls.Add(panel);
+		}
+
+		internal static void smethod_853(ns10.Form17 form)
+		{
+			form.firstCaptionLabel = NewLabel(4, 7, 80, 16);
+			form.firstCaptionLabel.Text = "First slice:";
+			form.firstComboBox = NewSelectorBox(88, 4);
+			form.firstNameLabel = NewLabel(216, 7, 200, 16);
+			form.secondCaptionLabel = NewLabel(4, 33, 80, 16);
+			form.secondCaptionLabel.Text = "Second slice:";
+			form.secondComboBox = NewSelectorBox(88, 30);
+			form.secondNameLabel = NewLabel(216, 33, 200, 16);
+			form.firstComboBox.SelectedIndexChanged += form.OnApplyClicked;
+			form.secondComboBox.SelectedIndexChanged += form.OnOkClicked;
+			Panel panel = NewSelectorPanel(56);
+			panel.Controls.AddRange(new Control[] { form.firstCaptionLabel, form.firstComboBox, form.firstNameLabel, form.secondCaptionLabel, form.secondComboBox, form.secondNameLabel });
+			form.Controls.Add(panel);
+		}
 	}
 }

@@ -1,0 +1,38 @@
+namespace ns45
+{
+	/// <summary>
+	/// A quantity a table's slices are picked by, known by its name (string_0).
+	/// </summary>
+	internal sealed class Class818
+	{
+		internal readonly string string_0;
+
+		public Class818(string name)
+		{
+			this.string_0 = name;
+		}
+	}
+
+	/// <summary>
+	/// The quantity of a selector no known one was given for.
+	/// </summary>
+	internal static class DefaultSource
+	{
+		internal static readonly Class818 class818_1 = new Class818(string.Empty);
+	}
+
+	/// <summary>
+	/// A selector of a table's slices: its quantity (class818_0) or else its own name
+	/// (string_0), and a value for each slice (double_0) in its unit (string_1).
+	/// </summary>
+	internal sealed class Class2541
+	{
+		internal Class818 class818_0 = DefaultSource.class818_1;
+
+		internal string string_0 = string.Empty;
+
+		internal double[] double_0 = new double[0];
+
+		internal string string_1 = string.Empty;
+	}
+}

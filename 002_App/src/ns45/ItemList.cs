@@ -1,0 +1,15 @@
+namespace ns45
+{
+	/// <summary>
+	/// A selector's values as the table windows list them.
+	/// </summary>
+	internal sealed class ItemList<T>
+	{
+		internal readonly T[] gparam_0;
+
+		public ItemList(T[] items)
+		{
+			this.gparam_0 = items;
+		}
+	}
+}

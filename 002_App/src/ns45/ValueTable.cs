@@ -1,0 +1,32 @@
+using ns3;
+using ns60;
+
+namespace ns45
+{
+	/// <summary>
+	/// A table of slices picked by two selectors (class2541_2, class2541_3): for each value of
+	/// the first, one slice for each value of the second, following each other in memory.
+	/// </summary>
+	internal sealed class ValueTable : CoefficientSource
+	{
+		internal Class2541 class2541_3 = new Class2541();
+
+		/// <summary>
+		/// The index of the slice for the two selectors' indexes.
+		/// </summary>
+		private int SliceIndex(int first, int second)
+		{
+			return first * this.class2541_3.double_0.Length + second;
+		}
+
+		internal Amount method_2(Device device, int row, int column, int first, int second)
+		{
+			return this.method_2(device, row, column, this.SliceIndex(first, second));
+		}
+
+		internal void method_3(Device device, int row, int column, ISeriesItem value, int first, int second, bool quiet)
+		{
+			this.method_3(device, row, column, value, this.SliceIndex(first, second), quiet);
+		}
+	}
+}
