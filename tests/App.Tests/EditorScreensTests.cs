@@ -169,30 +169,21 @@ namespace App.Tests
 			DeviceList other = MakeEcmTune();
 			other.ilist_0[0].ilist_0[0].byte_0[0x16] = 50;
 			ProjectModel comparison = new ProjectModel(other, ShippedDatabase());
-			App.Requests.PageNodeRegistry.pages.Add(new ns2.Holding(100, "Spark advance", ns2.Holding.ListItemKind.Table, new App.Contracts.HoldingDetail("Ignition/Spark")));
-			App.Requests.PageNodeRegistry.pages.Add(new ns2.Holding(101, "Other table", ns2.Holding.ListItemKind.Table, new App.Contracts.HoldingDetail("Ignition/Spark")));
-			try
+			using (ns35.NavigatorForm form = new ns35.NavigatorForm(tune, comparison))
 			{
-				using (ns35.NavigatorForm form = new ns35.NavigatorForm(tune, comparison))
-				{
-					int shown = 0;
-					form.AddNodeSelectedHandler(id => { shown = id; return true; });
-					TreeNode node = form.nodeTree.Nodes[0].Nodes[0].Nodes[0];
-					Assert.Equal("Spark advance", node.Text);
-					Assert.Single(form.nodeTree.Nodes[0].Nodes[0].Nodes);
-					form.OnNodeClicked(form.nodeTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
-					Assert.Equal(100, shown);
-					form.nodeTree.SelectedNode = node;
-					form.OnSelectedNodeClicked(null, System.EventArgs.Empty);
-					ns15.DataModel model = tune.ilist_0[0].class23_0;
-					Assert.Equal(50 * 0.5 - 10, EditorUtilities.smethod_1429(model, 100).method_0(model.class1015_0, 1, 2));
-					form.OnRefreshClicked(null, System.EventArgs.Empty);
-					Assert.Empty(form.nodeTree.Nodes);
-				}
-			}
-			finally
-			{
-				App.Requests.PageNodeRegistry.pages.Clear();
+				int shown = 0;
+				form.AddNodeSelectedHandler(id => { shown = id; return true; });
+				TreeNode node = form.nodeTree.Nodes[0].Nodes[0].Nodes[0];
+				Assert.Equal("Spark advance", node.Text);
+				Assert.Single(form.nodeTree.Nodes[0].Nodes[0].Nodes);
+				form.OnNodeClicked(form.nodeTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+				Assert.Equal(100, shown);
+				form.nodeTree.SelectedNode = node;
+				form.OnSelectedNodeClicked(null, System.EventArgs.Empty);
+				ns15.DataModel model = tune.ilist_0[0].class23_0;
+				Assert.Equal(50 * 0.5 - 10, EditorUtilities.smethod_1429(model, 100).method_0(model.class1015_0, 1, 2));
+				form.OnRefreshClicked(null, System.EventArgs.Empty);
+				Assert.Empty(form.nodeTree.Nodes);
 			}
 		}
 
@@ -218,7 +209,6 @@ namespace App.Tests
 			DeviceList devices = MakeEcmTune();
 			devices.timestampedList_0.Add(new ns36.LogEvent(1, new System.DateTime(2026, 1, 2, 3, 4, 0, System.DateTimeKind.Utc), ns36.Class889.class889_0, "saved", earlierBytes));
 			ProjectModel tune = new ProjectModel(devices, ShippedDatabase());
-			App.Requests.PageNodeRegistry.pages.Add(new ns2.Holding(100, "Spark advance", ns2.Holding.ListItemKind.Table, new App.Contracts.HoldingDetail("Ignition/Spark")));
 			string opened = null;
 			try
 			{
@@ -243,7 +233,6 @@ namespace App.Tests
 			}
 			finally
 			{
-				App.Requests.PageNodeRegistry.pages.Clear();
 				if (opened != null)
 				{
 					File.Delete(opened);

@@ -125,5 +125,87 @@ namespace App.Tests
 			Assert.Equal(20.0, difference.imethod_0());
 			Assert.Same(kpa, difference.imethod_1());
 		}
+			private static T Open<T>(int id, System.Func<ns2.Holding, DataModel, ns45.DataSource, T> create, out DataModel model)
+		{
+			model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			return create(ns60.EditorUtilities.smethod_2836(id), model, EditorUtilities.smethod_1429(model, id));
+		}
+
+		[Fact]
+		public void SliceWindowShowsTheChosenSliceAndPutsAnEditIntoIt()
+		{
+			WithSettingsFile(() =>
+			{
+				DataModel model;
+				using (ns30.Form16 form = Open(103, (item, m, source) => new ns30.Form16(item, m, source, ns49.EditMode.const_0, null), out model))
+				{
+					form.Show();
+					Assert.Equal(new object[] { "1 ", "2 " }, new object[] { form.valueBox.Items[0], form.valueBox.Items[1] });
+					Assert.Equal(97.0, form.TableView.c1FlexGrid_0[1, 2]);
+					form.valueBox.SelectedIndex = 1;
+					Assert.Equal(101.0, form.TableView.c1FlexGrid_0[1, 2]);
+					form.TableView.c1FlexGrid_0[1, 2] = "7";
+					Assert.Equal(7, model.class1015_0.ilist_0[0].byte_0[0x65]);
+					Assert.Equal(0x61, model.class1015_0.ilist_0[0].byte_0[0x61]);
+					form.Close();
+				}
+				return 0;
+			});
+		}
+
+		[Fact]
+		public void TwoSelectorWindowShowsTheSliceOfBothChoices()
+		{
+			WithSettingsFile(() =>
+			{
+				DataModel model;
+				using (ns10.Form17 form = Open(104, (item, m, source) => new ns10.Form17(item, m, source, ns49.EditMode.const_0, null), out model))
+				{
+					form.Show();
+					Assert.Equal(0x70 * 0.5, form.TableView.c1FlexGrid_0[1, 1]);
+					form.firstComboBox.SelectedIndex = 1;
+					form.secondComboBox.SelectedIndex = 1;
+					Assert.Equal(0x7C * 0.5, form.TableView.c1FlexGrid_0[1, 1]);
+					form.Close();
+				}
+				return 0;
+			});
+		}
+
+		[Fact]
+		public void ItemListHoldsTheDatabasesItemsOnceWithTitleKindAndCategory()
+		{
+			ns2.Holding spark = EditorUtilities.smethod_2836(100);
+			Assert.Equal("Spark advance", spark.string_0);
+			Assert.Equal(ns2.Holding.ListItemKind.Table, spark.enum121_0);
+			Assert.Equal("Ignition/Spark", spark.class817_0.Name);
+			Assert.Equal(ns2.Holding.ListItemKind.Choice, EditorUtilities.smethod_2836(200).enum121_0);
+			Assert.Equal(ns2.Holding.ListItemKind.Command, EditorUtilities.smethod_2836(203).enum121_0);
+			Assert.Single(App.Requests.PageNodeRegistry.pages.FindAll(h => h.int_0 == 100));
+		}
+
+		[Fact]
+		public void ItemDatabaseEntryKeepsItsDefinitionsThroughWriteAndRead()
+		{
+			ns36.EditorRecord record = new ns36.EditorRecord();
+			ns45.ValueTable table = new ns45.ValueTable { int_0 = 7, Title = "T", Category = "A/B", enum116_0 = ns0.ItemFormKind.const_20, int_1 = 1, int_2 = 1, int_3 = 1 };
+			table.class2541_3.string_0 = "second";
+			table.class2541_3.double_0 = new double[] { 1, 2 };
+			record.ilist_2.Add(table);
+			ns62.CardInfo card = new ns62.CardInfo { int_0 = 8, uint_0 = 0x10 };
+			card.list_0.Add(new System.Collections.Generic.KeyValuePair<uint, string>(3, "three"));
+			record.ilist_0.Add(card);
+			using (MemoryStream stream = new MemoryStream())
+			{
+				new ns49.DatabaseOptions().method_4(record, stream);
+				stream.Position = 0;
+				ns36.EditorRecord read = new ns49.DatabaseOptions().method_0(stream).gparam_0;
+				ns45.ValueTable again = Assert.IsType<ns45.ValueTable>(read.ilist_2[0]);
+				Assert.Equal("A/B", again.Category);
+				Assert.Equal("second", again.class2541_3.string_0);
+				Assert.Equal(new double[] { 1, 2 }, again.class2541_3.double_0);
+				Assert.Equal("three", read.ilist_0[0].list_0[0].Value);
+			}
+		}
 	}
 }

@@ -22,21 +22,21 @@ namespace ns45
 		}
 
 		/// <summary>
-		/// The value of the slice at the row and column (from 1), in the table's unit.
+		/// The value of the slice at column x and row y (from 1), in the table's unit.
 		/// </summary>
-		internal Amount method_2(Device device, int row, int column, int index)
+		internal Amount method_2(Device device, int x, int y, int index)
 		{
-			return new Amount(this.method_4(index).method_0(device, row - 1, column - 1), EditorUtilities.smethod_3302(this.string_0));
+			return new Amount(this.method_4(index).method_0(device, y - 1, x - 1), EditorUtilities.smethod_3302(this.string_0));
 		}
 
 		/// <summary>
-		/// Stores the value (converted into the table's unit) at the row and column (from 1) of
+		/// Stores the value (converted into the table's unit) at column x and row y (from 1) of
 		/// the slice; quiet is for windows that write several cells at once.
 		/// </summary>
-		internal void method_3(Device device, int row, int column, ISeriesItem value, int index, bool quiet)
+		internal void method_3(Device device, int x, int y, ISeriesItem value, int index, bool quiet)
 		{
 			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.smethod_3302(this.string_0));
-			this.method_4(index).method_1(device, row - 1, column - 1, number);
+			this.method_4(index).method_1(device, y - 1, x - 1, number);
 		}
 	}
 }

@@ -19,14 +19,14 @@ namespace ns45
 			return first * this.class2541_3.double_0.Length + second;
 		}
 
-		internal Amount method_2(Device device, int row, int column, int first, int second)
+		internal Amount method_2(Device device, int x, int y, int first, int second)
 		{
-			return this.method_2(device, row, column, this.SliceIndex(first, second));
+			return this.method_2(device, x, y, this.SliceIndex(first, second));
 		}
 
-		internal void method_3(Device device, int row, int column, ISeriesItem value, int first, int second, bool quiet)
+		internal void method_3(Device device, int x, int y, ISeriesItem value, int first, int second, bool quiet)
 		{
-			this.method_3(device, row, column, value, this.SliceIndex(first, second), quiet);
+			this.method_3(device, x, y, value, this.SliceIndex(first, second), quiet);
 		}
 	}
 }

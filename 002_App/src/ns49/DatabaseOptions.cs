@@ -14,15 +14,22 @@ namespace ns49
 	/// <summary>
 	/// The format of one entry of the item database (Editor.HPTdb), as ListSerializer writes it
 	/// after the index and ItemCollection4 reads it back. Little-endian, strings as BinaryWriter
-	/// writes them: a version byte (1); then the choices, values, tables, grids and commands,
-	/// each as a count (ushort) and per definition the item id (int), the key (ushort) and its
-	/// flag (bool). A table adds its form kind (int), address (uint), rows and columns (int),
-	/// bytes per value (byte), scale and offset (double), unit, and its row and column axis as
-	/// a count (ushort), the values (double) and the unit. Nothing may follow.
+	/// writes them: a version byte (2); then the choices, values, tables, grids and commands,
+	/// each as a count (ushort) and per definition the item id (int), the key (ushort), its
+	/// flag (bool), its title and its category. A choice adds its address (uint), bytes (byte)
+	/// and its choices as a count (ushort) and each stored number (uint) and name. A value adds
+	/// address, bytes, scale and offset (double) and unit. A table adds its form kind (int),
+	/// address (uint), rows and columns (int), bytes per value (byte), scale and offset
+	/// (double), unit, and its row and column axis as a count (ushort), the values (double) and
+	/// the unit; a table of slices (form kind 19, 20 with two) adds its selector(s) as a name
+	/// and an axis. A grid adds address, rows (int), shown only (bool), how its rows depend
+	/// (byte) and its columns as a count (ushort) and each caption, width (int), bytes, scale
+	/// and named settings as a choice's. A command adds its operating system. Nothing may
+	/// follow.
 	/// </summary>
 	internal sealed class DatabaseOptions : ParseResult<EditorRecord>
 	{
-		private const byte Version = 1;
+		private const byte Version = 2;
 
 		protected override void WriteItems(EditorRecord items, Stream stream)
 		{
@@ -32,17 +39,25 @@ namespace ns49
 				writer.Write((ushort)items.ilist_0.Count);
 				foreach (CardInfo card in items.ilist_0)
 				{
-					WriteCommon(writer, card.int_0, card.ushort_0, card.bool_0);
+					WriteCommon(writer, card.int_0, card.ushort_0, card.bool_0, card.Title, card.Category);
+					writer.Write(card.uint_0);
+					writer.Write((byte)card.int_1);
+					WriteNames(writer, card.list_0);
 				}
 				writer.Write((ushort)items.ilist_1.Count);
 				foreach (FlagEntryB entry in items.ilist_1)
 				{
-					WriteCommon(writer, entry.int_0, entry.ushort_0, entry.bool_0);
+					WriteCommon(writer, entry.int_0, entry.ushort_0, entry.bool_0, entry.Title, entry.Category);
+					writer.Write(entry.uint_0);
+					writer.Write((byte)entry.int_1);
+					writer.Write(entry.double_0);
+					writer.Write(entry.double_1);
+					writer.Write(entry.string_0);
 				}
 				writer.Write((ushort)items.ilist_2.Count);
 				foreach (DataSource source in items.ilist_2)
 				{
-					WriteCommon(writer, source.int_0, source.ushort_0, source.bool_0);
+					WriteCommon(writer, source.int_0, source.ushort_0, source.bool_0, source.Title, source.Category);
 					writer.Write((int)source.enum116_0);
 					writer.Write(source.uint_0);
 					writer.Write(source.int_1);
@@ -53,25 +68,65 @@ namespace ns49
 					writer.Write(source.string_0);
 					WriteAxis(writer, source.double_2, source.string_1);
 					WriteAxis(writer, source.double_3, source.string_2);
+					if (source is CoefficientSource slices)
+					{
+						WriteSelector(writer, slices.class2541_2);
+					}
+					if (source is ValueTable table)
+					{
+						WriteSelector(writer, table.class2541_3);
+					}
 				}
 				writer.Write((ushort)items.ilist_3.Count);
 				foreach (FlagEntryD entry in items.ilist_3)
 				{
-					WriteCommon(writer, entry.int_0, entry.ushort_0, entry.bool_0);
+					WriteCommon(writer, entry.int_0, entry.ushort_0, entry.bool_0, entry.Title, entry.Category);
+					writer.Write(entry.uint_0);
+					writer.Write(entry.int_1);
+					writer.Write(entry.bool_1);
+					writer.Write((byte)entry.enum113_0);
+					writer.Write((ushort)entry.list_0.Count);
+					foreach (FlagEntryD.GridColumn column in entry.list_0)
+					{
+						writer.Write(column.string_0);
+						writer.Write(column.int_0);
+						writer.Write((byte)column.int_1);
+						writer.Write(column.double_0);
+						WriteNames(writer, column.dictionary_0 == null ? new List<KeyValuePair<uint, string>>() : new List<KeyValuePair<uint, string>>(column.dictionary_0));
+					}
 				}
 				writer.Write((ushort)items.ilist_4.Count);
 				foreach (ColumnInfo column in items.ilist_4)
 				{
-					WriteCommon(writer, column.int_0, column.ushort_0, column.bool_0);
+					WriteCommon(writer, column.int_0, column.ushort_0, column.bool_0, column.Title, column.Category);
+					writer.Write(column.string_1);
 				}
 			}
 		}
 
-		private static void WriteCommon(BinaryWriter writer, int id, ushort key, bool flag)
+		private static void WriteCommon(BinaryWriter writer, int id, ushort key, bool flag, string title, string category)
 		{
 			writer.Write(id);
 			writer.Write(key);
 			writer.Write(flag);
+			writer.Write(title);
+			writer.Write(category);
+		}
+
+		private static void WriteNames(BinaryWriter writer, IList<KeyValuePair<uint, string>> names)
+		{
+			writer.Write((ushort)names.Count);
+			foreach (KeyValuePair<uint, string> name in names)
+			{
+				writer.Write(name.Key);
+				writer.Write(name.Value);
+			}
+		}
+
+		private static void WriteSelector(BinaryWriter writer, Class2541 selector)
+		{
+			writer.Write(selector.string_0);
+			WriteAxis(writer, selector.double_0, selector.string_1);
 		}
 
 		private static void WriteAxis(BinaryWriter writer, double[] values, string unit)
@@ -107,22 +162,41 @@ namespace ns49
 					for (int i = 0; i < count; i++)
 					{
 						CardInfo card = new CardInfo();
-						ReadCommon(reader, out card.int_0, out card.ushort_0, out card.bool_0);
+						ReadCommon(reader, out card.int_0, out card.ushort_0, out card.bool_0, out card.Title, out card.Category);
+						card.uint_0 = reader.ReadUInt32();
+						card.int_1 = reader.ReadByte();
+						card.list_0.AddRange(ReadNames(reader));
 						record.ilist_0.Add(card);
 					}
 					count = reader.ReadUInt16();
 					for (int i = 0; i < count; i++)
 					{
 						FlagEntryB entry = new FlagEntryB();
-						ReadCommon(reader, out entry.int_0, out entry.ushort_0, out entry.bool_0);
+						ReadCommon(reader, out entry.int_0, out entry.ushort_0, out entry.bool_0, out entry.Title, out entry.Category);
+						entry.uint_0 = reader.ReadUInt32();
+						entry.int_1 = reader.ReadByte();
+						entry.double_0 = reader.ReadDouble();
+						entry.double_1 = reader.ReadDouble();
+						entry.string_0 = reader.ReadString();
 						record.ilist_1.Add(entry);
 					}
 					count = reader.ReadUInt16();
 					for (int i = 0; i < count; i++)
 					{
-						DataSource source = new DataSource();
-						ReadCommon(reader, out source.int_0, out source.ushort_0, out source.bool_0);
-						source.enum116_0 = (ns0.ItemFormKind)reader.ReadInt32();
+						int id;
+						ushort key;
+						bool flag;
+						string title;
+						string category;
+						ReadCommon(reader, out id, out key, out flag, out title, out category);
+						ns0.ItemFormKind kind = (ns0.ItemFormKind)reader.ReadInt32();
+						DataSource source = kind == ns0.ItemFormKind.const_20 ? new ValueTable() : (kind == ns0.ItemFormKind.const_19 ? new CoefficientSource() : new DataSource());
+						source.int_0 = id;
+						source.ushort_0 = key;
+						source.bool_0 = flag;
+						source.Title = title;
+						source.Category = category;
+						source.enum116_0 = kind;
 						source.uint_0 = reader.ReadUInt32();
 						source.int_1 = reader.ReadInt32();
 						source.int_2 = reader.ReadInt32();
@@ -132,20 +206,52 @@ namespace ns49
 						source.string_0 = reader.ReadString();
 						source.double_2 = ReadAxis(reader, out source.string_1);
 						source.double_3 = ReadAxis(reader, out source.string_2);
+						if (source is CoefficientSource slices)
+						{
+							slices.class2541_2 = ReadSelector(reader);
+						}
+						if (source is ValueTable table)
+						{
+							table.class2541_3 = ReadSelector(reader);
+						}
 						record.ilist_2.Add(source);
 					}
 					count = reader.ReadUInt16();
 					for (int i = 0; i < count; i++)
 					{
 						FlagEntryD entry = new FlagEntryD();
-						ReadCommon(reader, out entry.int_0, out entry.ushort_0, out entry.bool_0);
+						ReadCommon(reader, out entry.int_0, out entry.ushort_0, out entry.bool_0, out entry.Title, out entry.Category);
+						entry.uint_0 = reader.ReadUInt32();
+						entry.int_1 = reader.ReadInt32();
+						entry.bool_1 = reader.ReadBoolean();
+						entry.enum113_0 = (FlagEntryD.GridRowState)reader.ReadByte();
+						int columns = reader.ReadUInt16();
+						for (int j = 0; j < columns; j++)
+						{
+							FlagEntryD.GridColumn column = new FlagEntryD.GridColumn();
+							column.string_0 = reader.ReadString();
+							column.int_0 = reader.ReadInt32();
+							column.int_1 = reader.ReadByte();
+							column.double_0 = reader.ReadDouble();
+							List<KeyValuePair<uint, string>> names = ReadNames(reader);
+							if (names.Count != 0)
+							{
+								column.dictionary_0 = new Dictionary<uint, string>();
+								foreach (KeyValuePair<uint, string> name in names)
+								{
+									column.dictionary_0[name.Key] = name.Value;
+								}
+							}
+							entry.list_0.Add(column);
+						}
 						record.ilist_3.Add(entry);
 					}
 					count = reader.ReadUInt16();
 					for (int i = 0; i < count; i++)
 					{
 						ColumnInfo column = new ColumnInfo();
-						ReadCommon(reader, out column.int_0, out column.ushort_0, out column.bool_0);
+						ReadCommon(reader, out column.int_0, out column.ushort_0, out column.bool_0, out column.Title, out column.Category);
+						column.string_1 = reader.ReadString();
 						record.ilist_4.Add(column);
 					}
 					if (stream.Position != stream.Length)
@@ -165,11 +271,33 @@ namespace ns49
 			}
 		}
 
-		private static void ReadCommon(BinaryReader reader, out int id, out ushort key, out bool flag)
+		private static void ReadCommon(BinaryReader reader, out int id, out ushort key, out bool flag, out string title, out string category)
 		{
 			id = reader.ReadInt32();
 			key = reader.ReadUInt16();
 			flag = reader.ReadBoolean();
+			title = reader.ReadString();
+			category = reader.ReadString();
+		}
+
+		private static List<KeyValuePair<uint, string>> ReadNames(BinaryReader reader)
+		{
+			List<KeyValuePair<uint, string>> names = new List<KeyValuePair<uint, string>>();
+			int count = reader.ReadUInt16();
+			for (int i = 0; i < count; i++)
+			{
+				uint value = reader.ReadUInt32();
+				names.Add(new KeyValuePair<uint, string>(value, reader.ReadString()));
+			}
+			return names;
+		}
+
+		private static Class2541 ReadSelector(BinaryReader reader)
+		{
+			Class2541 selector = new Class2541();
+			selector.string_0 = reader.ReadString();
+			selector.double_0 = ReadAxis(reader, out selector.string_1);
+			return selector;
 		}
 
 		private static double[] ReadAxis(BinaryReader reader, out string unit)

@@ -1,5 +1,13 @@
 using System.Collections.Generic;
+using System.IO;
+using App.Contracts;
 using ns2;
+using ns26;
+using ns34;
+using ns36;
+using ns37;
+using ns45;
+using ns62;
 
 namespace App.Requests
 {
@@ -9,6 +17,53 @@ namespace App.Requests
 	/// </summary>
 	internal static class PageNodeRegistry
 	{
-		internal static readonly List<Holding> pages = new List<Holding>();
+		internal static readonly List<Holding> pages = smethod_0(new ns10.EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(ns60.EditorUtilities.smethod_2332(), "Editor.HPTdb")));
+
+		/// <summary>
+		/// The items the database's entries define, each once: its id, the title and category of
+		/// its first definition and the kind its definition is of (choice, value, table, grid,
+		/// command).
+		/// </summary>
+		internal static List<Holding> smethod_0(ItemCollection4<EditorRecord> database)
+		{
+			List<Holding> items = new List<Holding>();
+			HashSet<int> seen = new HashSet<int>();
+			foreach (EditorRecord record in database.GetAll2())
+			{
+				if (record == null)
+				{
+					continue;
+				}
+				foreach (CardInfo card in record.ilist_0)
+				{
+					Add(items, seen, card.int_0, card.Title, Holding.ListItemKind.Choice, card.Category);
+				}
+				foreach (FlagEntryB entry in record.ilist_1)
+				{
+					Add(items, seen, entry.int_0, entry.Title, Holding.ListItemKind.Value, entry.Category);
+				}
+				foreach (DataSource source in record.ilist_2)
+				{
+					Add(items, seen, source.int_0, source.Title, Holding.ListItemKind.Table, source.Category);
+				}
+				foreach (FlagEntryD entry in record.ilist_3)
+				{
+					Add(items, seen, entry.int_0, entry.Title, Holding.ListItemKind.Grid, entry.Category);
+				}
+				foreach (ColumnInfo column in record.ilist_4)
+				{
+					Add(items, seen, column.int_0, column.Title, Holding.ListItemKind.Command, column.Category);
+				}
+			}
+			return items;
+		}
+
+		private static void Add(List<Holding> items, HashSet<int> seen, int id, string title, Holding.ListItemKind kind, string category)
+		{
+			if (seen.Add(id))
+			{
+				items.Add(new Holding(id, title, kind, new HoldingDetail(category)));
+			}
+		}
 	}
 }

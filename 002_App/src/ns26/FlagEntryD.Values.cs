@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+
+namespace ns26
+{
+	internal sealed partial class FlagEntryD
+	{
+		/// <summary>
+		/// How the grid's rows depend on each other; after an edit, const_7, const_8, const_9,
+		/// const_11, const_15 and const_16 fill the whole grid anew, the others only the cell.
+		/// </summary>
+		internal enum GridRowState
+		{
+			const_0,
+			const_1,
+			const_2,
+			const_3,
+			const_4,
+			const_5,
+			const_6,
+			const_7,
+			const_8,
+			const_9,
+			const_10,
+			const_11,
+			const_12,
+			const_13,
+			const_14,
+			const_15,
+			const_16
+		}
+
+		/// <summary>
+		/// A column of the grid: its caption (string_0) and width (int_0), the bytes of its value
+		/// in a row (int_1, unsigned, most significant first), the scale of the stored number
+		/// (double_0) and, for a column of named settings, the names by stored number
+		/// (dictionary_0, else null); type_0 is the type of the values shown.
+		/// </summary>
+		internal sealed class GridColumn
+		{
+			internal string string_0 = string.Empty;
+
+			internal int int_0 = 60;
+
+			internal int int_1 = 1;
+
+			internal double double_0 = 1.0;
+
+			internal Dictionary<uint, string> dictionary_0;
+
+			internal Type type_0
+			{
+				get
+				{
+					return this.dictionary_0 != null ? typeof(uint) : typeof(double);
+				}
+			}
+		}
+
+		/// <summary>
+		/// A row of the grid as read from the tune: its index (int_0) and a value per column
+		/// (object_0: the number shown, or the stored number of a named setting).
+		/// </summary>
+		internal sealed class GridRow
+		{
+			internal int int_0;
+
+			internal object[] object_0;
+		}
+
+		/// <summary>
+		/// The item's title and the category it is filed under (names from the top down,
+		/// separated by '/').
+		/// </summary>
+		internal string Title = string.Empty;
+
+		internal string Category = string.Empty;
+
+		/// <summary>
+		/// Where the rows lie (uint_0, one after another, each its columns' values in order),
+		/// how many there are (int_1), whether they are shown only (bool_1) and how they depend
+		/// on each other (enum113_0).
+		/// </summary>
+		internal uint uint_0;
+
+		internal int int_1;
+
+		internal bool bool_1;
+
+		internal GridRowState enum113_0;
+
+		internal readonly List<GridColumn> list_0 = new List<GridColumn>();
+	}
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace ns62
+{
+	internal sealed partial class CardInfo
+	{
+		/// <summary>
+		/// The item's title and the category it is filed under (names from the top down,
+		/// separated by '/').
+		/// </summary>
+		internal string Title = string.Empty;
+
+		internal string Category = string.Empty;
+
+		/// <summary>
+		/// Where the setting lies (uint_0), its bytes (int_1, most significant first) and its
+		/// choices: each stored number with its name.
+		/// </summary>
+		internal uint uint_0;
+
+		internal int int_1 = 1;
+
+		internal readonly List<KeyValuePair<uint, string>> list_0 = new List<KeyValuePair<uint, string>>();
+	}
+}
