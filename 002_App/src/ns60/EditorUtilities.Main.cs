@@ -474,5 +474,37 @@ namespace ns60
 		{
 			return tune != null && tune.ilist_0.Any(pair => pair.class23_1 == null);
 		}
+
+		/// <summary>
+		/// The model of the tune's engine controller (its master), which the engine calculators
+		/// work on; null when the tune has none.
+		/// </summary>
+		internal static DataModel smethod_2838(ProjectModel tune)
+		{
+			foreach (ns7.ItemPair pair in tune.ilist_0)
+			{
+				if (pair.class23_0 != null && pair.class23_0.class1015_0.GetModuleKind() == ModuleKind.const_4)
+				{
+					return pair.class23_0;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The model the virtual VE calculator works on: the engine controller's.
+		/// </summary>
+		internal static DataModel smethod_3011(ProjectModel tune)
+		{
+			return smethod_2838(tune);
+		}
+
+		/// <summary>
+		/// The model the virtual torque calculator works on: the engine controller's.
+		/// </summary>
+		internal static DataModel smethod_2600(ProjectModel tune)
+		{
+			return smethod_2838(tune);
+		}
 	}
 }
