@@ -16,6 +16,11 @@ namespace ns11
 		/// </summary>
 		string imethod_3();
 
+		/// <summary>
+		/// The quantity the unit belongs to (its other units), or null for a unit of its own.
+		/// </summary>
+		ItemGroup imethod_1();
+
 		double ToBase(double value);
 
 		double FromBase(double value);

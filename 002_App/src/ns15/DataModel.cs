@@ -35,6 +35,86 @@ namespace ns15
 		}
 
 		/// <summary>
+		/// The unsigned number of size bytes (most significant first) at the address of the
+		/// device's memory.
+		/// </summary>
+		internal static uint smethod_0(Device device, uint address, int size)
+		{
+			ModuleEntry entry = FindEntry(device, address, size);
+			uint number = 0;
+			for (int i = 0; i < size; i++)
+			{
+				number = (number << 8) | entry.byte_0[address - entry.uint_0 + i];
+			}
+			return number;
+		}
+
+		internal static void smethod_1(Device device, uint address, int size, uint number)
+		{
+			ModuleEntry entry = FindEntry(device, address, size);
+			for (int i = size - 1; i >= 0; i--)
+			{
+				entry.byte_0[address - entry.uint_0 + i] = (byte)number;
+				number >>= 8;
+			}
+		}
+
+		private static ModuleEntry FindEntry(Device device, uint address, int size)
+		{
+			foreach (ModuleEntry entry in device.ilist_0)
+			{
+				if (address >= entry.uint_0 && address + (uint)size <= entry.uint_0 + (uint)entry.byte_0.Length)
+				{
+					return entry;
+				}
+			}
+			throw new System.ArgumentOutOfRangeException();
+		}
+
+		/// <summary>
+		/// Sets the choice to the setting of the name; a name it doesn't offer changes nothing.
+		/// </summary>
+		internal void method_0(ns62.CardInfo card, string name)
+		{
+			foreach (KeyValuePair<uint, string> choice in card.list_0)
+			{
+				if (choice.Value == name)
+				{
+					smethod_1(this.class1015_0, card.uint_0, card.int_1, choice.Key);
+					return;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The value as it stands (or as the tune was opened), in its unit.
+		/// </summary>
+		internal ns3.Amount method_1(ns34.FlagEntryB entry, bool original)
+		{
+			uint stored = smethod_0(original ? this.class1015_1 : this.class1015_0, entry.uint_0, entry.int_1);
+			return new ns3.Amount(stored * entry.double_0 + entry.double_1, EditorUtilities.smethod_3302(entry.string_0));
+		}
+
+		/// <summary>
+		/// Stores the value (converted into the entry's unit) as the nearest number its bytes
+		/// hold; quiet is for windows that write several values at once.
+		/// </summary>
+		internal void method_2(ns34.FlagEntryB entry, ns3.ISeriesItem value, bool quiet)
+		{
+			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.smethod_3302(entry.string_0));
+			smethod_1(this.class1015_0, entry.uint_0, entry.int_1, (uint)System.Math.Round((number - entry.double_1) / entry.double_0));
+		}
+
+		/// <summary>
+		/// True when the value differs from the tune as it was opened (so there is a change to
+		/// undo).
+		/// </summary>
+		internal bool method_3(ns34.FlagEntryB entry)
+		{
+			return smethod_0(this.class1015_0, entry.uint_0, entry.int_1) != smethod_0(this.class1015_1, entry.uint_0, entry.int_1);
+		}
+
+		/// <summary>
 		/// Writes the value into the table's cell at column x, row y, converted into the table's
 		/// unit; quiet is for windows that write several cells at once.
 		/// </summary>

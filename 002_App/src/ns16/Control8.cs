@@ -67,9 +67,9 @@ namespace ns16
 			{
 				try
 				{
-					this.baseCalculation = ns60.EditorUtilities.ResolveBaseCalculation(false, holding, this.baseContext);
-					App.Archives.Calculation<object, object> calculation = ns60.EditorUtilities.ResolveCalculation(this.context, options, this.item, false);
-					this.statusMatches = calculation.MatchesStatus(this.baseCalculation);
+					this.baseCalculation = ns60.EditorUtilities.smethod_627(false, holding, this.baseContext);
+					ns3.Calculation<object, object> calculation = ns60.EditorUtilities.smethod_861(this.context, options, this.item, false);
+					this.statusMatches = calculation.vmethod_0(this.baseCalculation);
 				}
 				catch (NotSupportedException)
 				{
@@ -148,7 +148,7 @@ namespace ns16
 		/// </summary>
 		protected override bool IsActive()
 		{
-			return !ns60.EditorUtilities.ResolveCalculation(this.context, this.ViewOptions, this.item, false).ValueEquals(this.baseCalculation);
+			return !ns60.EditorUtilities.smethod_861(this.context, this.ViewOptions, this.item, false).ValueEquals(this.baseCalculation);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -195,7 +195,7 @@ namespace ns16
 
 		internal readonly ns45.DataSource ViewOptions;
 
-		private readonly App.Archives.Calculation<object, object> baseCalculation;
+		private readonly ns3.Calculation<object, object> baseCalculation;
 
 		private readonly bool statusMatches;
 

@@ -133,6 +133,30 @@ namespace ns3
 			return result;
 		}
 
+		/// <summary>
+		/// True when the other table has this one's size and the same value in every cell
+		/// (in this one's units); a missing table is never equal.
+		/// </summary>
+		internal bool ValueEquals(Calculation<TValue, TAxis> other)
+		{
+			if (!this.vmethod_0(other))
+			{
+				return false;
+			}
+			for (int i = 0; i < this.gparam_0.GetLength(0); i++)
+			{
+				for (int j = 0; j < this.gparam_0.GetLength(1); j++)
+				{
+					object own = this.gparam_0[i, j];
+					if (Math.Abs(Number(own, null) - Number(other.gparam_0[i, j], own is Amount mine ? mine.imethod_1() : null)) > 1E-09)
+					{
+						return false;
+					}
+				}
+			}
+			return true;
+		}
+
 		private static double Number(object cell, IAxisValue unit)
 		{
 			if (cell is Amount amount)
@@ -185,6 +209,20 @@ namespace ns3
 		internal Amount method_0(IAxisValue target)
 		{
 			return new Amount(this.imethod_2(target), target);
+		}
+
+		/// <summary>
+		/// True when the value differs from the other (compared in this one's unit); a missing
+		/// other differs.
+		/// </summary>
+		internal static bool smethod_10(Amount amount, ISeriesItem other)
+		{
+			if (other == null)
+			{
+				return true;
+			}
+			double theirs = amount.unit != null && other.imethod_1() != null ? other.imethod_2(amount.unit) : other.imethod_0();
+			return Math.Abs(amount.value - theirs) > 1E-09;
 		}
 
 		public override string ToString()

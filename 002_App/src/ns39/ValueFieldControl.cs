@@ -10,6 +10,7 @@ using ns27;
 using ns34;
 using ns49;
 using ns63;
+using ns3;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -37,6 +37,7 @@ namespace ns60
 			control.ValueTextBox.TextAlign = HorizontalAlignment.Right;
 			control.ValueTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			control.ValueTextBox.Leave += control.CommitPendingChange;
+			control.ValueTextBox.TextChanged += control.OnValueTextChanged;
 			control.TitleLabel.MouseDown += control.SelectTextOnClick;
 			control.EditLink = new LinkLabel();
 			control.EditLink.Location = new Point(188, 4);
@@ -476,6 +477,354 @@ namespace ns60
 			catch (System.Runtime.InteropServices.ExternalException)
 			{
 			}
+		}
+			// ---- the choice row ----
+
+		/// <summary>
+		/// The name of the choice's setting as it stands (or as the tune was opened); the stored
+		/// number itself when no name is given for it.
+		/// </summary>
+		internal static string smethod_3282(ns15.DataModel model, ns62.CardInfo card, bool original)
+		{
+			uint stored = ns15.DataModel.smethod_0(original ? model.class1015_1 : model.class1015_0, card.uint_0, card.int_1);
+			foreach (KeyValuePair<uint, string> choice in card.list_0)
+			{
+				if (choice.Key == stored)
+				{
+					return choice.Value;
+				}
+			}
+			return stored.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// The setting's name in the comparison model.
+		/// </summary>
+		internal static string smethod_2905(ns15.DataModel model, int itemId)
+		{
+			return smethod_3282(model, FindCard(model, itemId), false);
+		}
+
+		/// <summary>
+		/// True when the setting differs from the tune as it was opened.
+		/// </summary>
+		internal static bool smethod_2032(ns15.DataModel model, ns62.CardInfo card)
+		{
+			return smethod_3282(model, card, false) != smethod_3282(model, card, true);
+		}
+
+		/// <summary>
+		/// Shows the setting: with fill the list takes the choice's names (and the stored number
+		/// where it has none), the one standing is selected; in the comparison's mode the
+		/// comparison's setting is shown and can't be changed. With repaint the row is drawn anew.
+		/// </summary>
+		internal static void smethod_1370(ComboControls.ComboFieldControl control, bool fill, bool repaint)
+		{
+			string shown = control.mode == ns49.EditMode.const_2 && control.isRelevant ? control.OriginalValue : smethod_3282(control.context, control.Cell, false);
+			control.Updating = true;
+			if (fill)
+			{
+				control.ValueComboBox.Items.Clear();
+				foreach (KeyValuePair<uint, string> choice in control.Cell.list_0)
+				{
+					control.ValueComboBox.Items.Add(choice.Value);
+				}
+			}
+			if (!control.ValueComboBox.Items.Contains(shown))
+			{
+				control.ValueComboBox.Items.Add(shown);
+			}
+			control.ValueComboBox.SelectedItem = shown;
+			control.LastIndex = control.ValueComboBox.SelectedIndex;
+			control.ValueComboBox.Enabled = !(control.mode == ns49.EditMode.const_2 && control.isRelevant);
+			control.Updating = false;
+			if (repaint)
+			{
+				control.Refresh();
+			}
+		}
+
+		internal static void smethod_1646(ComboControls.ComboFieldControl control)
+		{
+			SetClipboardText(control.ValueComboBox.Text);
+		}
+
+		/// <summary>
+		/// Takes the clipboard's name as the setting, where the choice offers it.
+		/// </summary>
+		internal static void smethod_2847(ComboControls.ComboFieldControl control)
+		{
+			string name = GetClipboardText();
+			if (name != null && control.ValueComboBox.Items.Contains(name))
+			{
+				control.ValueComboBox.SelectedItem = name;
+			}
+		}
+
+		/// <summary>
+		/// True when the clipboard holds a name the choice offers.
+		/// </summary>
+		internal static bool smethod_1224(ComboControls.ComboFieldControl control)
+		{
+			string name = GetClipboardText();
+			return name != null && control.Cell.list_0.Exists(choice => choice.Value == name);
+		}
+
+		/// <summary>
+		/// Puts the setting back as the tune was opened.
+		/// </summary>
+		internal static void smethod_1155(ns62.CardInfo card, ns15.DataModel model)
+		{
+			ns15.DataModel.smethod_1(model.class1015_0, card.uint_0, card.int_1, ns15.DataModel.smethod_0(model.class1015_1, card.uint_0, card.int_1));
+		}
+
+		private static void SetClipboardText(string text)
+		{
+			try
+			{
+				Clipboard.SetText(string.IsNullOrEmpty(text) ? " " : text);
+			}
+			catch (System.Runtime.InteropServices.ExternalException)
+			{
+			}
+		}
+
+		private static string GetClipboardText()
+		{
+			try
+			{
+				return Clipboard.ContainsText() ? Clipboard.GetText() : null;
+			}
+			catch (System.Runtime.InteropServices.ExternalException)
+			{
+				return null;
+			}
+		}
+
+		// ---- the value row ----
+
+		/// <summary>
+		/// The value as it stands (or as the tune was opened), in its unit.
+		/// </summary>
+		internal static ns3.Amount smethod_11(ns15.DataModel model, ns34.FlagEntryB entry, ns2.Holding holding, bool original)
+		{
+			return model.method_1(entry, original);
+		}
+
+		/// <summary>
+		/// The item's value in the comparison model.
+		/// </summary>
+		internal static object smethod_1426(ns15.DataModel model, ns2.Holding holding)
+		{
+			return model.method_1(FindFlagEntryB(model, holding.int_0), false);
+		}
+
+		internal static void smethod_993(ns39.ValueFieldControl control, ns11.IAxisValue unit)
+		{
+			control.SetSelectedItem(new ns3.CalcResult(unit, control.Selection.byte_0));
+		}
+
+		internal static void smethod_2681(ns39.ValueFieldControl control)
+		{
+			control.SetSelectedItem(new ns3.CalcResult(control.Selection.method_0(), (byte)Math.Min(control.Selection.byte_0 + 1, 6)));
+		}
+
+		internal static void smethod_2948(ns39.ValueFieldControl control)
+		{
+			control.SetSelectedItem(new ns3.CalcResult(control.Selection.method_0(), (byte)Math.Max(control.Selection.byte_0 - 1, 0)));
+		}
+
+		internal static void smethod_2529(ns39.ValueFieldControl control)
+		{
+			SetClipboardText(control.ValueTextBox.Text);
+		}
+
+		/// <summary>
+		/// Takes the clipboard's number as the value typed in (committed as a typed one is).
+		/// </summary>
+		internal static void smethod_2082(ns39.ValueFieldControl control)
+		{
+			if (smethod_2388(control))
+			{
+				control.ValueTextBox.Text = GetClipboardText().Trim();
+				control.CommitPendingChange(control, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// True when the clipboard holds a number.
+		/// </summary>
+		internal static bool smethod_2388(ns39.ValueFieldControl control)
+		{
+			string text = GetClipboardText();
+			double value;
+			return text != null && double.TryParse(text.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out value);
+		}
+
+		/// <summary>
+		/// Puts the value back as the tune was opened.
+		/// </summary>
+		internal static void smethod_2350(ns34.FlagEntryB entry, ns15.DataModel model)
+		{
+			ns15.DataModel.smethod_1(model.class1015_0, entry.uint_0, entry.int_1, ns15.DataModel.smethod_0(model.class1015_1, entry.uint_0, entry.int_1));
+		}
+
+		internal static Icon smethod_712()
+		{
+			return BlankIcon();
+		}
+
+		internal static Icon smethod_2608()
+		{
+			return BlankIcon();
+		}
+
+		// ---- the grid row ----
+
+		internal static ns26.FlagEntryD smethod_2280(ns15.DataModel model, int itemId)
+		{
+			return FindFlagEntryD(model, itemId);
+		}
+
+		internal static IEnumerable<ns26.FlagEntryD.GridColumn> smethod_776(ns26.FlagEntryD entry)
+		{
+			return entry.list_0;
+		}
+
+		private static int RowBytes(ns26.FlagEntryD entry)
+		{
+			int bytes = 0;
+			foreach (ns26.FlagEntryD.GridColumn column in entry.list_0)
+			{
+				bytes += column.int_1;
+			}
+			return bytes;
+		}
+
+		/// <summary>
+		/// The grid's rows as they stand (or, without current, as the tune was opened): per
+		/// column the number shown, or the stored number of a named setting.
+		/// </summary>
+		internal static IList<ns26.FlagEntryD.GridRow> smethod_1205(ns15.DataModel model, ns26.FlagEntryD entry, bool current)
+		{
+			List<ns26.FlagEntryD.GridRow> rows = new List<ns26.FlagEntryD.GridRow>();
+			Device device = current ? model.class1015_0 : model.class1015_1;
+			uint address = entry.uint_0;
+			for (int i = 0; i < entry.int_1; i++)
+			{
+				ns26.FlagEntryD.GridRow row = new ns26.FlagEntryD.GridRow();
+				row.int_0 = i;
+				row.object_0 = new object[entry.list_0.Count];
+				for (int j = 0; j < entry.list_0.Count; j++)
+				{
+					ns26.FlagEntryD.GridColumn column = entry.list_0[j];
+					uint stored = ns15.DataModel.smethod_0(device, address, column.int_1);
+					row.object_0[j] = column.dictionary_0 != null ? (object)stored : stored * column.double_0;
+					address += (uint)column.int_1;
+				}
+				rows.Add(row);
+			}
+			return rows;
+		}
+
+		/// <summary>
+		/// The grid's rows in the comparison model (as the tune was opened there when original).
+		/// </summary>
+		internal static IList<ns26.FlagEntryD.GridRow> smethod_2798(bool original, ns15.DataModel model, int itemId)
+		{
+			return smethod_1205(model, FindFlagEntryD(model, itemId), !original);
+		}
+
+		/// <summary>
+		/// Writes a cell of the grid into the tune (the row's column, from 0) and keeps it in the
+		/// row; what isn't a number is left.
+		/// </summary>
+		internal static void smethod_3085(ns26.FlagEntryD.GridRow row, ns26.FlagEntryD entry, int column, ns15.DataModel model, object value)
+		{
+			double number;
+			if (column < 0 || column >= entry.list_0.Count || value == null || !double.TryParse(Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out number))
+			{
+				return;
+			}
+			ns26.FlagEntryD.GridColumn definition = entry.list_0[column];
+			uint address = entry.uint_0 + (uint)(row.int_0 * RowBytes(entry));
+			for (int j = 0; j < column; j++)
+			{
+				address += (uint)entry.list_0[j].int_1;
+			}
+			uint stored = definition.dictionary_0 != null ? (uint)number : (uint)Math.Round(number / definition.double_0);
+			ns15.DataModel.smethod_1(model.class1015_0, address, definition.int_1, stored);
+			row.object_0[column] = definition.dictionary_0 != null ? (object)stored : stored * definition.double_0;
+		}
+
+		internal static void smethod_1538(App.Validation.GridItemControl control)
+		{
+			control.grid = new C1.Win.C1FlexGrid.C1FlexGrid();
+			control.SuspendLayout();
+			control.grid.Dock = DockStyle.Fill;
+			control.grid.Rows.Count = 1;
+			control.grid.Rows.Fixed = 1;
+			control.grid.Cols.Count = 2;
+			control.grid.Cols.Fixed = 1;
+			control.grid.Cols[1].Caption = "#";
+			control.grid.Cols[1].AllowEditing = false;
+			control.grid.CellChanged += control.OnGridSelection;
+			control.Controls.Add(control.grid);
+			control.Size = new Size(224, 120);
+			control.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// Fills the grid: a row per row of the item, its number, then its values (the
+		/// comparison's in the comparison's mode, where it has them).
+		/// </summary>
+		internal static void smethod_132(App.Validation.GridItemControl control)
+		{
+			IList<ns26.FlagEntryD.GridRow> rows = control.mode == ns49.EditMode.const_2 && control.extraRows != null ? control.extraRows : control.rows;
+			control.isBusy = true;
+			control.grid.Rows.Count = rows.Count + 1;
+			for (int i = 0; i < rows.Count; i++)
+			{
+				control.grid.Rows[i + 1].UserData = control.rows[i];
+				control.grid[i + 1, 1] = i + 1;
+				for (int j = 0; j < rows[i].object_0.Length; j++)
+				{
+					control.grid[i + 1, j + 2] = rows[i].object_0[j];
+				}
+			}
+			control.Height = control.grid.Rows.DefaultSize * (rows.Count + 1) + 4;
+			control.isBusy = false;
+		}
+
+		/// <summary>
+		/// Shows the cell's value as it now stands in the row.
+		/// </summary>
+		internal static void smethod_1904(App.Validation.GridItemControl control, int row, int column)
+		{
+			control.isBusy = true;
+			ns26.FlagEntryD.GridRow gridRow = (ns26.FlagEntryD.GridRow)control.grid.Rows[row].UserData;
+			control.grid[row, column] = gridRow.object_0[column - 2];
+			control.isBusy = false;
+		}
+
+		// ---- the command row ----
+
+		/// <summary>
+		/// The operating system's number written in the text (decimal); 0 when it isn't one.
+		/// </summary>
+		internal static long smethod_1404(string text)
+		{
+			long number;
+			return long.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out number) ? number : 0;
+		}
+
+		/// <summary>
+		/// True when the lookup table knows the operating system.
+		/// </summary>
+		internal static bool smethod_549(string os)
+		{
+			long number = smethod_1404(os);
+			return ns37.LookupTable.list_0.Exists(entry => entry.int_0 == number);
 		}
 	}
 }

@@ -34,6 +34,11 @@ namespace ns9
 			return this.symbol;
 		}
 
+		public ItemGroup imethod_1()
+		{
+			return ns60.EditorUtilities.smethod_957(this);
+		}
+
 		public double ToBase(double value)
 		{
 			return value * this.factor + this.offset;

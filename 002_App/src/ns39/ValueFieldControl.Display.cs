@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using ns3;
+using ns49;
+using ns60;
+
+namespace ns39
+{
+    internal sealed partial class ValueFieldControl
+    {
+        /// <summary>
+        /// Shows the value (the comparison's in the comparison's mode, where it has one) in the
+        /// unit and decimals chosen for the item: the stored ones, else the entry's unit with as
+        /// many decimals as its scale needs. With repaint the row is drawn anew.
+        /// </summary>
+        internal void UpdateValueDisplay(bool repaint)
+        {
+            if (DefaultSelection.method_0() == null)
+            {
+                DefaultSelection = new CalcResult(EditorUtilities.smethod_3302(Record.string_0), (byte)EditorUtilities.smethod_318(new List<double> { Record.double_0, Record.double_1 }, 6));
+                CalcResult stored;
+                Selection = item.int_0 < 50000 && EditorUtilities.smethod_2725().method_16(item.int_0, out stored) && (stored.method_0() == DefaultSelection.method_0() || (stored.method_0().imethod_1() != null && stored.method_0().imethod_1() == DefaultSelection.method_0().imethod_1())) ? stored : DefaultSelection;
+            }
+            bool comparison = mode == EditMode.const_2 && isRelevant;
+            ISeriesItem value = comparison ? baseValue : EditorUtilities.smethod_11(context, Record, item, false);
+            double shown = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(Selection.method_0());
+            ValueTextBox.Text = Math.Round(shown, Selection.byte_0).ToString("F" + Selection.byte_0, CultureInfo.CurrentCulture);
+            ValueTextBox.ReadOnly = comparison;
+            EditLink.Text = Selection.method_0().imethod_3();
+            pendingValue = null;
+            if (repaint)
+            {
+                Refresh();
+            }
+        }
+
+        /// <summary>
+        /// A number typed in waits to be committed (when the box is left); anything else is
+        /// dropped then.
+        /// </summary>
+        internal void OnValueTextChanged(object sender, EventArgs e)
+        {
+            double typed;
+            pendingValue = !ValueTextBox.ReadOnly && double.TryParse(ValueTextBox.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out typed) ? new Amount(typed, Selection.method_0()) : (ISeriesItem)null;
+        }
+    }
+}
