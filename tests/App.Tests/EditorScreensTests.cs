@@ -278,5 +278,106 @@ namespace App.Tests
 			Assert.False(model.CanSelect(spark, out present));
 			Assert.True(present);
 		}
+			private static System.Collections.Generic.List<T> FindAll<T>(Control parent) where T : Control
+		{
+			System.Collections.Generic.List<T> found = new System.Collections.Generic.List<T>();
+			foreach (Control control in parent.Controls)
+			{
+				if (control is T item)
+				{
+					found.Add(item);
+				}
+				found.AddRange(FindAll<T>(control));
+			}
+			return found;
+		}
+
+		[Fact]
+		public void NavigatorListsTheTunesItemsByCategoryAndFiltersThem()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			using (ns27.HoldingExplorerForm form = new ns27.HoldingExplorerForm(tune, ns3.DisplaySettings.DisplayMode.const_1, ns49.EditMode.const_0, null))
+			{
+				form.ExpertModeButton.Checked = false;
+				form.Show();
+				form.OnRefreshRequested(null, System.EventArgs.Empty);
+				Assert.Equal("8 items", form.StatusLabel.Text);
+				TreeNode spark = null;
+				foreach (TreeNode category in form.NavigationTree.Nodes)
+				{
+					if (category.Text == "Ignition")
+					{
+						spark = category.Nodes[0].Nodes[0];
+					}
+				}
+				Assert.Equal("Spark advance", spark.Text);
+				form.NavigationTree.SelectedNode = spark;
+				Assert.Single(FindAll<ns16.Control8>(form.DetailsView));
+				form.FilterBox.Text = "spark";
+				Assert.Equal("1 items", form.StatusLabel.Text);
+				form.FilterBox.Text = "";
+				form.ExpertModeButton.Checked = true;
+				form.OnRefreshRequested(null, System.EventArgs.Empty);
+				Assert.Equal("9 items", form.StatusLabel.Text);
+			}
+		}
+
+		[Fact]
+		public void CategoryPageShowsItsItemsAndAChoiceGoesIntoTheTune()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			using (App.Annotations.Form21 form = new App.Annotations.Form21(tune, ns3.DisplaySettings.DisplayMode.const_1, ns49.EditMode.const_0, null))
+			{
+				form.Show();
+				EditorUtilities.smethod_2853(new App.Contracts.HoldingDetail("Engine"), form.itemBrowser, null);
+				Assert.Equal(4, form.itemBrowser.TrackedKeys.Count);
+				ns39.ValueFieldControl limit = Assert.Single(FindAll<ns39.ValueFieldControl>(form.itemBrowser));
+				Assert.Equal("5150", limit.ValueTextBox.Text);
+				Assert.Equal(2, Assert.Single(FindAll<App.Validation.GridItemControl>(form.itemBrowser)).grid.Rows.Count - 1);
+				ComboControls.ComboFieldControl transmission = Assert.Single(FindAll<ComboControls.ComboFieldControl>(form.itemBrowser));
+				Assert.Equal("Automatic", transmission.ValueComboBox.SelectedItem);
+				transmission.ValueComboBox.SelectedItem = "Manual";
+				Assert.Equal(0, tune.ilist_0[0].class23_0.class1015_0.ilist_0[0].byte_0[1]);
+			}
+		}
+
+		[Fact]
+		public void FavoritesListARowForEachFavoriteTheTuneDefines()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			System.Collections.Generic.List<int> favorites = EditorUtilities.smethod_2725().list_1;
+			System.Collections.Generic.List<int> saved = new System.Collections.Generic.List<int>(favorites);
+			favorites.Clear();
+			favorites.AddRange(new[] { 201, 100, 999 });
+			try
+			{
+				using (ns2.SessionItemsForm form = new ns2.SessionItemsForm(tune, ns49.EditMode.const_0, null))
+				{
+					form.Show();
+					Assert.Equal(2, form.panel.Controls.Count);
+					Assert.IsType<ns39.ValueFieldControl>(form.panel.Controls[0]);
+					Assert.IsType<ns16.Control8>(form.panel.Controls[1]);
+				}
+			}
+			finally
+			{
+				favorites.Clear();
+				favorites.AddRange(saved);
+			}
+		}
+
+		[Fact]
+		public void GridRowWritesAnEditedCellIntoTheTune()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			ns15.DataModel model = tune.ilist_0[0].class23_0;
+			ns2.Holding fans = EditorUtilities.smethod_2836(202);
+			using (App.Validation.GridItemControl row = new App.Validation.GridItemControl(fans, model, EditorUtilities.smethod_2280(model, 202), ns49.EditMode.const_0, null))
+			{
+				Assert.Equal(6.0, row.grid[2, 2]);
+				row.grid[2, 3] = "90";
+				Assert.Equal(90, model.class1015_0.ilist_0[0].byte_0[7]);
+			}
+		}
 	}
 }

@@ -711,7 +711,7 @@ namespace ns0
 			{
 				while (enumerator.MoveNext())
 				{
-					if (((Form)enumerator.Current) is ns27.Form22)
+					if (((Form)enumerator.Current) is ns27.HoldingExplorerForm)
 					{
 						((Form)enumerator.Current).Focus();
 						return;
@@ -723,7 +723,7 @@ namespace ns0
 				{
 					mode = DisplaySettings.DisplayMode.const_2;
 				}
-				ns27.Form22 form = new ns27.Form22(this.currentTune, mode, ns60.EditorUtilities.smethod_1926(this), this.comparisonTune);
+				ns27.HoldingExplorerForm form = new ns27.HoldingExplorerForm(this.currentTune, mode, ns60.EditorUtilities.smethod_1926(this), this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("navigator", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty)
@@ -1218,13 +1218,13 @@ namespace ns0
 			{
 				while (enumerator.MoveNext())
 				{
-					if (((Form)enumerator.Current) is ns2.Form20)
+					if (((Form)enumerator.Current) is ns2.SessionItemsForm)
 					{
 						((Form)enumerator.Current).Focus();
 						return;
 					}
 				}
-				ns2.Form20 form = new ns2.Form20(this.currentTune, ns60.EditorUtilities.smethod_1926(this), this.comparisonTune);
+				ns2.SessionItemsForm form = new ns2.SessionItemsForm(this.currentTune, ns60.EditorUtilities.smethod_1926(this), this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("favorites", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty)

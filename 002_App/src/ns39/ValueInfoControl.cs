@@ -77,7 +77,9 @@ namespace ns39
 				// Only for const_39 items, the number read from the project info picks the lookup
 				// entries; the first entry whose number and first field both match adds its last
 				// field to the detail text.
-				int num = (int)EditorUtilities.smethod_1404((string)EcuProtocolFactory.smethod_0(model.enum23_0).method_24().vmethod_0(model.class1015_0.ilist_0)[InfoKey.flag_5]);
+				// Where the reader doesn't know the controller's memory, the OS the tune file keeps.
+				System.Collections.Generic.Dictionary<InfoKey, object> found = EcuProtocolFactory.smethod_0(model.enum23_0).method_24().vmethod_0(model.class1015_0.ilist_0);
+				int num = (int)EditorUtilities.smethod_1404(found.ContainsKey(InfoKey.flag_5) ? (string)found[InfoKey.flag_5] : model.class1015_0.method_6());
 				foreach (LookupTable.LookupEntry entry in LookupTable.list_0)
 				{
 					if (entry.int_0 == num && LookupTable.smethod_2(entry.ilist_0[0]) == info.ushort_0)
