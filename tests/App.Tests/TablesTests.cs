@@ -97,8 +97,12 @@ namespace App.Tests
 					form.ApplyMode(ns49.EditMode.const_3);
 					Assert.Equal(-14.0, form.TableView.c1FlexGrid_0[2, 3]);
 					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[2, 2]);
-					form.ClearModel();
+					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[1, 1]);
+					form.TableView.c1FlexGrid_0[2, 3] = "1";
+					Assert.Equal(16.0, EditorUtilities.smethod_1429(model, 100).method_0(model.class1015_0, 1, 2));
 					Assert.Equal(1.0, form.TableView.c1FlexGrid_0[2, 3]);
+					form.ClearModel();
+					Assert.Equal(16.0, form.TableView.c1FlexGrid_0[2, 3]);
 					Assert.False(form.ChangesModeButton.Enabled);
 					form.Close();
 				}

@@ -142,7 +142,8 @@ namespace ns3
 
 		/// <summary>
 		/// Writes the table into the grid: the axes into the header row and column, the cells
-		/// (or, with a comparison, the compared values) in the chosen decimals.
+		/// (or, with a comparison, the compared values) in the chosen decimals, the changed ones
+		/// marked.
 		/// </summary>
 		internal void method_1()
 		{
@@ -159,6 +160,8 @@ namespace ns3
 			{
 				this.c1FlexGrid_0[0, j + 1] = Control2.Number(t.class1013_1.gparam_0[j]);
 			}
+			CellStyle changedStyle = this.c1FlexGrid_0.Styles.Contains("Changed") ? this.c1FlexGrid_0.Styles["Changed"] : this.c1FlexGrid_0.Styles.Add("Changed");
+			changedStyle.BackColor = System.Drawing.Color.Pink;
 			for (int i = 0; i < rows; i++)
 			{
 				this.c1FlexGrid_0[i + 1, 0] = Control2.Number(t.class1013_0.gparam_0[i]);
@@ -166,6 +169,7 @@ namespace ns3
 				{
 					double value = this.method_15(i, j);
 					this.c1FlexGrid_0[i + 1, j + 1] = Math.Round(value, this.byte_0);
+					this.c1FlexGrid_0.SetCellStyle(i + 1, j + 1, this.changed != null && i < this.changed.GetLength(0) && j < this.changed.GetLength(1) && this.changed[i, j] ? changedStyle : null);
 				}
 			}
 			this.c1FlexGrid_0.EndUpdate();

@@ -71,23 +71,29 @@ namespace ns3 {
         }
 
         /// <summary>
-        /// Cells of the grid (columns c1..c2, rows r1..r2, the axes at 0) were edited: their
-        /// values go into the tune. The comparison shown as it is takes no edit; in the
-        /// difference mode the grid is filled anew, as it shows a difference.
+        /// Cells of the grid (columns c1..c2, rows r1..r2, the axes at 0) were edited or taken
+        /// back, or the selection is to be handled anew: a value that now differs from the tune's
+        /// goes into the tune. The comparison shown as it is takes no edit; in the difference
+        /// mode only the cells typed in hold a value (the others a difference) and the grid is
+        /// filled anew.
         /// </summary>
         internal void method_33(C1FlexGrid grid, int c1, int r1, int c2, int r2) {
             if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_2) {
                 return;
             }
+            bool difference = this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_3;
             Class1012 table = this.TableView.class1012_0;
+            bool[,] changed = this.TableView.method_62();
             for (int row = Math.Max(Math.Min(r1, r2), 1); row <= Math.Min(Math.Max(r1, r2), table.gparam_0.GetLength(0)); row++) {
                 for (int column = Math.Max(Math.Min(c1, c2), 1); column <= Math.Min(Math.Max(c1, c2), table.gparam_0.GetLength(1)); column++) {
                     object cell = table.gparam_0[row - 1, column - 1];
-                    ISeriesItem item = cell is Amount amount ? (ISeriesItem)amount : new Amount(Convert.ToDouble(cell, System.Globalization.CultureInfo.InvariantCulture), null);
-                    this.WriteValue(column - 1, row - 1, item, false);
+                    Amount item = cell is Amount amount ? amount : new Amount(Convert.ToDouble(cell, System.Globalization.CultureInfo.InvariantCulture), null);
+                    if (difference ? changed[row - 1, column - 1] : Amount.smethod_10(this.ComputeValueFunction(column - 1, row - 1), item)) {
+                        this.WriteValue(column - 1, row - 1, item, false);
+                    }
                 }
             }
-            if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_3) {
+            if (difference) {
                 this.method_0();
             }
             this.method_32();
