@@ -211,5 +211,29 @@ namespace App.Tests
 				Assert.Equal("three", read.ilist_0[0].list_0[0].Value);
 			}
 		}
+			[Fact]
+		public void ValueIsStoredAsTheNearestNumberItsBytesHoldUntilTakenBack()
+		{
+			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
+			Assert.Equal(5150.0, model.method_1(limit, false).imethod_0());
+			model.method_2(limit, new ns3.Amount(5234.0, EditorUtilities.smethod_3302("rpm")), true);
+			Assert.Equal(5230.0, model.method_1(limit, false).imethod_0());
+			Assert.True(model.method_3(limit));
+			EditorUtilities.smethod_2350(limit, model);
+			Assert.False(model.method_3(limit));
+		}
+
+		[Fact]
+		public void ChoiceTakesOnlyANameItOffers()
+		{
+			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			ns62.CardInfo transmission = EditorUtilities.FindCard(model, 200);
+			model.method_0(transmission, "Sequential");
+			Assert.Equal("Automatic", EditorUtilities.smethod_3282(model, transmission, false));
+			model.method_0(transmission, "Manual");
+			Assert.Equal("Manual", EditorUtilities.smethod_3282(model, transmission, false));
+			Assert.True(EditorUtilities.smethod_2032(model, transmission));
+		}
 	}
 }
