@@ -205,7 +205,7 @@ namespace ns10
 		/// </summary>
 		protected override Amount ComputeOffsetFunction(int row, int column)
 		{
-			return ((ValueTable)EditorUtilities.smethod_1429(this.ActiveModel, base.Table.int_0)).method_2(this.ActiveModel.class1015_0, row, column, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			return ((ValueTable)EditorUtilities.smethod_1429(this.ActiveModel, base.Table.int_0)).method_2(this.ActiveModel.class1015_0, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 		}
 
 		protected override void Dispose(bool disposing)

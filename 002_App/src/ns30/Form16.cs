@@ -173,8 +173,8 @@ namespace ns30
 		/// <returns>The requested data.</returns>
 		protected override Amount ComputeOffsetFunction(int row, int column)
 		{
-			// Unlike ComputeValueFunction, row and column are passed without the plus one shift.
-			return ((CoefficientSource)EditorUtilities.smethod_1429(this.ActiveModel, this.Table.int_0)).method_2(this.ActiveModel.class1015_0, row, column, this.valueBox.SelectedIndex);
+			// As in ComputeValueFunction, the source expects one based row and column.
+			return ((CoefficientSource)EditorUtilities.smethod_1429(this.ActiveModel, this.Table.int_0)).method_2(this.ActiveModel.class1015_0, row + 1, column + 1, this.valueBox.SelectedIndex);
 		}
 
 		protected override void Dispose(bool disposing)
