@@ -97,8 +97,12 @@ namespace App.Tests
 					form.ApplyMode(ns49.EditMode.const_3);
 					Assert.Equal(-14.0, form.TableView.c1FlexGrid_0[2, 3]);
 					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[2, 2]);
-					form.ClearModel();
+					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[1, 1]);
+					form.TableView.c1FlexGrid_0[2, 3] = "1";
+					Assert.Equal(16.0, EditorUtilities.smethod_1429(model, 100).method_0(model.class1015_0, 1, 2));
 					Assert.Equal(1.0, form.TableView.c1FlexGrid_0[2, 3]);
+					form.ClearModel();
+					Assert.Equal(16.0, form.TableView.c1FlexGrid_0[2, 3]);
 					Assert.False(form.ChangesModeButton.Enabled);
 					form.Close();
 				}
@@ -206,6 +210,30 @@ namespace App.Tests
 				Assert.Equal(new double[] { 1, 2 }, again.class2541_3.double_0);
 				Assert.Equal("three", read.ilist_0[0].list_0[0].Value);
 			}
+		}
+			[Fact]
+		public void ValueIsStoredAsTheNearestNumberItsBytesHoldUntilTakenBack()
+		{
+			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
+			Assert.Equal(5150.0, model.method_1(limit, false).imethod_0());
+			model.method_2(limit, new ns3.Amount(5234.0, EditorUtilities.smethod_3302("rpm")), true);
+			Assert.Equal(5230.0, model.method_1(limit, false).imethod_0());
+			Assert.True(model.method_3(limit));
+			EditorUtilities.smethod_2350(limit, model);
+			Assert.False(model.method_3(limit));
+		}
+
+		[Fact]
+		public void ChoiceTakesOnlyANameItOffers()
+		{
+			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			ns62.CardInfo transmission = EditorUtilities.FindCard(model, 200);
+			model.method_0(transmission, "Sequential");
+			Assert.Equal("Automatic", EditorUtilities.smethod_3282(model, transmission, false));
+			model.method_0(transmission, "Manual");
+			Assert.Equal("Manual", EditorUtilities.smethod_3282(model, transmission, false));
+			Assert.True(EditorUtilities.smethod_2032(model, transmission));
 		}
 	}
 }
