@@ -201,5 +201,58 @@ namespace App.Tests
 			ns3.Calculation<double, int> twoRows = new ns3.Calculation<double, int>(new[] { 20, 40 }, new[] { 800 }, new double[2, 1]);
 			Assert.False(calculator.method_0(ns9.ConfigurationKind.const_0, twoRows, new bool[,] { { true }, { true } }));
 		}
+			private static ProjectModel MakeSpeedDensityTune()
+		{
+			double[] one = { 0 };
+			DataSource displacement = Table(2500, 0x8000, "L", 0.01, one, "", one, "");
+			DataSource multiplier = Table(2501, 0x8002, "", 0.001, one, "", one, "");
+			DataSource highest = Table(2502, 0x8004, "kPa", 0.1, one, "", one, "");
+			DataSource boost = Table(2503, 0x8006, "", 1, one, "", one, "");
+			double[] pressures = { 20, 60, 100 };
+			double[] rpms = { 1000, 3000 };
+			DataSource ve = Table(2510, 0x8100, "%", 0.01, pressures, "kPa", rpms, "rpm");
+			DataSource copy = Table(2511, 0x8200, "%", 0.01, pressures, "kPa", rpms, "rpm");
+			return MakeTune(Tuple.Create(displacement, new double[,] { { 5.7 } }), Tuple.Create(multiplier, new double[,] { { 1 } }), Tuple.Create(highest, new double[,] { { 200 } }), Tuple.Create(boost, new double[,] { { 0 } }),
+				Tuple.Create(ve, new double[,] { { 40, 45 }, { 70, 80 }, { 90, 100 } }), Tuple.Create(copy, new double[3, 2]));
+		}
+
+		[Fact]
+		public void SpeedDensityShowsAirflowFromTheVeAndTurnsAnEditedAirflowBackIntoVe()
+		{
+			DataModel model = MakeSpeedDensityTune().ilist_0[0].class23_0;
+			DataSource ve = EditorUtilities.smethod_1429(model, 2510);
+			using (App.Notes.TableEditorForm form = new App.Notes.TableEditorForm(model))
+			{
+				Assert.Equal(new[] { "All cylinders" }, form.OptionSelector.Items.Cast<string>().ToArray());
+				Assert.False(form.EnabledBox.Checked);
+				Assert.Equal("5.7", form.DurationBox.Text);
+				Assert.Equal("100", form.PercentageBox.Text);
+				Assert.Equal("59", form.ValueBox.Text);
+				// Steps of 5 inHg up to the barometric 29.91 inHg: five rows; 5 inHg lies below
+				// the table's 20 kPa, so its VE is that of 20 kPa.
+				Assert.Equal(5, form.TableGrid.c1FlexGrid_0.Rows.Count - 1);
+				double first = App.Notes.Calculator.smethod_1(40, 1, 5.7, 1000, 5 * 3.386389);
+				Assert.Equal(Math.Round(first, 2), (double)form.TableGrid.c1FlexGrid_0[1, 1], 6);
+				double third = (double)form.TableGrid.c1FlexGrid_0[3, 1];
+				form.TableGrid.c1FlexGrid_0[3, 1] = (third * 2).ToString();
+				Assert.True(form.SaveButton.Enabled);
+				form.OnSaveClicked(null, EventArgs.Empty);
+				Assert.False(form.SaveButton.Enabled);
+			}
+			Assert.True(ve.method_0(model.class1015_0, 1, 0) > 70);
+			Assert.Equal(40.0, ve.method_0(model.class1015_0, 0, 0), 6);
+			Assert.Equal(90.0, ve.method_0(model.class1015_0, 2, 0), 6);
+			Assert.Equal(80.0, ve.method_0(model.class1015_0, 1, 1), 6);
+			Assert.Equal(ve.method_0(model.class1015_0, 1, 0), EditorUtilities.smethod_1429(model, 2511).method_0(model.class1015_0, 1, 0), 6);
+		}
+
+		[Fact]
+		public void SpeedDensityAirflowFollowsTheIdealGasLaw()
+		{
+			// 1 L at 1200 rpm draws 10 L/s; air at 101.325 kPa and 25 °C weighs 1.1839 g/L.
+			Assert.Equal(11.839, App.Notes.Calculator.smethod_1(100, 1, 1, 1200, 101.325), 3);
+			Assert.Equal(2 * App.Notes.Calculator.smethod_1(50, 1, 2, 3000, 60), App.Notes.Calculator.smethod_1(100, 1, 2, 3000, 60), 9);
+			Assert.Equal(0.0, App.Notes.Calculator.smethod_1(80, 0, 2, 3000, 60));
+		}
 	}
 }

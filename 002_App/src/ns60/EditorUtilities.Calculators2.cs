@@ -1124,5 +1124,201 @@ namespace ns60
 			form.Controls.Add(form.MainToolStrip);
 			form.ResumeLayout(false);
 		}
+			// ---- speed density ----
+
+		/// <summary>
+		/// The speed density scenarios the model has (its first VE table defined): all cylinders
+		/// and cylinders deactivated, five VE tables each.
+		/// </summary>
+		internal static List<App.Notes.ScenarioOption> smethod_1140(DataModel model)
+		{
+			App.Notes.ScenarioOption[] all =
+			{
+				new App.Notes.ScenarioOption("All cylinders", 2510, 2511, 2512, 2513, 2514),
+				new App.Notes.ScenarioOption("Cylinders deactivated", 2520, 2521, 2522, 2523, 2524)
+			};
+			return all.Where(option => smethod_2193(option.int_0, model)).ToList();
+		}
+
+		/// <summary>
+		/// The item of a single value (a one-cell table) under the key.
+		/// </summary>
+		internal static DataSource smethod_1900(DataModel model, int key)
+		{
+			return smethod_1429(model, key);
+		}
+
+		internal static DataSource smethod_726(DataModel model, int key)
+		{
+			return smethod_1429(model, key);
+		}
+
+		/// <summary>
+		/// A single value item's value with its unit, or in the given unit.
+		/// </summary>
+		internal static Amount smethod_11(DataModel model, DataSource item, IAxisValue unit, bool original)
+		{
+			Amount value = new Amount(item.method_0(original ? model.class1015_1 : model.class1015_0, 0, 0), smethod_3302(item.string_0));
+			return unit == null ? value : value.method_0(unit);
+		}
+
+		/// <summary>
+		/// A choice item's text: "Enabled" when it holds anything but 0, else "Disabled".
+		/// </summary>
+		internal static string smethod_3282(DataModel model, DataSource item, bool original)
+		{
+			return item.method_0(original ? model.class1015_1 : model.class1015_0, 0, 0) != 0.0 ? "Enabled" : "Disabled";
+		}
+
+		/// <summary>
+		/// After the first table: the inputs recompute it when the scenario changes or an entry
+		/// is confirmed (Enter, or leaving the box).
+		/// </summary>
+		internal static void smethod_2426(App.Notes.TableEditorForm form)
+		{
+			form.OptionSelector.SelectedIndexChanged += (sender, e) =>
+			{
+				smethod_559(form.TableGrid);
+				form.RecalculateTable();
+			};
+			form.EnabledBox.CheckedChanged += (sender, e) => form.RecalculateTable();
+			foreach (TextBox box in new TextBox[] { form.FrequencyBox, form.ValueBox, form.PercentageBox, form.RateBox, form.DurationBox })
+			{
+				box.KeyUp += (sender, e) =>
+				{
+					if (e.KeyCode == Keys.Enter)
+					{
+						form.RecalculateTable();
+					}
+				};
+				box.Leave += (sender, e) => form.RecalculateTable();
+			}
+			form.ConventionLabel.Text = form.TableGrid.class1012_0.class1013_0.gparam_0.Length != 0 ? ((Amount)form.TableGrid.class1012_0.class1013_0.gparam_0[0]).imethod_1().imethod_3() : "";
+		}
+
+		internal static void smethod_2907(App.Notes.TableEditorForm form, int tab)
+		{
+			ShowTab(form.TableGrid, tab);
+		}
+
+		internal static void smethod_3040(int decimals, App.Notes.TableEditorForm form)
+		{
+			smethod_1174(form.TableGrid, (byte)Math.Max(decimals, 0));
+			form.ToolButton5.Enabled = decimals > 0;
+		}
+
+		internal static void smethod_1662(App.Notes.TableEditorForm form, bool enabled)
+		{
+			form.ActionToolStrip.Enabled = enabled;
+			form.SecondaryToolStrip.Enabled = enabled;
+		}
+
+		internal static void smethod_534(App.Notes.TableEditorForm form)
+		{
+			form.Close();
+		}
+
+		private static TextBox NewEntry(Control parent, string caption, int x, int y, out Label label)
+		{
+			label = NewLabel(x, y + 3, 150, 17);
+			label.Text = caption;
+			TextBox box = new TextBox();
+			box.Location = new Point(x + 155, y);
+			box.Width = 70;
+			parent.Controls.Add(label);
+			parent.Controls.Add(box);
+			return box;
+		}
+
+		/// <summary>
+		/// The speed density window: the view tool bar, the tool bar of print, undo and tabs, the
+		/// inputs and the table view.
+		/// </summary>
+		internal static void smethod_1416(App.Notes.TableEditorForm form)
+		{
+			form.SuspendLayout();
+			form.Text = "Speed Density";
+			form.ClientSize = new Size(1000, 650);
+			form.ActionToolStrip = new ToolStrip();
+			form.FirstViewButton = NewToggle("Points", true, form.OnFirstViewChecked);
+			form.SecondViewButton = NewToggle("Lines", false, form.OnSecondViewChecked);
+			form.ThirdViewButton = NewToggle("Surface", false, form.OnThirdViewChecked);
+			form.ToolSeparator1 = new ToolStripSeparator();
+			form.FirstOverlayButton = NewToggle("Labels", true, form.OnFirstOverlayChecked);
+			form.SecondOverlayButton = NewToggle("Grid lines", false, form.OnSecondOverlayChecked);
+			form.ToolButton5 = NewToolButton("-.0", form.OnPreviousPageClicked);
+			form.ToolButton6 = NewToolButton("+.0", form.OnNextPageClicked);
+			form.ToolButton7 = NewToolButton("Fill", form.OnExpandAllClicked);
+			form.ToolButton8 = NewToolButton("Fill rows", form.OnExpandRowsClicked);
+			form.ToolButton9 = NewToolButton("Fill columns", form.OnExpandColumnsClicked);
+			form.ToolButton10 = NewToolButton("Smooth", form.OnFocusAllClicked);
+			form.ToolButton11 = NewToolButton("Smooth rows", form.OnFocusRowsClicked);
+			form.ToolButton12 = NewToolButton("Smooth columns", form.OnFocusColumnsClicked);
+			form.ActionToolStrip.Items.AddRange(new ToolStripItem[] { form.FirstViewButton, form.SecondViewButton, form.ThirdViewButton, form.ToolSeparator1, form.FirstOverlayButton, form.SecondOverlayButton, form.ToolButton5, form.ToolButton6, form.ToolButton7, form.ToolButton8, form.ToolButton9, form.ToolButton10, form.ToolButton11, form.ToolButton12 });
+			form.SecondaryToolStrip = new ToolStrip();
+			form.ToolButton13 = NewToolButton("Import", form.ShowUnavailableFeatureOne);
+			form.ToolButton14 = NewToolButton("Export", form.ShowUnavailableFeatureTwo);
+			form.ToolButton15 = NewToolButton("Print", form.OnPrintGridClicked);
+			form.ToolSeparator2 = new ToolStripSeparator();
+			form.CalculateButton = NewToolButton("Undo", form.OnRecalculateClicked);
+			form.CalculateButton.Enabled = false;
+			form.ToolSeparator3 = new ToolStripSeparator();
+			form.ToolButton17 = NewToolButton("Grid", form.OnShowLevel1Clicked);
+			form.ToolButton18 = NewToolButton("Grid and chart", form.OnShowLevel2Clicked);
+			form.ToolSeparator4 = new ToolStripSeparator();
+			form.ToolButton19 = NewToolButton("Chart", form.OnShowLevel3Clicked);
+			form.ToolButton20 = NewToolButton("Show cell", form.OnSetStateClicked);
+			form.ToolButton21 = NewToolButton("Close", form.OnCloseClicked);
+			form.ToolTextBox = new ToolStripTextBox();
+			form.ToolTextBox.Visible = false;
+			form.StatusLabel = new ToolStripLabel();
+			form.SecondaryToolStrip.Items.AddRange(new ToolStripItem[] { form.ToolButton13, form.ToolButton14, form.ToolButton15, form.ToolSeparator2, form.CalculateButton, form.ToolSeparator3, form.ToolButton17, form.ToolButton18, form.ToolSeparator4, form.ToolButton19, form.ToolButton20, form.ToolButton21, form.ToolTextBox, form.StatusLabel });
+			form.OptionsPanel = new Panel();
+			form.OptionsPanel.Dock = DockStyle.Left;
+			form.OptionsPanel.Width = 250;
+			form.OptionLabel = NewLabel(8, 10, 150, 17);
+			form.OptionLabel.Text = "Scenario";
+			form.OptionSelector = new ComboBox();
+			form.OptionSelector.DropDownStyle = ComboBoxStyle.DropDownList;
+			form.OptionSelector.Location = new Point(8, 30);
+			form.OptionSelector.Width = 230;
+			form.OptionsPanel.Controls.Add(form.OptionLabel);
+			form.OptionsPanel.Controls.Add(form.OptionSelector);
+			form.CurveLabel = NewLabel(8, 60, 230, 17);
+			form.CurveLabel.Text = "Manifold pressure axis";
+			form.ConventionLabel = NewLabel(8, 80, 230, 17);
+			form.OptionsPanel.Controls.Add(form.CurveLabel);
+			form.OptionsPanel.Controls.Add(form.ConventionLabel);
+			Label label;
+			form.FrequencyBox = NewEntry(form.OptionsPanel, "Pressure step", 8, 100, out label);
+			form.FrequencyLabel = label;
+			form.ValueBox = NewEntry(form.OptionsPanel, "Highest pressure (boost)", 8, 126, out label);
+			form.ValueLabel = label;
+			form.RateBox = NewEntry(form.OptionsPanel, "Barometric pressure", 8, 152, out label);
+			form.RateLabel = label;
+			form.PercentageBox = NewEntry(form.OptionsPanel, "VE multiplier (%)", 8, 178, out label);
+			form.PercentageLabel = label;
+			form.DurationBox = NewEntry(form.OptionsPanel, "Displacement (L)", 8, 204, out label);
+			form.DurationLabel = label;
+			form.EnabledLabel = NewLabel(8, 233, 150, 17);
+			form.EnabledLabel.Text = "Boost";
+			form.EnabledBox = new CheckBox();
+			form.EnabledBox.Location = new Point(163, 230);
+			form.EnabledBox.Text = "Enabled";
+			form.SaveButton = new Button();
+			form.SaveButton.Text = "Calculate VE";
+			form.SaveButton.Location = new Point(8, 262);
+			form.SaveButton.Width = 120;
+			form.SaveButton.Enabled = false;
+			form.SaveButton.Click += form.OnSaveClicked;
+			form.OptionsPanel.Controls.AddRange(new Control[] { form.EnabledLabel, form.EnabledBox, form.SaveButton });
+			form.TableGrid = new Control2();
+			form.TableGrid.Dock = DockStyle.Fill;
+			form.Controls.Add(form.TableGrid);
+			form.Controls.Add(form.OptionsPanel);
+			form.Controls.Add(form.SecondaryToolStrip);
+			form.Controls.Add(form.ActionToolStrip);
+			form.ResumeLayout(false);
+		}
 	}
 }

@@ -9,11 +9,8 @@ using App.Contracts;
 using C1.Win.C1FlexGrid;
 using ns15;
 using ns20;
-using ns21;
 using ns3;
 using ns36;
-using ns41;
-using ns44;
 using ns60;
 using ns8;
 using ns9;
@@ -192,7 +189,7 @@ namespace App.Notes
 			this.TableGrid.method_4(new Action<C1FlexGrid, int, int, int, int>(this.method_25));
 			this.TableGrid.method_5(new Action(this.ClearTable));
 			this.TableGrid.method_6(new Action(this.RestoreTable));
-			this.TableGrid.method_7((DisplayMode mode) => this.SetGridState(mode));
+			this.TableGrid.method_7((ViewAction mode) => this.SetGridState(mode));
 			this.TableGrid.method_8(() => this.RefreshChangeState());
 			this.TableGrid.method_9(new Action(this.ResetStoredTable));
 			this.TableGrid.method_12(new Action(this.MarkChanged));
@@ -314,7 +311,7 @@ namespace App.Notes
 
 		internal void OnSetStateClicked(object sender, EventArgs e)
 		{
-			this.SetGridState(DisplayMode.Normal);
+			this.SetGridState(ViewAction.const_0);
 		}
 
 		internal void OnShowLevel1Clicked(object sender, EventArgs e)
@@ -501,7 +498,7 @@ namespace App.Notes
 			EditorUtilities.smethod_1662(this, true);
 		}
 
-		private bool SetGridState(DisplayMode mode)
+		private bool SetGridState(ViewAction mode)
 		{
 			return EditorUtilities.smethod_2048(this.TableGrid, mode);
 		}

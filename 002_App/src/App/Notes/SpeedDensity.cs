@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using ns11;
+using ns15;
+using ns3;
+using ns45;
+using ns60;
+using ns63;
+using ns9;
+
+namespace App.Notes
+{
+	/// <summary>
+	/// A speed density scenario: its name and its five VE tables (manifold pressure rows by rpm
+	/// columns, in %): int_0 the one the airflow is worked out from, int_1 to int_4 the tables
+	/// the tune keeps equal to it (written along with it where the tune has them).
+	/// </summary>
+	internal sealed class ScenarioOption
+	{
+		internal readonly string string_0;
+
+		internal readonly int int_0;
+
+		internal readonly int int_1;
+
+		internal readonly int int_2;
+
+		internal readonly int int_3;
+
+		internal readonly int int_4;
+
+		public ScenarioOption(string name, int first, int second, int third, int fourth, int fifth)
+		{
+			this.string_0 = name;
+			this.int_0 = first;
+			this.int_1 = second;
+			this.int_2 = third;
+			this.int_3 = fourth;
+			this.int_4 = fifth;
+		}
+
+		internal int[] method_0()
+		{
+			return new int[] { this.int_0, this.int_1, this.int_2, this.int_3, this.int_4 };
+		}
+	}
+
+	/// <summary>
+	/// The tune's values the speed density screen starts from: int_0 the engine displacement
+	/// (litres), int_1 the VE multiplier (a fraction), int_2 the highest manifold pressure (kPa),
+	/// int_3 whether boost is enabled (a choice: not 0 is "Enabled").
+	/// </summary>
+	internal static class ColumnKeys
+	{
+		internal const int int_0 = 2500;
+
+		internal const int int_1 = 2501;
+
+		internal const int int_2 = 2502;
+
+		internal const int int_3 = 2503;
+	}
+
+	/// <summary>
+	/// Speed density: the air mass flow an engine takes in at a manifold pressure and rpm, by
+	/// the ideal gas law, m = VE x multiplier x displacement x rpm / 120 x p / (R T), and back
+	/// from an airflow to the VE.
+	/// </summary>
+	internal static class Calculator
+	{
+		/// <summary>
+		/// The intake air temperature the airflow is stated at: 25 °C.
+		/// </summary>
+		internal const double double_0 = 298.15;
+
+		private const double GasConstant = 287.05;
+
+		/// <summary>
+		/// The airflow in g/s for a VE in %, a multiplier (fraction), a displacement in litres,
+		/// an rpm and a manifold pressure in kPa.
+		/// </summary>
+		internal static double smethod_1(double ve, double multiplier, double litres, double rpm, double kPa)
+		{
+			return ve / 100.0 * multiplier * litres / 1000.0 * rpm / 120.0 * kPa * 1000.0 / (GasConstant * double_0) * 1000.0;
+		}
+
+		/// <summary>
+		/// The table of airflow (g/s) for the scenario: rows the manifold pressure from one step
+		/// up to the highest pressure (with boost enabled) or the barometric pressure (without),
+		/// columns the rpm of its VE table, the VE between the table's pressures by straight
+		/// lines. baseline: from the tune as it was opened rather than as it stands.
+		/// </summary>
+		internal static Calculation<Amount, Amount> smethod_2(DataModel model, ScenarioOption option, Measurement<Frequency> step, Measurement<Frequency> highest, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, bool baseline)
+		{
+			DataSource table = EditorUtilities.smethod_1429(model, option.int_0);
+			Device device = baseline ? model.class1015_1 : model.class1015_0;
+			double stepKPa = step.imethod_4(Frequency.class878_1);
+			double top = (boost ? highest : barometric).imethod_4(Frequency.class878_1);
+			List<double> pressures = new List<double>();
+			for (double p = stepKPa; p <= top + 1E-09 && stepKPa > 0.0; p += stepKPa)
+			{
+				pressures.Add(p);
+			}
+			IAxisValue rpmUnit = EditorUtilities.smethod_3302("rpm");
+			Amount[] rows = pressures.ConvertAll(p => new Amount(p, Frequency.class878_1)).ToArray();
+			Amount[] columns = Array.ConvertAll(table.double_3, r => new Amount(r, rpmUnit));
+			Amount[,] cells = new Amount[rows.Length, columns.Length];
+			for (int j = 0; j < columns.Length; j++)
+			{
+				double[] ve = new double[table.int_1];
+				for (int i = 0; i < table.int_1; i++)
+				{
+					ve[i] = table.method_0(device, i, j);
+				}
+				for (int i = 0; i < rows.Length; i++)
+				{
+					double value = EditorUtilities.smethod_3307(table.double_2, ve, pressures[i]);
+					cells[i, j] = new Amount(smethod_1(value, multiplier.imethod_4(Percentage.class878_0), displacement.imethod_4(Duration.class878_4), table.double_3[j], pressures[i]), Struct148.class878_1);
+				}
+			}
+			return new Calculation<Amount, Amount>(rows, columns, cells);
+		}
+
+		/// <summary>
+		/// Writes the VE that gives the edited airflow into the scenario's VE tables: at each
+		/// pressure of the VE table that lies next to an edited cell of its column (the cell
+		/// above or below it), the airflow there (between the rows by straight lines) is turned
+		/// back into VE. The tables the tune lacks are left out.
+		/// </summary>
+		internal static void smethod_0(DataModel model, ScenarioOption option, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, Calculation<Amount, Amount> airflow, bool[,] changed)
+		{
+			DataSource table = EditorUtilities.smethod_1429(model, option.int_0);
+			double[] pressures = Array.ConvertAll(airflow.class1013_0.gparam_0, a => a.imethod_2(Frequency.class878_1));
+			double share = multiplier.imethod_4(Percentage.class878_0);
+			double litres = displacement.imethod_4(Duration.class878_4);
+			double[,] ve = EditorUtilities.smethod_3304(model, table);
+			for (int j = 0; j < table.int_2; j++)
+			{
+				double[] flows = new double[pressures.Length];
+				for (int i = 0; i < pressures.Length; i++)
+				{
+					flows[i] = airflow.gparam_0[i, j].imethod_2(Struct148.class878_1);
+				}
+				for (int b = 0; b < table.int_1; b++)
+				{
+					// The rows the VE table's pressure lies between (the first or last row
+					// outside them) decide whether it was edited.
+					int above = 0;
+					while (above < pressures.Length - 1 && pressures[above] < table.double_2[b])
+					{
+						above++;
+					}
+					int below = above > 0 && pressures[above] > table.double_2[b] ? above - 1 : above;
+					bool edited = pressures.Length != 0 && (changed[below, j] || changed[above, j]);
+					double unit = smethod_1(100.0, share, litres, table.double_3[j], table.double_2[b]);
+					if (edited && unit > 0.0)
+					{
+						ve[b, j] = EditorUtilities.smethod_3307(pressures, flows, table.double_2[b]) / unit * 100.0;
+					}
+				}
+			}
+			foreach (int id in option.method_0())
+			{
+				DataSource other = EditorUtilities.smethod_1429(model, id);
+				if (other != null && other.int_1 == table.int_1 && other.int_2 == table.int_2)
+				{
+					EditorUtilities.smethod_3306(model, other, ve);
+				}
+			}
+		}
+	}
+}

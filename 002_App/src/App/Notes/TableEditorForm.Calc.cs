@@ -1,0 +1,21 @@
+using C1.Win.C1FlexGrid;
+
+namespace App.Notes
+{
+	internal sealed partial class TableEditorForm
+	{
+		/// <summary>
+		/// After an edit: the status shows the airflow's unit and how many cells differ from the
+		/// tune.
+		/// </summary>
+		private void method_25(C1FlexGrid grid, int c1, int r1, int c2, int r2)
+		{
+			int count = 0;
+			foreach (bool changed in this.TableGrid.method_62())
+			{
+				count += changed ? 1 : 0;
+			}
+			this.StatusLabel.Text = "g/s, " + count + " changed";
+		}
+	}
+}

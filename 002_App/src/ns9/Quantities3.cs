@@ -1,0 +1,24 @@
+using ns11;
+
+namespace ns9
+{
+	/// <summary>
+	/// A share (the callers' name for it): class878_0 a plain fraction, class878_1 percent. Base
+	/// unit: fraction.
+	/// </summary>
+	internal readonly struct Percentage
+	{
+		internal static readonly Convention<Percentage> class878_0 = new Convention<Percentage>("Fraction", "", 1.0, 0.0);
+
+		internal static readonly Convention<Percentage> class878_1 = new Convention<Percentage>("Percent", "%", 0.01, 0.0);
+	}
+
+	/// <summary>
+	/// The speed density screen's engine displacement (the callers' name for it), entered in
+	/// class878_4 (litres) as the tune stores it. Base unit: litre.
+	/// </summary>
+	internal readonly struct Duration
+	{
+		internal static readonly Convention<Duration> class878_4 = new Convention<Duration>("Litres", "L", 1.0, 0.0);
+	}
+}
