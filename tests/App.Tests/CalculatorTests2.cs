@@ -238,6 +238,10 @@ namespace App.Tests
 				Assert.True(form.SaveButton.Enabled);
 				form.OnSaveClicked(null, EventArgs.Empty);
 				Assert.False(form.SaveButton.Enabled);
+				object shownBefore = form.TableGrid.c1FlexGrid_0[1, 1];
+				form.PercentageBox.Text = "";
+				Assert.Single(AnsweringMessages(form.RecalculateTable));
+				Assert.Equal(shownBefore, form.TableGrid.c1FlexGrid_0[1, 1]);
 			}
 			Assert.True(ve.method_0(model.class1015_0, 1, 0) > 70);
 			Assert.Equal(40.0, ve.method_0(model.class1015_0, 0, 0), 6);
@@ -253,6 +257,75 @@ namespace App.Tests
 			Assert.Equal(11.839, App.Notes.Calculator.smethod_1(100, 1, 1, 1200, 101.325), 3);
 			Assert.Equal(2 * App.Notes.Calculator.smethod_1(50, 1, 2, 3000, 60), App.Notes.Calculator.smethod_1(100, 1, 2, 3000, 60), 9);
 			Assert.Equal(0.0, App.Notes.Calculator.smethod_1(80, 0, 2, 3000, 60));
+		}
+			/// <summary>
+		/// Runs the action, closing each message box it shows; returns their texts.
+		/// </summary>
+		private static System.Collections.Generic.List<string> AnsweringMessages(Action action)
+		{
+			System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+					{
+						if (open.GetType().Name.Contains("MessageBox"))
+						{
+							shown.Add(string.Join(" ", open.Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Text)) + open.Text);
+							open.Close();
+						}
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return shown;
+		}
+
+		private static ProjectModel MakeInjectorTune()
+		{
+			double[] one = { 0 };
+			DataSource flow = Table(2600, 0x8000, "lb/h", 0.1, one, "", one, "");
+			DataSource rated = Table(2601, 0x8002, "kPa", 0.1, one, "", one, "");
+			DataSource run = Table(2602, 0x8004, "kPa", 0.1, one, "", one, "");
+			DataSource boost = Table(2603, 0x8006, "", 1, one, "", one, "");
+			DataSource injector = Table(2610, 0x8010, "lb/h", 0.01, one, "", new double[] { 200, 400 }, "kPa");
+			DataSource fuel = Table(2620, 0x8020, "ms", 0.001, one, "", new double[] { 1000, 2000 }, "rpm");
+			return MakeTune(Tuple.Create(flow, new double[,] { { 24 } }), Tuple.Create(rated, new double[,] { { 300 } }), Tuple.Create(run, new double[,] { { 400 } }), Tuple.Create(boost, new double[,] { { 1 } }),
+				Tuple.Create(injector, new double[,] { { 10, 20 } }), Tuple.Create(fuel, new double[,] { { 4, 8 } }));
+		}
+
+		[Fact]
+		public void ScaleParametersScalesTheInjectorTableUpAndTheFuelTableDownByTheNewInjectors()
+		{
+			ProjectModel project = MakeInjectorTune();
+			DataModel model = project.ilist_0[0].class23_0;
+			using (ns16.Form11 form = new ns16.Form11(project))
+			{
+				Assert.True(form.ValuesRadio.Checked);
+				Assert.Equal(24.0.ToString("N2"), form.FirstValueBox.Text);
+				Assert.True(form.BoostCheck.Checked);
+				form.FirstValueBox.Text = "36";
+				Assert.Equal(1.5.ToString("N3"), form.MultiplierBox.Text);
+				form.ThirdValueBox.Text = "abc";
+				Assert.Equal("ERR", form.MultiplierBox.Text);
+				Assert.EndsWith("Input Error", Assert.Single(AnsweringMessages(() => form.ApplyScale(null, EventArgs.Empty))));
+				Assert.Equal(20.0, EditorUtilities.smethod_1429(model, 2610).method_0(model.class1015_0, 0, 1), 6);
+				form.ThirdValueBox.Text = "400";
+				form.MapCheck.Checked = true;
+				Assert.Single(AnsweringMessages(() => form.ApplyScale(null, EventArgs.Empty)));
+				Assert.Equal(36.0.ToString("N2"), form.FirstValueBox.Text);
+			}
+			Assert.Equal(30.0, EditorUtilities.smethod_1429(model, 2610).method_0(model.class1015_0, 0, 1), 6);
+			Assert.Equal(Math.Round(8 / 1.5, 3), EditorUtilities.smethod_1429(model, 2620).method_0(model.class1015_0, 0, 1), 6);
+		}
+
+		[Fact]
+		public void EffectiveInjectorFlowGrowsWithTheSquareRootOfThePressure()
+		{
+			Assert.Equal(48.0, ns16.Class43.smethod_0(new ns16.ScaleParameters { double_0 = 24, double_1 = 100, double_2 = 400 }), 9);
+			Assert.Equal(24.0, ns16.Class43.smethod_0(new ns16.ScaleParameters { double_0 = 24, double_1 = 300, double_2 = 300 }), 9);
 		}
 	}
 }

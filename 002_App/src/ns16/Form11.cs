@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ns15;
 using App.Archives;
-using ns21;
 using ns25;
-using App.Buffers;
-using App.Vehicles;using ns60;
+using ns60;
 namespace ns16
 {
 	/// <summary>

@@ -1320,5 +1320,114 @@ namespace ns60
 			form.Controls.Add(form.ActionToolStrip);
 			form.ResumeLayout(false);
 		}
+			// ---- scale parameters ----
+
+		/// <summary>
+		/// The tune's scale target: its first master controller.
+		/// </summary>
+		internal static ns16.Class43 smethod_2717(ProjectModel project)
+		{
+			return new ns16.Class43(project.ilist_0[0].class23_0);
+		}
+
+		/// <summary>
+		/// The values entered (a box that does not read as a number gives NaN) and the boost
+		/// reference.
+		/// </summary>
+		internal static ns16.ScaleParameters smethod_1081(ns16.Form11 form)
+		{
+			ns16.ScaleParameters parameters = new ns16.ScaleParameters();
+			parameters.double_0 = ReadNumber(form.FirstValueBox.Text);
+			parameters.double_1 = ReadNumber(form.SecondValueBox.Text);
+			parameters.double_2 = ReadNumber(form.ThirdValueBox.Text);
+			parameters.bool_0 = form.BoostCheck.Checked;
+			return parameters;
+		}
+
+		private static double ReadNumber(string text)
+		{
+			double value;
+			return double.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out value) ? value : double.NaN;
+		}
+
+		/// <summary>
+		/// The scale window: the two modes (multiplier, values), the value boxes with their
+		/// allowed ranges, the sections and Apply.
+		/// </summary>
+		internal static void smethod_650(ns16.Form11 form)
+		{
+			form.SuspendLayout();
+			form.Text = "Scale Parameters";
+			form.ClientSize = new Size(460, 330);
+			form.MultiplierRadio = NewRadio(12, 12, form.OnModeChanged);
+			form.MultiplierRadio.Text = "Multiplier";
+			form.MultiplierRadio.Width = 120;
+			form.MultiplierLabel = NewLabel(140, 15, 70, 17);
+			form.MultiplierLabel.Text = "Multiplier";
+			form.MultiplierBox = new TextBox();
+			form.MultiplierBox.Location = new Point(215, 12);
+			form.MultiplierBox.Text = "1";
+			form.ValuesRadio = NewRadio(12, 44, form.OnModeChanged);
+			form.ValuesRadio.Text = "Injector values";
+			form.ValuesRadio.Width = 120;
+			string[] limits = { ns16.Class43.double_0[0] + " - " + ns16.Class43.double_0[1], ns16.Class43.double_0[2] + " - " + ns16.Class43.double_0[3], ns16.Class43.double_0[2] + " - " + ns16.Class43.double_0[3] };
+			form.FirstValueLabel = NewLabel(215, 72, 100, 17);
+			form.FirstValueLabel.Text = "Value";
+			form.SecondValueLabel = NewLabel(325, 72, 100, 17);
+			form.SecondValueLabel.Text = "Allowed";
+			form.FirstLimitLabel = NewLabel(12, 95, 200, 17);
+			form.FirstLimitLabel.Text = "Injector flow (lb/h)";
+			form.FirstValueBox = new TextBox();
+			form.FirstValueBox.Location = new Point(215, 92);
+			form.FirstLimitBox = new TextBox();
+			form.FirstLimitBox.Location = new Point(325, 92);
+			form.SecondLimitLabel = NewLabel(12, 121, 200, 17);
+			form.SecondLimitLabel.Text = "Rated fuel pressure (kPa)";
+			form.SecondValueBox = new TextBox();
+			form.SecondValueBox.Location = new Point(215, 118);
+			form.SecondLimitBox = new TextBox();
+			form.SecondLimitBox.Location = new Point(325, 118);
+			form.ThirdLabel = NewLabel(12, 147, 200, 17);
+			form.ThirdLabel.Text = "Fuel pressure (kPa)";
+			form.ThirdValueBox = new TextBox();
+			form.ThirdValueBox.Location = new Point(215, 144);
+			form.ThirdLimitBox = new TextBox();
+			form.ThirdLimitBox.Location = new Point(325, 144);
+			TextBox[] limitBoxes = { form.FirstLimitBox, form.SecondLimitBox, form.ThirdLimitBox };
+			for (int i = 0; i < limitBoxes.Length; i++)
+			{
+				limitBoxes[i].ReadOnly = true;
+				limitBoxes[i].Text = limits[i];
+			}
+			foreach (TextBox box in new TextBox[] { form.FirstValueBox, form.SecondValueBox, form.ThirdValueBox })
+			{
+				box.TextChanged += form.PreviewScale;
+			}
+			form.BoostCheck = new CheckBox();
+			form.BoostCheck.Text = "Fuel pressure referenced to manifold pressure";
+			form.BoostCheck.Location = new Point(12, 174);
+			form.BoostCheck.Width = 400;
+			form.SectionPanel = new Panel();
+			form.SectionPanel.Location = new Point(12, 204);
+			form.SectionPanel.Size = new Size(430, 60);
+			form.CalibrationCheck = new CheckBox();
+			form.CalibrationCheck.Text = "Injector flow table";
+			form.CalibrationCheck.Location = new Point(0, 4);
+			form.CalibrationCheck.Width = 300;
+			form.CalibrationCheck.Checked = true;
+			form.MapCheck = new CheckBox();
+			form.MapCheck.Text = "Base fuel table";
+			form.MapCheck.Location = new Point(0, 30);
+			form.MapCheck.Width = 300;
+			form.SectionPanel.Controls.AddRange(new Control[] { form.CalibrationCheck, form.MapCheck });
+			form.ButtonPanel = new Panel();
+			form.ButtonPanel.Dock = DockStyle.Bottom;
+			form.ButtonPanel.Height = 40;
+			form.ApplyButton = NewButton("Apply", 360, 8, DialogResult.None);
+			form.ApplyButton.Click += form.ApplyScale;
+			form.ButtonPanel.Controls.Add(form.ApplyButton);
+			form.Controls.AddRange(new Control[] { form.MultiplierRadio, form.MultiplierLabel, form.MultiplierBox, form.ValuesRadio, form.FirstValueLabel, form.SecondValueLabel, form.FirstLimitLabel, form.FirstValueBox, form.FirstLimitBox, form.SecondLimitLabel, form.SecondValueBox, form.SecondLimitBox, form.ThirdLabel, form.ThirdValueBox, form.ThirdLimitBox, form.BoostCheck, form.SectionPanel, form.ButtonPanel });
+			form.ResumeLayout(false);
+		}
 	}
 }
