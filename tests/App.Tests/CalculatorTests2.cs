@@ -327,5 +327,52 @@ namespace App.Tests
 			Assert.Equal(48.0, ns16.Class43.smethod_0(new ns16.ScaleParameters { double_0 = 24, double_1 = 100, double_2 = 400 }), 9);
 			Assert.Equal(24.0, ns16.Class43.smethod_0(new ns16.ScaleParameters { double_0 = 24, double_1 = 300, double_2 = 300 }), 9);
 		}
+			[Fact]
+		public void VirtualTorqueShowsTwoSparkAdvancesAndRefitsTheEditedRpm()
+		{
+			double[] rpms = { 800, 3200, 5600 };
+			double[] one = { 0 };
+			DataSource c0 = Table(2700, 0x8000, "N·m", 0.01, rpms, "rpm", one, "");
+			c0.double_1 = -100;
+			DataSource c1 = Table(2701, 0x8010, "", 1e-4, rpms, "rpm", one, "");
+			c1.double_1 = -2;
+			DataSource c2 = Table(2702, 0x8020, "", 1e-5, rpms, "rpm", one, "");
+			c2.double_1 = -0.1;
+			DataModel model = MakeTune(Tuple.Create(c0, new double[,] { { 10 }, { 10 }, { 10 } }), Tuple.Create(c1, new double[,] { { 1.5 }, { 1.5 }, { 1.5 } }), Tuple.Create(c2, new double[,] { { 0.01 }, { 0.01 }, { 0.01 } })).ilist_0[0].class23_0;
+			using (ns32.Form13 form = new ns32.Form13(model))
+			{
+				Assert.Equal(new[] { "MAP" }, form.profileBox.Items.Cast<object>().Select(x => x.ToString()).ToArray());
+				Assert.Equal(2, form.tables.Count);
+				// 50 kPa, 800 rpm: 10 + 1.5 * 50 + 0.01 * 50 * spark (10 and 30 degrees).
+				Assert.Equal(90.0, form.tables[0].c1FlexGrid_0[6, 2]);
+				Assert.Equal(100.0, form.tables[1].c1FlexGrid_0[6, 2]);
+				form.tables[0].c1FlexGrid_0[6, 2] = "95";
+				Assert.True(form.commitButton.Enabled);
+				form.method_34(null, EventArgs.Empty);
+				Assert.False(form.saveButton.Enabled);
+				Assert.True((double)form.tables[0].c1FlexGrid_0[6, 2] > 90.0);
+			}
+			Assert.NotEqual(10.0, c0.method_0(model.class1015_0, 0, 0), 6);
+			Assert.Equal(1.5, c1.method_0(model.class1015_0, 1, 0), 6);
+		}
+
+		[Fact]
+		public void TorqueCoefficientsAreRecoveredExactlyFromTwoSparkAdvances()
+		{
+			System.Collections.Generic.List<double[]> basis = new System.Collections.Generic.List<double[]>();
+			System.Collections.Generic.List<double> torque = new System.Collections.Generic.List<double>();
+			foreach (double spark in new double[] { 10, 30 })
+			{
+				foreach (double load in new double[] { 20, 60, 100 })
+				{
+					basis.Add(new[] { 1, load, load * spark });
+					torque.Add(12 + 1.4 * load + 0.02 * load * spark);
+				}
+			}
+			double[] c = ns32.CalibrationModel.smethod_0(basis, torque);
+			Assert.Equal(12.0, c[0], 6);
+			Assert.Equal(1.4, c[1], 6);
+			Assert.Equal(0.02, c[2], 6);
+		}
 	}
 }

@@ -93,6 +93,11 @@ namespace ns3
 		/// </summary>
 		internal readonly List<decimal> list_3 = new List<decimal>();
 
+		/// <summary>
+		/// The unit and decimals chosen for the virtual torque tables (none: the default).
+		/// </summary>
+		internal CalcResult? calcResult_0;
+
 		internal readonly List<decimal> list_4 = new List<decimal>();
 
 		internal readonly List<decimal> list_5 = new List<decimal>();
@@ -164,6 +169,10 @@ namespace ns3
 					settings.definitionFiles.Add(value);
 					break;
 				default:
+					if (parts[0] == "torqueUnit" && value.LastIndexOf(',') > 0)
+					{
+						settings.calcResult_0 = new CalcResult(ns60.EditorUtilities.smethod_3302(value.Substring(0, value.LastIndexOf(','))), (byte)ParseInt(value.Substring(value.LastIndexOf(',') + 1)));
+					}
 					if (parts[0].StartsWith("unit:"))
 					{
 						int comma = value.LastIndexOf(',');
@@ -225,6 +234,10 @@ namespace ns3
 			foreach (string file in this.definitionFiles)
 			{
 				lines.Add("definition\t" + file);
+			}
+			if (this.calcResult_0.HasValue)
+			{
+				lines.Add("torqueUnit\t" + this.calcResult_0.Value.method_0().imethod_3() + "," + this.calcResult_0.Value.byte_0.ToString(CultureInfo.InvariantCulture));
 			}
 			foreach (KeyValuePair<int, CalcResult> entry in this.dictionary_1)
 			{
@@ -301,6 +314,12 @@ namespace ns3
 		{
 			this.list_5.Clear();
 			this.list_5.AddRange(values);
+			this.method_0();
+		}
+
+		internal void method_13(CalcResult result)
+		{
+			this.calcResult_0 = result;
 			this.method_0();
 		}
 

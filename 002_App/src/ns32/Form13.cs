@@ -4,11 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using ns36;
-using ns33;
 using ns60;
 using ns63;
 using ns15;
-using ns21;
 using App.Contracts;
 using ns6;
 using ns3;
@@ -303,7 +301,7 @@ namespace ns32
 
 		internal void OnShowActionClick(object sender, EventArgs e)
 		{
-			ApplyDisplayMode(DisplayMode.const_0);
+			ApplyDisplayMode(ViewAction.const_0);
 		}
 
 		internal void OnSetUnitOneClick(object sender, EventArgs e)
@@ -545,7 +543,7 @@ namespace ns32
 			EditorUtilities.smethod_1158(true, this);
 		}
 
-		private bool ApplyDisplayMode(DisplayMode mode)
+		private bool ApplyDisplayMode(ViewAction mode)
 		{
 			return selectedTable != null && EditorUtilities.smethod_2048(selectedTable, mode);
 		}

@@ -1429,5 +1429,205 @@ namespace ns60
 			form.Controls.AddRange(new Control[] { form.MultiplierRadio, form.MultiplierLabel, form.MultiplierBox, form.ValuesRadio, form.FirstValueLabel, form.SecondValueLabel, form.FirstLimitLabel, form.FirstValueBox, form.FirstLimitBox, form.SecondLimitLabel, form.SecondValueBox, form.SecondLimitBox, form.ThirdLabel, form.ThirdValueBox, form.ThirdLimitBox, form.BoostCheck, form.SectionPanel, form.ButtonPanel });
 			form.ResumeLayout(false);
 		}
+			// ---- virtual torque ----
+
+		/// <summary>
+		/// An axis entry changed: the tables are rebuilt (after asking, when edits would be lost).
+		/// </summary>
+		internal static void smethod_2086(ns32.Form13 form)
+		{
+			if (form.loading || form.tables.Count == 0)
+			{
+				return;
+			}
+			if (form.saveButton.Enabled && !smethod_2978(form))
+			{
+				return;
+			}
+			form.ResetTables();
+		}
+
+		/// <summary>
+		/// Asks whether uncalculated edits may be dropped.
+		/// </summary>
+		internal static bool smethod_2978(ns32.Form13 form)
+		{
+			return MessageBox.Show(form, "Uncalculated changes will be lost. Continue?", "Unsaved Changes", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+		}
+
+		/// <summary>
+		/// Fits the tables' columns and redraws their charts.
+		/// </summary>
+		internal static void smethod_644(ns32.Form13 form)
+		{
+			foreach (KeyValuePair<int, Control2> current in form.tables)
+			{
+				smethod_213(current.Value);
+				smethod_3264(current.Value);
+			}
+		}
+
+		/// <summary>
+		/// After the tables are built: the unit shown and whether the decimals can go down.
+		/// </summary>
+		internal static void smethod_2776(ns32.Form13 form)
+		{
+			CalcResult units = form.tables[0].method_0();
+			form.unitLabel.Text = units.method_0().imethod_3();
+			form.previousUnitButton.Enabled = units.byte_0 > 0;
+		}
+
+		internal static void smethod_2445(int decimals, ns32.Form13 form)
+		{
+			form.ApplyUnitChange(new CalcResult(form.tables[0].method_0().method_0(), (byte)Math.Max(decimals, 0)));
+		}
+
+		/// <summary>
+		/// Forgets the chosen virtual torque unit (back to the default).
+		/// </summary>
+		internal static void smethod_1554(DisplaySettings settings)
+		{
+			settings.calcResult_0 = null;
+			settings.method_0();
+		}
+
+		/// <summary>
+		/// The width of a table's grid contents.
+		/// </summary>
+		internal static int smethod_256(Control2 control)
+		{
+			int width = 0;
+			for (int j = 0; j < control.c1FlexGrid_0.Cols.Count; j++)
+			{
+				width += control.c1FlexGrid_0.Cols[j].Width;
+			}
+			return width;
+		}
+
+		internal static void smethod_1158(bool enabled, ns32.Form13 form)
+		{
+			form.mainToolStrip.Enabled = enabled;
+			form.viewToolStrip.Enabled = enabled;
+		}
+
+		private static NumericUpDown NewNumber(int x, int y, decimal maximum, decimal value, EventHandler changed)
+		{
+			NumericUpDown box = new NumericUpDown();
+			box.Location = new Point(x, y);
+			box.Width = 70;
+			box.Maximum = maximum;
+			box.Value = value;
+			box.ValueChanged += changed;
+			return box;
+		}
+
+		/// <summary>
+		/// The virtual torque window: tool bars, the profile and axes panel and the tables' panel.
+		/// </summary>
+		internal static void smethod_1665(ns32.Form13 form)
+		{
+			form.SuspendLayout();
+			form.Text = "Virtual Torque";
+			form.ClientSize = new Size(1000, 700);
+			form.mainToolStrip = new ToolStrip();
+			form.previousUnitButton = NewToolButton("-.0", form.OnPreviousSegmentClick);
+			form.toolButton1 = NewToolButton("+.0", form.OnNextSegmentClick);
+			form.toolButton2 = NewToolButton("Fill", form.OnEnableAllClick);
+			form.toolButton3 = NewToolButton("Fill rows", form.OnEnableRowsClick);
+			form.toolButton4 = NewToolButton("Fill columns", form.OnEnableColumnsClick);
+			form.toolButton5 = NewToolButton("Smooth", form.OnShowAllClick);
+			form.toolButton6 = NewToolButton("Smooth rows", form.OnShowRowsClick);
+			form.toolButton7 = NewToolButton("Smooth columns", form.OnShowColumnsClick);
+			form.mainToolStrip.Items.AddRange(new ToolStripItem[] { form.previousUnitButton, form.toolButton1, form.toolButton2, form.toolButton3, form.toolButton4, form.toolButton5, form.toolButton6, form.toolButton7 });
+			form.viewToolStrip = new ToolStrip();
+			form.viewButton1 = NewToolButton("Import", form.OnFutureFeatureOneClick);
+			form.viewButton2 = NewToolButton("Export", form.OnFutureFeatureTwoClick);
+			form.viewButton3 = NewToolButton("Print", form.OnFutureFeatureThreeClick);
+			form.viewSeparator1 = new ToolStripSeparator();
+			form.commitButton = NewToolButton("Calculate", form.method_34);
+			form.commitButton.Enabled = false;
+			form.viewSeparator2 = new ToolStripSeparator();
+			form.viewButton4 = NewToolButton("Grid", form.OnSetUnitOneClick);
+			form.viewButton5 = NewToolButton("Grid and chart", form.OnSetUnitTwoClick);
+			form.viewSeparator3 = new ToolStripSeparator();
+			form.viewButton6 = NewToolButton("Chart", form.OnSetUnitThreeClick);
+			form.viewButton7 = NewToolButton("Show cell", form.OnShowActionClick);
+			form.viewButton8 = NewToolButton("", null);
+			form.viewButton8.Visible = false;
+			form.viewTextBox = new ToolStripTextBox();
+			form.viewTextBox.Visible = false;
+			form.statusLabel = new ToolStripLabel();
+			form.viewToolStrip.Items.AddRange(new ToolStripItem[] { form.viewButton1, form.viewButton2, form.viewButton3, form.viewSeparator1, form.commitButton, form.viewSeparator2, form.viewButton4, form.viewButton5, form.viewSeparator3, form.viewButton6, form.viewButton7, form.viewButton8, form.viewTextBox, form.statusLabel });
+			form.axisPanel = new Panel();
+			form.axisPanel.Dock = DockStyle.Left;
+			form.axisPanel.Width = 240;
+			form.profileLabel = NewLabel(8, 8, 100, 17);
+			form.profileLabel.Text = "Profile";
+			form.profileBox = new ComboBox();
+			form.profileBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			form.profileBox.Location = new Point(8, 28);
+			form.profileBox.Width = 220;
+			form.profileBox.SelectedIndexChanged += form.RefreshAxisOptions;
+			form.axisLabel = NewLabel(8, 60, 220, 17);
+			form.axisLabel.Text = "X Axis - RPM";
+			form.axisCaption1 = NewLabel(8, 83, 80, 17);
+			form.axisCaption1.Text = "Minimum";
+			form.axisBox1 = NewNumber(100, 80, 10000m, 400m, form.OnSizeOneChanged);
+			form.axisCaption2 = NewLabel(8, 109, 80, 17);
+			form.axisCaption2.Text = "Maximum";
+			form.axisBox2 = NewNumber(100, 106, 10000m, 6400m, form.OnSizeTwoChanged);
+			form.axisCaption3 = NewLabel(8, 135, 80, 17);
+			form.axisCaption3.Text = "Step";
+			form.axisBox3 = NewNumber(100, 132, 2000m, 400m, form.OnSizeThreeChanged);
+			form.axisCaption4 = NewLabel(175, 135, 40, 17);
+			form.axisCaption4.Text = "rpm";
+			form.yAxisLabel = NewLabel(8, 165, 220, 17);
+			form.axisCaption5 = NewLabel(8, 188, 80, 17);
+			form.axisCaption5.Text = "Minimum";
+			form.yAxisMinimumBox = NewNumber(100, 185, 100m, 0m, form.OnSizeFourChanged);
+			form.axisCaption6 = NewLabel(8, 214, 80, 17);
+			form.axisCaption6.Text = "Maximum";
+			form.yAxisMaximumBox = NewNumber(100, 211, 400m, 100m, form.OnSizeFiveChanged);
+			form.axisCaption7 = NewLabel(8, 240, 80, 17);
+			form.axisCaption7.Text = "Step";
+			form.yAxisStepBox = NewNumber(100, 237, 50m, 10m, form.OnSizeSixChanged);
+			form.yAxisStepBox.Minimum = 1m;
+			form.axisCaption8 = NewLabel(8, 272, 220, 17);
+			form.axisCaption8.Text = "Spark advance of the two tables (°)";
+			form.firstStepBox = new ComboBox();
+			form.firstStepBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			form.firstStepBox.Location = new Point(8, 292);
+			form.firstStepBox.Width = 70;
+			form.firstStepBox.SelectedIndexChanged += form.OnSizeSevenChanged;
+			form.secondStepBox = new ComboBox();
+			form.secondStepBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			form.secondStepBox.Location = new Point(100, 292);
+			form.secondStepBox.Width = 70;
+			form.secondStepBox.SelectedIndexChanged += form.OnSizeEightChanged;
+			form.applyToAllBox = new CheckBox();
+			form.applyToAllBox.Text = "Fill and smooth all tables";
+			form.applyToAllBox.Location = new Point(8, 322);
+			form.applyToAllBox.Width = 220;
+			form.applyToAllBox.Checked = true;
+			form.axisButton = new Button();
+			form.axisButton.Text = "Rebuild";
+			form.axisButton.Location = new Point(8, 352);
+			form.axisButton.Click += form.OnSizeNineChanged;
+			form.saveButton = new Button();
+			form.saveButton.Text = "Undo";
+			form.saveButton.Location = new Point(100, 352);
+			form.saveButton.Enabled = false;
+			form.saveButton.Click += form.OnSaveClick;
+			form.unitLabel = NewLabel(8, 385, 220, 17);
+			form.axisPanel.Controls.AddRange(new Control[] { form.profileLabel, form.profileBox, form.axisLabel, form.axisCaption1, form.axisBox1, form.axisCaption2, form.axisBox2, form.axisCaption3, form.axisBox3, form.axisCaption4, form.yAxisLabel, form.axisCaption5, form.yAxisMinimumBox, form.axisCaption6, form.yAxisMaximumBox, form.axisCaption7, form.yAxisStepBox, form.axisCaption8, form.firstStepBox, form.secondStepBox, form.applyToAllBox, form.axisButton, form.saveButton, form.unitLabel });
+			form.tablePanel = new Panel();
+			form.tablePanel.Dock = DockStyle.Fill;
+			form.tablePanel.AutoScroll = true;
+			form.Controls.Add(form.tablePanel);
+			form.Controls.Add(form.axisPanel);
+			form.Controls.Add(form.viewToolStrip);
+			form.Controls.Add(form.mainToolStrip);
+			form.ResumeLayout(false);
+		}
 	}
 }

@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ns3;
+using ns60;
+using ns63;
+
+namespace ns32
+{
+	internal sealed partial class Form13
+	{
+		private static double[] Axis(decimal minimum, decimal maximum, decimal step)
+		{
+			List<double> values = new List<double>();
+			for (decimal value = minimum; value <= maximum && step > 0m; value += step)
+			{
+				values.Add((double)value);
+			}
+			return values.ToArray();
+		}
+
+		private double[] Loads()
+		{
+			return Axis(yAxisMinimumBox.Value, yAxisMaximumBox.Value, yAxisStepBox.Value);
+		}
+
+		private double[] Rpms()
+		{
+			return Axis(axisBox1.Value, axisBox2.Value, axisBox3.Value);
+		}
+
+		private double[] Sparks()
+		{
+			return new double[] { calibration.ilist_1[firstStepBox.SelectedIndex], calibration.ilist_2[secondStepBox.SelectedIndex] };
+		}
+
+		/// <summary>
+		/// Builds the two torque tables of the chosen profile, at the two chosen spark advances,
+		/// over the load and rpm axes entered, in the chosen torque unit.
+		/// </summary>
+		private void method_0()
+		{
+			ProfileOption profile = (ProfileOption)profileBox.SelectedItem;
+			double[] loads = Loads();
+			double[] rpms = Rpms();
+			double[] sparks = Sparks();
+			currentUnits = new CalcResult(Struct147.class878_1, 1);
+			CalcResult shown = EditorUtilities.smethod_2725().calcResult_0 ?? currentUnits;
+			ns11.IAxisValue loadUnit = EditorUtilities.smethod_3302(yAxisLabel.Text.Contains("kPa") ? "kPa" : "mg");
+			tablePanel.Controls.Clear();
+			tables.Clear();
+			for (int t = 0; t < sparks.Length; t++)
+			{
+				double[,] torque = calibration.method_0(profile, loads, rpms, sparks[t]);
+				object[] rows = Array.ConvertAll(loads, l => (object)new Amount(l, loadUnit));
+				object[] columns = Array.ConvertAll(rpms, r => (object)new Amount(r, EditorUtilities.smethod_3302("rpm")));
+				object[,] cells = new object[loads.Length, rpms.Length];
+				for (int i = 0; i < loads.Length; i++)
+				{
+					for (int j = 0; j < rpms.Length; j++)
+					{
+						cells[i, j] = new Amount(torque[i, j], Struct147.class878_1);
+					}
+				}
+				Control2 table = new Control2();
+				table.class1012_0 = new Class1012(rows, columns, cells, shown.method_0());
+				EditorUtilities.smethod_1174(table, shown.byte_0);
+				EditorUtilities.smethod_1856(new Func<bool>(CheckCalibration), new Action<ns11.IAxisValue>(ChangeAxisUnit), table, null, null);
+				table.method_5(new Action(RecalculateTables));
+				table.method_6(new Action(RecalculateTablesFully));
+				table.method_7(new Func<ViewAction, bool>(ApplyDisplayMode));
+				table.method_8(new Func<bool>(CommitPendingChanges));
+				table.method_9(new Action(RestoreDefaults));
+				table.method_12(new Action(EnableSaving));
+				table.Enter += OnTableSelectionChanged;
+				table.c1FlexGrid_0.Enter += (sender, e) => OnTableSelectionChanged(table, e);
+				table.MouseClick += OnTableMouseClick;
+				table.Dock = DockStyle.Top;
+				table.Height = 260;
+				table.Tag = sparks[t];
+				tablePanel.Controls.Add(table);
+				tables[t] = table;
+			}
+			selectedTable = tables[0];
+			statusLabel.Text = profile.string_0 + ", spark " + sparks[0].ToString("N1") + " / " + sparks[1].ToString("N1");
+		}
+
+		/// <summary>
+		/// The view tabs of every table.
+		/// </summary>
+		private void method_8(int tab)
+		{
+			foreach (KeyValuePair<int, Control2> current in tables)
+			{
+				ShowTab(current.Value, tab);
+			}
+		}
+
+		private static void ShowTab(Control2 control, int tab)
+		{
+			control.c1FlexGrid_0.Visible = tab != 3;
+			control.c1Chart3D_0.Visible = tab != 1;
+			control.c1Chart3D_0.Dock = tab == 3 ? DockStyle.Fill : DockStyle.Bottom;
+			EditorUtilities.smethod_3264(control);
+		}
+
+		/// <summary>
+		/// Calculate: the coefficient tables are refitted to the edited torque tables and the
+		/// tables rebuilt from them.
+		/// </summary>
+		internal void method_34(object sender, EventArgs e)
+		{
+			double[][,] values = new double[tables.Count][,];
+			bool[][,] changed = new bool[tables.Count][,];
+			for (int t = 0; t < tables.Count; t++)
+			{
+				Calculation<Amount, Amount> table = tables[t].method_63<Amount, Amount>();
+				values[t] = new double[table.gparam_0.GetLength(0), table.gparam_0.GetLength(1)];
+				for (int i = 0; i < table.gparam_0.GetLength(0); i++)
+				{
+					for (int j = 0; j < table.gparam_0.GetLength(1); j++)
+					{
+						values[t][i, j] = table.gparam_0[i, j].imethod_2(Struct147.class878_1);
+					}
+				}
+				changed[t] = tables[t].method_62();
+			}
+			if (calibration.method_1((ProfileOption)profileBox.SelectedItem, Loads(), Rpms(), Sparks(), values, changed))
+			{
+				ResetTables();
+				saveButton.Enabled = false;
+			}
+		}
+	}
+}
