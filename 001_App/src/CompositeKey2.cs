@@ -3,15 +3,15 @@
 /// </summary>
 internal sealed class CompositeKey2
 {
-    public CompositeKey2(Handler a, System.Collections.Generic.IList<AxisInfo> b)
+    public CompositeKey2(INamedResource a, System.Collections.Generic.IList<ActionItem> b)
     {
         BasicCategory = a;
         ImageList = b;
     }
 
-    public Handler BasicCategory { get; set; }
+    public INamedResource BasicCategory { get; set; }
 
-    public System.Collections.Generic.IList<AxisInfo> ImageList { get; set; }
+    public System.Collections.Generic.IList<ActionItem> ImageList { get; set; }
 
     // returns a string representation of the object
     public override string ToString()

@@ -169,30 +169,21 @@ namespace App.Tests
 			DeviceList other = MakeEcmTune();
 			other.ilist_0[0].ilist_0[0].byte_0[0x16] = 50;
 			ProjectModel comparison = new ProjectModel(other, ShippedDatabase());
-			App.Requests.PageNodeRegistry.pages.Add(new ns2.Holding(100, "Spark advance", ns2.Holding.ListItemKind.Table, new App.Contracts.HoldingDetail("Ignition/Spark")));
-			App.Requests.PageNodeRegistry.pages.Add(new ns2.Holding(101, "Other table", ns2.Holding.ListItemKind.Table, new App.Contracts.HoldingDetail("Ignition/Spark")));
-			try
+			using (ns35.NavigatorForm form = new ns35.NavigatorForm(tune, comparison))
 			{
-				using (ns35.NavigatorForm form = new ns35.NavigatorForm(tune, comparison))
-				{
-					int shown = 0;
-					form.AddNodeSelectedHandler(id => { shown = id; return true; });
-					TreeNode node = form.nodeTree.Nodes[0].Nodes[0].Nodes[0];
-					Assert.Equal("Spark advance", node.Text);
-					Assert.Single(form.nodeTree.Nodes[0].Nodes[0].Nodes);
-					form.OnNodeClicked(form.nodeTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
-					Assert.Equal(100, shown);
-					form.nodeTree.SelectedNode = node;
-					form.OnSelectedNodeClicked(null, System.EventArgs.Empty);
-					ns15.DataModel model = tune.ilist_0[0].class23_0;
-					Assert.Equal(50 * 0.5 - 10, EditorUtilities.smethod_1429(model, 100).method_0(model.class1015_0, 1, 2));
-					form.OnRefreshClicked(null, System.EventArgs.Empty);
-					Assert.Empty(form.nodeTree.Nodes);
-				}
-			}
-			finally
-			{
-				App.Requests.PageNodeRegistry.pages.Clear();
+				int shown = 0;
+				form.AddNodeSelectedHandler(id => { shown = id; return true; });
+				TreeNode node = form.nodeTree.Nodes[0].Nodes[0].Nodes[0];
+				Assert.Equal("Spark advance", node.Text);
+				Assert.Single(form.nodeTree.Nodes[0].Nodes[0].Nodes);
+				form.OnNodeClicked(form.nodeTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+				Assert.Equal(100, shown);
+				form.nodeTree.SelectedNode = node;
+				form.OnSelectedNodeClicked(null, System.EventArgs.Empty);
+				ns15.DataModel model = tune.ilist_0[0].class23_0;
+				Assert.Equal(50 * 0.5 - 10, EditorUtilities.smethod_1429(model, 100).method_0(model.class1015_0, 1, 2));
+				form.OnRefreshClicked(null, System.EventArgs.Empty);
+				Assert.Empty(form.nodeTree.Nodes);
 			}
 		}
 
@@ -203,6 +194,190 @@ namespace App.Tests
 			other.dictionary_0[SettingKey.Note] = "other note";
 			App.Streams.TreeNodeInfo info = EditorUtilities.BuildTreeNodeInfo(new ProjectModel(other), new ProjectModel(MakeTune(1)));
 			Assert.Equal(App.Streams.TreeNodeInfo.SectionFlags.Notes, info.GetSections());
+		}
+			[Fact]
+		public void TuneHistoryListsTheVersionsChangedTableAndOpensTheVersionAsComparison()
+		{
+			DeviceList earlier = MakeEcmTune();
+			earlier.ilist_0[0].ilist_0[0].byte_0[0x16] = 50;
+			byte[] earlierBytes;
+			using (MemoryStream stream = new MemoryStream())
+			{
+				new ModuleExporter().method_4(earlier, stream);
+				earlierBytes = stream.ToArray();
+			}
+			DeviceList devices = MakeEcmTune();
+			devices.timestampedList_0.Add(new ns36.LogEvent(1, new System.DateTime(2026, 1, 2, 3, 4, 0, System.DateTimeKind.Utc), ns36.Class889.class889_0, "saved", earlierBytes));
+			ProjectModel tune = new ProjectModel(devices, ShippedDatabase());
+			string opened = null;
+			try
+			{
+				using (ns21.Form9 form = new ns21.Form9(devices, tune, (path, name) => opened = path))
+				{
+					int shown = 0;
+					form.AddSelectionChanged(id => { shown = id; return true; });
+					form.Show();
+					TreeNode item = form.FileTree.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+					Assert.Equal("Spark advance", item.Text);
+					Assert.Equal("0 Master", form.ModuleTree.Nodes[0].Text);
+					Assert.Single(form.ModuleTree.Nodes[0].Nodes);
+					form.OnFileTreeNodeClick(form.FileTree, new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 1, 0, 0));
+					Assert.Equal(100, shown);
+					form.ModuleTree.SelectedNode = form.ModuleTree.Nodes[0].Nodes[0];
+					form.OnShowFileClick(null, System.EventArgs.Empty);
+					Assert.Equal(0, EditorUtilities.smethod_829(form));
+					form.OnExportTempCopyClick(null, System.EventArgs.Empty);
+				}
+				ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(File.ReadAllBytes(opened));
+				Assert.Equal(50, outcome.gparam_0.ilist_0[0].ilist_0[0].byte_0[0x16]);
+			}
+			finally
+			{
+				if (opened != null)
+				{
+					File.Delete(opened);
+				}
+			}
+		}
+			[Fact]
+		public void TabsPickedCodeAndFavoritesSurviveTheSettingsFile()
+		{
+			string saved = ns3.DisplaySettings.string_0;
+			ns3.DisplaySettings.string_0 = Path.GetTempFileName();
+			try
+			{
+				ns3.DisplaySettings settings = ns3.DisplaySettings.smethod_0(ns3.DisplaySettings.string_0);
+				settings.list_1.Add(100);
+				settings.method_5(2);
+				settings.method_6(1);
+				settings.method_9(7);
+				ns3.DisplaySettings reread = ns3.DisplaySettings.smethod_0(ns3.DisplaySettings.string_0);
+				Assert.Equal(2, EditorUtilities.smethod_2946(reread));
+				Assert.Equal(1, EditorUtilities.smethod_1788(reread));
+				Assert.Equal(7, EditorUtilities.smethod_2852(reread));
+				Assert.Equal(new[] { 100 }, reread.list_1);
+			}
+			finally
+			{
+				File.Delete(ns3.DisplaySettings.string_0);
+				ns3.DisplaySettings.string_0 = saved;
+			}
+		}
+			[Fact]
+		public void UndoingATableGivesItTheOpenedValuesAgain()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			ns15.DataModel model = tune.ilist_0[0].class23_0;
+			ns45.DataSource spark = EditorUtilities.smethod_1429(model, 100);
+			bool present;
+			Assert.False(model.CanSelect(spark, out present));
+			spark.method_1(model.class1015_0, 1, 2, 12.5);
+			Assert.True(model.CanSelect(spark, out present));
+			EditorUtilities.UndoChanges(model, spark);
+			Assert.Equal(1.0, spark.method_0(model.class1015_0, 1, 2));
+			Assert.False(model.CanSelect(spark, out present));
+			Assert.True(present);
+		}
+			private static System.Collections.Generic.List<T> FindAll<T>(Control parent) where T : Control
+		{
+			System.Collections.Generic.List<T> found = new System.Collections.Generic.List<T>();
+			foreach (Control control in parent.Controls)
+			{
+				if (control is T item)
+				{
+					found.Add(item);
+				}
+				found.AddRange(FindAll<T>(control));
+			}
+			return found;
+		}
+
+		[Fact]
+		public void NavigatorListsTheTunesItemsByCategoryAndFiltersThem()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			using (ns27.HoldingExplorerForm form = new ns27.HoldingExplorerForm(tune, ns3.DisplaySettings.DisplayMode.const_1, ns49.EditMode.const_0, null))
+			{
+				form.ExpertModeButton.Checked = false;
+				form.Show();
+				form.OnRefreshRequested(null, System.EventArgs.Empty);
+				Assert.Equal("8 items", form.StatusLabel.Text);
+				TreeNode spark = null;
+				foreach (TreeNode category in form.NavigationTree.Nodes)
+				{
+					if (category.Text == "Ignition")
+					{
+						spark = category.Nodes[0].Nodes[0];
+					}
+				}
+				Assert.Equal("Spark advance", spark.Text);
+				form.NavigationTree.SelectedNode = spark;
+				Assert.Single(FindAll<ns16.Control8>(form.DetailsView));
+				form.FilterBox.Text = "spark";
+				Assert.Equal("1 items", form.StatusLabel.Text);
+				form.FilterBox.Text = "";
+				form.ExpertModeButton.Checked = true;
+				form.OnRefreshRequested(null, System.EventArgs.Empty);
+				Assert.Equal("9 items", form.StatusLabel.Text);
+			}
+		}
+
+		[Fact]
+		public void CategoryPageShowsItsItemsAndAChoiceGoesIntoTheTune()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			using (App.Annotations.Form21 form = new App.Annotations.Form21(tune, ns3.DisplaySettings.DisplayMode.const_1, ns49.EditMode.const_0, null))
+			{
+				form.Show();
+				EditorUtilities.smethod_2853(new App.Contracts.HoldingDetail("Engine"), form.itemBrowser, null);
+				Assert.Equal(4, form.itemBrowser.TrackedKeys.Count);
+				ns39.ValueFieldControl limit = Assert.Single(FindAll<ns39.ValueFieldControl>(form.itemBrowser));
+				Assert.Equal("5150", limit.ValueTextBox.Text);
+				Assert.Equal(2, Assert.Single(FindAll<App.Validation.GridItemControl>(form.itemBrowser)).grid.Rows.Count - 1);
+				ComboControls.ComboFieldControl transmission = Assert.Single(FindAll<ComboControls.ComboFieldControl>(form.itemBrowser));
+				Assert.Equal("Automatic", transmission.ValueComboBox.SelectedItem);
+				transmission.ValueComboBox.SelectedItem = "Manual";
+				Assert.Equal(0, tune.ilist_0[0].class23_0.class1015_0.ilist_0[0].byte_0[1]);
+			}
+		}
+
+		[Fact]
+		public void FavoritesListARowForEachFavoriteTheTuneDefines()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			System.Collections.Generic.List<int> favorites = EditorUtilities.smethod_2725().list_1;
+			System.Collections.Generic.List<int> saved = new System.Collections.Generic.List<int>(favorites);
+			favorites.Clear();
+			favorites.AddRange(new[] { 201, 100, 999 });
+			try
+			{
+				using (ns2.SessionItemsForm form = new ns2.SessionItemsForm(tune, ns49.EditMode.const_0, null))
+				{
+					form.Show();
+					Assert.Equal(2, form.panel.Controls.Count);
+					Assert.IsType<ns39.ValueFieldControl>(form.panel.Controls[0]);
+					Assert.IsType<ns16.Control8>(form.panel.Controls[1]);
+				}
+			}
+			finally
+			{
+				favorites.Clear();
+				favorites.AddRange(saved);
+			}
+		}
+
+		[Fact]
+		public void GridRowWritesAnEditedCellIntoTheTune()
+		{
+			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
+			ns15.DataModel model = tune.ilist_0[0].class23_0;
+			ns2.Holding fans = EditorUtilities.smethod_2836(202);
+			using (App.Validation.GridItemControl row = new App.Validation.GridItemControl(fans, model, EditorUtilities.smethod_2280(model, 202), ns49.EditMode.const_0, null))
+			{
+				Assert.Equal(6.0, row.grid[2, 2]);
+				row.grid[2, 3] = "90";
+				Assert.Equal(90, model.class1015_0.ilist_0[0].byte_0[7]);
+			}
 		}
 	}
 }

@@ -711,7 +711,7 @@ namespace ns0
 			{
 				while (enumerator.MoveNext())
 				{
-					if (((Form)enumerator.Current) is ns27.Form22)
+					if (((Form)enumerator.Current) is ns27.HoldingExplorerForm)
 					{
 						((Form)enumerator.Current).Focus();
 						return;
@@ -723,7 +723,7 @@ namespace ns0
 				{
 					mode = DisplaySettings.DisplayMode.const_2;
 				}
-				ns27.Form22 form = new ns27.Form22(this.currentTune, mode, ns60.EditorUtilities.smethod_1926(this), this.comparisonTune);
+				ns27.HoldingExplorerForm form = new ns27.HoldingExplorerForm(this.currentTune, mode, ns60.EditorUtilities.smethod_1926(this), this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("navigator", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty)
@@ -962,7 +962,7 @@ namespace ns0
 			{
 				// Choosing a file stores its path and closes the dialog. Closing it any other way
 				// leaves the path null, and nothing is opened.
-				relay.dialog.action_0 = (Action<string>)Delegate.Combine(relay.dialog.action_0, new Action<string>(relay.OnSelectionMade));
+				relay.dialog.ReadCompleted = (Action<string>)Delegate.Combine(relay.dialog.ReadCompleted, new Action<string>(relay.OnSelectionMade));
 				relay.dialog.ShowDialog(this);
 			}
 			if (result.selectedFilePath != null)
@@ -1041,7 +1041,7 @@ namespace ns0
 
 		internal void ShowAbout(object sender, EventArgs e)
 		{
-			using (ns10.Form2 form = new ns10.Form2())
+			using (EldevoEditor.AboutForm form = new EldevoEditor.AboutForm())
 			{
 				form.ShowDialog(this);
 			}
@@ -1111,7 +1111,7 @@ namespace ns0
 
 		internal void ShowSuiteOptions(object sender, EventArgs e)
 		{
-			using (ns55.Form49 form = new ns55.Form49(ns6.AppSession.class1067_0, ns6.AppSession.class888_0, ns6.AppSession.string_1))
+			using (ns55.LicenseResyncForm form = new ns55.LicenseResyncForm(ns6.AppSession.class1067_0, ns6.AppSession.class888_0, ns6.AppSession.string_1))
 			{
 				form.ShowDialog(this);
 			}
@@ -1218,13 +1218,13 @@ namespace ns0
 			{
 				while (enumerator.MoveNext())
 				{
-					if (((Form)enumerator.Current) is ns2.Form20)
+					if (((Form)enumerator.Current) is ns2.SessionItemsForm)
 					{
 						((Form)enumerator.Current).Focus();
 						return;
 					}
 				}
-				ns2.Form20 form = new ns2.Form20(this.currentTune, ns60.EditorUtilities.smethod_1926(this), this.comparisonTune);
+				ns2.SessionItemsForm form = new ns2.SessionItemsForm(this.currentTune, ns60.EditorUtilities.smethod_1926(this), this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("favorites", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty)

@@ -1,0 +1,239 @@
+using System.IO;
+using ns15;
+using ns60;
+using Xunit;
+
+namespace App.Tests
+{
+	public class TablesTests
+	{
+		/// <summary>
+		/// A tune of one ECM whose software number the shipped Editor.HPTdb defines (table 100
+		/// lies at 0x8010, four values a row, one byte each, a value is byte * 0.5 - 10).
+		/// </summary>
+		private static DeviceList MakeEcmTune()
+		{
+			DeviceList tune = new DeviceList("test 1.0");
+			Device ecm = new Device(ItemKind.const_39, ModuleKind.const_4, "1G1YY22G965100001", "SN42", "12345678");
+			byte[] memory = new byte[0x100];
+			for (int i = 0; i < memory.Length; i++)
+			{
+				memory[i] = (byte)i;
+			}
+			ecm.ilist_0.Add(new ModuleEntry(0x8000, memory));
+			tune.ilist_0.Add(ecm);
+			return tune;
+		}
+
+		private static ProjectModel Open(DeviceList devices)
+		{
+			return new ProjectModel(devices, new ns10.EditorDatabaseCache<ns36.EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(EditorUtilities.smethod_2332(), "Editor.HPTdb")));
+		}
+
+		private static ns3.Form15 OpenTable(DataModel model, DataModel comparison)
+		{
+			ns2.Holding table = new ns2.Holding(100, "Spark advance", ns2.Holding.ListItemKind.Table, new App.Contracts.HoldingDetail("Ignition/Spark"));
+			return new ns3.Form15(table, model, EditorUtilities.smethod_1429(model, 100), ns49.EditMode.const_1, comparison);
+		}
+
+		private static T WithSettingsFile<T>(System.Func<T> run)
+		{
+			string saved = ns3.DisplaySettings.string_0;
+			ns3.DisplaySettings.string_0 = Path.GetTempFileName();
+			try
+			{
+				return run();
+			}
+			finally
+			{
+				File.Delete(ns3.DisplaySettings.string_0);
+				ns3.DisplaySettings.string_0 = saved;
+			}
+		}
+
+		[Fact]
+		public void TableWindowShowsTheValuesAndPutsAnEditIntoTheTuneAndUndoesIt()
+		{
+			WithSettingsFile(() =>
+			{
+				DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+				ns45.DataSource spark = EditorUtilities.smethod_1429(model, 100);
+				using (ns3.Form15 form = OpenTable(model, null))
+				{
+					form.Show();
+					Assert.Equal("[0 Master] 100 - Spark advance", form.Text);
+					C1.Win.C1FlexGrid.C1FlexGrid grid = form.TableView.c1FlexGrid_0;
+					Assert.Equal(800.0, grid[1, 0]);
+					Assert.Equal(40.0, grid[0, 2]);
+					Assert.Equal(1.0, grid[2, 3]);
+					grid[2, 3] = "12.5";
+					Assert.Equal(12.5, spark.method_0(model.class1015_0, 1, 2));
+					Assert.True(form.ShowHistoryButton.Enabled);
+					form.OnUndoClicked(null, System.EventArgs.Empty);
+					Assert.Equal(1.0, spark.method_0(model.class1015_0, 1, 2));
+					Assert.Equal(1.0, grid[2, 3]);
+					form.Close();
+				}
+				return 0;
+			});
+		}
+
+		[Fact]
+		public void TableWindowShowsTheComparisonAndTheDifferenceToIt()
+		{
+			WithSettingsFile(() =>
+			{
+				DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+				DeviceList other = MakeEcmTune();
+				other.ilist_0[0].ilist_0[0].byte_0[0x16] = 50;
+				using (ns3.Form15 form = OpenTable(model, null))
+				{
+					form.Show();
+					form.LoadModel(Open(other));
+					Assert.True(form.ChangesModeButton.Enabled);
+					form.ApplyMode(ns49.EditMode.const_2);
+					Assert.Equal(15.0, form.TableView.c1FlexGrid_0[2, 3]);
+					Assert.Equal(0.5, form.TableView.c1FlexGrid_0[2, 2]);
+					form.ApplyMode(ns49.EditMode.const_3);
+					Assert.Equal(-14.0, form.TableView.c1FlexGrid_0[2, 3]);
+					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[2, 2]);
+					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[1, 1]);
+					form.TableView.c1FlexGrid_0[2, 3] = "1";
+					Assert.Equal(16.0, EditorUtilities.smethod_1429(model, 100).method_0(model.class1015_0, 1, 2));
+					Assert.Equal(1.0, form.TableView.c1FlexGrid_0[2, 3]);
+					form.ClearModel();
+					Assert.Equal(16.0, form.TableView.c1FlexGrid_0[2, 3]);
+					Assert.False(form.ChangesModeButton.Enabled);
+					form.Close();
+				}
+				return 0;
+			});
+		}
+
+		[Fact]
+		public void TableWindowRefusesATableTheComparisonCannotMatch()
+		{
+			ns3.Calculation<object, object> own = new ns3.Calculation<object, object>(new object[] { 1.0, 2.0 }, new object[] { 1.0 }, new object[2, 1]);
+			ns3.Calculation<object, object> other = new ns3.Calculation<object, object>(new object[] { 1.0 }, new object[] { 1.0 }, new object[1, 1]);
+			Assert.False(own.vmethod_0(other));
+			Assert.True(own.vmethod_0(own));
+		}
+
+		[Fact]
+		public void DifferenceIsTakenInTheOwnCellsUnit()
+		{
+			ns11.IAxisValue kpa = EditorUtilities.smethod_3302("kPa");
+			ns3.Calculation<object, object> own = new ns3.Calculation<object, object>(new object[] { 0.0 }, new object[] { 0.0 }, new object[,] { { new ns3.Amount(120.0, kpa) } });
+			ns3.Calculation<object, object> other = new ns3.Calculation<object, object>(new object[] { 0.0 }, new object[] { 0.0 }, new object[,] { { new ns3.Amount(100.0, kpa) } });
+			ns3.Amount difference = (ns3.Amount)own.vmethod_1(other, 1).gparam_0[0, 0];
+			Assert.Equal(20.0, difference.imethod_0());
+			Assert.Same(kpa, difference.imethod_1());
+		}
+			private static T Open<T>(int id, System.Func<ns2.Holding, DataModel, ns45.DataSource, T> create, out DataModel model)
+		{
+			model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			return create(ns60.EditorUtilities.smethod_2836(id), model, EditorUtilities.smethod_1429(model, id));
+		}
+
+		[Fact]
+		public void SliceWindowShowsTheChosenSliceAndPutsAnEditIntoIt()
+		{
+			WithSettingsFile(() =>
+			{
+				DataModel model;
+				using (ns30.Form16 form = Open(103, (item, m, source) => new ns30.Form16(item, m, source, ns49.EditMode.const_0, null), out model))
+				{
+					form.Show();
+					Assert.Equal(new object[] { "1 ", "2 " }, new object[] { form.valueBox.Items[0], form.valueBox.Items[1] });
+					Assert.Equal(97.0, form.TableView.c1FlexGrid_0[1, 2]);
+					form.valueBox.SelectedIndex = 1;
+					Assert.Equal(101.0, form.TableView.c1FlexGrid_0[1, 2]);
+					form.TableView.c1FlexGrid_0[1, 2] = "7";
+					Assert.Equal(7, model.class1015_0.ilist_0[0].byte_0[0x65]);
+					Assert.Equal(0x61, model.class1015_0.ilist_0[0].byte_0[0x61]);
+					form.Close();
+				}
+				return 0;
+			});
+		}
+
+		[Fact]
+		public void TwoSelectorWindowShowsTheSliceOfBothChoices()
+		{
+			WithSettingsFile(() =>
+			{
+				DataModel model;
+				using (ns10.Form17 form = Open(104, (item, m, source) => new ns10.Form17(item, m, source, ns49.EditMode.const_0, null), out model))
+				{
+					form.Show();
+					Assert.Equal(0x70 * 0.5, form.TableView.c1FlexGrid_0[1, 1]);
+					form.firstComboBox.SelectedIndex = 1;
+					form.secondComboBox.SelectedIndex = 1;
+					Assert.Equal(0x7C * 0.5, form.TableView.c1FlexGrid_0[1, 1]);
+					form.Close();
+				}
+				return 0;
+			});
+		}
+
+		[Fact]
+		public void ItemListHoldsTheDatabasesItemsOnceWithTitleKindAndCategory()
+		{
+			ns2.Holding spark = EditorUtilities.smethod_2836(100);
+			Assert.Equal("Spark advance", spark.string_0);
+			Assert.Equal(ns2.Holding.ListItemKind.Table, spark.enum121_0);
+			Assert.Equal("Ignition/Spark", spark.class817_0.Name);
+			Assert.Equal(ns2.Holding.ListItemKind.Choice, EditorUtilities.smethod_2836(200).enum121_0);
+			Assert.Equal(ns2.Holding.ListItemKind.Command, EditorUtilities.smethod_2836(203).enum121_0);
+			Assert.Single(App.Requests.PageNodeRegistry.pages.FindAll(h => h.int_0 == 100));
+		}
+
+		[Fact]
+		public void ItemDatabaseEntryKeepsItsDefinitionsThroughWriteAndRead()
+		{
+			ns36.EditorRecord record = new ns36.EditorRecord();
+			ns45.ValueTable table = new ns45.ValueTable { int_0 = 7, Title = "T", Category = "A/B", enum116_0 = ns0.ItemFormKind.const_20, int_1 = 1, int_2 = 1, int_3 = 1 };
+			table.class2541_3.string_0 = "second";
+			table.class2541_3.double_0 = new double[] { 1, 2 };
+			record.ilist_2.Add(table);
+			ns62.CardInfo card = new ns62.CardInfo { int_0 = 8, uint_0 = 0x10 };
+			card.list_0.Add(new System.Collections.Generic.KeyValuePair<uint, string>(3, "three"));
+			record.ilist_0.Add(card);
+			using (MemoryStream stream = new MemoryStream())
+			{
+				new ns49.DatabaseOptions().method_4(record, stream);
+				stream.Position = 0;
+				ns36.EditorRecord read = new ns49.DatabaseOptions().method_0(stream).gparam_0;
+				ns45.ValueTable again = Assert.IsType<ns45.ValueTable>(read.ilist_2[0]);
+				Assert.Equal("A/B", again.Category);
+				Assert.Equal("second", again.class2541_3.string_0);
+				Assert.Equal(new double[] { 1, 2 }, again.class2541_3.double_0);
+				Assert.Equal("three", read.ilist_0[0].list_0[0].Value);
+			}
+		}
+			[Fact]
+		public void ValueIsStoredAsTheNearestNumberItsBytesHoldUntilTakenBack()
+		{
+			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
+			Assert.Equal(5150.0, model.method_1(limit, false).imethod_0());
+			model.method_2(limit, new ns3.Amount(5234.0, EditorUtilities.smethod_3302("rpm")), true);
+			Assert.Equal(5230.0, model.method_1(limit, false).imethod_0());
+			Assert.True(model.method_3(limit));
+			EditorUtilities.smethod_2350(limit, model);
+			Assert.False(model.method_3(limit));
+		}
+
+		[Fact]
+		public void ChoiceTakesOnlyANameItOffers()
+		{
+			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			ns62.CardInfo transmission = EditorUtilities.FindCard(model, 200);
+			model.method_0(transmission, "Sequential");
+			Assert.Equal("Automatic", EditorUtilities.smethod_3282(model, transmission, false));
+			model.method_0(transmission, "Manual");
+			Assert.Equal("Manual", EditorUtilities.smethod_3282(model, transmission, false));
+			Assert.True(EditorUtilities.smethod_2032(model, transmission));
+		}
+	}
+}
