@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ns15;
 using ns60;
@@ -14,6 +15,11 @@ namespace ns0
 	internal sealed partial class MainForm
 	{
 		private const string TuneFilter = "Tune files (*.bin)|*.bin|All files (*.*)|*.*";
+
+		/// <summary>
+		/// The open tune as it was opened or last saved.
+		/// </summary>
+		private byte[] savedTuneImage;
 
 		/// <summary>
 		/// Reads a tune file; a file that can't be read or parsed is reported and gives null.
@@ -87,6 +93,7 @@ namespace ns0
 			this.deviceList = devices;
 			this.currentTune = new ProjectModel(devices, MainForm.databaseCache);
 			this.currentTunePath = path;
+			this.savedTuneImage = EditorUtilities.smethod_2426(this.currentTune);
 			List<string> recent = EditorUtilities.smethod_316(EditorUtilities.smethod_2725());
 			recent.RemoveAll(file => string.Equals(file, path, StringComparison.OrdinalIgnoreCase));
 			recent.Insert(0, path);
@@ -118,7 +125,9 @@ namespace ns0
 			if (!new ModuleExporter().method_3(this.currentTune.class3179_0, this.currentTunePath))
 			{
 				MessageBox.Show("Unable to save " + this.currentTunePath, "Save", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
 			}
+			this.savedTuneImage = EditorUtilities.smethod_2426(this.currentTune);
 		}
 
 		/// <summary>
@@ -127,7 +136,7 @@ namespace ns0
 		/// </summary>
 		internal void CloseTune(object sender, EventArgs e)
 		{
-			if (this.currentTune != null && EditorUtilities.smethod_2426(this.currentTune, this.currentTunePath))
+			if (this.currentTune != null && !EditorUtilities.smethod_2426(this.currentTune).SequenceEqual(this.savedTuneImage))
 			{
 				DialogResult answer = MessageBox.Show("Save the changes to " + Path.GetFileName(this.currentTunePath) + "?", "Close", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				if (answer == DialogResult.Cancel)
@@ -150,6 +159,7 @@ namespace ns0
 			}
 			this.currentTune = null;
 			this.currentTunePath = null;
+			this.savedTuneImage = null;
 			this.deviceList = null;
 			this.MainToolbar.Visible = false;
 			EditorUtilities.smethod_2428(this, false);

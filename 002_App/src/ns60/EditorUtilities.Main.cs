@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -250,23 +251,32 @@ namespace ns60
 		}
 
 		/// <summary>
-		/// True when the tune differs from its file, which is when closing asks to save.
+		/// What the user edits of a tune (its controllers' memory and its settings), to tell whether
+		/// it changed since it was opened or saved. The file's history is left out: it is written
+		/// encrypted, differently each time.
 		/// </summary>
-		internal static bool smethod_2426(ProjectModel tune, string path)
+		internal static byte[] smethod_2426(ProjectModel tune)
 		{
-			byte[] saved;
-			try
-			{
-				saved = File.ReadAllBytes(path);
-			}
-			catch (IOException)
-			{
-				return true;
-			}
 			using (MemoryStream stream = new MemoryStream())
 			{
-				new ModuleExporter().method_4(tune.class3179_0, stream);
-				return !stream.ToArray().SequenceEqual(saved);
+				using (BinaryWriter writer = new BinaryWriter(stream))
+				{
+					writer.Write(tune.class3179_0.ilist_0.Count);
+					foreach (Device device in tune.class3179_0.ilist_0)
+					{
+						foreach (ModuleEntry entry in device.ilist_0)
+						{
+							writer.Write(entry.uint_0);
+							writer.Write(entry.byte_0);
+						}
+					}
+					foreach (KeyValuePair<SettingKey, string> setting in tune.class3179_0.dictionary_0)
+					{
+						writer.Write((int)setting.Key);
+						writer.Write(setting.Value ?? string.Empty);
+					}
+				}
+				return stream.ToArray();
 			}
 		}
 

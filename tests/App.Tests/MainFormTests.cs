@@ -1,0 +1,48 @@
+using System.IO;
+using System.Windows.Forms;
+using ns0;
+using ns15;
+using ns60;
+using Xunit;
+
+namespace App.Tests
+{
+	public class MainFormTests
+	{
+		private static string WriteTune()
+		{
+			DeviceList tune = new DeviceList("test 1.0");
+			Device ecm = new Device(ItemKind.const_39, ModuleKind.const_4, "1G1YY22G965100001", "SN42", "12345678");
+			ecm.ilist_0.Add(new ModuleEntry(0x0, new byte[256]));
+			tune.ilist_0.Add(ecm);
+			string path = Path.GetTempFileName();
+			Assert.True(new ModuleExporter().method_3(tune, path));
+			return path;
+		}
+
+		[Fact]
+		public void MainWindowOpensTheTuneAndClosesIt()
+		{
+			string path = WriteTune();
+			try
+			{
+				using (MainForm form = new MainForm(new[] { path }))
+				{
+					form.OpenTune(path, null);
+					Assert.NotNull(form.currentTune);
+					Assert.Equal(path, form.currentTunePath);
+					Assert.True(form.MenuItem7.Enabled);
+					Assert.Contains(Path.GetFileName(path), form.Text);
+					Assert.Equal(path, EditorUtilities.smethod_316(EditorUtilities.smethod_2725())[0]);
+					form.CloseTune(null, null);
+					Assert.Null(form.currentTune);
+					Assert.False(form.MenuItem7.Enabled);
+				}
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+	}
+}
