@@ -158,6 +158,27 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void SliceWindowTakesAnEditInTheDifferenceViewInItsFirstCell()
+		{
+			WithSettingsFile(() =>
+			{
+				DataModel model;
+				DeviceList other = MakeEcmTune();
+				other.ilist_0[0].ilist_0[0].byte_0[0x60] = 50;
+				using (ns30.Form16 form = Open(103, (item, m, source) => new ns30.Form16(item, m, source, ns49.EditMode.const_0, null), out model))
+				{
+					form.Show();
+					form.LoadModel(Open(other));
+					form.ApplyMode(ns49.EditMode.const_3);
+					form.TableView.c1FlexGrid_0[1, 1] = "1";
+					Assert.Equal(51, model.class1015_0.ilist_0[0].byte_0[0x60]);
+					form.Close();
+				}
+				return 0;
+			});
+		}
+
+		[Fact]
 		public void TwoSelectorWindowShowsTheSliceOfBothChoices()
 		{
 			WithSettingsFile(() =>
