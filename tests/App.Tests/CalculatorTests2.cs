@@ -374,5 +374,34 @@ namespace App.Tests
 			Assert.Equal(1.4, c[1], 6);
 			Assert.Equal(0.02, c[2], 6);
 		}
+
+		[Fact]
+		public void EachCalculatorShowsTheValuesOfTheShippedDatabasesItems()
+		{
+			DeviceList devices = new DeviceList("test 1.0");
+			Device ecm = new Device(ItemKind.const_39, ModuleKind.const_4, "1G1YY22G965100001", "SN42", "12345678");
+			ecm.ilist_0.Add(new ModuleEntry(0x8000, Enumerable.Range(0, 0x400).Select(i => (byte)(i * 7)).ToArray()));
+			devices.ilist_0.Add(ecm);
+			ProjectModel tune = new ProjectModel(devices, new ns10.EditorDatabaseCache<EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), System.IO.Path.Combine(EditorUtilities.smethod_2332(), "Editor.HPTdb")));
+			Func<System.Windows.Forms.Form, ns3.Control2>[] grids =
+			{
+				f => ((ns9.Form8)f).TableControl, f => ((ns32.Form13)f).tables[0], f => ((App.Notes.TableEditorForm)f).TableGrid,
+				f => ((ns46.Form24)f).tableEditor, f => ((ns34.Form25)f).tableEditor
+			};
+			Func<System.Windows.Forms.Form>[] forms =
+			{
+				() => new ns9.Form8(EditorUtilities.smethod_3011(tune)), () => new ns32.Form13(EditorUtilities.smethod_2600(tune)), () => new App.Notes.TableEditorForm(EditorUtilities.smethod_2838(tune)),
+				() => new ns46.Form24(EditorUtilities.smethod_2838(tune)), () => new ns34.Form25(EditorUtilities.smethod_2838(tune))
+			};
+			for (int k = 0; k < forms.Length; k++)
+			{
+				using (System.Windows.Forms.Form form = forms[k]())
+				{
+					C1.Win.C1FlexGrid.C1FlexGrid grid = grids[k](form).c1FlexGrid_0;
+					Assert.True(grid.Rows.Count > 2 && grid.Cols.Count > 2, form.GetType().Name);
+					Assert.IsType<double>(grid[2, 2]);
+				}
+			}
+		}
 	}
 }

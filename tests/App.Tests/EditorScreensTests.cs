@@ -141,13 +141,13 @@ namespace App.Tests
 		}
 			/// <summary>
 		/// A tune of one ECM whose software number the shipped Editor.HPTdb defines (table 100
-		/// lies at 0x8010, four values a row, one byte each).
+		/// lies at 0x8010, four values a row, one byte each; its 1 KiB at 0x8000 hold all the items).
 		/// </summary>
 		private static DeviceList MakeEcmTune()
 		{
 			DeviceList tune = new DeviceList("test 1.0");
 			Device ecm = new Device(ItemKind.const_39, ModuleKind.const_4, "1G1YY22G965100001", "SN42", "12345678");
-			byte[] memory = new byte[0x100];
+			byte[] memory = new byte[0x400];
 			for (int i = 0; i < memory.Length; i++)
 			{
 				memory[i] = (byte)i;
@@ -301,7 +301,7 @@ namespace App.Tests
 				form.ExpertModeButton.Checked = false;
 				form.Show();
 				form.OnRefreshRequested(null, System.EventArgs.Empty);
-				Assert.Equal("8 items", form.StatusLabel.Text);
+				Assert.Equal("41 items", form.StatusLabel.Text);
 				TreeNode spark = null;
 				foreach (TreeNode category in form.NavigationTree.Nodes)
 				{
@@ -318,7 +318,7 @@ namespace App.Tests
 				form.FilterBox.Text = "";
 				form.ExpertModeButton.Checked = true;
 				form.OnRefreshRequested(null, System.EventArgs.Empty);
-				Assert.Equal("9 items", form.StatusLabel.Text);
+				Assert.Equal("42 items", form.StatusLabel.Text);
 			}
 		}
 
