@@ -119,5 +119,37 @@ namespace App.Tests
 				Assert.Equal(UserSettings.PlacementState.None, form.ViewMode);
 			}
 		}
+	
+
+		private static object Nested(string name, Type argument)
+		{
+			return Activator.CreateInstance(typeof(MappingForm).GetNestedType(name, BindingFlags.NonPublic).MakeGenericType(argument));
+		}
+
+		private static void Set(object target, string name, object value)
+		{
+			target.GetType().GetField(name).SetValue(target, value);
+		}
+
+		[Fact]
+		public void MappingFieldShowsItsHelpAndPushesItsText()
+		{
+			using (MappingForm form = new MappingForm())
+			{
+				ObservableValue<int> target = new ObservableValue<int>();
+				object binding = Nested("FocusBinding`1", typeof(int));
+				Set(binding, "Owner", form);
+				Set(binding, "DefaultText", "Cylinder count");
+				Set(binding, "Target", target);
+				Call(binding, "OnEnterRestoreText", null, EventArgs.Empty);
+				Assert.Equal("Cylinder count", Field<TextBox>(form, "helpTextBox").Text);
+
+				object input = Nested("TextInputBinding`1", typeof(int));
+				Set(input, "Input", new TextBox { Text = "6" });
+				Set(input, "Binding", binding);
+				Call(input, "PushText");
+				Assert.Equal(6, target.GetValue());
+			}
+		}
 	}
 }
