@@ -119,7 +119,6 @@ namespace App.Tests
 				Assert.Equal(UserSettings.PlacementState.None, form.ViewMode);
 			}
 		}
-	
 
 		private static object Nested(string name, Type argument)
 		{
