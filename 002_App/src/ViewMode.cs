@@ -1,7 +1,8 @@
 /// <summary>
 /// How an editor shows its values (missing from the tree, written from its callers): as they are,
 /// as a factor of the reference values, or as the offset from them; the chart grid also knows a
-/// custom graph and an other mode.
+/// custom graph and an other mode; an entry's status border also knows the CZYV600 state, in which
+/// an entry outside the comparison source shows its input or alert colours.
 /// </summary>
 internal enum ViewMode
 {
@@ -9,5 +10,6 @@ internal enum ViewMode
     Factor,
     Offset,
     CustomGraph,
-    Other
+    Other,
+    CZYV600
 }

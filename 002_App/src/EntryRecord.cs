@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// One entry of the tune data store (missing from the tree, written from its callers): its id in
+/// the store (dirw), whether it carries an alert (gard) and the kind of value it holds (dirx).
+/// </summary>
+internal sealed class EntryRecord
+{
+    public int dirw;
+    public bool gard;
+    public LabeledValue2.FormatKind dirx;
+
+    /// <summary>
+    /// The ids the connected device reads back itself; a status border shows an entry with such an
+    /// id in green when the comparison source holds it too.
+    /// </summary>
+    internal static readonly HashSet<int> DeviceIds = new HashSet<int>();
+
+    internal static bool __un0s(int id)
+    {
+        return DeviceIds.Contains(id);
+    }
+}
