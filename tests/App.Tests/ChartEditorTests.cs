@@ -114,5 +114,36 @@ namespace App.Tests
 			Assert.Throws<ArgumentException>(() => a.Subtract(other, 2));
 			Assert.Throws<ArgumentException>(() => a.Subtract(new Matrix2<object, object>(2, 2), 2));
 		}
-	}
+	
+		[Fact]
+		public void StatusBorderFillsAnEntryByItsAlertAndTheComparisonSource()
+		{
+			EntryRecord plain = new EntryRecord { dirw = 7 };
+			EntryRecord alert = new EntryRecord { dirw = 8, gard = true };
+			DescriptorSet tune = new DescriptorSet(new[] { plain, alert });
+			AssertTopColour(174, 184, 240, new StatusBorderControl(plain, tune, ViewMode.CZYV600, null));
+			AssertTopColour(255, 193, 197, new StatusBorderControl(alert, tune, ViewMode.CZYV600, null));
+			AssertTopColour(207, 207, 207, new StatusBorderControl(plain, tune, ViewMode.Absolute, null));
+			Assert.Throws<ArgumentNullException>(() => new StatusBorderControl(plain, null, ViewMode.Absolute, tune));
+		}
+
+		private static void AssertTopColour(int r, int g, int b, Control control)
+		{
+			using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = System.Drawing.Point.Empty })
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(100, 200))
+			{
+				control.Size = bitmap.Size;
+				TextBox other = new TextBox { Top = 300 };
+				host.Controls.Add(control);
+				host.Controls.Add(other);
+				host.Show();
+				host.ActiveControl = other;
+				control.DrawToBitmap(bitmap, new System.Drawing.Rectangle(System.Drawing.Point.Empty, bitmap.Size));
+				System.Drawing.Color colour = bitmap.GetPixel(50, 3);
+				Assert.InRange(colour.R - r, -4, 4);
+				Assert.InRange(colour.G - g, -4, 4);
+				Assert.InRange(colour.B - b, -4, 4);
+			}
+		}
+}
 }
