@@ -1,11 +1,13 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// One entry of the tune data store (missing from the tree, written from its callers): its id in
-/// the store (dirw), whether it carries an alert (gard) and the kind of value it holds (dirx).
+/// One entry of the tune data store (missing from the tree, written from its callers): its name,
+/// its id in the store (dirw), whether it carries an alert (gard) and the kind of value it holds
+/// (dirx).
 /// </summary>
 internal sealed class EntryRecord
 {
+    public string Name;
     public int dirw;
     public bool gard;
     public LabeledValue2.FormatKind dirx;
@@ -15,6 +17,12 @@ internal sealed class EntryRecord
     /// id in green when the comparison source holds it too.
     /// </summary>
     internal static readonly HashSet<int> DeviceIds = new HashSet<int>();
+
+    /// <summary>The title an entry's panel shows: its name.</summary>
+    public string GetTitle()
+    {
+        return Name;
+    }
 
     internal static bool __un0s(int id)
     {

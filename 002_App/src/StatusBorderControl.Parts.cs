@@ -34,4 +34,17 @@ internal partial class StatusBorderControl
     {
         return System.Windows.Forms.ControlPaint.Light(color, 0.5f);
     }
+
+    /// <summary>
+    /// The font entry panels write their values in: the given control's font, made once and shared
+    /// by every panel.
+    /// </summary>
+    internal static System.Drawing.Font GetDefaultFont(System.Windows.Forms.Control control)
+    {
+        if (captionFont == null)
+        {
+            captionFont = new System.Drawing.Font(control.Font, System.Drawing.FontStyle.Regular);
+        }
+        return captionFont;
+    }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -125,6 +126,24 @@ namespace App.Tests
 			AssertTopColour(255, 193, 197, new StatusBorderControl(alert, tune, ViewMode.CZYV600, null));
 			AssertTopColour(207, 207, 207, new StatusBorderControl(plain, tune, ViewMode.Absolute, null));
 			Assert.Throws<ArgumentNullException>(() => new StatusBorderControl(plain, null, ViewMode.Absolute, tune));
+		}
+
+		[Fact]
+		public void InfoLinkPanelShowsItsEntrysTitleAndAValueBoxBeforeTheLink()
+		{
+			using (Form host = new Form())
+			{
+				InfoLinkPanel panel = new InfoLinkPanel(new EntryRecord { Name = "Idle speed" });
+				host.Controls.Add(panel);
+				host.Show();
+				Label title = panel.Controls.OfType<Label>().First(c => !(c is LinkLabel));
+				TextBox value = panel.Controls.OfType<TextBox>().Single();
+				LinkLabel link = panel.Controls.OfType<LinkLabel>().Single();
+				Assert.Equal("Idle speed", title.Text);
+				Assert.Equal("", link.Text);
+				Assert.Equal(link.Left, value.Right);
+				Assert.Equal(value.PreferredHeight, panel.Height);
+			}
 		}
 
 		private static void AssertTopColour(int r, int g, int b, Control control)
