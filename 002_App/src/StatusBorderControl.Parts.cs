@@ -11,9 +11,35 @@ internal partial class StatusBorderControl
         AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
     }
 
+    /// <summary>Called with the entry and its store when the cursor enters the entry.</summary>
+    internal System.Action<EntryRecord, DescriptorSet> mouseEntered;
+
+    /// <summary>The store the entry is shown from.</summary>
+    protected DescriptorSet helper
+    {
+        get { return primaryStyle; }
+    }
+
+    /// <summary>Whether the comparison source holds the entry as the same kind of value; every kind matches here.</summary>
+    protected virtual bool HasMatchingSourceType()
+    {
+        return true;
+    }
+
+    /// <summary>Shows the entry in another view state.</summary>
+    public virtual void ApplyMode(ViewMode mode)
+    {
+        stateKind = mode;
+        Invalidate();
+    }
+
     private void bchy(object sender, System.EventArgs e)
     {
         isHovered = true;
+        if (mouseEntered != null)
+        {
+            mouseEntered(model, helper);
+        }
         Invalidate();
     }
 
@@ -46,5 +72,15 @@ internal partial class StatusBorderControl
             captionFont = new System.Drawing.Font(control.Font, System.Drawing.FontStyle.Regular);
         }
         return captionFont;
+    }
+
+    /// <summary>A size in logical units (96 DPI) in device pixels, read through GDI+ as BaseForm does, since
+    /// Control.LogicalToDeviceUnits is missing on Mono.</summary>
+    protected new int LogicalToDeviceUnits(int value)
+    {
+        using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero))
+        {
+            return value * (int)System.Math.Round(graphics.DpiX) / 96;
+        }
     }
 }

@@ -146,6 +146,34 @@ namespace App.Tests
 			}
 		}
 
+		[Fact]
+		public void ColumnGridShowsATablesRowsAndWritesAnEditBackToTheStore()
+		{
+			ResourceTable.TypeBinding level = new ResourceTable.TypeBinding { Name = "Level", Index = 60, TargetType = typeof(int) };
+			ResourceTable table = new ResourceTable(ResourceTable.ResourceKind.None, false, new[] { level }, new[]
+			{
+				new ResourceTable.ResourceEntry { Address = "11", Code = 2, Arguments = new object[] { 7 } },
+				new ResourceTable.ResourceEntry { Address = "10", Code = 1, Arguments = new object[] { 5 } },
+			});
+			EntryRecord entry = new EntryRecord { Name = "Outputs", dirw = 1 };
+			DescriptorSet tune = new DescriptorSet(new[] { entry }, new System.Collections.Generic.Dictionary<string, ResourceTable> { { "Outputs", table } });
+			using (Form host = new Form())
+			{
+				ColumnGridView view = new ColumnGridView(entry, tune, table, new System.Collections.Generic.HashSet<string> { "11" }, ViewMode.Version1, null);
+				host.Controls.Add(view);
+				host.Show();
+				C1.Win.FlexGrid.C1FlexGrid grid = view.Controls.OfType<C1.Win.FlexGrid.C1FlexGrid>().Single();
+				Assert.Equal(3, grid.Rows.Count);
+				Assert.Equal("Level", grid.Cols[grid.Cols.Count - 1].Caption);
+				Assert.Equal("10", grid[1, 0]);
+				Assert.Equal(7, grid[2, 2]);
+				Assert.False(grid.Rows[2].AllowEditing);
+				grid[1, 2] = 9;
+				Assert.Equal(9, tune.GetInstallationConfigItems(table, false).Single(e => e.Code == 1).Arguments[0]);
+				Assert.Equal(5, tune.GetInstallationConfigItems(table, true).Single(e => e.Code == 1).Arguments[0]);
+			}
+		}
+
 		private static void AssertTopColour(int r, int g, int b, Control control)
 		{
 			using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = System.Drawing.Point.Empty })

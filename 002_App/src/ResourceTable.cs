@@ -1,0 +1,66 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// One configuration table of the tune (missing from the tree, written from its caller
+/// ColumnGridView): its kind, whether all of it is read-only, its argument columns and the entries
+/// it holds as read from the tune.
+/// </summary>
+internal sealed class ResourceTable
+{
+    internal enum ResourceKind
+    {
+        None,
+        JunctionBoxTwoWaySpeech,
+        IntelligentBypass,
+        IntelligentBypassV2,
+        JunctionBoxVsd_Link,
+        ComprehensiveConfiguration,
+        NonFixedConfiguration1,
+        DualConfiguration,
+        ControllerLed,
+        ExtendedConfiguration
+    }
+
+    /// <summary>One row: its address, its code (unique in the table), an optional severity and its arguments.</summary>
+    internal sealed class ResourceEntry
+    {
+        public string Address;
+        public int Code;
+        public int? Severity;
+        public object[] Arguments;
+
+        internal ResourceEntry Copy()
+        {
+            return new ResourceEntry { Address = Address, Code = Code, Severity = Severity, Arguments = (object[])Arguments.Clone() };
+        }
+    }
+
+    /// <summary>One argument column: its caption, its width in logical units, its value type and an optional list of values.</summary>
+    internal sealed class TypeBinding
+    {
+        public string Name;
+        public int Index;
+        public Type TargetType;
+        public IDictionary Lookup;
+    }
+
+    public readonly ResourceKind Kind2;
+    public readonly bool AllReadOnly;
+    private readonly List<TypeBinding> columns;
+    internal readonly List<ResourceEntry> Entries;
+
+    public ResourceTable(ResourceKind kind, bool allReadOnly, IEnumerable<TypeBinding> columns, IEnumerable<ResourceEntry> entries)
+    {
+        Kind2 = kind;
+        AllReadOnly = allReadOnly;
+        this.columns = new List<TypeBinding>(columns);
+        Entries = new List<ResourceEntry>(entries);
+    }
+
+    public IList<TypeBinding> GetTableDetails()
+    {
+        return columns;
+    }
+}
