@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -114,5 +115,82 @@ namespace App.Tests
 			Assert.Throws<ArgumentException>(() => a.Subtract(other, 2));
 			Assert.Throws<ArgumentException>(() => a.Subtract(new Matrix2<object, object>(2, 2), 2));
 		}
-	}
+	
+		[Fact]
+		public void StatusBorderFillsAnEntryByItsAlertAndTheComparisonSource()
+		{
+			EntryRecord plain = new EntryRecord { dirw = 7 };
+			EntryRecord alert = new EntryRecord { dirw = 8, gard = true };
+			DescriptorSet tune = new DescriptorSet(new[] { plain, alert });
+			AssertTopColour(174, 184, 240, new StatusBorderControl(plain, tune, ViewMode.CZYV600, null));
+			AssertTopColour(255, 193, 197, new StatusBorderControl(alert, tune, ViewMode.CZYV600, null));
+			AssertTopColour(207, 207, 207, new StatusBorderControl(plain, tune, ViewMode.Absolute, null));
+			Assert.Throws<ArgumentNullException>(() => new StatusBorderControl(plain, null, ViewMode.Absolute, tune));
+		}
+
+		[Fact]
+		public void InfoLinkPanelShowsItsEntrysTitleAndAValueBoxBeforeTheLink()
+		{
+			using (Form host = new Form())
+			{
+				InfoLinkPanel panel = new InfoLinkPanel(new EntryRecord { Name = "Idle speed" });
+				host.Controls.Add(panel);
+				host.Show();
+				Label title = panel.Controls.OfType<Label>().First(c => !(c is LinkLabel));
+				TextBox value = panel.Controls.OfType<TextBox>().Single();
+				LinkLabel link = panel.Controls.OfType<LinkLabel>().Single();
+				Assert.Equal("Idle speed", title.Text);
+				Assert.Equal("", link.Text);
+				Assert.Equal(link.Left, value.Right);
+				Assert.Equal(value.PreferredHeight, panel.Height);
+			}
+		}
+
+		[Fact]
+		public void ColumnGridShowsATablesRowsAndWritesAnEditBackToTheStore()
+		{
+			ResourceTable.TypeBinding level = new ResourceTable.TypeBinding { Name = "Level", Index = 60, TargetType = typeof(int) };
+			ResourceTable table = new ResourceTable(ResourceTable.ResourceKind.None, false, new[] { level }, new[]
+			{
+				new ResourceTable.ResourceEntry { Address = "11", Code = 2, Arguments = new object[] { 7 } },
+				new ResourceTable.ResourceEntry { Address = "10", Code = 1, Arguments = new object[] { 5 } },
+			});
+			EntryRecord entry = new EntryRecord { Name = "Outputs", dirw = 1 };
+			DescriptorSet tune = new DescriptorSet(new[] { entry }, new System.Collections.Generic.Dictionary<string, ResourceTable> { { "Outputs", table } });
+			using (Form host = new Form())
+			{
+				ColumnGridView view = new ColumnGridView(entry, tune, table, new System.Collections.Generic.HashSet<string> { "11" }, ViewMode.Version1, null);
+				host.Controls.Add(view);
+				host.Show();
+				C1.Win.FlexGrid.C1FlexGrid grid = view.Controls.OfType<C1.Win.FlexGrid.C1FlexGrid>().Single();
+				Assert.Equal(3, grid.Rows.Count);
+				Assert.Equal("Level", grid.Cols[grid.Cols.Count - 1].Caption);
+				Assert.Equal("10", grid[1, 0]);
+				Assert.Equal(7, grid[2, 2]);
+				Assert.False(grid.Rows[2].AllowEditing);
+				grid[1, 2] = 9;
+				Assert.Equal(9, tune.GetInstallationConfigItems(table, false).Single(e => e.Code == 1).Arguments[0]);
+				Assert.Equal(5, tune.GetInstallationConfigItems(table, true).Single(e => e.Code == 1).Arguments[0]);
+			}
+		}
+
+		private static void AssertTopColour(int r, int g, int b, Control control)
+		{
+			using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = System.Drawing.Point.Empty })
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(100, 200))
+			{
+				control.Size = bitmap.Size;
+				TextBox other = new TextBox { Top = 300 };
+				host.Controls.Add(control);
+				host.Controls.Add(other);
+				host.Show();
+				host.ActiveControl = other;
+				control.DrawToBitmap(bitmap, new System.Drawing.Rectangle(System.Drawing.Point.Empty, bitmap.Size));
+				System.Drawing.Color colour = bitmap.GetPixel(50, 3);
+				Assert.InRange(colour.R - r, -4, 4);
+				Assert.InRange(colour.G - g, -4, 4);
+				Assert.InRange(colour.B - b, -4, 4);
+			}
+		}
+}
 }
