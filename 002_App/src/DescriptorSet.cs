@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// found by their id, and its configuration tables, found by name, each with the entries as read
 /// and the entries as edited.
 /// </summary>
-internal sealed class DescriptorSet
+internal sealed partial class DescriptorSet
 {
     private readonly Dictionary<int, EntryRecord> entries = new Dictionary<int, EntryRecord>();
     private readonly Dictionary<string, ResourceTable> tables = new Dictionary<string, ResourceTable>();

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// its id in the store (dirw), whether it carries an alert (gard) and the kind of value it holds
 /// (dirx).
 /// </summary>
-internal sealed class EntryRecord
+internal sealed partial class EntryRecord
 {
     public string Name;
     public int dirw;

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// ColumnGridView): its kind, whether all of it is read-only, its argument columns and the entries
 /// it holds as read from the tune.
 /// </summary>
-internal sealed class ResourceTable
+internal sealed partial class ResourceTable
 {
     internal enum ResourceKind
     {
