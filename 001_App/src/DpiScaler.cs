@@ -13,4 +13,9 @@ internal static class DpiScaler
 	{
 		return Scale(value, dpi);
 	}
+
+	internal static int dvif(int value, int dpi)
+	{
+		return Scale(value, dpi);
+	}
 }

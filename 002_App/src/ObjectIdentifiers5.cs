@@ -12,6 +12,10 @@ internal static class ObjectIdentifiers5
     public static readonly NamePair2 chwj = new NamePair2(nameof(chwj), null);
     public static readonly NamePair2 chwm = new NamePair2(nameof(chwm), null);
     public static readonly NamePair2 chwn = new NamePair2(nameof(chwn), null);
+    public static readonly NamePair2 chww = new NamePair2(nameof(chww), null);
+    public static readonly NamePair2 chwx = new NamePair2(nameof(chwx), null);
+    public static readonly NamePair2 chwy = new NamePair2(nameof(chwy), null);
+    public static readonly NamePair2 chzs = new NamePair2(nameof(chzs), null);
     public static readonly NamePair2 chyd = new NamePair2(nameof(chyd), null);
     public static readonly NamePair2 chyf = new NamePair2(nameof(chyf), null);
     public static readonly NamePair2 chyg = new NamePair2(nameof(chyg), null);

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-public sealed partial class ResourcePickerForm : Form
+internal sealed partial class ResourcePickerForm : Form
 {
     private readonly DescriptorSet descriptorSet;
     private readonly List<TextSpan2> entries;
