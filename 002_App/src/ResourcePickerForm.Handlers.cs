@@ -33,10 +33,10 @@ internal sealed partial class ResourcePickerForm
     /// <summary>Shows the size of the table loaded.</summary>
     private void abjn()
     {
-        infoLabel.Text = string.Format(CultureInfo.CurrentCulture, "{0} x {1}", chartGrid.GetRowsExtent(), chartGrid.GetColumnsExtent());
+        infoLabel.Text = string.Format(CultureInfo.CurrentCulture, "{0} x {1}", chartGrid.AppModel.RowIndex.items.Length, chartGrid.AppModel.ColumnIndex.items.Length);
     }
 
-    /// <summary>The value unit picked from the grid's menu: kept and the table shown again in it.</summary>
+    /// <summary>The value unit picked from the grid's menu: kept, with the decimals shown, for the tables loaded next.</summary>
     private void abjm(ActionItem item)
     {
         diagnosticInfo = new DiagnosticInfo(item, chartGrid.GetDiagnosticInfo().fvxy);
@@ -94,10 +94,10 @@ internal sealed partial class ResourcePickerForm
                     return false;
                 }
                 string[] lines = Clipboard.GetText().Replace("\r", "").Split('\n');
-                for (int y = 0; y < lines.Length && top + y < chartGrid.GetRowsExtent(); y++)
+                for (int y = 0; y < lines.Length && top + y < chartGrid.AppModel.RowIndex.items.Length; y++)
                 {
                     string[] cells = lines[y].Split('\t');
-                    for (int x = 0; x < cells.Length && left + x < chartGrid.GetColumnsExtent(); x++)
+                    for (int x = 0; x < cells.Length && left + x < chartGrid.AppModel.ColumnIndex.items.Length; x++)
                     {
                         if (double.TryParse(cells[x], NumberStyles.Float, CultureInfo.CurrentCulture, out double value))
                         {
