@@ -72,7 +72,7 @@ sealed partial class MainForm4
 	{
 		InitializeComponent();
 		this.Icon = ResourceImages.GetIcon(new NamePair2(StringVault.Get(1551610763), null));
-		ToolStripTags.ApplyTheme(this);
+		ToolStripTags.Apply(this);
 
 		// Icons are 24 logical pixels scaled to the toolbar's DPI; the six extra pixels in num2
 		// allow for button padding, so at 96 DPI one button slot is 30.
@@ -87,10 +87,10 @@ sealed partial class MainForm4
 		tlbSelectAll.Image = ResourceImages.GetImage(new NamePair2(StringVault.Get(812383855), null), num);
 		tlbLayoutView.Image = ResourceImages.GetImage(ObjectIdentifiers5.LayoutView, num);
 		tlbMakeover.Image = ResourceImages.GetImage(new NamePair2(StringVault.Get(760511948), null), num);
-		tlbMakeover.Margin = MarginHelper.GetNewMargin(tlbMakeover.Margin, LogicalToDeviceUnits(25));
+		tlbMakeover.Margin = MarginHelper.zlc(tlbMakeover.Margin, LogicalToDeviceUnits(25));
 		tlbChartSetting.Image = ResourceImages.GetImage(new NamePair2(StringVault.Get(2084170094), null), num);
 		tlbRefresh.Image = ResourceImages.GetImage(new NamePair2(StringVault.Get(1464877520), null), num);
-		tlbRefresh.Margin = MarginHelper.GetNewMargin(tlbRefresh.Margin, LogicalToDeviceUnits(25));
+		tlbRefresh.Margin = MarginHelper.zlc(tlbRefresh.Margin, LogicalToDeviceUnits(25));
 		tlbMarkPoint.Image = ResourceImages.GetImage(new NamePair2(StringVault.Get(689944627), null), num);
 		tlbIncTimeStamp.Image = ResourceImages.GetImage(new NamePair2(StringVault.Get(457343489), null), num);
 		tlbScaleChangeMarker.Image = ResourceImages.GetImage(new NamePair2(StringVault.Get(1978357338), null), num);
@@ -106,7 +106,7 @@ sealed partial class MainForm4
 		tlbFrAppear.Image = ResourceImages.GetImage(ObjectIdentifiers5.Eye, num);
 		// Pushes the eye button past five icon slots plus 12 pixels, e.g. 30 * 5 + 12 = 162 at 96
 		// DPI.
-		tlbFrAppear.Margin = MarginHelper.GetNewMargin(tlbFrAppear.Margin, num2 * 5 + 12);
+		tlbFrAppear.Margin = MarginHelper.zlc(tlbFrAppear.Margin, num2 * 5 + 12);
 		tlbSelRange.Image = ResourceImages.GetImage(ObjectIdentifiers5.RowsSelect, num);
 		tlbCopyRange.Image = ResourceImages.GetImage(ObjectIdentifiers5.ToCopy, num);
 		tlbChartZoom.Image = ResourceImages.GetImage(new NamePair2(StringVault.Get(1604451355), null), num);
@@ -142,7 +142,7 @@ sealed partial class MainForm4
 		double num;
 		Quantity t;
 
-		if (UserSettings.Default().TryGetValue(StatusCodes2.TertiaryStatus, out DiagnosticInfo info))
+		if (UserSettings.bmbd().TryGetValue(StatusCodes2.TertiaryStatus, out DiagnosticInfo info))
 		{
 			// A stored unit overrides the inHg default for every pressure box below.
 			pressureUnit = (UnitDefinition<PressureUnit>)info.fvxz();

@@ -2,7 +2,7 @@
 /// Names of the editors' shared toolbar images (missing from the tree, written from its callers).
 /// The images are not in the tree, so each name stands for a blank placeholder.
 /// </summary>
-internal static class ObjectIdentifiers5
+internal static partial class ObjectIdentifiers5
 {
     public static readonly NamePair2 AppIcon = new NamePair2(nameof(AppIcon), null);
     public static readonly NamePair2 BrandIcon = new NamePair2(nameof(BrandIcon), null);

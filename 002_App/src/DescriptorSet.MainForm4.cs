@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The tune data store. This part holds the entries' values as the table editor window MainForm4
+/// reads them: a quantity or a text, found through the entry with the given id.
+/// </summary>
+internal sealed partial class DescriptorSet
+{
+    public List<string> GetTableNames()
+    {
+        return new List<string>(tables.Keys);
+    }
+
+    public EntryRecord GetQuantityField(int id)
+    {
+        return entries[id];
+    }
+
+    public EntryRecord GetTextField(int id)
+    {
+        return entries[id];
+    }
+
+    /// <summary>A quantity entry's value, in the given unit when one is given. An entry holds one value, as read and as edited.</summary>
+    public Quantity GetValue(EntryRecord field, ActionItem unit, bool asRead)
+    {
+        Quantity value = (Quantity)field.Value;
+        return unit == null ? value : new Quantity(value.GetValue(unit), unit);
+    }
+
+    /// <summary>A text entry's value.</summary>
+    public string GetValue(EntryRecord field, bool asRead)
+    {
+        return (string)field.Value;
+    }
+}
