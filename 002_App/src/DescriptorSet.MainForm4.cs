@@ -2,13 +2,13 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The tune data store. This part holds the entries' values as the table editor window MainForm4
-/// reads them: a quantity or a text, found through the entry with the given id.
+/// reads them: a quantity, a text or a table, found through the entry with the given id.
 /// </summary>
 internal sealed partial class DescriptorSet
 {
-    public List<string> GetTableNames()
+    public IEnumerable<EntryRecord> GetEntries()
     {
-        return new List<string>(tables.Keys);
+        return entries.Values;
     }
 
     public EntryRecord GetQuantityField(int id)

@@ -204,6 +204,7 @@ sealed partial class MainForm4
 		chkHeader.Name = "chkHeader";
 		chkHeader.Size = new Size(20, 20);
 		cbLogChoose.DropDownStyle = ComboBoxStyle.DropDownList;
+		cbLogChoose.SelectedIndexChanged += cbLogChoose_SelectedIndexChanged;
 		txt_ReqPres_Unit.ReadOnly = true;
 		txt_RecPres.ReadOnly = true;
 		btnExport.Enabled = false;

@@ -6,11 +6,19 @@ using C1.Win.FlexGrid;
 
 /// <summary>
 /// The table editor window's handlers (missing from the tree, written from how the form uses them):
-/// the layout buttons it sets before laying out the grid, and the grid's selection, copy, paste,
+/// the log choice that loads a log into the grid, the layout buttons it sets before laying out the grid, and the grid's selection, copy, paste,
 /// undo, revert and edit handlers. An enabled export button marks unsaved edits.
 /// </summary>
 sealed partial class MainForm4
 {
+	/// <summary>The chosen log's table goes into the grid, with two decimals, and its name into the title.</summary>
+	void cbLogChoose_SelectedIndexChanged(object sender, EventArgs e)
+	{
+		NamedMetrics metric = metrics[cbLogChoose.SelectedIndex];
+		lblTitle.Text = metric.Name;
+		GridCtrl.LoadDataSet(metric.Data, 2, true, null, null, null, null);
+	}
+
 	/// <summary>The mark button marks points on the chart, so it shows only with a chart.</summary>
 	void Show_MarkButton()
 	{

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using C1.Win.FlexGrid;
 
 sealed partial class MainForm4
-	: Form
+	: BaseForm
 {
 	readonly DescriptorSet descriptors;
 	readonly List<NamedMetrics> metrics;
@@ -76,7 +76,7 @@ sealed partial class MainForm4
 
 		// Icons are 24 logical pixels scaled to the toolbar's DPI; the six extra pixels in num2
 		// allow for button padding, so at 96 DPI one button slot is 30.
-		int num = DpiScaler.Scale(24, tlsMain.DeviceDpi);
+		int num = DpiScaler.Scale(24, DeviceDpi);
 		int num2 = num + 6;
 		tlsMain.SuspendLayout();
 		tlsMain.ImageScalingSize = new Size(num, num);
