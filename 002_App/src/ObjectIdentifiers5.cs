@@ -4,6 +4,16 @@
 /// </summary>
 internal static class ObjectIdentifiers5
 {
+    public static readonly NamePair2 ToolIcon1 = new NamePair2(nameof(ToolIcon1), null);
+    public static readonly NamePair2 ToolIcon2 = new NamePair2(nameof(ToolIcon2), null);
+    public static readonly NamePair2 ToolIcon3 = new NamePair2(nameof(ToolIcon3), null);
+    public static readonly NamePair2 ToolIcon4 = new NamePair2(nameof(ToolIcon4), null);
+    public static readonly NamePair2 ToolIcon5 = new NamePair2(nameof(ToolIcon5), null);
+    public static readonly NamePair2 ToolIcon6 = new NamePair2(nameof(ToolIcon6), null);
+    public static readonly NamePair2 ToolIcon7 = new NamePair2(nameof(ToolIcon7), null);
+    public static readonly NamePair2 ToolIcon8 = new NamePair2(nameof(ToolIcon8), null);
+    public static readonly NamePair2 ToolIcon9 = new NamePair2(nameof(ToolIcon9), null);
+    public static readonly NamePair2 ToolIcon10 = new NamePair2(nameof(ToolIcon10), null);
     public static readonly NamePair2 AppIcon = new NamePair2(nameof(AppIcon), null);
     public static readonly NamePair2 BrandIcon = new NamePair2(nameof(BrandIcon), null);
     public static readonly NamePair2 chvu = new NamePair2(nameof(chvu), null);
