@@ -1,20 +1,18 @@
 /// <summary>
-/// One table of a strike schedule (missing from the tree, written from its callers): the name it is
-/// listed under and the configuration table it stands for.
+/// One table of a strike schedule (missing from the tree, written from its callers): the tune's
+/// entry that holds it, listed by the entry's name.
 /// </summary>
 internal sealed class Attribute2
 {
-    public readonly string Name;
-    public readonly ResourceTable Table;
+    public readonly EntryRecord Entry;
 
-    public Attribute2(string name, ResourceTable table)
+    public Attribute2(EntryRecord entry)
     {
-        Name = name;
-        Table = table;
+        Entry = entry;
     }
 
     public override string ToString()
     {
-        return Name;
+        return Entry.Name;
     }
 }

@@ -1,72 +1,73 @@
 using System;
-using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using C1.Win.FlexGrid;
 
 // The table editor window's handlers (missing from the tree, written from how the window uses
-// them): the grid shows the chosen table of the descriptor set as edited, one row per entry and one
-// column per argument; saving writes the grid back into the set.
+// them): the chart grid shows the chosen table of the tune as last saved, with as many decimals as
+// the first box gives; the second box is the step of the grid's increase and decrease. Saving
+// stores the grid's table in the descriptor set; revert goes back to the table as read.
 internal sealed partial class MainForm6
 {
     private Attribute2 SelectedAttribute => (Attribute2)this.attributeComboBox.SelectedItem;
 
     private void RefreshTable()
     {
-        ResourceTable table = this.SelectedAttribute.Table;
-        IList<ResourceTable.ResourceEntry> entries = this.descriptorSet.GetInstallationConfigItems(table, false);
-        IList<ResourceTable.TypeBinding> columns = table.GetTableDetails();
-        C1FlexGrid grid = this.chartGrid.DataGrid;
-        grid.Rows.Count = entries.Count + 1;
-        grid.Cols.Count = columns.Count + 1;
-        grid.Rows.Fixed = 1;
-        grid.Cols.Fixed = 1;
-        for (int c = 0; c < columns.Count; c++)
-            grid[0, c + 1] = columns[c].Name;
-        for (int r = 0; r < entries.Count; r++)
-        {
-            grid[r + 1, 0] = entries[r].Address;
-            for (int c = 0; c < columns.Count; c++)
-                grid[r + 1, c + 1] = entries[r].Arguments[c];
-        }
+        Matrix2<object, object> table = this.descriptorSet.GetChart(this.SelectedAttribute.Entry, false);
+        this.chartGrid.LoadDataSet(table, (byte)this.firstNumericUpDown.Value, !table.IsFrozen, null, null, null, null);
+        this.chartGrid.ClearHistory();
     }
 
-    // The selection changed: the labels follow it.
+    // The selection changed.
     private void RefreshTable(C1FlexGrid grid, int c1, int r1, int c2, int r2)
     {
         this.RefreshLabels();
     }
 
-    // Paste is the one edit the window does itself: the clipboard's tab-separated text goes in from
-    // the selection's top-left cell; every other edit is left to the grid.
+    // The grid's edit commands: paste, interpolate, and increase or decrease by the step.
     private bool RefreshTable(FlexCell operation)
     {
-        if (operation != FlexCell.PASTE || !this.CanEdit() || !Clipboard.ContainsText())
-            return false;
-        C1FlexGrid grid = this.chartGrid.DataGrid;
-        CellRange selection = grid.Selection;
-        string[] lines = Clipboard.GetText().TrimEnd('\r', '\n').Split('\n');
-        for (int i = 0; i < lines.Length && selection.r1 + i < grid.Rows.Count; i++)
+        CellRange selection = this.chartGrid.DataGrid.Selection;
+        switch (operation)
         {
-            string[] cells = lines[i].TrimEnd('\r').Split('\t');
-            for (int j = 0; j < cells.Length && selection.c1 + j < grid.Cols.Count; j++)
-                grid[selection.r1 + i, selection.c1 + j] = cells[j];
+            case FlexCell.PASTE:
+                if (!Clipboard.ContainsText())
+                    return false;
+                string[] lines = Clipboard.GetText().TrimEnd('\r', '\n').Split('\n');
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    string[] cells = lines[i].TrimEnd('\r').Split('\t');
+                    for (int j = 0; j < cells.Length; j++)
+                        this.chartGrid.SetCellValue(selection.r1 - 1 + i, selection.c1 - 1 + j, double.Parse(cells[j], CultureInfo.CurrentCulture), true, double.NaN);
+                }
+                return true;
+            case FlexCell.INCREASE:
+            case FlexCell.DECREASE:
+                double step = (double)this.secondNumericUpDown.Value * (operation == FlexCell.INCREASE ? 1 : -1);
+                for (int r = selection.r1; r <= selection.r2; r++)
+                {
+                    for (int c = selection.c1; c <= selection.c2; c++)
+                        this.chartGrid.SetCellValue(r - 1, c - 1, this.chartGrid.GetNumericCell(r, c) + step, true, double.NaN);
+                }
+                return true;
+            case FlexCell.INTERPOLATE:
+                this.chartGrid.InterpolateCells(true, true);
+                return true;
         }
-        this.OnValueChanged();
-        return true;
+        return false;
     }
 
     private void RefreshLabels()
     {
-        C1FlexGrid grid = this.chartGrid.DataGrid;
-        this.firstNumericUpDown.Value = grid.Rows.Count - grid.Rows.Fixed;
-        this.secondNumericUpDown.Value = grid.Cols.Count - grid.Cols.Fixed;
-        this.statusLabel.Text = this.SelectedAttribute.Name;
+        this.thirdLabel.Text = this.chartGrid.GetPrimaryTitle();
+        this.statusLabel.Text = this.chartGrid.GetSecondaryTitle();
     }
 
+    // Asked by the grid's revert item: there is something to revert once edits were saved.
     private bool CanEdit()
     {
-        return !this.SelectedAttribute.Table.AllReadOnly;
+        return this.descriptorSet.IsChartEdited(this.SelectedAttribute.Entry);
     }
 
     private void OnRefresh()
@@ -91,33 +92,34 @@ internal sealed partial class MainForm6
             {
                 if (c > selection.c1)
                     text.Append('\t');
-                text.Append(grid[r, c]);
+                text.Append(this.chartGrid.GetNumericCell(r, c).ToString(CultureInfo.CurrentCulture));
             }
             text.AppendLine();
         }
-        if (text.Length > 0)
-            Clipboard.SetText(text.ToString());
+        Clipboard.SetText(text.ToString());
     }
 
-    // The grid's paste menu item.
+    // The grid's paste item.
     private void OnClear()
     {
         this.RefreshTable(FlexCell.PASTE);
     }
 
-    // Undo drops the unsaved edits: the grid goes back to the table as last saved.
+    // Ctrl+Z: takes back the last edit, if there is one.
     private bool CanRunCommand()
     {
-        if (!this.saveButton.Enabled)
+        if (this.chartGrid.EditHistory.Count == 0)
             return false;
-        this.RefreshTable();
-        this.saveButton.Enabled = false;
+        this.chartGrid.UndoLastEdit();
         return true;
     }
 
+    // The grid's revert item: back to the table as read from the tune.
     private void OnRedo()
     {
-        this.CanRunCommand();
+        this.descriptorSet.RevertChart(this.SelectedAttribute.Entry);
+        this.RefreshTable();
+        this.saveButton.Enabled = false;
     }
 
     private void OnValueChanged()
@@ -127,14 +129,8 @@ internal sealed partial class MainForm6
 
     private void OnSaveClick(object sender, EventArgs e)
     {
-        ResourceTable table = this.SelectedAttribute.Table;
-        IList<ResourceTable.ResourceEntry> entries = this.descriptorSet.GetInstallationConfigItems(table, false);
-        C1FlexGrid grid = this.chartGrid.DataGrid;
-        for (int r = 0; r < entries.Count; r++)
-        {
-            for (int c = 1; c < grid.Cols.Count; c++)
-                this.descriptorSet.SetInstallationConfigItems(table, entries[r], c - 1, grid[r + 1, c]);
-        }
+        this.descriptorSet.SetChart(this.SelectedAttribute.Entry, this.chartGrid.CreateDataSet<object, object>());
+        this.chartGrid.ClearHistory();
         this.saveButton.Enabled = false;
     }
 }

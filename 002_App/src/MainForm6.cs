@@ -8,7 +8,7 @@ using i2 = System.Int32;
 using i5 = System.Action;
 using i6 = System.Func<bool>;
 
-internal sealed partial class MainForm6 : Form
+internal sealed partial class MainForm6 : BaseForm
 {
     private readonly DescriptorSet descriptorSet;
     private IContainer components;
@@ -66,7 +66,7 @@ internal sealed partial class MainForm6 : Form
         ToolStrip editToolStrip = this.editToolStrip;
         // a is the icon edge in device pixels: 24 logical pixels scaled for the DPI the toolbar is
         // actually shown at. Both strips use this same value so their buttons line up.
-        i2 a = DpiScaler.Scale(24, ((Control)this.viewToolStrip).DeviceDpi);
+        i2 a = DpiScaler.Scale(24, this.DeviceDpi);
         // b is the width reserved per button: the icon plus 6 pixels. At a = 24, b is 30, so
         // editButton4 is pushed out by 5 × 30 + 12 = 162 pixels, about five buttons' worth of gap.
         i2 b = a + 6;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The tables of a tune the table editor window offers (missing from the tree, written from its
-/// callers): one attribute per configuration table of the descriptor set.
+/// callers): one attribute per entry of the descriptor set that holds a table of values.
 /// </summary>
 internal sealed class StrikeSchedule
 {
@@ -10,9 +10,9 @@ internal sealed class StrikeSchedule
 
     public StrikeSchedule(DescriptorSet descriptors)
     {
-        foreach (string name in descriptors.GetTableNames())
+        foreach (EntryRecord entry in descriptors.GetChartEntries())
         {
-            Attributes.Add(new Attribute2(name, descriptors.GetTable(name)));
+            Attributes.Add(new Attribute2(entry));
         }
     }
 }
