@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 
-public readonly partial struct SeriesSet : IPoint<DateTime>, IEquatable<IPoint<DateTime>>, IEquatable<SeriesSet>
+internal readonly partial struct SeriesSet : IPair<DateTime>, IEquatable<IPair<DateTime>>, IEquatable<SeriesSet>
 {
 	public SeriesSet(DateTime from, DateTime to)
 	{
@@ -24,7 +24,7 @@ public readonly partial struct SeriesSet : IPoint<DateTime>, IEquatable<IPoint<D
 		return !(left == right);
 	}
 
-	public bool Equals(IPoint<DateTime> other)
+	public bool Equals(IPair<DateTime> other)
 	{
 		// Unlike Equals(object), this overload throws on null instead of returning false.
 		bool flag = other == null;

@@ -35,7 +35,7 @@ internal sealed partial class TrackingSession : ObservableNode
     /// <summary>
     /// A concurrent queue lets points be added from other threads while the UI thread drains them.
     /// </summary>
-    public readonly ConcurrentQueue<Tuple<double, double, TimedValue>> PendingPoints = new ConcurrentQueue<Tuple<double, double, TimedValue>>();
+    public readonly ConcurrentQueue<Tuple<double, double, TimedValue2>> PendingPoints = new ConcurrentQueue<Tuple<double, double, TimedValue2>>();
 
     public TrackingSession(SessionClock clock)
     {
@@ -53,7 +53,7 @@ internal sealed partial class TrackingSession : ObservableNode
 
     public sealed class SampleBin
     {
-        public readonly List<TimedValue> Items = new List<TimedValue>();
+        public readonly List<TimedValue2> Items = new List<TimedValue2>();
         /// <summary>
         /// The statistics start as NaN so that an empty bin shows no value rather than zero.
         /// </summary>
