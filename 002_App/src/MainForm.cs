@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-internal sealed partial class MainForm : Form
+internal sealed partial class MainForm : BaseForm
 {
     private readonly DescriptorSet descriptorSet;
     private readonly List<TextSpan> textSpans;
@@ -58,7 +58,7 @@ internal sealed partial class MainForm : Form
         ToolStripTags.Apply(this);
         // The icon size is scaled to the toolstrip's DPI, so 24 logical pixels become 48 at 192
         // DPI. The image margin adds 6 device pixels.
-        int iconSize = DpiScaler.dvif(24, chartToolStrip.DeviceDpi);
+        int iconSize = DpiScaler.dvif(24, DeviceDpi);
         int imageMargin = iconSize + 6;
 
         // Layout is suspended while images and margins change so the strip is laid out only once.
