@@ -7,6 +7,8 @@ using Xunit;
 
 namespace App.Tests
 {
+	using MainForm = ns0.MainForm;
+
 	public class MainFormTests
 	{
 		private static string WriteTune()
