@@ -13,9 +13,6 @@ internal static partial class ResourceImages
 
     internal static Icon aelt(NamePair2 name, int[] sizes)
     {
-        using (Bitmap blank = new Bitmap(16, 16))
-        {
-            return Icon.FromHandle(blank.GetHicon());
-        }
+        return GetIcon(name, sizes);
     }
 }

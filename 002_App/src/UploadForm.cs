@@ -18,11 +18,11 @@ internal sealed partial class UploadForm : System.Windows.Forms.Form {
     private System.ComponentModel.IContainer components = null;
     public UploadForm() {
         InitializeComponent();
-        base.Icon = ResourceImages.LoadIcon(new NamePair2(SecureStrings.Get(1218495415), SecureStrings.Get(265632481)), System.Array.Empty<int>());
+        base.Icon = ResourceImages.GetIcon(new NamePair2(SecureStrings.Get(1218495415), SecureStrings.Get(265632481)), System.Array.Empty<int>());
     }
     public UploadForm(string report, string attachmentPath) {
         InitializeComponent();
-        base.Icon = ResourceImages.LoadIcon(new NamePair2(SecureStrings.Get(2002752347), SecureStrings.Get(344429689)), System.Array.Empty<int>());
+        base.Icon = ResourceImages.GetIcon(new NamePair2(SecureStrings.Get(2002752347), SecureStrings.Get(344429689)), System.Array.Empty<int>());
         reportText = report;
         attachmentTextBox.Text = attachmentPath;
     }
