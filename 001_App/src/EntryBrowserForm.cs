@@ -26,8 +26,8 @@ internal sealed partial class EntryBrowserForm : Form
 		this.entryMenu.SuspendLayout();
 		// Icons are sized to the menu's image scaling width, so they follow the configured size of
 		// the strip.
-		this.firstMenuItem.Image = IconFactory.avik(Descriptors.Descriptor26, this.entryMenu.ImageScalingSize.Width);
-		this.secondMenuItem.Image = IconFactory.avik(Descriptors.Descriptor27, this.entryMenu.ImageScalingSize.Width);
+		this.firstMenuItem.Image = IconFactory.avik(IconDescriptors.Descriptor26, this.entryMenu.ImageScalingSize.Width);
+		this.secondMenuItem.Image = IconFactory.avik(IconDescriptors.Descriptor27, this.entryMenu.ImageScalingSize.Width);
 		this.entryMenu.ResumeLayout();
 		this.deviceServices = deviceServices;
 		this.duhb();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-public sealed partial class OptionsForm : System.Windows.Forms.Form
+internal sealed partial class OptionsForm : System.Windows.Forms.Form
 {
     // Private members of OptionsForm class //
     private readonly SessionRecord LogForChart;
@@ -33,7 +33,7 @@ public sealed partial class OptionsForm : System.Windows.Forms.Form
         InitializeComponent();
         // The icon is set after InitializeComponent so it replaces whatever the designer code
         // assigned.
-        this.Icon = IconFactory.Create(new IconSource(StringLookup2.Get(126830354), StringLookup2.Get(913426873)), Array.Empty<int>());
+        this.Icon = IconFactory.Load(new IconSource(StringLookup2.Get(126830354), StringLookup2.Get(913426873)), Array.Empty<int>());
         LogForChart = log;
         myCheckList = checkList;
         myTitle = title;
