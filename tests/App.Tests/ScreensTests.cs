@@ -65,5 +65,18 @@ namespace App.Tests
 				Assert.True(form.acceptButton.Enabled);
 			}
 		}
+
+		[Fact]
+		public void VehicleInfoPanelShowsTheIdentifiersTheTuneKeeps()
+		{
+			ns60.Device ecm = new ns60.Device(ns60.ItemKind.const_39, ns15.ModuleKind.const_4, "1G1YY22G965100001", "SN42", "12345678");
+			using (ns20.Control1 panel = new ns20.Control1(ecm, new Options.DiagnosticSession()))
+			{
+				Assert.Equal("VIN", panel.InfoGrid[0, 1].Value);
+				Assert.Equal("1G1YY22G965100001", panel.InfoGrid[1, 1].Value);
+				Assert.Equal("SN42", panel.InfoGrid[1, 2].Value);
+				Assert.Equal("12345678", panel.InfoGrid[1, 3].Value);
+			}
+		}
 	}
 }

@@ -96,14 +96,17 @@ namespace ns15
 	}
 
 	/// <summary>
-	/// What an InfoReader can find: flag_1 the VIN, flag_2 the serial, flag_5 the OS, flag_12
-	/// the controller's notes (a list of PropertyEntry).
+	/// What an InfoReader can find: flag_1 the VIN, flag_2 the serial, flag_4 the security key,
+	/// flag_5 the OS, flag_6 the CVNs (a list of CvnRecord), flag_12 the controller's notes (a list
+	/// of PropertyEntry).
 	/// </summary>
 	internal enum InfoKey
 	{
 		flag_1 = 1,
 		flag_2 = 2,
+		flag_4 = 4,
 		flag_5 = 5,
+		flag_6 = 6,
 		flag_12 = 12
 	}
 }

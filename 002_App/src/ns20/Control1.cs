@@ -6,6 +6,7 @@ using ns15;
 using ns16;
 using ns21;
 using ns27;
+using ns37;
 using Options;
 
 namespace ns20

@@ -26,6 +26,24 @@ namespace ns37
 		internal static readonly List<LookupEntry> list_0 = new List<LookupEntry>();
 
 		/// <summary>
+		/// True when the table knows the operating system.
+		/// </summary>
+		internal static bool smethod_1(string os)
+		{
+			return ns60.EditorUtilities.smethod_549(os);
+		}
+
+		/// <summary>
+		/// The text shown with the operating system: the last field of its first entry.
+		/// </summary>
+		internal static string smethod_4(string os)
+		{
+			long number = ns60.EditorUtilities.smethod_1404(os);
+			IList<string> fields = list_0.Find(entry => entry.int_0 == number).ilist_0;
+			return fields[fields.Count - 1];
+		}
+
+		/// <summary>
 		/// A command key written as a number (decimal, or hex after "0x"); 0 when it isn't one.
 		/// </summary>
 		internal static ushort smethod_2(string text)

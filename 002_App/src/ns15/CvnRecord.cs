@@ -1,0 +1,38 @@
+namespace ns15
+{
+	/// <summary>
+	/// One calibration verification number a controller reports (InfoKey.flag_6): the module it
+	/// belongs to (method_12), the calibration ID (method_4) and the CVN itself (method_9, 0 where
+	/// none was given).
+	/// </summary>
+	internal sealed class CvnRecord
+	{
+		private readonly string module;
+
+		private readonly string calibrationId;
+
+		private readonly long cvn;
+
+		public CvnRecord(string module, string calibrationId, long cvn)
+		{
+			this.module = module;
+			this.calibrationId = calibrationId;
+			this.cvn = cvn;
+		}
+
+		internal string method_12()
+		{
+			return this.module;
+		}
+
+		internal string method_4()
+		{
+			return this.calibrationId;
+		}
+
+		internal long method_9()
+		{
+			return this.cvn;
+		}
+	}
+}
