@@ -78,5 +78,26 @@ namespace App.Tests
 				Assert.Equal("12345678", panel.InfoGrid[1, 3].Value);
 			}
 		}
+
+		[Fact]
+		public void ValueRowEditorStepsTheSelectionShowsPercentAndUndoes()
+		{
+			double[] values = { 10, 20, 30, 40 };
+			ns11.IAxisValue unit = ns60.EditorUtilities.smethod_3302("rpm");
+			using (ns35.Form18 form = new ns35.Form18("Row", "Idle", (double[])values.Clone(), values, new App.Vehicles.SeriesInfo(), unit, ns49.EditMode.const_1, null))
+			{
+				form.grid.Select(0, 1, 0, 2);
+				form.stepTextBox.Text = "5";
+				form.OnViewOneClicked(form.incrementButton, EventArgs.Empty);
+				Assert.Equal(new double[] { 10, 25, 35, 40 }, values);
+				Assert.Equal(25.0, form.grid[0, 1]);
+				form.OnPercentModeClicked(form.percentModeButton, EventArgs.Empty);
+				Assert.Equal(25.0, form.grid[0, 1]);
+				Assert.False(form.incrementButton.Enabled);
+				form.OnUndoClicked(form.undoButton, EventArgs.Empty);
+				Assert.Equal(new double[] { 10, 20, 30, 40 }, values);
+				Assert.False(form.undoButton.Enabled);
+			}
+		}
 	}
 }
