@@ -6,4 +6,15 @@ using System.Drawing;
 internal sealed class ColorHolder
 {
 	private Color color;
+
+	/// <summary>The text of a disabled item.</summary>
+	internal Color dqkg()
+	{
+		return color;
+	}
+
+	internal void dqkg(Color value)
+	{
+		color = value;
+	}
 }

@@ -10,4 +10,37 @@ internal sealed class ColorPalette2
 	private Color secondary;
 
 	private Color tertiary;
+
+	/// <summary>The fill.</summary>
+	internal Color yrj()
+	{
+		return primary;
+	}
+
+	internal void yrj(Color value)
+	{
+		primary = value;
+	}
+
+	/// <summary>The border.</summary>
+	internal Color yrk()
+	{
+		return secondary;
+	}
+
+	internal void yrk(Color value)
+	{
+		secondary = value;
+	}
+
+	/// <summary>The text.</summary>
+	internal Color yrl()
+	{
+		return tertiary;
+	}
+
+	internal void yrl(Color value)
+	{
+		tertiary = value;
+	}
 }

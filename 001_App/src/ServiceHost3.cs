@@ -171,4 +171,70 @@ internal sealed class ServiceHost3
 		// throwing. A throw here leaves no usable host.
 		builder.__n5fb2f7cb34f4b627c9d92ba0(this);
 	}
+
+	/// <summary>Colours of status strip.</summary>
+	internal ActivityMonitor dyfq()
+	{
+		return activityMonitor;
+	}
+
+	/// <summary>Colours of menu strip.</summary>
+	internal TabColorScheme dyfw()
+	{
+		return tabColorScheme;
+	}
+
+	/// <summary>Colours of drop-down menus.</summary>
+	internal ButtonPalette dyfx()
+	{
+		return buttonPalette;
+	}
+
+	/// <summary>Colours of disabled drop-down items.</summary>
+	internal ColorHolder dyfy()
+	{
+		return colorHolder;
+	}
+
+	/// <summary>Colours of hovered drop-down items.</summary>
+	internal ChangeNotifier dyfz()
+	{
+		return changeNotifier;
+	}
+
+	/// <summary>Colours of hovered top-level menu items and tool strip buttons.</summary>
+	internal ColorPalette2 dyga()
+	{
+		return colorPalette2;
+	}
+
+	/// <summary>Colours of tool strips.</summary>
+	internal ColorPalette dygb()
+	{
+		return colorPalette;
+	}
+
+	/// <summary>Colours of checked tool strip buttons.</summary>
+	internal ButtonColors dygc()
+	{
+		return buttonColors1;
+	}
+
+	/// <summary>Colours of hovered checked tool strip buttons.</summary>
+	internal BorderColorHolder dygd()
+	{
+		return borderColorHolder;
+	}
+
+	/// <summary>Colours of pressed tool strip buttons.</summary>
+	internal ValueProvider dygg()
+	{
+		return valueProvider1;
+	}
+
+	/// <summary>Colours of the pressed overflow button.</summary>
+	internal EventSink dygo()
+	{
+		return eventSink;
+	}
 }
