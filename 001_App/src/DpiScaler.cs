@@ -18,4 +18,9 @@ internal static class DpiScaler
 	{
 		return Scale(value, dpi);
 	}
+
+	internal static int djqi(int value, int dpi)
+	{
+		return Scale(value, dpi);
+	}
 }

@@ -11,6 +11,11 @@ internal static class IconFactory
 		return ResourceImages.GetImage(source, size);
 	}
 
+	internal static Icon Create(IconSource source, int[] sizes)
+	{
+		return ResourceImages.GetIcon(source, sizes);
+	}
+
 	internal static Icon Load(IconSource source, int[] sizes)
 	{
 		return ResourceImages.GetIcon(source, sizes);

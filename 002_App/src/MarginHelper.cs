@@ -9,6 +9,12 @@ internal static class MarginHelper
         return zlc(margin, left);
     }
 
+    /// <summary>The palette editor's name for zlc.</summary>
+    internal static Padding Offset(Padding margin, int left)
+    {
+        return zlc(margin, left);
+    }
+
     /// <summary>The table editor's name for zlc.</summary>
     internal static Padding Extend(Padding margin, int left)
     {
