@@ -17,4 +17,22 @@ internal class GradientSettings
 
     private System.Drawing.Drawing2D.LinearGradientMode gradientMode =
         System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
+
+    public System.Drawing.Color StartColor
+    {
+        get { return startColor; }
+        set { startColor = value; }
+    }
+
+    public System.Drawing.Color EndColor
+    {
+        get { return endColor; }
+        set { endColor = value; }
+    }
+
+    public System.Drawing.Drawing2D.LinearGradientMode GradientMode
+    {
+        get { return gradientMode; }
+        set { gradientMode = value; }
+    }
 }

@@ -11,7 +11,7 @@ namespace Descriptors
         #region constructor
 
         /// <inheritdoc/>
-        public GradientPanel(Naming.PanelDefinition definition) : base(definition)
+        public GradientPanel(DockPanel definition) : base(definition)
         {
             // Double buffering together with painting everything in WM_PAINT avoids flicker from
             // the full-surface gradient, and ResizeRedraw repaints the whole gradient after every
@@ -63,7 +63,7 @@ namespace Descriptors
         #region meths
 
         /// <inheritdoc/>
-        protected override Handshake.Element FindItemAt(Point point)
+        protected override IShutdownNotifier FindItemAt(Point point)
         {
             foreach (var side in App.Chat.AddressCodec.GetSides())
             {
@@ -122,7 +122,7 @@ namespace Descriptors
         }
 
         /// <inheritdoc/>
-        protected override App.Storage.PageCache.Item CreateItem(Handshake.Element element)
+        protected override App.Storage.PageCache.Item CreateItem(IShutdownNotifier element)
         {
             return new GradientItem(element);
         }
@@ -141,7 +141,7 @@ namespace Descriptors
             /// Initializes a new instance of the <see cref="GradientItem"/> class.
             /// </summary>
             /// <param name="element">The element shown by the item.</param>
-            internal GradientItem(Handshake.Element element) : base(element)
+            internal GradientItem(IShutdownNotifier element) : base(element)
             {
             }
         }

@@ -22,6 +22,9 @@ internal sealed class DockingManager : IDockManager
         this.persistString = persistString;
     }
 
+    /// <summary>The tab of this content on the auto-hide strip, made by the strip on first use.</summary>
+    internal object Item { get; set; }
+
     internal Form GetControl()
     {
         return form;

@@ -19,7 +19,7 @@ namespace App.Storage
                 // of the same index return the same cached instance until that state is cleared.
                 get
                 {
-                    var elements = source.Elements;
+                    var elements = source.GetDisplayedContents();
                     var element = elements[index];
 
                     // A null slot in the source is reported as out of range rather than returned,
@@ -29,18 +29,18 @@ namespace App.Storage
                         throw new System.ArgumentOutOfRangeException(App.Chat.AddressCodec.DecodeMessage(1580612449));
                     }
 
-                    var state = element.GetState();
+                    var state = element.GetDockHandler();
 
                     if (state.Item == null)
                     {
                         // The factory comes from the owning control, so the concrete item type
                         // depends on which PageCache subclass hosts this collection.
-                        element.GetState().Item = App.Chat.AddressCodec.GetFactory(App.Chat.AddressCodec.GetOwner(this)).Create(element);
+                        element.GetDockHandler().Item = App.Chat.AddressCodec.GetFactory(App.Chat.AddressCodec.GetOwner(this)).Create(element);
                     }
 
                     // The cast yields null if the cached object is not an Item, for example when
                     // another collection stored a different type in the same state.
-                    return element.GetState().Item as Item;
+                    return element.GetDockHandler().Item as Item;
                 }
             }
 
@@ -76,7 +76,7 @@ namespace App.Storage
             /// Initializes a new instance of the <see cref="PageCollection"/> class.
             /// </summary>
             /// <param name="source">The source of the elements.</param>
-            internal PageCollection(Sources.ItemSource source)
+            internal PageCollection(DockPanelControl source)
             {
                 this.source = source;
             }

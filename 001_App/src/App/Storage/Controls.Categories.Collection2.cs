@@ -13,7 +13,7 @@ namespace App.Storage
             /// </summary>
             /// <param name="definition">The panel definition.</param>
             /// <param name="side">The selected side.</param>
-            internal StyleSet(Naming.PanelDefinition definition, Defaults.Side side)
+            internal StyleSet(DockPanel definition, DockState side)
             {
                 // Exactly one side ends up Selected, the one passed in; the others are cleared.
                 this.definition = definition;
@@ -21,10 +21,10 @@ namespace App.Storage
 
                 // These assignments depend on the list holding one entry per side, otherwise the
                 // indexer throws.
-                items[Defaults.Side.Top].Selected = side == Defaults.Side.Top;
-                items[Defaults.Side.Bottom].Selected = side == Defaults.Side.Bottom;
-                items[Defaults.Side.Left].Selected = side == Defaults.Side.Left;
-                items[Defaults.Side.Right].Selected = side == Defaults.Side.Right;
+                items[DockState.DockTopAutoHide].Selected = side == DockState.DockTopAutoHide;
+                items[DockState.DockBottomAutoHide].Selected = side == DockState.DockBottomAutoHide;
+                items[DockState.DockLeftAutoHide].Selected = side == DockState.DockLeftAutoHide;
+                items[DockState.DockRightAutoHide].Selected = side == DockState.DockRightAutoHide;
             }
 
             /// <summary>
@@ -36,7 +36,7 @@ namespace App.Storage
                 /// Initializes a new instance of the <see cref="StyleItem"/> class.
                 /// </summary>
                 /// <param name="side">The side of the item.</param>
-                public StyleItem(Defaults.Side side)
+                public StyleItem(DockState side)
                 {
                     Side = side;
                 }
@@ -56,10 +56,10 @@ namespace App.Storage
                     // which lookups scan them.
                     entries = new StyleSet.StyleItem[]
                     {
-                        new StyleItem(Defaults.Side.Top),
-                        new StyleItem(Defaults.Side.Bottom),
-                        new StyleItem(Defaults.Side.Left),
-                        new StyleItem(Defaults.Side.Right)
+                        new StyleItem(DockState.DockTopAutoHide),
+                        new StyleItem(DockState.DockBottomAutoHide),
+                        new StyleItem(DockState.DockLeftAutoHide),
+                        new StyleItem(DockState.DockRightAutoHide)
                     };
                 }
 
@@ -68,7 +68,7 @@ namespace App.Storage
                 /// </summary>
                 /// <param name="side">The side.</param>
                 /// <returns>The <see cref="StyleItem"/>.</returns>
-                public StyleItem this[Defaults.Side side]
+                public StyleItem this[DockState side]
                 {
                     get
                     {
