@@ -34,6 +34,8 @@ namespace App.Tests
 				{
 					panel.DrawToBitmap(bitmap, new Rectangle(0, 0, 300, 200));
 					Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(150, 100).ToArgb());
+					// The left tab's line runs down the strip's outer edge.
+					Assert.Equal(SystemColors.ControlDark.ToArgb(), bitmap.GetPixel(1, 40).ToArgb());
 				}
 				// The left strip starts below the top one; its first tab sits just under the top strip.
 				int thickness = panel.GetPreferredHeight();

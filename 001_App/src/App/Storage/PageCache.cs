@@ -130,10 +130,7 @@ namespace App.Storage
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            if (!IsDisposed)
-            {
-                RefreshGradient();
-            }
+            RefreshGradient();
             base.OnLayout(levent);
         }
 
