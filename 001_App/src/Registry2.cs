@@ -9,5 +9,5 @@ internal static class Registry2
     /// <summary>
     /// A plain Dictionary, not safe for writes from more than one thread.
     /// </summary>
-    private static readonly Dictionary<string, StringCache> cache = new Dictionary<string, StringCache>();
+    private static readonly Dictionary<string, StringCache2> cache = new Dictionary<string, StringCache2>();
 }

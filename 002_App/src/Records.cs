@@ -90,12 +90,6 @@ internal sealed class TimestampedName
     private long timestamp;
 }
 
-internal sealed class VersionTag
-{
-    private string name;
-    private int number;
-}
-
 internal sealed class Packet2
 {
     public byte type;

@@ -1,0 +1,5 @@
+internal sealed class VersionTag
+{
+    private string name;
+    private int number;
+}
