@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using ns46;
+using ns47;
 using ns60;
 
 namespace ns45
@@ -108,6 +111,58 @@ namespace ns45
 
 		protected virtual void RefreshControllers()
 		{
+		}
+
+		/// <summary>
+		/// The write worker of the write screens, run on their BackgroundWorker: each row set to
+		/// Write goes into the controller of its kind on the bus. A row whose controller isn't on
+		/// the bus is skipped; a failed write marks the row and ends the worker with an error. Once
+		/// abort answers true, the rows left are not written.
+		/// </summary>
+		protected void WriteRows(IDictionary<Control21, Device> rows, IProcessor<ProcessResult, ProgressInfo> progress, Func<bool> abort)
+		{
+			this.Invoke(new MethodInvoker(delegate
+			{
+				this.CheckTarget(null);
+			}));
+			foreach (KeyValuePair<Control21, Device> entry in new List<KeyValuePair<Control21, Device>>(rows))
+			{
+				Control21 row = entry.Key;
+				if (row.Actions != Enum80.Write || abort())
+				{
+					continue;
+				}
+				ModuleDescriptor target = null;
+				foreach (ModuleDescriptor found in this.selectedControllers)
+				{
+					if (found.GetKind() == entry.Value.method_0())
+					{
+						target = found;
+						break;
+					}
+				}
+				if (target == null)
+				{
+					this.Invoke(new MethodInvoker(delegate
+					{
+						EditorUtilities.SetRowStatus(row, Control21.ItemStatus.Skipped);
+					}));
+					continue;
+				}
+				this.Invoke(new MethodInvoker(delegate
+				{
+					EditorUtilities.SetRowStatus(row, Control21.ItemStatus.InProgress);
+				}));
+				bool written = this.mADL.WriteMemory(target, entry.Value.ilist_0, progress, abort);
+				this.Invoke(new MethodInvoker(delegate
+				{
+					EditorUtilities.SetRowStatus(row, written ? Control21.ItemStatus.Completed : Control21.ItemStatus.Failed);
+				}));
+				if (!written)
+				{
+					throw new InvalidOperationException("Write failed: " + entry.Value.method_0());
+				}
+			}
 		}
 
 		/// <summary>

@@ -903,7 +903,7 @@ namespace ns60
 		/// <summary>
 		/// Repaints the rows with their current status.
 		/// </summary>
-		internal static void RefreshRows(ns35.ControllerWriterForm form)
+		internal static void RefreshRows(Form form)
 		{
 			foreach (Control control in form.Controls)
 			{

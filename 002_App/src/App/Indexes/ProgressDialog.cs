@@ -5,20 +5,16 @@ using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using System.ComponentModel;
-using App.Channels;
-using App.Collections;
-using App.Core;
-using App.Documents;
-using App.Queues;
-using App.Storage;
 using App.Streams;
-using Attributes;
-using Heartbeat;
-using Stores;
+using ns15;
+using ns45;
+using ns46;
+using ns47;
+using ns60;
 
 namespace App.Indexes
 {
-    partial class ProgressDialog : FormBase, IWorkHandler<WorkResult, WorkProgress>, IProgress<WorkProgress>
+    partial class ProgressDialog : Form39, IProcessor<ProcessResult, ProgressInfo>, IProgress<ProgressInfo>
     {
         protected virtual bool CanContinue()
         {
@@ -36,15 +32,15 @@ namespace App.Indexes
         protected ProgressDialog()
             : base()
         {
-            this.itemJobs = new Dictionary<a.ItemKey, CipherJob>();
+            this.itemJobs = new Dictionary<Control21, Device>();
 
             bo.AppHelpers.Initialize(this);
         }
 
-        public ProgressDialog(Values.JobContext context, bd.RequestBody request, l.DocumentModel document, string caption)
+        public ProgressDialog(IConnectionSource context, IConverterHost request, DeviceList document, string caption)
             : base(context, request)
         {
-            this.itemJobs = new Dictionary<a.ItemKey, CipherJob>();
+            this.itemJobs = new Dictionary<Control21, Device>();
             // The document is required because OnShown builds one item row per job from it.
             if (document == null) throw new ArgumentNullException();
             
@@ -52,7 +48,7 @@ namespace App.Indexes
 
             this.document = document;
             this.captionLabel.Text = caption;
-            this.titleLabel.Text = bo.AppHelpers.GetString(0x56793762) + document.GetName();
+            this.titleLabel.Text = bo.AppHelpers.GetString(0x56793762) + document.GetVin();
         }
 
 
@@ -61,9 +57,9 @@ namespace App.Indexes
             base.OnShown(e);
             if (this.document != null)
             {
-                foreach (var job in this.document.Jobs)
+                foreach (var job in this.document.ilist_0)
                 {
-                    var key = new a.ItemKey();
+                    var key = new Control21();
                     this.Controls.Add(key);
                     key.BringToFront();
 
@@ -76,7 +72,7 @@ namespace App.Indexes
                     // the newest row on top.
                     key.Top = this.log.Top - key.Height - 7;
 
-                    key.SetActive(true);
+                    key.IsWriting = true;
 
                     bo.AppHelpers.Bind(key, job);
                     // The key is the row control, so every row must be a distinct ItemKey
@@ -106,16 +102,16 @@ namespace App.Indexes
             bo.AppHelpers.Clear(this.log);
 
             foreach (var control in this.Controls)
-                if (control is a.ItemKey)
+                if (control is Control21)
                 {
-                    bo.AppHelpers.SetFlag(control as a.ItemKey, a.ItemKey.KeyFlag.None);
+                    bo.AppHelpers.SetFlag(control as Control21, Control21.ItemStatus.None);
                 }
 
-            if (this.Logger != null) this.Logger.Write(string.Concat(bo.AppHelpers.GetAppName(), bo.AppHelpers.GetString(0x63B8DE14), bo.AppHelpers.GetVersion(), bo.AppHelpers.GetString(0x38584B45)));
-            var status = this.CheckLoadStatus();
-            if (status != FormBase.LoadStatus.Ready)
+            if (this.hyper != null) this.hyper.imethod_12(string.Concat(bo.AppHelpers.GetAppName(), bo.AppHelpers.GetString(0x63B8DE14), bo.AppHelpers.GetVersion(), bo.AppHelpers.GetString(0x38584B45)));
+            var status = this.Conn;
+            if (status != Form39.ExecutionResult.Good)
             {
-                this.log.Add(bo.AppHelpers.Describe(status, this));
+                this.log.DisplayError(bo.AppHelpers.Describe(status, this));
                 this.startButton.Enabled = true;
                 this.cancelButton.Enabled = true;
             }
@@ -123,18 +119,18 @@ namespace App.Indexes
             
             // The definition check uses only the first row's provider. First() throws if the
             // document had no jobs.
-            var code = this.ValidateDefinition(this.itemJobs.First().Key.Provider.GetDefinition());
+            var code = this.CheckLicense(this.itemJobs.First().Key.Controller.GetKind());
             // An untested definition goes ahead only when CanContinue allows it. The base class
             // always allows it, and subclasses can refuse.
-            if (code == FormBase.StatusCode.Unsupported || (code == FormBase.StatusCode.Untested && !this.CanContinue()))
+            if (code == Form39.LicenseResult.Error || (code == Form39.LicenseResult.Unlicensed && !this.CanContinue()))
             {
-                if (code == FormBase.StatusCode.Unsupported)
+                if (code == Form39.LicenseResult.Error)
                 {
-                    this.log.Add(bo.AppHelpers.Describe(code, this));
+                    this.log.DisplayError(bo.AppHelpers.Describe(code, this));
                 }
                 else
                 {
-                    this.log.Add(bo.AppHelpers.GetString(0x319CFD19));
+                    this.log.DisplayError(bo.AppHelpers.GetString(0x319CFD19));
                 }
                 this.startButton.Enabled = true;
                 this.cancelButton.Enabled = true;
@@ -146,22 +142,22 @@ namespace App.Indexes
             // mismatch stops the whole run before the worker starts.
             foreach (var pair in this.itemJobs)
             {
-                if (pair.Key.GetState() == t.ItemState.Selected)
+                if (pair.Key.Actions == Enum80.Write)
                 {
-                    if (pair.Key.Provider != null)
+                    if (pair.Key.Controller != null)
                     {
-                        var values = pair.Key.Provider.GetDefinition().ReadValues(pair.Value.Blocks);
+                        var values = pair.Key.Controller.method_24().vmethod_0(pair.Value.ilist_0);
 
-                        if (values.ContainsKey(ContentKey.OperatingSystem))
+                        if (values.ContainsKey(InfoKey.flag_5))
                         {
-                            var resource = this.Resources.Find(pair.Key.Provider.GetDefinition().GetResourceKey());
+                            var resource = this.Resources.FindDescriptor(pair.Key.Controller.GetKind());
                             if (resource != null)
                             {
                                 string id;
                                 var provider = bo.AppHelpers.FindProvider(resource, out id);
                                 if (provider == null)
                                 {
-                                    new ItemUpdater(this.Session, this.Logger).Update(resource, pair.Key.Provider.Identifier, null);
+                                    new CalibrationWriter(this.mADL, this.hyper).Download(resource, pair.Key.Controller.GetKind(), null);
                                     provider = bo.AppHelpers.FindProvider(resource, out id);
                                 }
                                 bool mismatch = false;
@@ -173,23 +169,23 @@ namespace App.Indexes
                                     // value read from the file.
                                     if (u2.Contains(bo.AppHelpers.GetString(0x6BEE9B87))) u2 = u2.Substring(0, u2.Length - 4);
                                     if (u2.Contains(bo.AppHelpers.GetString(0x250BC614))) u2 = u2.Substring(0, u2.Length - 4);
-                                    if (u2 != values[ContentKey.OperatingSystem].ToString())
+                                    if (u2 != values[InfoKey.flag_5].ToString())
                                         mismatch = true;
                                 }
                                 // Resources flagged as having a secondary id must match that id as
                                 // well, after the same 4-character trimming.
-                                if ((resource.GetFlags() & ResourceInfo.ResourceFlags.HasSecondary) != 0)
+                                if ((resource.GetFlags() & ModuleDescriptor.ModuleFlags.MatchOperatingSystem) != 0)
                                 {
-                                    var u2 = resource.GetAlternateId();
+                                    var u2 = resource.GetFileName();
                                     if (u2.Contains(bo.AppHelpers.GetString(0x143622E1))) u2 = u2.Substring(0, u2.Length - 4);
                                     if (u2.Contains(bo.AppHelpers.GetString(0x7D4C4277))) u2 = u2.Substring(0, u2.Length - 4);
-                                    if (u2 != values[ContentKey.OperatingSystem].ToString())
+                                    if (u2 != values[InfoKey.flag_5].ToString())
                                         mismatch = true;
                                 }
 
                                 if (mismatch)
                                 {
-                                    this.log.Add(string.Format(bo.AppHelpers.GetString(0x1753BF86), pair.Key.Provider.GetDefinition(), bo.AppHelpers.GetString(0x2065D1F6)));
+                                    this.log.DisplayError(string.Format(bo.AppHelpers.GetString(0x1753BF86), pair.Key.Controller.GetKind(), bo.AppHelpers.GetString(0x2065D1F6)));
                                     this.startButton.Enabled = true;
                                     this.cancelButton.Enabled = true;
                                     // Every early exit enables both buttons again and ends the
@@ -222,21 +218,21 @@ namespace App.Indexes
             if (this.cancelButton.Text == bo.AppHelpers.GetString(0x05F751DA)) cancelRequested = true;
         }
 
-        public WorkResult BuildResult(WorkProgress progress)
+        public ProcessResult Process(ProgressInfo progress)
         {
             // On an abort during a run, the button is disabled through Invoke, because progress
             // may arrive on the worker thread.
-            if (progress.Code == WorkProgress.ProgressCode.Aborted && this.cancelButton.Text == bo.AppHelpers.GetString(0x07E6D8C2))
+            if (progress.Kind == ProgressInfo.ProgressKind.Committing && this.cancelButton.Text == bo.AppHelpers.GetString(0x07E6D8C2))
             {
                 this.cancelButton.Invoke(new MethodInvoker(this.DisableCancelButton));
             }
 
-            return this.log.Add(progress);
+            return this.log.Process(progress);
         }
 
-        void IProgress<WorkProgress>.Report(WorkProgress value)
+        void IProgress<ProgressInfo>.Report(ProgressInfo value)
         {
-            this.BuildResult(value);
+            this.Process(value);
         }
 
         protected override void Dispose(bool disposing)
