@@ -5,7 +5,7 @@ namespace App.Chat
     /// <summary>
     /// Lookup by number: gives back the number as invariant text and decodes nothing.
     /// </summary>
-    internal static class AddressCodec
+    internal static partial class AddressCodec
     {
         internal static string Decode(int id) => id.ToString(CultureInfo.InvariantCulture);
 
