@@ -6,7 +6,7 @@ internal sealed class LoggingSession : IEventHandler
 {
     private readonly ILogger _logger;
     private bool _started;
-    private Action<IEventHandler, EventKind, TimedValue> _callback;
+    private Action<IEventHandler, EventKind, TimedValue2> _callback;
     private readonly HandlerTable _handlers = new HandlerTable();
     private readonly Dictionary<int, Tuple<RouteEntry, EventKind>> _routes = new Dictionary<int, Tuple<RouteEntry, EventKind>>();
 

@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
