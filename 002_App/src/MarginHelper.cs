@@ -15,6 +15,12 @@ internal static class MarginHelper
         return zlc(margin, left);
     }
 
+    /// <summary>The system report's name for zlc.</summary>
+    internal static Padding AddLeft(Padding margin, int left)
+    {
+        return zlc(margin, left);
+    }
+
     /// <summary>The margin with the given room added on its left, which moves the item right.</summary>
     internal static Padding zlc(Padding margin, int left)
     {

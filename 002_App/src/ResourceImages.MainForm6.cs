@@ -11,7 +11,7 @@ internal static partial class ResourceImages
         return GetImage(name, size);
     }
 
-    internal static Icon Load(NamePair2 name, int[] sizes)
+    internal static Icon Load(NamePair2 name, params int[] sizes)
     {
         return GetIcon(name, sizes);
     }

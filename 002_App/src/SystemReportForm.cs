@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.Extensions.Logging;
 using Microsoft.Win32;
 
-internal sealed partial class SystemReportForm : Form, IProgress<Tuple<int, string>>, IProgress<string>
+internal sealed partial class SystemReportForm : BaseForm, IProgress<Tuple<int, string>>, IProgress<string>
 {
   public string ClipboardContent;
 
@@ -31,7 +31,7 @@ internal sealed partial class SystemReportForm : Form, IProgress<Tuple<int, stri
     InitializeComponent();
     Icon = ResourceImages.Load(ObjectIdentifiers5.AppLogo);
     ToolStripTags.AutoScaleSettings(this);
-    int scaleSize = DpiScaler.Scale(24, toolStrip.DeviceDpi);
+    int scaleSize = DpiScaler.Scale(24, DeviceDpi);
     toolStrip.SuspendLayout();
     toolStrip.ImageScalingSize = new System.Drawing.Size(scaleSize, scaleSize);
     toolStripButtonCpy.Image = ResourceImages.Load(new NamePair2(Constants.IMG_CpyGroup, Constants.IMG_Cpy), scaleSize);
@@ -167,9 +167,9 @@ internal sealed partial class SystemReportForm : Form, IProgress<Tuple<int, stri
 
     richTextBox.Text += Environment.NewLine + Environment.NewLine;
 
-    richTextBox.Text += ELDEVO.Editor.Resources.Constants.LBLSYSTEMINFO + WindowsInfo.GetOsDisplayName() + Environment.NewLine;
+    richTextBox.Text += ELDEVO.Editor.Resources.Constants.LBLSYSTEMINFO + SystemInfo.GetWindowsName() + Environment.NewLine;
 
-    richTextBox.Text += ELDEVO.Editor.Resources.Constants.LBLCLRVERSION + (Environment.Version != null ? Environment.Version.ToString() : null) + Constants.S_FRAMEWORKRELEASE + WindowsInfo.GetFrameworkRelease() + Environment.NewLine;
+    richTextBox.Text += ELDEVO.Editor.Resources.Constants.LBLCLRVERSION + (Environment.Version != null ? Environment.Version.ToString() : null) + Constants.S_FRAMEWORKRELEASE + SystemInfo.GetDotNetVersion() + Environment.NewLine;
 
     RegistryKey? registryKeyFrameworkInstall = Registry.LocalMachine.OpenSubKey(Constants.KEY_Registry_FW_Version);
 
@@ -248,7 +248,7 @@ internal sealed partial class SystemReportForm : Form, IProgress<Tuple<int, stri
 
       // Stored records are shown only when they were written on the same drive as the cache
       // folder, compared by drive serial number.
-      if (record != null && WindowsInfo.GetDriveSerialNumber(cache.RootPath) == record.GetDriveSerial())
+      if (record != null && SystemInfo.GetDriveSerialNumber(cache.RootPath) == record.GetDriveSerial())
       {
         AppendRecords(record.Children);
       }
@@ -301,7 +301,7 @@ internal sealed partial class SystemReportForm : Form, IProgress<Tuple<int, stri
 
       RecordBase2? item = cache[((ITimedEventSource)m_Main).GetCurrentId()];
 
-      if (item != null && WindowsInfo.GetDriveSerialNumber(cache.RootPath) == item.GetDriveSerial())
+      if (item != null && SystemInfo.GetDriveSerialNumber(cache.RootPath) == item.GetDriveSerial())
       {
         AppendRecords(item.Children);
       }
@@ -346,7 +346,7 @@ internal sealed partial class SystemReportForm : Form, IProgress<Tuple<int, stri
 
       // A duration that is read successfully but is exactly zero skips the analysis and prints the
       // missing-data line instead.
-      if (((ByteSource2)m_Main).TryGetDuration(out TimeSpan duration) && duration.Ticks == 0)
+      if (((ITimedEventSource)m_Main).TryGetDuration(out TimeSpan duration) && duration.Ticks == 0)
       {
         richTextBox.Text += Constants.S_MISSING3DGCodeAnamnesis + Environment.NewLine + Environment.NewLine;
       }

@@ -10,4 +10,11 @@ internal static class ToolStripTags
     {
         ItemTagTable.Apply(root);
     }
+
+    /// <summary>The system report's step: the form scales by the display's DPI from 96.</summary>
+    internal static void AutoScaleSettings(ContainerControl form)
+    {
+        form.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+        form.AutoScaleMode = AutoScaleMode.Dpi;
+    }
 }

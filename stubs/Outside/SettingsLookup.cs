@@ -9,6 +9,12 @@ internal static class SettingsLookup
     {
         return null;
     }
+
+    /// <summary>The system report's name for the lookup, by profile number.</summary>
+    internal static ServerInfo Find(ProfileId id)
+    {
+        return GetActivationStatusRecord((int)id);
+    }
 }
 
 /// <summary>One site's activation record: the kind of content its addresses are named for.</summary>
