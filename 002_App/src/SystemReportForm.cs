@@ -167,9 +167,9 @@ internal sealed partial class SystemReportForm : BaseForm, IProgress<Tuple<int, 
 
     richTextBox.Text += Environment.NewLine + Environment.NewLine;
 
-    richTextBox.Text += ELDEVO.Editor.Resources.Constants.LBLSYSTEMINFO + SystemInfo.GetWindowsName() + Environment.NewLine;
+    richTextBox.Text += ReportLabels.LBLSYSTEMINFO + SystemInfo.GetWindowsName() + Environment.NewLine;
 
-    richTextBox.Text += ELDEVO.Editor.Resources.Constants.LBLCLRVERSION + (Environment.Version != null ? Environment.Version.ToString() : null) + Constants.S_FRAMEWORKRELEASE + SystemInfo.GetDotNetVersion() + Environment.NewLine;
+    richTextBox.Text += ReportLabels.LBLCLRVERSION + (Environment.Version != null ? Environment.Version.ToString() : null) + Constants.S_FRAMEWORKRELEASE + SystemInfo.GetDotNetVersion() + Environment.NewLine;
 
     RegistryKey? registryKeyFrameworkInstall = Registry.LocalMachine.OpenSubKey(Constants.KEY_Registry_FW_Version);
 
@@ -196,11 +196,11 @@ internal sealed partial class SystemReportForm : BaseForm, IProgress<Tuple<int, 
 
     if (DelegateHolder.LookupSource != null)
       if (DelegateHolder.LookupSource is LoggedStorage withTime)
-        richTextBox.Text += ELDEVO.Editor.Resources.Constants.LBLODSPTRBENCHMARK_TMS + withTime.GetTimestamp().ToString(Constants.S_TIMESTAMPFORMAT_TMS) + Environment.NewLine;
+        richTextBox.Text += ReportLabels.LBLODSPTRBENCHMARK_TMS + withTime.GetTimestamp().ToString(Constants.S_TIMESTAMPFORMAT_TMS) + Environment.NewLine;
 
     if (DelegateHolder.Client != null)
       if (DelegateHolder.Client is ConnectionManager2 withShell)
-        richTextBox.Text += ELDEVO.Editor.Resources.Constants.LBLODSPTRBENCHMARK_CSA + withShell.GetTimestamp().ToString(Constants.S_TIMESTAMPFORMAT_CSA) + Environment.NewLine;
+        richTextBox.Text += ReportLabels.LBLODSPTRBENCHMARK_CSA + withShell.GetTimestamp().ToString(Constants.S_TIMESTAMPFORMAT_CSA) + Environment.NewLine;
 
     richTextBox.Text += Environment.NewLine;
 
@@ -309,7 +309,7 @@ internal sealed partial class SystemReportForm : BaseForm, IProgress<Tuple<int, 
       richTextBox.Text += Environment.NewLine;
     }
 
-    Report(new Tuple<int, string>(60, ELDEVO.Editor.Resources.Constants.LBLMETADATAS));
+    Report(new Tuple<int, string>(60, ReportLabels.LBLMETADATAS));
     richTextBox.Text += Environment.NewLine;
 
     if (CurrentStage >= Stage.Home)
@@ -338,7 +338,7 @@ internal sealed partial class SystemReportForm : BaseForm, IProgress<Tuple<int, 
 
     richTextBox.Text += Environment.NewLine;
 
-    Report(new Tuple<int, string>(70, ELDEVO.Editor.Resources.Constants.PROTOCOLUPPERCASE));
+    Report(new Tuple<int, string>(70, ReportLabels.PROTOCOLUPPERCASE));
 
     if (CurrentStage >= Stage.Home)
     {

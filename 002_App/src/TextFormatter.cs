@@ -8,6 +8,11 @@ internal sealed class TextFormatter
 
     private readonly string key;
 
+    /// <summary>The empty profile the palette host (ServiceHost3) keeps; nothing reads it.</summary>
+    public TextFormatter() : this(string.Empty, string.Empty)
+    {
+    }
+
     public TextFormatter(string id, string key)
     {
         this.id = id;
