@@ -11,6 +11,12 @@ internal static class IconFactory
 		return ResourceImages.GetImage(source, size);
 	}
 
+	/// <summary>The window icon of the source, at the sizes its file holds.</summary>
+	internal static Icon Create(IconSource source)
+	{
+		return ResourceImages.GetIcon(source);
+	}
+
 	internal static Icon Load(IconSource source, int[] sizes)
 	{
 		return ResourceImages.GetIcon(source, sizes);

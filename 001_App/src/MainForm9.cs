@@ -9,7 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Extensions.Logging;
 
-internal sealed partial class MainForm9 : Form
+internal sealed partial class MainForm9 : BaseForm
 {
 	/// <summary>
 	/// Colors are picked once at type load from the dark mode setting; changing mode later keeps
@@ -245,15 +245,15 @@ internal sealed partial class MainForm9 : Form
 		Icon = IconFactory.Create(new IconSource(ResourceStrings.Get(1533650988), ResourceStrings.Get(1881763412)));
 		ItemTagTable.Apply(this);
 		// Icon size is 24 logical pixels scaled to the strip's DPI, shared by both toolstrips.
-		int iconSize = DpiScaler.Scale(24, mainToolStrip.DeviceDpi);
+		int iconSize = DpiScaler.Scale(24, DeviceDpi);
 		mainToolStrip.SuspendLayout();
 		mainToolStrip.ImageScalingSize = new Size(iconSize, iconSize);
 		toolButton5.Image = IconFactory.Create(new IconSource(ResourceStrings.Get(498993298), null), iconSize);
 		toolButton6.Image = IconFactory.Create(new IconSource(ResourceStrings.Get(67488415), null), iconSize);
 		toolButton7.Image = IconFactory.Create(new IconSource(ResourceStrings.Get(1193577689), null), iconSize);
-		toolButton8.Image = IconFactory.Create(Descriptors.Descriptor18, iconSize);
-		toolButton9.Image = IconFactory.Create(Descriptors.Descriptor21, iconSize);
-		toolButton10.Image = IconFactory.Create(Descriptors.Descriptor22, iconSize);
+		toolButton8.Image = IconFactory.Create(IconDescriptors.Descriptor18, iconSize);
+		toolButton9.Image = IconFactory.Create(IconDescriptors.Descriptor21, iconSize);
+		toolButton10.Image = IconFactory.Create(IconDescriptors.Descriptor22, iconSize);
 		toolButton11.Image = IconFactory.Create(new IconSource(ResourceStrings.Get(250696480), null), iconSize);
 		toolButton12.Image = IconFactory.Create(new IconSource(ResourceStrings.Get(834287653), null), iconSize);
 		toolButton13.Image = IconFactory.Create(new IconSource(ResourceStrings.Get(28828024), null), iconSize);
@@ -273,9 +273,9 @@ internal sealed partial class MainForm9 : Form
 		sideToolStrip.ResumeLayout();
 		// Context menu icons follow the menu's own scaling size instead of the toolstrip size.
 		int menuIconSize = gridContextMenu.ImageScalingSize.Width;
-		menuItem1.Image = IconFactory.Create(Descriptors.Descriptor21, menuIconSize);
-		menuItem3.Image = IconFactory.Create(Descriptors.Descriptor22, menuIconSize);
-		menuItem10.Image = IconFactory.Create(Descriptors.Descriptor18, menuIconSize);
+		menuItem1.Image = IconFactory.Create(IconDescriptors.Descriptor21, menuIconSize);
+		menuItem3.Image = IconFactory.Create(IconDescriptors.Descriptor22, menuIconSize);
+		menuItem10.Image = IconFactory.Create(IconDescriptors.Descriptor18, menuIconSize);
 		if (Application.IsDarkModeEnabled)
 		{
 			toolLabel.LinkColor = Color.FromArgb(110, 200, 110);

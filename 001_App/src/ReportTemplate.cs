@@ -1,21 +1,26 @@
+using System.Drawing;
+
 /// <summary>
 /// One table of a report (missing from the tree, written from its callers): its name, the code of
-/// the module it belongs to (0 when none is known) and the text that says where its values are
-/// read from.
+/// the vehicle it is for (see FormattableCode), the text that says where its values are read
+/// from and its columns and rows.
 /// </summary>
 internal sealed class ReportTemplate
 {
 	private readonly string name;
 
-	private readonly int code;
+	private readonly string code;
 
 	private readonly string source;
 
-	public ReportTemplate(string name, int code, string source)
+	private readonly Size layout;
+
+	public ReportTemplate(string name, string code, string source, Size layout)
 	{
 		this.name = name;
 		this.code = code;
 		this.source = source;
+		this.layout = layout;
 	}
 
 	public string GetName()
@@ -23,7 +28,7 @@ internal sealed class ReportTemplate
 		return name;
 	}
 
-	public int GetCode()
+	public string GetCode()
 	{
 		return code;
 	}
@@ -31,5 +36,10 @@ internal sealed class ReportTemplate
 	public string GetSource()
 	{
 		return source;
+	}
+
+	public Size GetLayout()
+	{
+		return layout;
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 
 /// <summary>
 /// The part of SettingsPanel that shows its template (missing from the tree, written from the
@@ -12,7 +11,7 @@ internal sealed partial class SettingsPanel
     {
         isUpdating = true;
         label2.Text = template.GetName();
-        label4.Text = template.GetCode().ToString(CultureInfo.InvariantCulture);
+        label4.Text = template.GetCode();
         valueTextBox.Text = template.GetSource();
         isUpdating = false;
     }

@@ -40,6 +40,7 @@ internal class UnitDefinition<T> : ActionItem
     public UnitDefinition(UnitCode code, string name, string symbol, double factor, int exponent)
         : base(symbol, v => v * factor, v => v / factor)
     {
+        AxisLookup.Add(code, this);
         UnitCode = code;
         Name = name;
         Factor = factor;
@@ -49,6 +50,7 @@ internal class UnitDefinition<T> : ActionItem
     public UnitDefinition(UnitCode code, string name, string symbol, Func<double, double> toBase, Func<double, double> fromBase, int exponent)
         : base(symbol, toBase, fromBase)
     {
+        AxisLookup.Add(code, this);
         UnitCode = code;
         Name = name;
         Factor = double.NaN;

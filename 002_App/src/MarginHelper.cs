@@ -9,6 +9,12 @@ internal static class MarginHelper
         return zlc(margin, left);
     }
 
+    /// <summary>The live table window's name for zlc.</summary>
+    internal static Padding AddLeft(Padding margin, int left)
+    {
+        return zlc(margin, left);
+    }
+
     /// <summary>The table editor's name for zlc.</summary>
     internal static Padding Extend(Padding margin, int left)
     {

@@ -40,6 +40,12 @@ public readonly partial struct Quantity
         return unit.FromBase(Unit.ToBase(Value));
     }
 
+    /// <summary>The live table window's name for GetValue(unit).</summary>
+    public double ConvertTo(ActionItem unit)
+    {
+        return GetValue(unit);
+    }
+
     public double GetNormalized()
     {
         return Unit.ToBase(Value);

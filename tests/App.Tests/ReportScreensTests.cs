@@ -15,12 +15,12 @@ namespace App.Tests
 		{
 			using (Form form = new Form())
 			{
-				SettingsPanel panel = new SettingsPanel(new ReportTemplate("Boost target", 41, "0x1C40 16x12"));
+				SettingsPanel panel = new SettingsPanel(new ReportTemplate("Boost target", "6G1EK52F85L123456", "0x1C40", new System.Drawing.Size(16, 12)));
 				form.Controls.Add(panel);
 				form.Show();
 				Assert.Equal("Boost target", Find<Label>(panel, "label2").Text);
-				Assert.Equal("41", Find<Label>(panel, "label4").Text);
-				Assert.Equal("0x1C40 16x12", Find<TextBox>(panel, "valueTextBox").Text);
+				Assert.Equal("6G1EK52F85L123456", Find<Label>(panel, "label4").Text);
+				Assert.Equal("0x1C40", Find<TextBox>(panel, "valueTextBox").Text);
 			}
 		}
 	}
