@@ -21,7 +21,7 @@ internal static class MarginHelper
         return zlc(margin, left);
     }
 
-    /// <summary>The system report's name for zlc.</summary>
+    /// <summary>The system report's and the live table window's name for zlc.</summary>
     internal static Padding AddLeft(Padding margin, int left)
     {
         return zlc(margin, left);
