@@ -150,6 +150,28 @@ namespace App.Storage
         }
 
         /// <summary>The tab of one content on a strip.</summary>
+        /// <summary>
+        /// One step of the collections' enumerators: state 0 before the first item, 1 on an item,
+        /// -1 past the end; false once the items are done.
+        /// </summary>
+        private static bool NextIndex(ref int state, ref int index, int count)
+        {
+            if (state == 0)
+            {
+                index = 0;
+            }
+            else if (state == 1)
+            {
+                index++;
+            }
+            else
+            {
+                return false;
+            }
+            state = index < count ? 1 : -1;
+            return state == 1;
+        }
+
         protected internal class Item
         {
             private readonly IShutdownNotifier element;
@@ -211,26 +233,12 @@ namespace App.Storage
 
                 bool IEnumerator.MoveNext()
                 {
-                    if (state == 0)
-                    {
-                        index = 0;
-                    }
-                    else if (state == 1)
-                    {
-                        index++;
-                    }
-                    else
+                    if (!NextIndex(ref state, ref index, collection.Count))
                     {
                         return false;
                     }
-                    if (index < collection.Count)
-                    {
-                        current = collection[index];
-                        state = 1;
-                        return true;
-                    }
-                    state = -1;
-                    return false;
+                    current = collection[index];
+                    return true;
                 }
 
                 Item IEnumerator<Item>.Current => current;
@@ -252,26 +260,12 @@ namespace App.Storage
 
                 bool IEnumerator.MoveNext()
                 {
-                    if (state == 0)
-                    {
-                        index = 0;
-                    }
-                    else if (state == 1)
-                    {
-                        index++;
-                    }
-                    else
+                    if (!NextIndex(ref state, ref index, collection.Count))
                     {
                         return false;
                     }
-                    if (index < collection.Count)
-                    {
-                        current = collection[index];
-                        state = 1;
-                        return true;
-                    }
-                    state = -1;
-                    return false;
+                    current = collection[index];
+                    return true;
                 }
             }
         }
@@ -354,26 +348,12 @@ namespace App.Storage
 
                 bool IEnumerator.MoveNext()
                 {
-                    if (state == 0)
-                    {
-                        index = 0;
-                    }
-                    else if (state == 1)
-                    {
-                        index++;
-                    }
-                    else
+                    if (!NextIndex(ref state, ref index, set.Count))
                     {
                         return false;
                     }
-                    if (index < set.Count)
-                    {
-                        current = set[index];
-                        state = 1;
-                        return true;
-                    }
-                    state = -1;
-                    return false;
+                    current = set[index];
+                    return true;
                 }
 
                 Section IEnumerator<Section>.Current => current;
@@ -395,26 +375,12 @@ namespace App.Storage
 
                 bool IEnumerator.MoveNext()
                 {
-                    if (state == 0)
-                    {
-                        index = 0;
-                    }
-                    else if (state == 1)
-                    {
-                        index++;
-                    }
-                    else
+                    if (!NextIndex(ref state, ref index, set.Count))
                     {
                         return false;
                     }
-                    if (index < set.Count)
-                    {
-                        current = set[index];
-                        state = 1;
-                        return true;
-                    }
-                    state = -1;
-                    return false;
+                    current = set[index];
+                    return true;
                 }
 
                 object IEnumerator<object>.Current => current;
