@@ -32,7 +32,7 @@ internal abstract partial class HoverImageButton : System.Windows.Forms.Control
 		{
 			// The default size is 16x15 logical pixels, scaled to device DPI, so it becomes 32x30
 			// at 192 DPI.
-			System.Drawing.Size size = new System.Drawing.Size(base.LogicalToDeviceUnits(16), base.LogicalToDeviceUnits(15));
+			System.Drawing.Size size = new System.Drawing.Size(16 * BaseForm.ScreenDpi() / 96, 15 * BaseForm.ScreenDpi() / 96);
 			return size;
 		}
 	}
@@ -104,7 +104,7 @@ internal abstract partial class HoverImageButton : System.Windows.Forms.Control
 				System.Drawing.Rectangle bounds;
 				// At 96 DPI with auto scaling off, the image is drawn at its native bitmap size;
 				// otherwise it is stretched to fill the client area.
-				if (!autoScale.GetValueOrDefault() && base.DeviceDpi == 96)
+				if (!autoScale.GetValueOrDefault() && BaseForm.ScreenDpi() == 96)
 				{
 					bounds = new System.Drawing.Rectangle(0, 0, GetNormalBitmap().Width, GetNormalBitmap().Height);
 				}
@@ -119,7 +119,7 @@ internal abstract partial class HoverImageButton : System.Windows.Forms.Control
 				System.Drawing.Bitmap image = GetNormalBitmap();
 				bool? autoScale = DisplayScaling.GetAutoScale();
 				System.Drawing.Rectangle bounds;
-				if (!autoScale.GetValueOrDefault() && base.DeviceDpi == 96)
+				if (!autoScale.GetValueOrDefault() && BaseForm.ScreenDpi() == 96)
 				{
 					bounds = new System.Drawing.Rectangle(0, 0, GetNormalBitmap().Width, GetNormalBitmap().Height);
 				}

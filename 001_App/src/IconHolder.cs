@@ -24,13 +24,13 @@ internal sealed partial class IconHolder : LayoutEngine.IDockResolver {
             // Any other DPI zooms the image into a box sized in device units. The outline is
             // scaled by the same factor so the two stay aligned; for example, 144 DPI gives 144 /
             // 96 = 1.5.
-            bool scaled = base.DeviceDpi != 96;
+            bool scaled = BaseForm.ScreenDpi() != 96;
             if (scaled) {
                 base.SizeMode = global::System.Windows.Forms.PictureBoxSizeMode.Zoom;
-                base.Size = base.LogicalToDeviceUnits(baseImage.Size);
+                base.Size = new global::System.Drawing.Size(baseImage.Width * BaseForm.ScreenDpi() / 96, baseImage.Height * BaseForm.ScreenDpi() / 96);
                 // Matrix is disposable and is only needed for the single Transform call.
                 using (global::System.Drawing.Drawing2D.Matrix matrix = new global::System.Drawing.Drawing2D.Matrix()) {
-                    matrix.Scale((float)base.DeviceDpi / 96, (float)base.DeviceDpi / 96);
+                    matrix.Scale((float)BaseForm.ScreenDpi() / 96, (float)BaseForm.ScreenDpi() / 96);
                     outline.Transform(matrix);
                 }
             }

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-internal sealed partial class SplashForm : Form
+internal sealed partial class SplashForm : BaseForm
 {
 
     private IContainer components = null;

@@ -1,5 +1,5 @@
 // internal sealed class system info dialog form object
-internal sealed class SystemInfoForm : System.Windows.Forms.Form {
+internal sealed class SystemInfoForm : BaseForm {
 
 	// form controls
 	private System.Windows.Forms.PictureBox logo;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// <summary>
 /// About dialog.
 /// </summary>
-internal sealed partial class AboutForm2 : Form
+internal sealed partial class AboutForm2 : BaseForm
 {
     private Label infoLabel;
     private PictureBox iconPictureBox;

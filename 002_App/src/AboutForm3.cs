@@ -10,7 +10,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Displays the each version of ELDEVOEditor.
 /// </summary>
-internal sealed partial class AboutForm3 : Form
+internal sealed partial class AboutForm3 : BaseForm
 {
 	// Maintain the object for fetching the update.
 	private readonly LoggingWorkflow updateChecker = new LoggingWorkflow(null, null);

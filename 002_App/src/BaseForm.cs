@@ -11,12 +11,15 @@ internal class BaseForm : Form
 {
     protected new int DeviceDpi
     {
-        get
+        get { return ScreenDpi(); }
+    }
+
+    /// <summary>The display's DPI, for controls too (which can't derive from this form).</summary>
+    internal static int ScreenDpi()
+    {
+        using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
         {
-            using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
-            {
-                return (int)Math.Round(graphics.DpiX);
-            }
+            return (int)Math.Round(graphics.DpiX);
         }
     }
 
@@ -24,5 +27,10 @@ internal class BaseForm : Form
     protected new int LogicalToDeviceUnits(int value)
     {
         return value * DeviceDpi / 96;
+    }
+
+    protected new Size LogicalToDeviceUnits(Size value)
+    {
+        return new Size(LogicalToDeviceUnits(value.Width), LogicalToDeviceUnits(value.Height));
     }
 }

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-internal sealed partial class ResourcePickerForm : Form
+internal sealed partial class ResourcePickerForm : BaseForm
 {
     private readonly DescriptorSet descriptorSet;
     private readonly List<TextSpan2> entries;
@@ -55,7 +55,7 @@ internal sealed partial class ResourcePickerForm : Form
         ToolStripTags.Apply(this);
         // The 24-pixel icon size is scaled to the strip's DPI; each button slot is the icon plus 6
         // pixels, so at 24 pixels a slot is 30.
-        int iconSize = DpiScaler.dvif(24, editToolStrip.DeviceDpi);
+        int iconSize = DpiScaler.dvif(24, DeviceDpi);
         int buttonWidth = iconSize + 6;
         editToolStrip.SuspendLayout();
         editToolStrip.ImageScalingSize = new Size(iconSize, iconSize);
