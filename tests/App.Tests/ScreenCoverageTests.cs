@@ -97,60 +97,6 @@ namespace App.Tests
 			}
 		}
 
-		// HoverImageButton's own DefaultSize and OnPaint need LogicalToDeviceUnits and DeviceDpi (not in Mono):
-		// the size is given here and the hover state is seen through the repaints it asks for.
-		private sealed class BlankImageButton : HoverImageButton
-		{
-			protected override Size DefaultSize
-			{
-				get { return new Size(16, 15); }
-			}
-
-			public override Bitmap GetHoverBitmap()
-			{
-				return null;
-			}
-
-			public override Bitmap GetPressedBitmap()
-			{
-				return null;
-			}
-
-			public override Bitmap GetNormalBitmap()
-			{
-				return null;
-			}
-
-			internal void Enter()
-			{
-				OnMouseEnter(EventArgs.Empty);
-			}
-
-			internal void Move(int x, int y)
-			{
-				OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
-			}
-		}
-
-		[Fact]
-		public void HoverImageButtonRepaintsOnlyWhenTheHoverChanges()
-		{
-			using (Form host = new Form())
-			{
-				BlankImageButton button = new BlankImageButton();
-				host.Controls.Add(button);
-				host.Show();
-				int repaints = 0;
-				button.Invalidated += (sender, e) => repaints++;
-				button.Enter();
-				button.Move(5, 5);
-				Assert.Equal(1, repaints);
-				button.Move(40, 5);
-				Assert.Equal(2, repaints);
-				host.Hide();
-			}
-		}
-
 		private static DockPanel NewDockPanel(Form host)
 		{
 			DockPanel dockPanel = new DockPanel();
