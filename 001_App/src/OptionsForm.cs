@@ -33,7 +33,7 @@ internal sealed partial class OptionsForm : System.Windows.Forms.Form
         InitializeComponent();
         // The icon is set after InitializeComponent so it replaces whatever the designer code
         // assigned.
-        this.Icon = IconFactory.Load(new IconSource(StringLookup2.Get(126830354), StringLookup2.Get(913426873)), Array.Empty<int>());
+        this.Icon = IconFactory.Create(new IconSource(StringLookup2.Get(126830354), StringLookup2.Get(913426873)), Array.Empty<int>());
         LogForChart = log;
         myCheckList = checkList;
         myTitle = title;

@@ -1,12 +1,18 @@
 /// <summary>
 /// The program's folder (missing from the tree, written from its callers): SystemInfo checks its
-/// first character for a UNC path, and the request cache is kept in it.
+/// first character for a UNC path, the request cache is kept in it, and the program's data files
+/// (the item database, the stored tables) stand in it.
 /// </summary>
 internal static partial class TimerResolution
 {
     internal static string drck()
     {
-        return System.AppDomain.CurrentDomain.BaseDirectory;
+        return ns60.EditorUtilities.smethod_2332();
+    }
+
+    internal static string GetDataFolder()
+    {
+        return ns60.EditorUtilities.smethod_2332();
     }
 
     /// <summary>
