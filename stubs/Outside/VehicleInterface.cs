@@ -1,9 +1,9 @@
 // Stand-in for the vehicle interface device (the hardware between the computer and the vehicle's
 // bus). Plain: it is plugged in and open from the start, and answers the program's requests from
-// what it holds: one engine controller (kind 39, VIN, serial, OS) with a small memory image of two
-// segments, which a write replaces. It holds no licence records, no credits and no time-limited
-// licence (its licence area is empty), and its firmware never needs updating. It talks to no
-// hardware and no network.
+// what it holds: one engine controller (kind 39, VIN, serial, OS 12345678, which the shipped item
+// database defines) with a memory image of one 1 KiB segment at 0x8000, which a write replaces.
+// It holds no licence records, no credits and no time-limited licence (its licence area is empty),
+// and its firmware never needs updating. It talks to no hardware and no network.
 using System;
 using System.Collections.Generic;
 using ns60;
@@ -18,17 +18,13 @@ namespace Stubs
 		{
 			this.ushort_0 = 1;
 			this.class1215_0.enum61_0 = Enum61.const_1;
-			List<ModuleEntry> image = new List<ModuleEntry>();
-			foreach (uint address in new uint[] { 0x0000, 0x8000 })
+			byte[] data = new byte[0x400];
+			for (int i = 0; i < data.Length; i++)
 			{
-				byte[] data = new byte[64];
-				for (int i = 0; i < data.Length; i++)
-				{
-					data[i] = (byte)(address / 0x100 + i);
-				}
-				image.Add(new ModuleEntry(address, data));
+				data[i] = (byte)(0x80 + i);
 			}
-			this.Controllers.Add(new KeyValuePair<ModuleDescriptor, List<ModuleEntry>>(new ModuleDescriptor(ns8.ModuleKind.flag_1, 16, ItemKind.const_39, ns15.ModuleKind.const_4, "1G1YY22GXW5100001", "12345678", "12212156"), image));
+			List<ModuleEntry> image = new List<ModuleEntry> { new ModuleEntry(0x8000, data) };
+			this.Controllers.Add(new KeyValuePair<ModuleDescriptor, List<ModuleEntry>>(new ModuleDescriptor(ns8.ModuleKind.flag_1, 16, ItemKind.const_39, ns15.ModuleKind.const_4, "1G1YY22GXW5100001", "SN42", "12345678"), image));
 		}
 
 		public override bool imethod_4()

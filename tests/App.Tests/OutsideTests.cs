@@ -107,7 +107,7 @@ namespace App.Tests
 			Assert.Equal(ns60.ParseStatus.const_0, opened.enum19_0);
 			ns15.ProjectModel tune = new ns15.ProjectModel(opened.gparam_0);
 			Assert.Equal("1G1YY22GXW5100001", tune.class3179_0.ilist_0[0].method_2());
-			Assert.Equal(2, tune.class3179_0.ilist_0[0].ilist_0.Count);
+			Assert.Equal(1, tune.class3179_0.ilist_0[0].ilist_0.Count);
 		}
 
 		[Fact]
@@ -231,7 +231,7 @@ namespace App.Tests
 				Assert.Equal("Close", form.abortButton.Text);
 				form.Hide();
 			}
-			Assert.Equal(0x80, device.Controllers[0].Value[1].byte_0[0]);
+			Assert.Equal(0x80, device.Controllers[0].Value[0].byte_0[0]);
 		}
 
 		[Fact]

@@ -136,6 +136,11 @@ namespace ns0
 		/// </summary>
 		internal void CloseTune(object sender, EventArgs e)
 		{
+			// With no tune open there is nothing to close (the windows opened at start stay).
+			if (this.currentTunePath == null)
+			{
+				return;
+			}
 			if (this.currentTune != null && !EditorUtilities.smethod_2426(this.currentTune).SequenceEqual(this.savedTuneImage))
 			{
 				DialogResult answer = MessageBox.Show("Save the changes to " + Path.GetFileName(this.currentTunePath) + "?", "Close", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);

@@ -55,9 +55,20 @@ namespace ns15
 			return ((int)this.kind).ToString(CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>
+		/// What the kind is, shown after its name.
+		/// </summary>
 		internal string method_2()
 		{
-			return string.Empty;
+			return this.kind == ItemKind.const_39 ? "Engine controller" : this.kind == ItemKind.ThrottleController ? "Throttle controller" : "Controller";
+		}
+
+		/// <summary>
+		/// The name, as the lists of controllers show the kind.
+		/// </summary>
+		public override string ToString()
+		{
+			return this.method_0();
 		}
 
 		internal InfoReader method_24()

@@ -36,6 +36,7 @@ namespace ns60
 		private static Label NewCaption(string text, int x, int y)
 		{
 			Label label = NewLabel(x, y + 3, 80, 17);
+			label.AutoSize = true;
 			label.Text = text;
 			return label;
 		}

@@ -81,8 +81,8 @@ namespace ns60
 			form.MenuItem16 = NewMenuItem("&Close comparison", form.CloseComparison);
 			form.MenuSeparator5 = new ToolStripSeparator();
 			form.FirstViewMenuItem = NewMenuItem("&Values", form.SelectFirstView);
-			form.SecondViewMenuItem = NewMenuItem("&Differences", form.SelectSecondView);
-			form.ThirdViewMenuItem = NewMenuItem("&Percent", form.SelectThirdView);
+			form.SecondViewMenuItem = NewMenuItem("Co&mparison", form.SelectSecondView);
+			form.ThirdViewMenuItem = NewMenuItem("&Difference", form.SelectThirdView);
 			form.MenuSeparator6 = new ToolStripSeparator();
 			form.MenuItem20 = NewMenuItem("Comparison &log", form.ShowComparisonLog);
 			form.MenuItem58 = NewMenuItem("Comparison &settings...", form.ShowComparisonDialog);
@@ -173,8 +173,8 @@ namespace ns60
 			form.ToolbarSeparator1 = new ToolStripSeparator();
 			form.ToolbarButton12 = NewToolButton("Compare", form.LoadComparisonFromDialog);
 			form.FirstViewToolButton = NewToolButton("Values", form.SelectFirstView);
-			form.SecondViewToolButton = NewToolButton("Differences", form.SelectSecondView);
-			form.ThirdViewToolButton = NewToolButton("Percent", form.SelectThirdView);
+			form.SecondViewToolButton = NewToolButton("Comparison", form.SelectSecondView);
+			form.ThirdViewToolButton = NewToolButton("Difference", form.SelectThirdView);
 			form.ToolbarSeparator2 = new ToolStripSeparator();
 			form.UnitConversionToolButton = NewToolButton("Units", form.ShowUnitConversion);
 			form.ToolbarSeparator3 = new ToolStripSeparator();
@@ -298,8 +298,8 @@ namespace ns60
 		}
 
 		/// <summary>
-		/// The view the comparison menu has checked: const_1 values, const_2 differences, const_3
-		/// differences in percent; const_0 while no comparison is open.
+		/// The view the comparison menu has checked: const_1 values, const_2 the comparison's values,
+		/// const_3 the differences; const_0 while no comparison is open.
 		/// </summary>
 		internal static EditMode smethod_1926(ns0.MainForm form)
 		{

@@ -97,9 +97,9 @@ namespace App.Notes
 			double stepKPa = step.imethod_4(Frequency.class878_1);
 			double top = (boost ? highest : barometric).imethod_4(Frequency.class878_1);
 			List<double> pressures = new List<double>();
-			for (double p = stepKPa; p <= top + 1E-09 && stepKPa > 0.0; p += stepKPa)
+			for (int n = 1; n * stepKPa <= top + 1E-09 && stepKPa > 0.0; n++)
 			{
-				pressures.Add(p);
+				pressures.Add(n * stepKPa);
 			}
 			IAxisValue rpmUnit = EditorUtilities.smethod_3302("rpm");
 			Amount[] rows = pressures.ConvertAll(p => new Amount(p, Frequency.class878_1)).ToArray();
