@@ -4,7 +4,7 @@ internal sealed class ChannelSample
 
 	public readonly ErrorCode Error;
 
-	public readonly ActionItem Key;
+	public readonly AxisInfo Key;
 
 	public readonly byte Flags;
 

@@ -5,7 +5,7 @@ public sealed class ConfigRecord
 {
     public string label;
     public int priority;
-    public RouteEntry route = new RouteEntry((ActionItem)PointMarker.Default);
+    public RouteEntry route = new RouteEntry((AxisInfo)PointMarker.Default);
 
     public ConfigRecord()
     {

@@ -1,4 +1,4 @@
-internal static partial class ErrorText
+internal static class ErrorText
 {
     private static readonly System.Collections.Generic.Dictionary<string, string> byName;
 

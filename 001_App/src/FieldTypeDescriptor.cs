@@ -1,5 +1,5 @@
 using System;
-internal readonly partial struct FieldTypeDescriptor : IUnitBase<FieldTypeDescriptor>, INamedResource
+internal readonly partial struct FieldTypeDescriptor : IComparable2<FieldTypeDescriptor>, Handler
 {
 	public static readonly UnitDefinition<FieldTypeDescriptor> typeOneDescriptor = new UnitDefinition<FieldTypeDescriptor>(UnitCode.TypeOne, pir.doai(708738063), pir.doai(326182732));
 
@@ -12,7 +12,7 @@ internal readonly partial struct FieldTypeDescriptor : IUnitBase<FieldTypeDescri
 
 	public override string ToString()
 	{
-		return this.GetName();
+		return __nfe543e201dd7e4dfc65b411c();
 	}
 
 	[Serializable]

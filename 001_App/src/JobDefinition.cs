@@ -14,7 +14,7 @@ internal sealed partial class JobDefinition : HexNamedIdentifier
 
     public readonly JobDefinition.JobSchedule Schedule;
 
-    public ActionItem Owner;
+    public AxisInfo Owner;
 
     public RouteEntry Policy;
 
@@ -163,7 +163,7 @@ internal sealed partial class JobDefinition : HexNamedIdentifier
         int d,
         string g,
         string h,
-        ActionItem p,
+        AxisInfo p,
         RouteEntry q,
         ExtraData r
     ) : this(a, b, d, g, h)
@@ -186,7 +186,7 @@ internal sealed partial class JobDefinition : HexNamedIdentifier
         int d,
         string g,
         string h,
-        ActionItem p,
+        AxisInfo p,
         RouteEntry q,
         ErrorCode r,
         ExtraData s,

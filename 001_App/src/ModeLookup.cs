@@ -8,7 +8,7 @@ internal sealed class ModeLookup : RequestBase2
 {
     private static readonly string[] primaryKeys;
     private static readonly string[] columnKeys;
-    private static readonly Dictionary<string, ActionItem> axisByName;
+    private static readonly Dictionary<string, AxisInfo> axisByName;
 
     static ModeLookup()
     {
@@ -23,17 +23,17 @@ internal sealed class ModeLookup : RequestBase2
         };
 
         // Lookups ignore case. Add throws if two resolved names are equal apart from case.
-        Dictionary<string, ActionItem> axes = new Dictionary<string, ActionItem>(StringComparer.OrdinalIgnoreCase);
+        Dictionary<string, AxisInfo> axes = new Dictionary<string, AxisInfo>(StringComparer.OrdinalIgnoreCase);
         // Two of the column keys also appear here, so those columns carry an axis type.
-        axes.Add(StringResolver2.Get(-1666936522), (ActionItem)ImageType.Picture);
-        axes.Add(StringResolver2.Get(-1666936635), (ActionItem)ImageType.Picture);
-        axes.Add(SegmentTables2.Get(1260379173), (ActionItem)SoundType.Tone);
-        axes.Add(SegmentTables2.Get(705105218), (ActionItem)DisplayMode.Text);
-        axes.Add(SegmentTables2.Get(284791823), (ActionItem)DisplayMode.Text);
-        axes.Add(SegmentTables2.Get(603517433), (ActionItem)DocumentType.Report);
-        axes.Add(SegmentTables2.Get(1991772426), (ActionItem)ScaleKind.Secondary);
-        axes.Add(SegmentTables2.Get(174646923), (ActionItem)ScaleKind.Secondary);
-        axes.Add(StringResolver2.Get(-1666936537), (ActionItem)Interval.Instant);
+        axes.Add(StringResolver2.Get(-1666936522), (AxisInfo)ImageType.Picture);
+        axes.Add(StringResolver2.Get(-1666936635), (AxisInfo)ImageType.Picture);
+        axes.Add(SegmentTables2.Get(1260379173), (AxisInfo)SoundType.Tone);
+        axes.Add(SegmentTables2.Get(705105218), (AxisInfo)DisplayMode.Text);
+        axes.Add(SegmentTables2.Get(284791823), (AxisInfo)DisplayMode.Text);
+        axes.Add(SegmentTables2.Get(603517433), (AxisInfo)DocumentType.Report);
+        axes.Add(SegmentTables2.Get(1991772426), (AxisInfo)ScaleKind.Secondary);
+        axes.Add(SegmentTables2.Get(174646923), (AxisInfo)ScaleKind.Secondary);
+        axes.Add(StringResolver2.Get(-1666936537), (AxisInfo)Interval.Instant);
         axisByName = axes;
     }
 

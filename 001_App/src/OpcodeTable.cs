@@ -9,31 +9,31 @@ internal sealed class OpcodeTable : RequestBase2
 	/// The ordinal comparer makes lookups case-sensitive and culture-independent. Each name maps to
 	/// a numeric code plus axis info, and the dndy and Tertiary axes are each shared by two names.
 	/// </summary>
-	private static readonly Dictionary<string, ValueTuple<int, ActionItem>> codes = new Dictionary<string, ValueTuple<int, ActionItem>>(StringComparer.Ordinal)
+	private static readonly Dictionary<string, ValueTuple<int, AxisInfo>> codes = new Dictionary<string, ValueTuple<int, AxisInfo>>(StringComparer.Ordinal)
 	{
 		{
 			TertiaryByteTables.byje(459058155),
-			new ValueTuple<int, ActionItem>(2135, (ActionItem)DocumentType.sko)
+			new ValueTuple<int, AxisInfo>(2135, (AxisInfo)DocumentType.sko)
 		},
 		{
 			TertiaryByteTables.byje(1845208270),
-			new ValueTuple<int, ActionItem>(2331, (ActionItem)PressureUnit.dndy)
+			new ValueTuple<int, AxisInfo>(2331, (AxisInfo)PressureUnit.dndy)
 		},
 		{
 			TertiaryByteTables.byje(1759847148),
-			new ValueTuple<int, ActionItem>(2340, (ActionItem)PressureUnit.dndy)
+			new ValueTuple<int, AxisInfo>(2340, (AxisInfo)PressureUnit.dndy)
 		},
 		{
 			TertiaryByteTables.byje(67244800),
-			new ValueTuple<int, ActionItem>(2124, (ActionItem)ScaleKind.Tertiary)
+			new ValueTuple<int, AxisInfo>(2124, (AxisInfo)ScaleKind.Tertiary)
 		},
 		{
 			TertiaryByteTables.byje(319940208),
-			new ValueTuple<int, ActionItem>(2127, (ActionItem)ScaleKind.Tertiary)
+			new ValueTuple<int, AxisInfo>(2127, (AxisInfo)ScaleKind.Tertiary)
 		},
 		{
 			TertiaryByteTables.byje(858431019),
-			new ValueTuple<int, ActionItem>(2111, (ActionItem)ToleranceLevel.arlu)
+			new ValueTuple<int, AxisInfo>(2111, (AxisInfo)ToleranceLevel.arlu)
 		}
 	};
 }

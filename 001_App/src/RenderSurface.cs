@@ -12,7 +12,7 @@ internal abstract class RenderSurface : OperationBase, IRenderTarget, IHitTestab
 	/// <summary>
 	/// Layer and highlight change how each call draws.
 	/// </summary>
-	public abstract void Render(BinaryChannel channel, int x, int y, NumericItem brush, int layer, bool highlight);
+	public abstract void Render(BinaryChannel channel, int x, int y, Brush2 brush, int layer, bool highlight);
 
 	public abstract override bool HitTest(BinaryChannel channel, uint x, uint y);
 }

@@ -222,15 +222,15 @@ internal sealed class ConnectionPolicy : ValueEquality {
         _algorithm = source.adip() ? AlgorithmId.xoi : AlgorithmId.xog;
     }
 }
-internal readonly struct ProtocolTag : IUnitBase<ProtocolTag>, INamedResource {
+internal readonly struct ProtocolTag : IComparable2<ProtocolTag>, Handler {
     /// <summary>
     /// The two units use codes 180 and 182; the fallback also carries a code value of -3.
     /// </summary>
     public static readonly UnitDefinition<ProtocolTag> Primary = new((UnitCode)180, KeyTableSetB.comy(198588035), KeyTableSetB.comy(2038977913));
-    public static readonly UnitDefinition<ProtocolTag> Fallback = new((UnitCode)182, (Code)(-3));
+    public static readonly UnitDefinition<ProtocolTag> Fallback = new((UnitCode)182, (CodeValue)(-3));
 
     public override string ToString() {
-        return this.GetName();
+        return __nfe543e201dd7e4dfc65b411c();
     }
 }
 internal sealed class ValueHolder8<T> : ResponseError {

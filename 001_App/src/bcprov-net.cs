@@ -490,7 +490,7 @@ internal partial class CacheStore : ConfigBlock, IRecordWriter
     };
 }
 
-internal readonly partial struct UnitOfMass : IUnitBase<UnitOfMass>, INamedResource
+internal readonly partial struct UnitOfMass : IComparable2<UnitOfMass>, Handler
 {
     public static readonly UnitDefinition<UnitOfMass> Kilogram = new UnitDefinition<UnitOfMass>(UnitCode.Kilogram, dih.aqha(1212950156), dih.aqha(1020373935));
 
@@ -508,7 +508,7 @@ internal readonly partial struct UnitOfMass : IUnitBase<UnitOfMass>, INamedResou
 
     public override string ToString()
     {
-        return this.GetName();
+        return __nfe543e201dd7e4dfc65b411c();
     }
 }
 

@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Xml;
 using Microsoft.Extensions.Logging;
-using qm = StringResolver2;
 
 internal static class KeyTables17
 {
@@ -718,7 +717,7 @@ internal sealed class TaggedBoxWrapper : ValueEquality
 }
 internal sealed class DisplayState
 {
-    private ActionItem marker;
+    private AxisInfo marker;
 
     public TimeSpan Delay;
 

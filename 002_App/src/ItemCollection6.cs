@@ -13,7 +13,7 @@ internal sealed class ItemCollection6 {
         }
         this.descriptors = descriptors;
         // Each entry is turned into an attribute from its ToString text, in source order.
-        foreach (object entry in descriptors.algf(13400, false).RowIndex.items) {
+        foreach (object entry in descriptors.algf(13400, false).bmge.aykk) {
             Entries.Add(AttributeFactory.afgc(entry.ToString()));
         }
     }

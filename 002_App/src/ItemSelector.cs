@@ -47,13 +47,13 @@ internal sealed class ItemSelector
             // Axes come only from the first code of the first matching set; that set must have at
             // least one code or this indexing throws.
             Matrix2<object, object> visualGroup = descriptorSet.Lookup(this.MatchingSets[0].Codes[0], false);
-            foreach (object item in visualGroup.RowIndex.items)
+            foreach (object item in visualGroup.RowAxis.Values)
             {
                 // Every axis value must be a NumericItem or the cast throws.
                 this.RowValues.Add(((NumericItem)item).ToDouble());
             }
 
-            foreach (object item in visualGroup.ColumnIndex.items)
+            foreach (object item in visualGroup.ColumnAxis.Values)
             {
                 this.columnValues.Add(((NumericItem)item).ToDouble());
             }

@@ -1,7 +1,7 @@
 using System.Collections.Concurrent;
 using System.Diagnostics.CodeAnalysis;
 
-internal sealed partial class StringLookup2 : HeaderBase2
+internal sealed class StringLookup2 : HeaderBase2
 {
     /// <summary>
     /// Single name entry resolved through the shared string table at type load.

@@ -516,15 +516,15 @@ internal sealed class PairedHandler : IdentifiedObject
 }
 internal readonly partial struct UnitDefinition2 : IUnitBase<UnitDefinition2>, INamedResource
 {
-	public static readonly UnitDefinition<UnitDefinition2> KilogramUnit = new UnitDefinition<UnitDefinition2>((UnitCode)220, efx.awov(1212950156), efx.awov(1020373935));
+	public static readonly CurveMapping<UnitDefinition2> KilogramUnit = new CurveMapping<UnitDefinition2>((UnitCode)220, efx.awov(1212950156), efx.awov(1020373935));
 
-	public static readonly UnitDefinition<UnitDefinition2> Gram = new UnitDefinition<UnitDefinition2>((UnitCode)223, efx.awov(484265516), efx.awov(1695932015), 0.001, -3);
+	public static readonly CurveMapping<UnitDefinition2> Gram = new CurveMapping<UnitDefinition2>((UnitCode)223, efx.awov(484265516), efx.awov(1695932015), 0.001, -3);
 
-	public static readonly UnitDefinition<UnitDefinition2> Milligram = new UnitDefinition<UnitDefinition2>((UnitCode)224, efx.awov(141482860), efx.awov(884345526), 1E-06, -6);
+	public static readonly CurveMapping<UnitDefinition2> Milligram = new CurveMapping<UnitDefinition2>((UnitCode)224, efx.awov(141482860), efx.awov(884345526), 1E-06, -6);
 
-	public static readonly UnitDefinition<UnitDefinition2> MicroPound = new UnitDefinition<UnitDefinition2>((UnitCode)230, efx.awov(1454038202), efx.awov(229918349), 4.5359237000000005E-07, 0);
+	public static readonly CurveMapping<UnitDefinition2> MicroPound = new CurveMapping<UnitDefinition2>((UnitCode)230, efx.awov(1454038202), efx.awov(229918349), 4.5359237000000005E-07, 0);
 
-	public static readonly UnitDefinition<UnitDefinition2> Pound = new UnitDefinition<UnitDefinition2>((UnitCode)237, efx.awov(284603074), efx.awov(1051127418), 0.45359237, 0);
+	public static readonly CurveMapping<UnitDefinition2> Pound = new CurveMapping<UnitDefinition2>((UnitCode)237, efx.awov(284603074), efx.awov(1051127418), 0.45359237, 0);
 
 	public override string ToString()
 	{

@@ -185,11 +185,11 @@ public sealed class Axis2<T>
 /// </summary>
 internal readonly partial struct SpectralProfile : IUnitBase<SpectralProfile>, INamedResource
 {
-    public static readonly UnitDefinition<SpectralProfile> Low = new((UnitCode)155, LookupTables15.GetString(2051798655), string.Empty);
+    public static readonly CurveMapping<SpectralProfile> Low = new((UnitCode)155, LookupTables15.GetString(2051798655), string.Empty);
 
-    public static readonly UnitDefinition<SpectralProfile> Medium = new((UnitCode)156, LookupTables15.GetString(2037901948), LookupTables15.GetString(1282693372), 1E-02, -2);
+    public static readonly CurveMapping<SpectralProfile> Medium = new((UnitCode)156, LookupTables15.GetString(2037901948), LookupTables15.GetString(1282693372), 1E-02, -2);
 
-    public static readonly UnitDefinition<SpectralProfile> High = new((UnitCode)157, LookupTables15.GetString(206937975), LookupTables15.GetString(1072183868), 1E-06, -4);
+    public static readonly CurveMapping<SpectralProfile> High = new((UnitCode)157, LookupTables15.GetString(206937975), LookupTables15.GetString(1072183868), 1E-06, -4);
 
     /// <summary>Converts the value of the current instance to its equivalent string representation.</summary>
     public override string ToString()

@@ -6,7 +6,7 @@ using App.Validation;
 using ns26;
 using App.Vehicles;
 using App.Notes;
-using ns60;
+using Matching;
 using ns9;
 
 namespace Dialogs;

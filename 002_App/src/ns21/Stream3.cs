@@ -17,7 +17,7 @@ namespace ns21
         {
             if (visitable == null)
             {
-                ns60.EditorUtilities.VisitDefault(this);
+                Matching.EditorUtilities.VisitDefault(this);
             }
             else
             {
@@ -30,7 +30,7 @@ namespace ns21
         {
             if (visitor == null)
             {
-                ns60.EditorUtilities.VisitDefault(this);
+                Matching.EditorUtilities.VisitDefault(this);
             }
             else
             {

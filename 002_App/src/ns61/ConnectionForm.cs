@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using App.Serializers;
 using Contracts2;
-using ns60;
+using Matching;
 using Records;
 using Values;
 using VehicleSpecs;

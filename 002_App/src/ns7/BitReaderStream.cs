@@ -15,7 +15,7 @@ namespace ns7
             : base(stream, count)
         {
             // Primes the look-ahead, then checks at once for the end marker.
-            currentByte = ns60.EditorUtilities.ReadNextByte(this);
+            currentByte = Matching.EditorUtilities.ReadNextByte(this);
             TryReadNext();
         }
 
@@ -26,7 +26,7 @@ namespace ns7
             // passed on.
             if (currentByte == 0)
             {
-                if (ns60.EditorUtilities.ReadNextByte(this) != 0)
+                if (Matching.EditorUtilities.ReadNextByte(this) != 0)
                 {
                     throw new IOException("1");
                 }
@@ -56,7 +56,7 @@ namespace ns7
                     throw new EndOfStreamException();
                 }
                 buffer[offset] = (byte)currentByte;
-                currentByte = ns60.EditorUtilities.ReadNextByte(this);
+                currentByte = Matching.EditorUtilities.ReadNextByte(this);
                 return read + 1;
             }
             return base.Read(buffer, offset, count);
@@ -71,7 +71,7 @@ namespace ns7
                 return -1;
             }
             int result = currentByte;
-            currentByte = ns60.EditorUtilities.ReadNextByte(this);
+            currentByte = Matching.EditorUtilities.ReadNextByte(this);
             return result;
         }
     }

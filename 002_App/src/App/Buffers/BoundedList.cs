@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using App.Markers;
-using ns60;
+using Matching;
 using ns36;
 using ns37;
 

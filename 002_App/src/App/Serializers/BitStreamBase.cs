@@ -28,7 +28,7 @@ namespace App.Serializers
             // readers are handled together.
             if (innerStream is ns7.BitReaderStream)
             {
-                ns60.EditorUtilities.OnReaderDisposing(disposing, (ns7.BitReaderStream)innerStream);
+                Matching.EditorUtilities.OnReaderDisposing(disposing, (ns7.BitReaderStream)innerStream);
             }
         }
     }

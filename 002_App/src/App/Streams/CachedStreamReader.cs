@@ -16,7 +16,7 @@ namespace App.Streams
         /// The block size is derived from the stream by GetBlockSize.
         /// </summary>
         public CachedStreamReader(Stream stream)
-            : this(stream, ns60.EditorUtilities.GetBlockSize(stream))
+            : this(stream, Matching.EditorUtilities.GetBlockSize(stream))
         {
         }
 
@@ -32,17 +32,17 @@ namespace App.Streams
         {
             // Builds a new reader over the given source rather than using this instance.
             // CreateReader and CreateWriter both go through here.
-            return ns60.EditorUtilities.ReadPageResult(new CachedStreamReader(source));
+            return Matching.EditorUtilities.ReadPageResult(new CachedStreamReader(source));
         }
 
         internal ns50.RowTarget CreateReader(App.Flags.SourceStream source)
         {
-            return ns60.EditorUtilities.CreateRowTarget(CreateCache(source));
+            return Matching.EditorUtilities.CreateRowTarget(CreateCache(source));
         }
 
         internal App.Flags.ReadableView CreateWriter(App.Flags.SourceStream source)
         {
-            return ns60.EditorUtilities.CreateReadableView(CreateCache(source), false);
+            return Matching.EditorUtilities.CreateReadableView(CreateCache(source), false);
         }
     }
 }

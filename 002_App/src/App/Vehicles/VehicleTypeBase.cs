@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using ns60;
+using Matching;
 using ns26;
 using Options;
 
