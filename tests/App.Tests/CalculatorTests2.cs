@@ -152,6 +152,16 @@ namespace App.Tests
 			}
 			Assert.False(new ns19.SlaveDataWriter().method_0(null));
 		}
+
+		[Fact]
+		public void SlaveDataAddedTwiceBeforeReopeningGivesTheMasterOneSlave()
+		{
+			ProjectModel project = MakeTune();
+			Assert.True(new ns19.SlaveDataWriter().method_0(project));
+			Assert.False(new ns19.SlaveDataWriter().method_0(project));
+			Assert.Equal("1", project.class3179_0.dictionary_0[SettingKey.Slaves]);
+			Assert.Equal(2, project.class3179_0.ilist_0.Count);
+		}
 			private static ProjectModel MakeVeTune()
 		{
 			double[] rpms = { 800, 3200, 5600 };

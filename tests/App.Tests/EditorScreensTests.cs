@@ -38,14 +38,15 @@ namespace App.Tests
 			DeviceList comparison = MakeTune(9);
 			using (ns49.SettingsDialog form = new ns49.SettingsDialog(tune, comparison))
 			{
-				form.Show();
+				form.Shown += delegate
+				{
+					Find<ns50.SettingItemControl>(form).enabledCheckBox.Checked = true;
+					form.okButton.PerformClick();
+				};
+				Assert.Equal(DialogResult.OK, form.ShowDialog());
 				ns50.SettingItemControl row = Find<ns50.SettingItemControl>(form);
 				Assert.Equal("0x00000000", row.valueLabel.Text);
 				Assert.Equal("1 bytes", row.unitLabel.Text);
-				row.enabledCheckBox.Checked = true;
-				form.OnOkClicked(form.okButton, System.EventArgs.Empty);
-				form.Close();
-				Assert.Equal(DialogResult.OK, form.DialogResult);
 			}
 			Assert.Equal(new byte[] { 9, 2, 3, 4 }, tune.class3179_0.ilist_0[0].ilist_0[0].byte_0);
 		}

@@ -46,5 +46,32 @@ namespace App.Tests
 				File.Delete(path);
 			}
 		}
+
+		[Fact]
+		public void SavingAChangedTuneKeepsTheVersionItReplacesInTheHistory()
+		{
+			string path = WriteTune();
+			try
+			{
+				using (MainForm form = new MainForm(new[] { path }))
+				{
+					form.OpenTune(path, null);
+					form.currentTune.class3179_0.ilist_0[0].ilist_0[0].byte_0[5] = 1;
+					form.SaveTune(null, null);
+					form.SaveTune(null, null);
+					form.currentTune.class3179_0.ilist_0[0].ilist_0[0].byte_0[5] = 2;
+					form.SaveTune(null, null);
+					form.CloseTune(null, null);
+				}
+				DeviceList saved = new ModuleExporter().method_1(File.ReadAllBytes(path)).gparam_0;
+				Assert.Equal(2, EditorUtilities.smethod_1918(saved.timestampedList_0).Length);
+				Assert.Equal(0, EditorUtilities.smethod_1579(saved, 0).ilist_0[0].ilist_0[0].byte_0[5]);
+				Assert.Equal(1, EditorUtilities.smethod_1579(saved, 1).ilist_0[0].ilist_0[0].byte_0[5]);
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
 	}
 }

@@ -198,6 +198,32 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void SliceWindowsOpenWithAComparisonShowingItsFirstSliceOrValue()
+		{
+			WithSettingsFile(() =>
+			{
+				DeviceList other = MakeEcmTune();
+				other.ilist_0[0].ilist_0[0].byte_0[0x60] = 50;
+				other.ilist_0[0].ilist_0[0].byte_0[0x70] = 60;
+				DataModel comparison = Open(other).ilist_0[0].class23_0;
+				DataModel model;
+				using (ns30.Form16 form = Open(103, (item, m, source) => new ns30.Form16(item, m, source, ns49.EditMode.const_2, comparison), out model))
+				{
+					form.Show();
+					Assert.Equal(50.0, form.TableView.c1FlexGrid_0[1, 1]);
+					form.Close();
+				}
+				using (ns10.Form17 form = Open(104, (item, m, source) => new ns10.Form17(item, m, source, ns49.EditMode.const_2, comparison), out model))
+				{
+					form.Show();
+					Assert.Equal(30.0, form.TableView.c1FlexGrid_0[1, 1]);
+					form.Close();
+				}
+				return 0;
+			});
+		}
+
+		[Fact]
 		public void ItemListHoldsTheDatabasesItemsOnceWithTitleKindAndCategory()
 		{
 			ns2.Holding spark = EditorUtilities.smethod_2836(100);

@@ -22,6 +22,12 @@ namespace ns0
 		private byte[] savedTuneImage;
 
 		/// <summary>
+		/// The open tune's file as it was opened or last saved, without its history: the version a
+		/// save of a changed tune adds to the history.
+		/// </summary>
+		private byte[] savedTuneFile;
+
+		/// <summary>
 		/// Reads a tune file; a file that can't be read or parsed is reported and gives null.
 		/// </summary>
 		private DeviceList ReadTuneFile(string path)
@@ -94,6 +100,7 @@ namespace ns0
 			this.currentTune = new ProjectModel(devices, MainForm.databaseCache);
 			this.currentTunePath = path;
 			this.savedTuneImage = EditorUtilities.smethod_2426(this.currentTune);
+			this.savedTuneFile = MainForm.WriteVersion(devices);
 			List<string> recent = EditorUtilities.smethod_316(EditorUtilities.smethod_2725());
 			recent.RemoveAll(file => string.Equals(file, path, StringComparison.OrdinalIgnoreCase));
 			recent.Insert(0, path);
@@ -122,12 +129,34 @@ namespace ns0
 			{
 				return;
 			}
+			App.Archives.TimestampedList history = this.currentTune.class3179_0.timestampedList_0;
+			if (!EditorUtilities.smethod_2426(this.currentTune).SequenceEqual(this.savedTuneImage))
+			{
+				history.Add(new ns36.LogEvent(((ICollection<ns36.LogEvent>)history).Count + 1, DateTime.UtcNow, ns36.Class889.class889_0, "saved", this.savedTuneFile));
+			}
 			if (!new ModuleExporter().method_3(this.currentTune.class3179_0, this.currentTunePath))
 			{
 				MessageBox.Show("Unable to save " + this.currentTunePath, "Save", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			this.savedTuneImage = EditorUtilities.smethod_2426(this.currentTune);
+			this.savedTuneFile = MainForm.WriteVersion(this.currentTune.class3179_0);
+		}
+
+		/// <summary>
+		/// The tune's file bytes with an empty history, so that a version kept in the history
+		/// doesn't hold every version before it.
+		/// </summary>
+		private static byte[] WriteVersion(DeviceList devices)
+		{
+			App.Archives.TimestampedList history = devices.timestampedList_0;
+			devices.timestampedList_0 = new App.Archives.TimestampedList();
+			using (MemoryStream stream = new MemoryStream())
+			{
+				new ModuleExporter().method_4(devices, stream);
+				devices.timestampedList_0 = history;
+				return stream.ToArray();
+			}
 		}
 
 		/// <summary>

@@ -195,9 +195,13 @@ namespace ns10
 			this.valueTable.method_3(base.Model.class1015_0, row + 1, column + 1, value, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex, flag);
 		}
 
+		/// <summary>
+		/// Form15's constructor asks for it before the lists are made: then it is the first
+		/// slice's.
+		/// </summary>
 		protected override Calculation<object, object> CreateModelGrid()
 		{
-			return EditorUtilities.smethod_791((ValueTable)EditorUtilities.smethod_1429(this.ActiveModel, base.Table.int_0), this.ActiveModel.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			return EditorUtilities.smethod_791((ValueTable)EditorUtilities.smethod_1429(this.ActiveModel, base.Table.int_0), this.ActiveModel.class1015_0, this.firstComboBox == null ? 0 : this.firstComboBox.SelectedIndex, this.secondComboBox == null ? 0 : this.secondComboBox.SelectedIndex);
 		}
 
 		/// <summary>

@@ -29,7 +29,8 @@ namespace ns19
 				slaves.AddRange(listed.Split(','));
 			}
 			int added = 0;
-			foreach (ItemPair pair in tune.ilist_0)
+			// Paired as the saved tune opens again, so a slave already listed counts as its master's.
+			foreach (ItemPair pair in new ProjectModel(tune.class3179_0).ilist_0)
 			{
 				if (pair.class23_1 != null)
 				{

@@ -161,10 +161,10 @@ namespace ns30
 		}
 
 		/// <summary>Overridden in inherited class. Called to create the original values of the slave segment table.</summary>
-		/// <returns>The original values.</returns>
+		/// <returns>The original values; the first value's when Form15's constructor asks, before the list is made.</returns>
 		protected override Calculation<object, object> CreateModelGrid()
 		{
-			return EditorUtilities.smethod_3231(((CoefficientSource)EditorUtilities.smethod_1429(this.ActiveModel, this.Table.int_0)), this.ActiveModel.class1015_0, this.valueBox.SelectedIndex);
+			return EditorUtilities.smethod_3231(((CoefficientSource)EditorUtilities.smethod_1429(this.ActiveModel, this.Table.int_0)), this.ActiveModel.class1015_0, this.valueBox == null ? 0 : this.valueBox.SelectedIndex);
 		}
 
 		/// <summary>Overridden in inherited class. Called to get the value of a coefficient of the slave segment table.</summary>

@@ -16,11 +16,17 @@ namespace ns60
 	{
 		internal static void InitializeSettingsDialog(ns49.SettingsDialog form)
 		{
-			form.okButton = NewButton("OK", 212, 10, DialogResult.OK);
+			// OK closes the dialog only after OnOkClicked has set the result (a button's own
+			// DialogResult may close it before its Click handlers run).
+			form.okButton = NewButton("OK", 212, 10, DialogResult.None);
 			form.cancelButton = NewButton("Cancel", 298, 10, DialogResult.Cancel);
 			form.SuspendLayout();
 			form.okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			form.okButton.Click += form.OnOkClicked;
+			form.okButton.Click += delegate
+			{
+				form.Close();
+			};
 			form.cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			form.Controls.AddRange(new Control[] { form.okButton, form.cancelButton });
 			SetDialogFrame(form, "Take from the Comparison", 390, 46);
