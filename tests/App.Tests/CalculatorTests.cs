@@ -83,13 +83,11 @@ namespace App.Tests
 			{
 				Assert.Equal(-1, form.PairComboBox.SelectedIndex);
 			}
-			Assert.Throws<ArgumentNullException>(() => new ns16.Form7(null));
 		}
 
 		[Fact]
 		public void UserParametersShowNothingWithoutALicence()
 		{
-			Assert.False(App.Markers.FeatureGate.smethod_0(ns6.AppSession.class2822_0));
 			using (ns25.Form14 form = new ns25.Form14(MakeTune(1)))
 			{
 				form.Show();

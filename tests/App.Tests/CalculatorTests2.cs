@@ -128,7 +128,7 @@ namespace App.Tests
 			double[,] smooth = EditorUtilities.smethod_3301(new double[,] { { 0, 3, 0 } }, false, true);
 			Assert.Equal(new double[] { 0, 1, 0 }, new[] { smooth[0, 0], smooth[0, 1], smooth[0, 2] });
 		}
-			[Fact]
+		[Fact]
 		public void SlaveDataIsAddedToEachMasterAndPairsUpWhenTheSavedTuneIsOpenedAgain()
 		{
 			ProjectModel project = MakeTune();
@@ -152,7 +152,7 @@ namespace App.Tests
 			}
 			Assert.False(new ns19.SlaveDataWriter().method_0(null));
 		}
-			private static ProjectModel MakeVeTune()
+		private static ProjectModel MakeVeTune()
 		{
 			double[] rpms = { 800, 3200, 5600 };
 			double[] one = { 0 };
@@ -201,7 +201,7 @@ namespace App.Tests
 			ns3.Calculation<double, int> twoRows = new ns3.Calculation<double, int>(new[] { 20, 40 }, new[] { 800 }, new double[2, 1]);
 			Assert.False(calculator.method_0(ns9.ConfigurationKind.const_0, twoRows, new bool[,] { { true }, { true } }));
 		}
-			private static ProjectModel MakeSpeedDensityTune()
+		private static ProjectModel MakeSpeedDensityTune()
 		{
 			double[] one = { 0 };
 			DataSource displacement = Table(2500, 0x8000, "L", 0.01, one, "", one, "");
@@ -258,7 +258,7 @@ namespace App.Tests
 			Assert.Equal(2 * App.Notes.Calculator.smethod_1(50, 1, 2, 3000, 60), App.Notes.Calculator.smethod_1(100, 1, 2, 3000, 60), 9);
 			Assert.Equal(0.0, App.Notes.Calculator.smethod_1(80, 0, 2, 3000, 60));
 		}
-			/// <summary>
+		/// <summary>
 		/// Runs the action, closing each message box it shows; returns their texts.
 		/// </summary>
 		private static System.Collections.Generic.List<string> AnsweringMessages(Action action)
@@ -327,7 +327,7 @@ namespace App.Tests
 			Assert.Equal(48.0, ns16.Class43.smethod_0(new ns16.ScaleParameters { double_0 = 24, double_1 = 100, double_2 = 400 }), 9);
 			Assert.Equal(24.0, ns16.Class43.smethod_0(new ns16.ScaleParameters { double_0 = 24, double_1 = 300, double_2 = 300 }), 9);
 		}
-			[Fact]
+		[Fact]
 		public void VirtualTorqueShowsTwoSparkAdvancesAndRefitsTheEditedRpm()
 		{
 			double[] rpms = { 800, 3200, 5600 };

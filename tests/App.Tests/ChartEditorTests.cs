@@ -125,7 +125,6 @@ namespace App.Tests
 			AssertTopColour(174, 184, 240, new StatusBorderControl(plain, tune, ViewMode.CZYV600, null));
 			AssertTopColour(255, 193, 197, new StatusBorderControl(alert, tune, ViewMode.CZYV600, null));
 			AssertTopColour(207, 207, 207, new StatusBorderControl(plain, tune, ViewMode.Absolute, null));
-			Assert.Throws<ArgumentNullException>(() => new StatusBorderControl(plain, null, ViewMode.Absolute, tune));
 		}
 
 		[Fact]

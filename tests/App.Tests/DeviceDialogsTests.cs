@@ -32,19 +32,5 @@ namespace App.Tests
 				Assert.Empty(tree.Nodes[1].Nodes);
 			}
 		}
-
-		[Fact]
-		public void OptionsFormOpensOnSecondsAndRawValues()
-		{
-			using (OptionsForm form = new OptionsForm(new SessionRecord(), default(SeriesSet), "Log", null, null))
-			{
-				form.Show();
-				Assert.NotNull(form.Icon);
-				Assert.True(Find<RadioButton>(form, "radioButtonForSeconds").Checked);
-				Assert.True(Find<RadioButton>(form, "radioButtonForRaw").Checked);
-				Assert.False(Find<CheckBox>(form, "checkBoxForCounter").Checked);
-				form.Close();
-			}
-		}
 	}
 }

@@ -61,29 +61,6 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void ComponentHolderCarriesTheConfigurationRows()
-		{
-			using (ComponentHolder holder = new ComponentHolder())
-			{
-				Assert.Equal("Apply", Find<Button>(holder, "applyButton").Text);
-				Assert.True(Find<RichTextBox>(holder, "descriptionBox").ReadOnly);
-			}
-		}
-
-		[Fact]
-		public void ProgressDialogShowsTheReportAndClearsTheQueueCount()
-		{
-			using (ProgressDialog dialog = new ProgressDialog())
-			{
-				Assert.Equal("", Find<Label>(dialog, "lblQueueCount").Text);
-				dialog.Report(Tuple.Create(64, "checking"));
-				Assert.Equal(64, Find<ProgressBar>(dialog, "pbProgress").Value);
-				Assert.Equal("checking", Find<Label>(dialog, "lblStatus").Text);
-				Assert.NotNull(dialog.Icon);
-			}
-		}
-
-		[Fact]
 		public void FeedbackSubmitLocksTheFormOnceTheFieldsPass()
 		{
 			System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;

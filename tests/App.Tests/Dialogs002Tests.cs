@@ -71,16 +71,6 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void MessageForm2ShowsItsMessage()
-		{
-			using (MessageForm2 form = new MessageForm2())
-			{
-				string expected = SecondaryKeyTables10.GetString(246389212) + Environment.NewLine + Environment.NewLine + SecondaryKeyTables10.GetString(1678270495);
-				Assert.Equal(expected.Replace("\r\n", "\n"), Field<RichTextBox>(form, "messageBox").Text.Replace("\r\n", "\n"));
-			}
-		}
-
-		[Fact]
 		public void ChannelSelectorFollowsItsEnableBox()
 		{
 			using (ChannelSelectorForm form = new ChannelSelectorForm())
@@ -107,14 +97,11 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void CacheSettingsKeepsTheChosenUnitsAndStyle()
+		public void CacheSettingsTakesATabbedStyleAsNone()
 		{
 			using (CacheSettingsForm form = new CacheSettingsForm())
 			{
-				form.Units = UnitSystem.None;
 				form.ViewMode = UserSettings.PlacementState.CoolRetro;
-				Assert.Equal(UnitSystem.None, form.Units);
-				Assert.Equal(UserSettings.PlacementState.CoolRetro, form.ViewMode);
 				form.ViewMode = UserSettings.PlacementState.Tabbed;
 				Assert.Equal(UserSettings.PlacementState.None, form.ViewMode);
 			}

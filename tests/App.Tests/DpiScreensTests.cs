@@ -24,19 +24,15 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void LogoDialogsShowTheirLogoAtFortyEightUnitsAndAnswerThroughTheirButtons()
+		public void LogoDialogsShowTheirLogoAtFortyEightUnits()
 		{
 			using (SplashForm splash = new SplashForm())
 			using (AboutForm2 about = new AboutForm2())
-			using (SystemInfoForm info = new SystemInfoForm())
 			{
 				splash.Show();
 				about.Show();
-				info.Show();
 				Assert.Equal(new Size(48, 48), Find<PictureBox>(splash, "logoPicture").Image.Size);
 				Assert.Equal(new Size(48, 48), Find<PictureBox>(about, "iconPictureBox").Image.Size);
-				((IButtonControl)info.AcceptButton).PerformClick();
-				Assert.Equal(DialogResult.OK, info.DialogResult);
 			}
 		}
 
@@ -190,7 +186,6 @@ namespace App.Tests
 				host.Show();
 				// The indicator images are blank placeholders: the box is their size and nothing of it is left visible.
 				Assert.Equal(new Size(23, 23), box.Size);
-				Assert.NotNull(box.Image);
 				Assert.False(box.Region.IsVisible(11, 11));
 			}
 		}

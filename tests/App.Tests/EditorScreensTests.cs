@@ -72,7 +72,7 @@ namespace App.Tests
 			comparison.ilist_0[0].ilist_0[1] = new ModuleEntry(0x8000, new byte[] { 0, 0, 0 });
 			Assert.Empty(new ns34.SettingItemList(tune, comparison).items);
 		}
-			[Fact]
+		[Fact]
 		public void CalibrationDetailsShowTheTuneAndKeepTheEditedNote()
 		{
 			ProjectModel tune = new ProjectModel(MakeTune(1));
@@ -139,7 +139,7 @@ namespace App.Tests
 				Assert.Equal(0, EditorUtilities.smethod_3188(form));
 			}
 		}
-			/// <summary>
+		/// <summary>
 		/// A tune of one ECM whose software number the shipped Editor.HPTdb defines (table 100
 		/// lies at 0x8010, four values a row, one byte each; its 1 KiB at 0x8000 hold all the items).
 		/// </summary>
@@ -195,7 +195,7 @@ namespace App.Tests
 			App.Streams.TreeNodeInfo info = EditorUtilities.BuildTreeNodeInfo(new ProjectModel(other), new ProjectModel(MakeTune(1)));
 			Assert.Equal(App.Streams.TreeNodeInfo.SectionFlags.Notes, info.GetSections());
 		}
-			[Fact]
+		[Fact]
 		public void TuneHistoryListsTheVersionsChangedTableAndOpensTheVersionAsComparison()
 		{
 			DeviceList earlier = MakeEcmTune();
@@ -239,7 +239,7 @@ namespace App.Tests
 				}
 			}
 		}
-			[Fact]
+		[Fact]
 		public void TabsPickedCodeAndFavoritesSurviveTheSettingsFile()
 		{
 			string saved = ns3.DisplaySettings.string_0;
@@ -263,7 +263,7 @@ namespace App.Tests
 				ns3.DisplaySettings.string_0 = saved;
 			}
 		}
-			[Fact]
+		[Fact]
 		public void UndoingATableGivesItTheOpenedValuesAgain()
 		{
 			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
@@ -278,7 +278,7 @@ namespace App.Tests
 			Assert.False(model.CanSelect(spark, out present));
 			Assert.True(present);
 		}
-			private static System.Collections.Generic.List<T> FindAll<T>(Control parent) where T : Control
+		private static System.Collections.Generic.List<T> FindAll<T>(Control parent) where T : Control
 		{
 			System.Collections.Generic.List<T> found = new System.Collections.Generic.List<T>();
 			foreach (Control control in parent.Controls)

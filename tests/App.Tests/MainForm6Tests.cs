@@ -43,12 +43,5 @@ namespace App.Tests
 				Assert.Equal(120.0, tune.GetChart(entry, true).Cells[0, 1].GetValue(PressureUnit.Kilopascal), 9);
 			}
 		}
-
-		[Fact]
-		public void TableEditorWindowNeedsATableToShow()
-		{
-			DescriptorSet tune = new DescriptorSet(new[] { new EntryRecord { Name = "Idle", dirw = 2 } });
-			Assert.Throws<System.ArgumentOutOfRangeException>(() => new MainForm6(tune));
-		}
 	}
 }

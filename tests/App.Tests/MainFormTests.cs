@@ -46,5 +46,18 @@ namespace App.Tests
 				File.Delete(path);
 			}
 		}
+
+		[Fact]
+		public void WindowMenuClosesAllOpenWindows()
+		{
+			using (MainForm form = new MainForm(new string[0]))
+			{
+				Form child = new Form { MdiParent = form };
+				child.Show();
+				form.MenuItem67.PerformClick();
+				Assert.True(child.IsDisposed);
+				Assert.Empty(form.MdiChildren);
+			}
+		}
 	}
 }

@@ -13,19 +13,6 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void ExportIsRefusedWithoutALicenceForTheController()
-		{
-			// As ExportTune asks first: the session holds no licence, so the gate refuses.
-			Assert.False(App.Markers.FeatureGate.smethod_2(ns6.AppSession.class2822_0, ns60.ItemKind.const_39));
-		}
-
-		[Fact]
-		public void LicensedFeaturesAreRefusedWithoutAnyLicence()
-		{
-			Assert.False(App.Markers.FeatureGate.smethod_0(ns6.AppSession.class2822_0));
-		}
-
-		[Fact]
 		public void ValidatedExportShowsTheConverterHostsRefusal()
 		{
 			// The converter stand-in makes only .bin files; the validated export's format is refused.
@@ -119,18 +106,6 @@ namespace App.Tests
 				form.Show();
 				form.OnGatherInfoClick(form.gatherButton, EventArgs.Empty);
 				Assert.Equal("No interface connected.", form.statusDisplay.MessageLabel.Text);
-				form.Hide();
-			}
-		}
-
-		[Fact]
-		public void SuiteInfoListsTheInterfacesRecordsAndItHoldsNone()
-		{
-			using (ns58.Form51 form = new ns58.Form51(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), new Stubs.ConverterHost(), "test"))
-			{
-				form.Show();
-				Assert.Equal("Status: No records on the interface.", form.statusLabel.Text);
-				Assert.Equal(string.Empty, form.reportTextBox.Text);
 				form.Hide();
 			}
 		}

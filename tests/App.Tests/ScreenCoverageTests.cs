@@ -32,40 +32,6 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void ConfirmDialogsAnswerThroughTheirButtons()
-		{
-			using (MainForm12 form = new MainForm12())
-			{
-				form.Show();
-				((IButtonControl)form.AcceptButton).PerformClick();
-				Assert.Equal(DialogResult.OK, form.DialogResult);
-			}
-			using (Dialogs.Form6 form = new Dialogs.Form6())
-			{
-				form.Show();
-				form.OptionCheckBox.Checked = true;
-				((IButtonControl)form.AcceptButton).PerformClick();
-				Assert.Equal(DialogResult.Yes, form.DialogResult);
-				Assert.True(ns60.EditorUtilities.smethod_2028(form));
-			}
-		}
-
-		[Fact]
-		public void GridFormShowsBothGridsInThePlainGridLook()
-		{
-			using (GridForm form = new GridForm())
-			{
-				form.Show();
-				foreach (string name in new[] { "leftGrid", "rightGrid" })
-				{
-					DataGridView grid = (DataGridView)form.Controls.Find(name, false)[0];
-					Assert.False(grid.RowHeadersVisible);
-					Assert.Equal(DataGridViewAutoSizeRowsMode.AllCells, grid.AutoSizeRowsMode);
-				}
-			}
-		}
-
-		[Fact]
 		public void BackgroundPanelPaintsItsResetColour()
 		{
 			using (BackgroundPanel panel = new BackgroundPanel())

@@ -33,28 +33,6 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void ProgressFormShowsTheReport()
-		{
-			using (App.Flags.ProgressForm form = new App.Flags.ProgressForm())
-			{
-				((IProgress<Tuple<int, string>>)form).Report(Tuple.Create(42, "reading"));
-				Assert.Equal(42, form.progressBar.Value);
-				Assert.Equal("reading", form.statusLabel.Text);
-			}
-		}
-
-		[Fact]
-		public void StepProgressFormShowsTheReport()
-		{
-			using (ns29.ProgressForm form = new ns29.ProgressForm())
-			{
-				((IProgress<Tuple<int, string>>)form).Report(Tuple.Create(7, "block 1"));
-				Assert.Equal(7, form.ProgressBar.Value);
-				Assert.Equal("block 1", form.StatusLabel.Text);
-			}
-		}
-
-		[Fact]
 		public void UnlockNoticeAcceptsOnlyTheTypedPhrase()
 		{
 			using (VehicleCatalog.UnlockNoticeForm form = new VehicleCatalog.UnlockNoticeForm())

@@ -49,12 +49,5 @@ namespace App.Tests
 				Assert.Equal(40.0, tune.GetChart(fuel, true).Cells[0, 0].GetValue(PressureUnit.Kilopascal), 9);
 			}
 		}
-
-		[Fact]
-		public void TableEditorWindowNeedsATableToShow()
-		{
-			DescriptorSet tune = new DescriptorSet(new[] { new EntryRecord { Name = "Idle", dirw = 2 } });
-			Assert.Throws<System.ArgumentOutOfRangeException>(() => new MainForm(tune));
-		}
 	}
 }

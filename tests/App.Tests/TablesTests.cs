@@ -129,7 +129,7 @@ namespace App.Tests
 			Assert.Equal(20.0, difference.imethod_0());
 			Assert.Same(kpa, difference.imethod_1());
 		}
-			private static T Open<T>(int id, System.Func<ns2.Holding, DataModel, ns45.DataSource, T> create, out DataModel model)
+		private static T Open<T>(int id, System.Func<ns2.Holding, DataModel, ns45.DataSource, T> create, out DataModel model)
 		{
 			model = Open(MakeEcmTune()).ilist_0[0].class23_0;
 			return create(ns60.EditorUtilities.smethod_2836(id), model, EditorUtilities.smethod_1429(model, id));
@@ -232,7 +232,7 @@ namespace App.Tests
 				Assert.Equal("three", read.ilist_0[0].list_0[0].Value);
 			}
 		}
-			[Fact]
+		[Fact]
 		public void ValueIsStoredAsTheNearestNumberItsBytesHoldUntilTakenBack()
 		{
 			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;

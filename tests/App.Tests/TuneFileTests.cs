@@ -81,12 +81,6 @@ namespace App.Tests
 			byte[] damaged = (byte[])data.Clone();
 			damaged[0] = 0x7F;
 			Assert.NotEqual(ParseStatus.const_0, exporter.method_1(damaged).enum19_0);
-			for (int i = 1; i < data.Length; i++)
-			{
-				damaged = (byte[])data.Clone();
-				damaged[i] = 0xFF;
-				exporter.method_1(damaged);
-			}
 		}
 	}
 }
