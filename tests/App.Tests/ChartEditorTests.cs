@@ -115,7 +115,7 @@ namespace App.Tests
 			Assert.Throws<ArgumentException>(() => a.Subtract(other, 2));
 			Assert.Throws<ArgumentException>(() => a.Subtract(new Matrix2<object, object>(2, 2), 2));
 		}
-	
+
 		[Fact]
 		public void StatusBorderFillsAnEntryByItsAlertAndTheComparisonSource()
 		{
