@@ -7,16 +7,8 @@ namespace App.Chat
     /// </summary>
     internal static partial class AddressCodec
     {
-        internal static string Decode(int id) => id.ToString(CultureInfo.InvariantCulture);
-
-        internal static string DecodeKey(int id) => id.ToString(CultureInfo.InvariantCulture);
-
         internal static string DecodeMessage(int id) => id.ToString(CultureInfo.InvariantCulture);
 
-        internal static string GetString(int id) => id.ToString(CultureInfo.InvariantCulture);
-
         internal static string GetText(int id) => id.ToString(CultureInfo.InvariantCulture);
-
-        internal static string azxn(int id) => id.ToString(CultureInfo.InvariantCulture);
     }
 }

@@ -5,7 +5,5 @@ using System.Globalization;
 /// </summary>
 internal static class StringTable4
 {
-    internal static string Lookup(int id) => id.ToString(CultureInfo.InvariantCulture);
-
     internal static string cled(int id) => id.ToString(CultureInfo.InvariantCulture);
 }

@@ -8,7 +8,5 @@ namespace bo
     internal static partial class AppHelpers
     {
         internal static string GetString(int id) => id.ToString(CultureInfo.InvariantCulture);
-
-        internal static string GetText(int id) => id.ToString(CultureInfo.InvariantCulture);
     }
 }

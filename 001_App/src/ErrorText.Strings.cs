@@ -1,7 +1,0 @@
-using System.Globalization;
-
-internal static partial class ErrorText
-{
-    // Lookups by number: each gives back the number as invariant text and decodes nothing.
-    internal static string Get(int id) => id.ToString(CultureInfo.InvariantCulture);
-}

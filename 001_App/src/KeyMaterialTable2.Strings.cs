@@ -1,7 +1,0 @@
-using System.Globalization;
-
-internal static partial class KeyMaterialTable2
-{
-    // Lookups by number: each gives back the number as invariant text and decodes nothing.
-    internal static string GetString(int id) => id.ToString(CultureInfo.InvariantCulture);
-}

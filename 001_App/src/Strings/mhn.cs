@@ -1,9 +1,0 @@
-using System.Globalization;
-
-/// <summary>
-/// Lookup by number: gives back the number as invariant text and decodes nothing.
-/// </summary>
-internal static class mhn
-{
-    internal static string ctqx(int id) => id.ToString(CultureInfo.InvariantCulture);
-}

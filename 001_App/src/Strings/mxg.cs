@@ -1,9 +1,0 @@
-using System.Globalization;
-
-/// <summary>
-/// Lookup by number: gives back the number as invariant text and decodes nothing.
-/// </summary>
-internal static class mxg
-{
-    internal static string cvsy(int id) => id.ToString(CultureInfo.InvariantCulture);
-}

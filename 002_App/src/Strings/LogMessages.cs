@@ -1,9 +1,0 @@
-using System.Globalization;
-
-/// <summary>
-/// Lookup by number: gives back the number as invariant text and decodes nothing.
-/// </summary>
-internal static class LogMessages
-{
-    internal static string bvxa(int id) => id.ToString(CultureInfo.InvariantCulture);
-}

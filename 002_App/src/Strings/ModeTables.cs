@@ -1,9 +1,0 @@
-using System.Globalization;
-
-/// <summary>
-/// Lookup by number: gives back the number as invariant text and decodes nothing.
-/// </summary>
-internal static class ModeTables
-{
-    internal static string adjv(int id) => id.ToString(CultureInfo.InvariantCulture);
-}
