@@ -32,14 +32,14 @@ namespace App.Tests
 				Assert.Same(table, document.dswf);
 				Assert.Same(dockPanel.GetDockWindow(DockState.Document), document.Parent);
 				Assert.True(table.Visible);
-				Assert.Equal("Table 1", table.GetDockHandler().dydi());
-				Assert.Equal("Values", list.GetDockHandler().dydi());
-				Assert.Equal(DockState.DockLeft, list.GetDockHandler().dydu());
+				Assert.Equal("Table 1", table.__nba51b5fb8e96770f33b8bb07().dydi());
+				Assert.Equal("Values", list.__nba51b5fb8e96770f33b8bb07().dydi());
+				Assert.Equal(DockState.DockLeft, list.__nba51b5fb8e96770f33b8bb07().dydu());
 				Assert.True(dockPanel.GetDockWindow(DockState.DockLeft).Visible);
 				WindowManagerForm floatWindow = dockPanel.GetPanes()[2].GetFloatWindow();
 				Assert.True(floatWindow.Visible);
 				Assert.Same(host, floatWindow.Owner);
-				Assert.True(tool.GetDockHandler().cxpo());
+				Assert.True(tool.__nba51b5fb8e96770f33b8bb07().cxpo());
 			}
 		}
 		[Fact]

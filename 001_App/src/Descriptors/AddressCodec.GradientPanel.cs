@@ -50,7 +50,7 @@ namespace App.Chat
                     foreach (PageCache.Item item in section.Items)
                     {
                         Descriptors.GradientPanel.GradientItem gradientItem = (Descriptors.GradientPanel.GradientItem)item;
-                        string text = item.Element.GetDockHandler().dydi();
+                        string text = item.Element.__nba51b5fb8e96770f33b8bb07().dydi();
                         gradientItem.X = x;
                         gradientItem.Width = TextRenderer.MeasureText(text, panel.Font).Width + Descriptors.GradientPanel.TextGapLeft + Descriptors.GradientPanel.TextGapRight;
                         x += gradientItem.Width;
@@ -67,7 +67,7 @@ namespace App.Chat
         internal static GraphicsPath CreateItemPath(bool transformed, bool rtlTransform, Descriptors.GradientPanel.GradientItem item, Descriptors.GradientPanel panel)
         {
             GraphicsPath path = new GraphicsPath();
-            DockState side = item.Element.GetDockHandler().dydu();
+            DockState side = item.Element.__nba51b5fb8e96770f33b8bb07().dydu();
             Rectangle strip = panel.GetSideBounds(side, false);
             if (strip.IsEmpty)
             {
@@ -122,7 +122,7 @@ namespace App.Chat
                         using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap) { LineAlignment = StringAlignment.Center })
                         using (Brush brush = new SolidBrush(panel.ForeColor))
                         {
-                            graphics.DrawString(item.Element.GetDockHandler().dydi(), panel.Font, brush, text, format);
+                            graphics.DrawString(item.Element.__nba51b5fb8e96770f33b8bb07().dydi(), panel.Font, brush, text, format);
                         }
                     }
                 }

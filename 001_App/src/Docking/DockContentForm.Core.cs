@@ -3,12 +3,6 @@ using System.Windows.Forms;
 
 internal partial class DockContentForm
 {
-    public event EventHandler DockStateChanged
-    {
-        add { Events.AddHandler(eventKey, value); }
-        remove { Events.RemoveHandler(eventKey, value); }
-    }
-
     private DockPanel dtaa
     {
         get { return dockingManager.dtaa; }

@@ -15,7 +15,7 @@ internal partial class DockPanelControl
         {
             throw new ArgumentException();
         }
-        paneSource = content.GetDockHandler().dtaa;
+        paneSource = content.__nba51b5fb8e96770f33b8bb07().dtaa;
         SuspendLayout();
         SetStyle(ControlStyles.Selectable, false);
         contents = new AwlCollection(this);
@@ -28,7 +28,7 @@ internal partial class DockPanelControl
         Controls.AddRange(new Control[] { captionButton, customHost });
         paneSource.AddPane(this);
         allContents.Add(content);
-        content.GetDockHandler().SetPane(this);
+        content.__nba51b5fb8e96770f33b8bb07().SetPane(this);
         if (flagBounds)
         {
             floatWindow = new WindowManagerForm(paneSource, this, floatWindowBounds);
@@ -73,7 +73,7 @@ internal partial class DockPanelControl
             UpdateTabs();
             if (value != null)
             {
-                value.GetDockHandler().GetControl().BringToFront();
+                value.__nba51b5fb8e96770f33b8bb07().GetControl().BringToFront();
             }
         }
     }
@@ -187,7 +187,7 @@ internal partial class DockPanelControl
         }
         foreach (IShutdownNotifier content in allContents)
         {
-            Control control = content.GetDockHandler().GetControl();
+            Control control = content.__nba51b5fb8e96770f33b8bb07().GetControl();
             if (displayedContents.Contains(content))
             {
                 control.Bounds = room;
@@ -224,7 +224,7 @@ internal partial class DockPanelControl
         else if (!isActivated && activeContent != null)
         {
             isActivated = true;
-            activeContent.GetDockHandler().GetControl().Focus();
+            activeContent.__nba51b5fb8e96770f33b8bb07().GetControl().Focus();
         }
     }
 
@@ -247,7 +247,7 @@ internal partial class DockPanelControl
         {
             return;
         }
-        ContextMenuStrip menu = activeContent.GetDockHandler().GetControl().ContextMenuStrip;
+        ContextMenuStrip menu = activeContent.__nba51b5fb8e96770f33b8bb07().GetControl().ContextMenuStrip;
         if (menu != null)
         {
             menu.Show(control, position);
@@ -278,7 +278,7 @@ internal partial class DockPanelControl
         }
         foreach (IShutdownNotifier content in allContents)
         {
-            content.GetDockHandler().SetState(state);
+            content.__nba51b5fb8e96770f33b8bb07().SetState(state);
         }
         paneSource.bewz(true, true);
     }

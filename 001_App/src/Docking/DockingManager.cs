@@ -5,7 +5,6 @@ using System.Windows.Forms;
 internal sealed class DockingManager : IDockManager
 {
     private readonly Form form;
-    private readonly lao persistString;
     private DockPanelControl pane;
     private DockPanel dockPanel;
     private DockState dockState = DockState.Unknown;
@@ -19,7 +18,6 @@ internal sealed class DockingManager : IDockManager
     internal DockingManager(Form form, lao persistString)
     {
         this.form = form;
-        this.persistString = persistString;
     }
 
     /// <summary>The tab of this content on the auto-hide strip, made by the strip on first use.</summary>
@@ -173,10 +171,5 @@ internal sealed class DockingManager : IDockManager
     internal void SetShown(bool value)
     {
         isShown = value;
-    }
-
-    internal string GetPersistString()
-    {
-        return persistString();
     }
 }

@@ -98,7 +98,7 @@ internal sealed partial class AwlCollection
         List<IShutdownNotifier> shown = new List<IShutdownNotifier>();
         foreach (IShutdownNotifier content in owner.GetAllContents())
         {
-            if (!content.GetDockHandler().IsHidden())
+            if (!content.__nba51b5fb8e96770f33b8bb07().IsHidden())
             {
                 shown.Add(content);
             }

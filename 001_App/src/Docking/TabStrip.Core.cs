@@ -32,7 +32,7 @@ internal abstract partial class CustomControlBase
     /// <summary>Closes the content of the tab at the index.</summary>
     protected void bfiv(int index)
     {
-        DockingManager handler = dvtr().bfjf(index).bfja().GetDockHandler();
+        DockingManager handler = dvtr().bfjf(index).bfja().__nba51b5fb8e96770f33b8bb07();
         if (handler.dydt())
         {
             handler.dyef();

@@ -93,7 +93,7 @@ internal sealed partial class LayoutProvider
             IShutdownNotifier content = yog().dswf;
             if (content != null)
             {
-                TextRenderer.DrawText(e.Graphics, content.GetDockHandler().dydi(), Font, ClientRectangle, dockPanel.Theme.Palette.GetTabStrip().aduq(), TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+                TextRenderer.DrawText(e.Graphics, content.__nba51b5fb8e96770f33b8bb07().dydi(), Font, ClientRectangle, dockPanel.Theme.Palette.GetTabStrip().aduq(), TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             }
         }
     }
@@ -166,7 +166,7 @@ internal sealed partial class LayoutProvider
                 {
                     e.Graphics.FillRectangle(SystemBrushes.Window, bounds);
                 }
-                TextRenderer.DrawText(e.Graphics, content.GetDockHandler().dydi(), Font, bounds, dockPanel.Theme.Palette.GetTabStrip().aduq(), TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter | TextFormatFlags.EndEllipsis);
+                TextRenderer.DrawText(e.Graphics, content.__nba51b5fb8e96770f33b8bb07().dydi(), Font, bounds, dockPanel.Theme.Palette.GetTabStrip().aduq(), TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter | TextFormatFlags.EndEllipsis);
             }
         }
     }

@@ -67,7 +67,7 @@ internal sealed partial class WindowManagerForm
         {
             foreach (IShutdownNotifier content in pane.dtyt())
             {
-                if (content.GetDockHandler().dydu() == DockState.Float && content.GetDockHandler().dydt())
+                if (content.__nba51b5fb8e96770f33b8bb07().dydu() == DockState.Float && content.__nba51b5fb8e96770f33b8bb07().dydt())
                 {
                     ControlBox = true;
                     return;
@@ -81,6 +81,6 @@ internal sealed partial class WindowManagerForm
     private void dvui()
     {
         DockPanelControl onlyPane = __nadbcd1dca21cfe63f7c47c40().Count == 1 ? __nadbcd1dca21cfe63f7c47c40()[0] : null;
-        Text = onlyPane == null || onlyPane.dswf == null ? string.Empty : onlyPane.dswf.GetDockHandler().dydi();
+        Text = onlyPane == null || onlyPane.dswf == null ? string.Empty : onlyPane.dswf.__nba51b5fb8e96770f33b8bb07().dydi();
     }
 }

@@ -29,18 +29,18 @@ namespace App.Storage
                         throw new System.ArgumentOutOfRangeException(App.Chat.AddressCodec.DecodeMessage(1580612449));
                     }
 
-                    var state = element.GetDockHandler();
+                    var state = element.__nba51b5fb8e96770f33b8bb07();
 
                     if (state.Item == null)
                     {
                         // The factory comes from the owning control, so the concrete item type
                         // depends on which PageCache subclass hosts this collection.
-                        element.GetDockHandler().Item = App.Chat.AddressCodec.GetFactory(App.Chat.AddressCodec.GetOwner(this)).Create(element);
+                        element.__nba51b5fb8e96770f33b8bb07().Item = App.Chat.AddressCodec.GetFactory(App.Chat.AddressCodec.GetOwner(this)).Create(element);
                     }
 
                     // The cast yields null if the cached object is not an Item, for example when
                     // another collection stored a different type in the same state.
-                    return element.GetDockHandler().Item as Item;
+                    return element.__nba51b5fb8e96770f33b8bb07().Item as Item;
                 }
             }
 
