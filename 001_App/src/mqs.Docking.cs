@@ -39,8 +39,5 @@ internal abstract partial class AutoHideStripBase : System.Windows.Forms.Control
         }
     }
     protected sealed partial class PaneSet : System.Collections.Generic.IEnumerable<AutoHideStripBase.PaneState>, System.Collections.IEnumerable {
-        internal PaneSet(DockPanelControl owner) {
-            this.owner = owner;
-        }
     }
 }

@@ -11,6 +11,4 @@ public interface NumericItem
 
     /// <summary>The value in the base unit of its kind.</summary>
     double GetNormalized();
-
-    double ToDouble();
 }

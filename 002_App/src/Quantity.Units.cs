@@ -51,11 +51,6 @@ public readonly partial struct Quantity
         return Unit.ToBase(Value);
     }
 
-    public double ToDouble()
-    {
-        return Value;
-    }
-
     public bool Equals(NumericItem other)
     {
         return other != null && GetNormalized() == other.GetNormalized();

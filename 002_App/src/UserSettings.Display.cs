@@ -22,10 +22,5 @@ internal sealed partial class UserSettings
         {
             return value;
         }
-
-        internal void __na8a7f56953eba296d8dbff33(T newValue)
-        {
-            value = newValue;
-        }
     }
 }

@@ -22,11 +22,6 @@ internal sealed class ServerInfo
 {
     private readonly ContentKind2 contentKind;
 
-    internal ServerInfo(ContentKind2 contentKind)
-    {
-        this.contentKind = contentKind;
-    }
-
     internal ContentKind2 GetContentKind()
     {
         return contentKind;

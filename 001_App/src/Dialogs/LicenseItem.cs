@@ -6,12 +6,6 @@ namespace ae
     /// </summary>
     internal sealed class LicenseItem
     {
-        public LicenseItem(string key, string feature)
-        {
-            Key = key;
-            Feature = feature;
-        }
-
         public string Key { get; }
 
         public string Feature { get; }

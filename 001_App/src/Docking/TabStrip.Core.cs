@@ -196,11 +196,6 @@ internal abstract partial class AutoHideStripBase
         {
             this.content = content;
         }
-
-        public IShutdownNotifier Content
-        {
-            get { return content; }
-        }
     }
 
     protected sealed partial class AutoHideCollection

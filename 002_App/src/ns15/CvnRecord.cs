@@ -13,13 +13,6 @@ namespace ns15
 
 		private readonly long cvn;
 
-		public CvnRecord(string module, string calibrationId, long cvn)
-		{
-			this.module = module;
-			this.calibrationId = calibrationId;
-			this.cvn = cvn;
-		}
-
 		internal string method_12()
 		{
 			return this.module;

@@ -9,12 +9,6 @@ namespace ns15
 
 		private readonly string text;
 
-		public PropertyEntry(uint address, string text)
-		{
-			this.address = address;
-			this.text = text;
-		}
-
 		/// <summary>
 		/// The address in the given number format, then the text.
 		/// </summary>

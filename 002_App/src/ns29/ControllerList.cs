@@ -1,12 +1,11 @@
 using System.Collections;
 using System.Collections.Generic;
 using ns27;
-using ns60;
 
 namespace ns29
 {
 	/// <summary>
-	/// The registered controllers, looked up by hardware kind.
+	/// The registered controllers.
 	/// </summary>
 	internal sealed class ControllerList : IEnumerable<ControllerEntry>, IEnumerable
 	{
@@ -15,26 +14,6 @@ namespace ns29
 		public ControllerList(IList<ControllerEntry> entries)
 		{
 			this.entries = entries;
-		}
-
-		/// <summary>
-		/// The first registered controller of the kind, or null.
-		/// </summary>
-		internal ControllerEntry method_1(ItemKind kind)
-		{
-			foreach (ControllerEntry entry in this.entries)
-			{
-				if (entry.enum23_0 == kind)
-				{
-					return entry;
-				}
-			}
-			return null;
-		}
-
-		internal bool method_2(ItemKind kind)
-		{
-			return this.method_1(kind) != null;
 		}
 
 		/// <summary>

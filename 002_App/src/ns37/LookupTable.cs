@@ -15,12 +15,6 @@ namespace ns37
 			internal readonly int int_0;
 
 			internal readonly IList<string> ilist_0;
-
-			public LookupEntry(int number, IList<string> fields)
-			{
-				this.int_0 = number;
-				this.ilist_0 = fields;
-			}
 		}
 
 		internal static readonly List<LookupEntry> list_0 = new List<LookupEntry>();

@@ -32,11 +32,6 @@ namespace ns60
 			this.connected = this.interface28_0.imethod_4();
 		}
 
-		public void Disconnect()
-		{
-			this.connected = false;
-		}
-
 		public bool IsConnected()
 		{
 			return this.connected && this.interface28_0 != null && this.interface28_0.imethod_4();

@@ -1,13 +1,11 @@
 namespace ns60
 {
 	/// <summary>
-	/// An interface device the user connects and disconnects.
+	/// An interface device the user connects.
 	/// </summary>
 	internal interface IDeviceContext
 	{
 		void Connect();
-
-		void Disconnect();
 
 		bool IsConnected();
 	}

@@ -72,15 +72,6 @@ namespace ns60
 			this.string_2 = operatingSystem;
 		}
 
-		/// <summary>
-		/// A calibration of the catalogue: the kind it is for, what it asks, its file.
-		/// </summary>
-		public ModuleDescriptor(ItemKind kind, ModuleFlags flags, string fileName) : this(default(ns8.ModuleKind), 0, kind, default(ModuleKind), null, null, null)
-		{
-			this.flags = flags;
-			this.fileName = fileName;
-		}
-
 		internal ModuleFlags GetFlags()
 		{
 			return this.flags;

@@ -36,14 +36,6 @@ namespace ns9
 		}
 
 		/// <summary>
-		/// The value in its own unit.
-		/// </summary>
-		internal double imethod_0()
-		{
-			return this.value;
-		}
-
-		/// <summary>
 		/// The value converted into the given unit of the same quantity.
 		/// </summary>
 		internal double imethod_4(Convention<T> target)

@@ -199,11 +199,6 @@ namespace App.Storage
                 items = new PageCollection(source);
             }
 
-            public DockPanelControl Source
-            {
-                get { return source; }
-            }
-
             public PageCollection Items
             {
                 get { return items; }
