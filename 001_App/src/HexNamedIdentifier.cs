@@ -2,8 +2,8 @@ using System.Globalization;
 
 /// <summary>
 /// A numbered, named identifier of the device protocol (missing from the tree, written from its
-/// callers): Entry and JobDefinition pass on their code, the code's format, their label and the
-/// index they are listed in; the service browser shows each one as its hex code and label.
+/// callers): its code, the code's format and its label; the service browser shows each one as its hex
+/// code and label.
 /// </summary>
 internal class HexNamedIdentifier
 {
@@ -21,16 +21,6 @@ internal class HexNamedIdentifier
 	public readonly HexNamedIdentifier.IdentifierKind Kind;
 
 	public readonly string Label;
-
-	public readonly Index Index;
-
-	internal HexNamedIdentifier(int code, HexNamedIdentifier.IdentifierKind kind, string label, Index index)
-	{
-		Code = code;
-		Kind = kind;
-		Label = label;
-		Index = index;
-	}
 
 	/// <summary>
 	/// The code in hex, padded to the width of its kind, then the label: "0x1A Engine".

@@ -15,14 +15,6 @@ internal sealed class ReportTemplate
 
 	private readonly Size layout;
 
-	public ReportTemplate(string name, string code, string source, Size layout)
-	{
-		this.name = name;
-		this.code = code;
-		this.source = source;
-		this.layout = layout;
-	}
-
 	public string GetName()
 	{
 		return name;

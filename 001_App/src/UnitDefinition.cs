@@ -1,11 +1,8 @@
-using System;
-
 /// <summary>
 /// A unit of the kind T (missing from the tree, written from its callers; the 002 part named the same class
 /// CurveMapping&lt;T&gt;): its code, name and symbol and its conversion to the base unit of T. The three-argument
 /// form is the base unit; the five-argument form scales by a factor (one unit is factor base units) and
-/// carries the power of ten the callers pair with each unit; the six-argument form converts through two
-/// functions.
+/// carries the power of ten the callers pair with each unit.
 /// </summary>
 internal class UnitDefinition<T> : ActionItem
 {
@@ -44,16 +41,6 @@ internal class UnitDefinition<T> : ActionItem
         UnitCode = code;
         Name = name;
         Factor = factor;
-        Exponent = exponent;
-    }
-
-    public UnitDefinition(UnitCode code, string name, string symbol, Func<double, double> toBase, Func<double, double> fromBase, int exponent)
-        : base(symbol, toBase, fromBase)
-    {
-        AxisLookup.Add(code, this);
-        UnitCode = code;
-        Name = name;
-        Factor = double.NaN;
         Exponent = exponent;
     }
 

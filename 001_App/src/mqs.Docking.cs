@@ -6,9 +6,6 @@ internal sealed partial class DockPanel : System.Windows.Forms.Panel {
 }
 internal abstract partial class DockContainerBase : System.Windows.Forms.Control {
     protected sealed partial class PaneCollection : System.Collections.Generic.IEnumerable<DockContainerBase.Pane>, System.Collections.IEnumerable {
-        internal PaneCollection(DockPanelControl owner) {
-            this.owner = owner;
-        }
     }
 }
 internal abstract partial class AutoHideStripBase : System.Windows.Forms.Control {

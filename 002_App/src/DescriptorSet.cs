@@ -14,23 +14,6 @@ internal sealed partial class DescriptorSet
     /// <summary>The site the tune belongs to.</summary>
     public readonly int SiteId;
 
-    public DescriptorSet(IEnumerable<EntryRecord> entries, IDictionary<string, ResourceTable> tables = null, int siteId = 0)
-    {
-        foreach (EntryRecord entry in entries)
-        {
-            this.entries[entry.dirw] = entry;
-        }
-        if (tables != null)
-        {
-            foreach (KeyValuePair<string, ResourceTable> table in tables)
-            {
-                this.tables[table.Key] = table.Value;
-                edited[table.Value] = table.Value.Entries.ConvertAll(e => e.Copy());
-            }
-        }
-        SiteId = siteId;
-    }
-
     /// <summary>Whether the store holds an entry with this id.</summary>
     public bool algf(int id)
     {

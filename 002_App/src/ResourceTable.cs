@@ -30,11 +30,6 @@ internal sealed partial class ResourceTable
         public int Code;
         public int? Severity;
         public object[] Arguments;
-
-        internal ResourceEntry Copy()
-        {
-            return new ResourceEntry { Address = Address, Code = Code, Severity = Severity, Arguments = (object[])Arguments.Clone() };
-        }
     }
 
     /// <summary>One argument column: its caption, its width in logical units, its value type and an optional list of values.</summary>
@@ -50,14 +45,6 @@ internal sealed partial class ResourceTable
     public readonly bool AllReadOnly;
     private readonly List<TypeBinding> columns;
     internal readonly List<ResourceEntry> Entries;
-
-    public ResourceTable(ResourceKind kind, bool allReadOnly, IEnumerable<TypeBinding> columns, IEnumerable<ResourceEntry> entries)
-    {
-        Kind2 = kind;
-        AllReadOnly = allReadOnly;
-        this.columns = new List<TypeBinding>(columns);
-        Entries = new List<ResourceEntry>(entries);
-    }
 
     public IList<TypeBinding> GetTableDetails()
     {

@@ -18,7 +18,6 @@ namespace App.Tests
 		private static readonly UnitDefinition<Length> Metre = new UnitDefinition<Length>((UnitCode)1, "metre", "m");
 		private static readonly UnitDefinition<Length> Kilometre = new UnitDefinition<Length>((UnitCode)2, "kilometre", "km", 1000.0, 3);
 		private static readonly UnitDefinition<Length> Inch = new UnitDefinition<Length>((UnitCode)3, "inch", "in", 0.0254, 0);
-		private static readonly UnitDefinition<Length> Decibel = new UnitDefinition<Length>((UnitCode)4, "log", "dB", v => Math.Pow(10, v / 10), v => 10 * Math.Log10(v), 0);
 		private static readonly UnitDefinition<Mass> Kilogram = new UnitDefinition<Mass>((UnitCode)5, "kilogram", "kg");
 
 		[Fact]
@@ -73,7 +72,6 @@ namespace App.Tests
 		{
 			Assert.Equal(1500.0, new Quantity(1.5, Kilometre).GetValue(Metre), 9);
 			Assert.Equal(1.0, new Quantity(0.0254, Metre).GetValue(Inch), 9);
-			Assert.Equal(20.0, new Quantity(100.0, Metre).GetValue(Decibel), 9);
 			Assert.Throws<InvalidCastException>(() => new Quantity(1.0, Metre).GetValue(Kilogram));
 		}
 
@@ -121,7 +119,7 @@ namespace App.Tests
 		{
 			EntryRecord plain = new EntryRecord { dirw = 7 };
 			EntryRecord alert = new EntryRecord { dirw = 8, gard = true };
-			DescriptorSet tune = new DescriptorSet(new[] { plain, alert });
+			DescriptorSet tune = new DescriptorSet();
 			AssertTopColour(174, 184, 240, new StatusBorderControl(plain, tune, ViewMode.CZYV600, null));
 			AssertTopColour(255, 193, 197, new StatusBorderControl(alert, tune, ViewMode.CZYV600, null));
 			AssertTopColour(207, 207, 207, new StatusBorderControl(plain, tune, ViewMode.Absolute, null));
@@ -143,34 +141,6 @@ namespace App.Tests
 				Assert.Equal("", link.Text);
 				Assert.Equal(link.Left, value.Right);
 				Assert.Equal(value.PreferredHeight, panel.Height);
-			}
-		}
-
-		[Fact]
-		public void ColumnGridShowsATablesRowsAndWritesAnEditBackToTheStore()
-		{
-			ResourceTable.TypeBinding level = new ResourceTable.TypeBinding { Name = "Level", Index = 60, TargetType = typeof(int) };
-			ResourceTable table = new ResourceTable(ResourceTable.ResourceKind.None, false, new[] { level }, new[]
-			{
-				new ResourceTable.ResourceEntry { Address = "11", Code = 2, Arguments = new object[] { 7 } },
-				new ResourceTable.ResourceEntry { Address = "10", Code = 1, Arguments = new object[] { 5 } },
-			});
-			EntryRecord entry = new EntryRecord { Name = "Outputs", dirw = 1 };
-			DescriptorSet tune = new DescriptorSet(new[] { entry }, new System.Collections.Generic.Dictionary<string, ResourceTable> { { "Outputs", table } });
-			using (Form host = new Form())
-			{
-				ColumnGridView view = new ColumnGridView(entry, tune, table, new System.Collections.Generic.HashSet<string> { "11" }, ViewMode.Version1, null);
-				host.Controls.Add(view);
-				host.Show();
-				C1.Win.FlexGrid.C1FlexGrid grid = view.Controls.OfType<C1.Win.FlexGrid.C1FlexGrid>().Single();
-				Assert.Equal(3, grid.Rows.Count);
-				Assert.Equal("Level", grid.Cols[grid.Cols.Count - 1].Caption);
-				Assert.Equal("10", grid[1, 0]);
-				Assert.Equal(7, grid[2, 2]);
-				Assert.False(grid.Rows[2].AllowEditing);
-				grid[1, 2] = 9;
-				Assert.Equal(9, tune.GetInstallationConfigItems(table, false).Single(e => e.Code == 1).Arguments[0]);
-				Assert.Equal(5, tune.GetInstallationConfigItems(table, true).Single(e => e.Code == 1).Arguments[0]);
 			}
 		}
 

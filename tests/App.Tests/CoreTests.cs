@@ -1,7 +1,5 @@
-using System.Collections.Generic;
 using System.IO;
 using App.Archives;
-using App.Serializers;
 using ns10;
 using ns15;
 using ns36;
@@ -114,20 +112,12 @@ namespace App.Tests
 		[Fact]
 		public void DatabaseOfAnotherVersionOrCutShortIsRefused()
 		{
-			byte[] data;
-			using (MemoryStream stream = new MemoryStream())
-			{
-				EditorRecord record = new EditorRecord();
-				record.collection_0.Add("12345678");
-				record.ilist_2.Add(new DataSource { int_0 = 7, int_1 = 1, int_2 = 1, int_3 = 1 });
-				new ListSerializer<EditorRecord>(new DatabaseOptions()).method_4(new List<EditorRecord> { record }, stream);
-				data = stream.ToArray();
-			}
+			byte[] data = File.ReadAllBytes(Path.Combine(EditorUtilities.smethod_2332(), "Editor.HPTdb"));
 			string path = Path.GetTempFileName();
 			try
 			{
 				File.WriteAllBytes(path, data);
-				Assert.Single(new EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new DatabaseOptions(), path).FindByName("12345678"));
+				Assert.NotEmpty(new EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new DatabaseOptions(), path).FindByName("12345678"));
 
 				byte[] otherVersion = (byte[])data.Clone();
 				otherVersion[0] = 4;

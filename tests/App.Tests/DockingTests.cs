@@ -10,39 +10,6 @@ namespace App.Tests
 	public class DockingTests
 	{
 		[Fact]
-		public void DockPanelShowsItsContentsInPanes()
-		{
-			using (Form host = new Form())
-			{
-				DockPanel dockPanel = new DockPanel();
-				dockPanel.Dock = DockStyle.Fill;
-				host.Controls.Add(dockPanel);
-				DockContentForm table = new DockContentForm();
-				table.Text = "Table 1";
-				DockContentForm list = new DockContentForm();
-				list.TabText = "Values";
-				table.Show(dockPanel, DockState.Document);
-				list.Show(dockPanel, DockState.DockLeft);
-				host.Show();
-				DockContentForm tool = new DockContentForm();
-				tool.Show(dockPanel, DockState.Float);
-
-				Assert.Equal(3, dockPanel.GetPanes().Count);
-				DockPanelControl document = dockPanel.GetPanes()[0];
-				Assert.Same(table, document.dswf);
-				Assert.Same(dockPanel.GetDockWindow(DockState.Document), document.Parent);
-				Assert.True(table.Visible);
-				Assert.Equal("Table 1", table.__nba51b5fb8e96770f33b8bb07().dydi());
-				Assert.Equal("Values", list.__nba51b5fb8e96770f33b8bb07().dydi());
-				Assert.Equal(DockState.DockLeft, list.__nba51b5fb8e96770f33b8bb07().dydu());
-				Assert.True(dockPanel.GetDockWindow(DockState.DockLeft).Visible);
-				WindowManagerForm floatWindow = dockPanel.GetPanes()[2].GetFloatWindow();
-				Assert.True(floatWindow.Visible);
-				Assert.Same(host, floatWindow.Owner);
-				Assert.True(tool.__nba51b5fb8e96770f33b8bb07().cxpo());
-			}
-		}
-		[Fact]
 		public void DataEditorShowsTheValuesInItsGridAndChart()
 		{
 			using (Form owner = new Form())

@@ -72,7 +72,7 @@ namespace App.Tests
 			table.RowIndex.items[0] = 10.0;
 			table.ColumnIndex.items[0] = 1000.0;
 			table.ColumnIndex.items[1] = 2000.0;
-			DescriptorSet tune = new DescriptorSet(new EntryRecord[0]);
+			DescriptorSet tune = new DescriptorSet();
 			tune.SetMap(32850, table);
 			using (ResourcePickerForm form = new ResourcePickerForm(tune))
 			{

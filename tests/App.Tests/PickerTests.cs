@@ -6,7 +6,7 @@ namespace App.Tests
 	{
 		private static DescriptorSet Tune(int id)
 		{
-			DescriptorSet tune = new DescriptorSet(new EntryRecord[0]);
+			DescriptorSet tune = new DescriptorSet();
 			tune.SetMap(id, new Matrix2<object, object>(1, 1));
 			return tune;
 		}

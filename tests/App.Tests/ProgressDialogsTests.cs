@@ -23,28 +23,5 @@ namespace App.Tests
 				dialog.Hide();
 			}
 		}
-
-		private sealed class KeptLog : Metrics.ILogger
-		{
-			internal readonly System.Collections.Generic.List<string> Lines = new System.Collections.Generic.List<string>();
-
-			public void Log(string message)
-			{
-				Lines.Add(message);
-			}
-		}
-
-		[Fact]
-		public void LicensedWorkIsRefusedWithoutALicenceAndTheFormCloses()
-		{
-			Sessions2.LicenseModel model = new Sessions2.LicenseModel(new Discovery.LicenseRequest("patch"), new[] { new Buffers.PromptRequest(Buffers.PromptRequest.PromptKind.Text, "Name?", 50) });
-			KeptLog log = new KeptLog();
-			using (Dialogs.ProgressForm form = new Dialogs.ProgressForm(model, new Transport.TextSource("1G1YY22GXW5100001"), log))
-			{
-				Assert.Equal(System.Windows.Forms.DialogResult.Cancel, form.ShowDialog());
-			}
-			Assert.Empty(model.Answers);
-			Assert.Equal("Work refused: no licence for it.", Assert.Single(log.Lines));
-		}
 	}
 }

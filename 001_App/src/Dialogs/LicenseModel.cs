@@ -10,12 +10,6 @@ namespace Sessions2
     /// </summary>
     internal sealed class LicenseModel
     {
-        public LicenseModel(Discovery.LicenseRequest request, IEnumerable<Buffers.PromptRequest> steps)
-        {
-            Request = request;
-            Steps = new List<Buffers.PromptRequest>(steps);
-        }
-
         public Discovery.LicenseRequest Request { get; }
 
         public IList<Buffers.PromptRequest> Steps { get; }

@@ -5,11 +5,6 @@ namespace Discovery
     /// </summary>
     internal sealed class LicenseRequest
     {
-        public LicenseRequest(string feature)
-        {
-            Feature = feature;
-        }
-
         public string Feature { get; }
     }
 }

@@ -14,13 +14,6 @@ namespace Buffers
             Text
         }
 
-        public PromptRequest(PromptKind kind, string message, double progress)
-        {
-            Kind = kind;
-            Message = message;
-            Progress = progress;
-        }
-
         public PromptKind Kind { get; }
 
         public string Message { get; }

@@ -7,11 +7,6 @@ namespace Transport
     {
         private readonly string text;
 
-        public TextSource(string text)
-        {
-            this.text = text;
-        }
-
         internal string GetText()
         {
             return text;

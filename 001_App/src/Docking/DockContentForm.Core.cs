@@ -8,12 +8,6 @@ internal partial class DockContentForm
         get { return dockingManager.dtaa; }
     }
 
-    /// <summary>Shows this content in the dock panel at the given state.</summary>
-    public void Show(DockPanel dockPanel, DockState dockState)
-    {
-        dockingManager.Show(dockPanel, dockState);
-    }
-
     public DockingManager GetDockHandler()
     {
         return dockingManager;

@@ -41,20 +41,6 @@ internal sealed class DockingManager : IDockManager
         pane.Controls.Add(form);
     }
 
-    /// <summary>Shows the content in the dock panel at the given state: in a new pane the theme makes, or in its own pane.</summary>
-    internal void Show(DockPanel dockPanel, DockState state)
-    {
-        isHidden = false;
-        if (pane != null && pane.GetPaneSource() == dockPanel)
-        {
-            pane.SetState(state);
-            pane.dswf = (IShutdownNotifier)form;
-            return;
-        }
-        this.dockPanel = dockPanel;
-        dockPanel.Theme.besz().GetPaneFactory().Paint((IShutdownNotifier)form, state, true);
-    }
-
     internal void cxpi(EventHandler handler)
     {
         dockStateChanged += handler;

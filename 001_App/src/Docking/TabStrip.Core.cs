@@ -143,11 +143,6 @@ internal abstract partial class DockContainerBase
         {
             this.content = content;
         }
-
-        public IShutdownNotifier Content
-        {
-            get { return content; }
-        }
     }
 
     protected sealed partial class PaneCollection
@@ -179,11 +174,6 @@ internal abstract partial class AutoHideStripBase
         public AutoHideState(DockPanelControl pane)
         {
             this.pane = pane;
-        }
-
-        public DockPanelControl Pane
-        {
-            get { return pane; }
         }
     }
 

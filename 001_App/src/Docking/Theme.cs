@@ -174,11 +174,6 @@ internal sealed partial class LayoutProvider
 
 internal sealed partial class LayoutEngine
 {
-    internal IPainter GetPaneFactory()
-    {
-        return painter;
-    }
-
     internal void SetPaneFactory(IPainter factory)
     {
         painter = factory;

@@ -13,11 +13,6 @@ namespace App.Serializers
 	{
 		private readonly ParseResult<T> class900_0;
 
-		public ListSerializer(ParseResult<T> itemSerializer)
-		{
-			this.class900_0 = itemSerializer;
-		}
-
 		internal static byte[] GetKeyBytes()
 		{
 			return EditorUtilities.smethod_2481();
