@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace C1.Chart
 {
-    public enum Position { None, Left, Top, Right, Bottom, Auto }
+    public enum Position { None, Left, Top, Bottom }
     public enum AnimationDirection { Up, Right }
     public enum AnimationType { None, FadeIn }
     public enum AnimationSettings { None }
