@@ -6,9 +6,6 @@ internal sealed partial class DockPanel : System.Windows.Forms.Panel {
 }
 internal abstract partial class DockContainerBase : System.Windows.Forms.Control {
     protected sealed partial class PaneCollection : System.Collections.Generic.IEnumerable<DockContainerBase.Pane>, System.Collections.IEnumerable {
-        internal PaneCollection(DockPanelControl owner) {
-            this.owner = owner;
-        }
     }
 }
 internal abstract partial class AutoHideStripBase : System.Windows.Forms.Control {
@@ -39,8 +36,5 @@ internal abstract partial class AutoHideStripBase : System.Windows.Forms.Control
         }
     }
     protected sealed partial class PaneSet : System.Collections.Generic.IEnumerable<AutoHideStripBase.PaneState>, System.Collections.IEnumerable {
-        internal PaneSet(DockPanelControl owner) {
-            this.owner = owner;
-        }
     }
 }

@@ -3,21 +3,9 @@ using System.Windows.Forms;
 
 internal partial class DockContentForm
 {
-    public event EventHandler DockStateChanged
-    {
-        add { Events.AddHandler(eventKey, value); }
-        remove { Events.RemoveHandler(eventKey, value); }
-    }
-
     private DockPanel dtaa
     {
         get { return dockingManager.dtaa; }
-    }
-
-    /// <summary>Shows this content in the dock panel at the given state.</summary>
-    public void Show(DockPanel dockPanel, DockState dockState)
-    {
-        dockingManager.Show(dockPanel, dockState);
     }
 
     public DockingManager GetDockHandler()

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 internal sealed class DockingManager : IDockManager
 {
     private readonly Form form;
-    private readonly lao persistString;
     private DockPanelControl pane;
     private DockPanel dockPanel;
     private DockState dockState = DockState.Unknown;
@@ -19,7 +18,6 @@ internal sealed class DockingManager : IDockManager
     internal DockingManager(Form form, lao persistString)
     {
         this.form = form;
-        this.persistString = persistString;
     }
 
     /// <summary>The tab of this content on the auto-hide strip, made by the strip on first use.</summary>
@@ -41,20 +39,6 @@ internal sealed class DockingManager : IDockManager
         form.TopLevel = false;
         form.FormBorderStyle = FormBorderStyle.None;
         pane.Controls.Add(form);
-    }
-
-    /// <summary>Shows the content in the dock panel at the given state: in a new pane the theme makes, or in its own pane.</summary>
-    internal void Show(DockPanel dockPanel, DockState state)
-    {
-        isHidden = false;
-        if (pane != null && pane.GetPaneSource() == dockPanel)
-        {
-            pane.SetState(state);
-            pane.dswf = (IShutdownNotifier)form;
-            return;
-        }
-        this.dockPanel = dockPanel;
-        dockPanel.Theme.besz().GetPaneFactory().Paint((IShutdownNotifier)form, state, true);
     }
 
     internal void cxpi(EventHandler handler)
@@ -173,10 +157,5 @@ internal sealed class DockingManager : IDockManager
     internal void SetShown(bool value)
     {
         isShown = value;
-    }
-
-    internal string GetPersistString()
-    {
-        return persistString();
     }
 }

@@ -32,7 +32,7 @@ internal abstract partial class CustomControlBase
     /// <summary>Closes the content of the tab at the index.</summary>
     protected void bfiv(int index)
     {
-        DockingManager handler = dvtr().bfjf(index).bfja().GetDockHandler();
+        DockingManager handler = dvtr().bfjf(index).bfja().__nba51b5fb8e96770f33b8bb07();
         if (handler.dydt())
         {
             handler.dyef();
@@ -143,11 +143,6 @@ internal abstract partial class DockContainerBase
         {
             this.content = content;
         }
-
-        public IShutdownNotifier Content
-        {
-            get { return content; }
-        }
     }
 
     protected sealed partial class PaneCollection
@@ -180,11 +175,6 @@ internal abstract partial class AutoHideStripBase
         {
             this.pane = pane;
         }
-
-        public DockPanelControl Pane
-        {
-            get { return pane; }
-        }
     }
 
     /// <summary>A tab of an auto-hide pane.</summary>
@@ -195,11 +185,6 @@ internal abstract partial class AutoHideStripBase
         public PaneState(IShutdownNotifier content)
         {
             this.content = content;
-        }
-
-        public IShutdownNotifier Content
-        {
-            get { return content; }
         }
     }
 
