@@ -272,6 +272,22 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void ValueBeyondWhatItsBytesHoldIsStoredAsTheNearestNumberTheyHold()
+		{
+			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			ns45.DataSource spark = EditorUtilities.smethod_1429(model, 100);
+			spark.method_1(model.class1015_0, 1, 2, 999);
+			spark.method_1(model.class1015_0, 1, 3, -999);
+			Assert.Equal(117.5, spark.method_0(model.class1015_0, 1, 2));
+			Assert.Equal(-10.0, spark.method_0(model.class1015_0, 1, 3));
+			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
+			model.method_2(limit, new ns3.Amount(1e9, EditorUtilities.smethod_3302("rpm")), true);
+			Assert.Equal(655350.0, model.method_1(limit, false).imethod_0());
+			model.method_2(limit, new ns3.Amount(-1e9, EditorUtilities.smethod_3302("rpm")), true);
+			Assert.Equal(0.0, model.method_1(limit, false).imethod_0());
+		}
+
+		[Fact]
 		public void ChoiceTakesOnlyANameItOffers()
 		{
 			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;

@@ -102,7 +102,7 @@ namespace ns15
 		internal void method_2(ns34.FlagEntryB entry, ns3.ISeriesItem value, bool quiet)
 		{
 			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.smethod_3302(entry.string_0));
-			smethod_1(this.class1015_0, entry.uint_0, entry.int_1, (uint)System.Math.Round((number - entry.double_1) / entry.double_0));
+			smethod_1(this.class1015_0, entry.uint_0, entry.int_1, (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * entry.int_1) - 1, System.Math.Round((number - entry.double_1) / entry.double_0))));
 		}
 
 		/// <summary>

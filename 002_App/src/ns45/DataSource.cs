@@ -96,7 +96,7 @@ namespace ns45
 			uint address = this.uint_0 + (uint)((row * this.int_2 + column) * this.int_3);
 			ModuleEntry entry = FindEntry(device, address, this.int_3);
 			int start = (int)(address - entry.uint_0);
-			uint stored = (uint)System.Math.Round((value - this.double_1) / this.double_0);
+			uint stored = (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * this.int_3) - 1, System.Math.Round((value - this.double_1) / this.double_0)));
 			for (int i = this.int_3 - 1; i >= 0; i--)
 			{
 				entry.byte_0[start + i] = (byte)stored;
