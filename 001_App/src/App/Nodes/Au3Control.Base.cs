@@ -31,9 +31,9 @@ namespace App.Nodes
 			byte elementSize = AddressCodec.ElementSize(this);
 			long rowStart = (long)start + rowIndex * (columnCount * elementSize);
 			int columnIndex = column - 1;
-			// Padding is multiplied by (row * column - 1), so row 1, column 1 adds none. The final
+			// Padding is multiplied by the linear element index, so row 1, column 1 adds none. The final
 			// cast to uint drops any bits above 32.
-			return (uint)(rowStart + columnIndex * AddressCodec.ElementSize(this) + (row * column - 1) * this.Padding);
+			return (uint)(rowStart + columnIndex * AddressCodec.ElementSize(this) + (rowIndex * columnCount + columnIndex) * this.Padding);
 		}
 
 		override public Interval Evaluate(EvalContext context, int row, int column)
