@@ -75,15 +75,15 @@ namespace App.Storage
 			this.Scaling = new Vector3Data(reader.ReadDouble(), reader.ReadDouble(), reader.ReadDouble(), StorageFactory.FromHint((StorageHint)reader.ReadByte()));
 			if (this.DataType == typeof(sbyte) || this.DataType == typeof(byte))
 			{
-				// The limits are read back without sign extension, so a written sbyte limit of -1
-				// comes back as 255.
-				this.Minimum = reader.ReadByte();
-				this.Maximum = reader.ReadByte();
+				// Limits of an sbyte element are read back with sign extension, so a written
+				// limit of -1 comes back as -1.
+				this.Minimum = this.DataType == typeof(sbyte) ? (int)reader.ReadSByte() : reader.ReadByte();
+				this.Maximum = this.DataType == typeof(sbyte) ? (int)reader.ReadSByte() : reader.ReadByte();
 			}
 			else if (this.DataType == typeof(short) || this.DataType == typeof(ushort))
 			{
-				this.Minimum = reader.ReadInt16();
-				this.Maximum = reader.ReadInt16();
+				this.Minimum = this.DataType == typeof(ushort) ? (int)reader.ReadUInt16() : reader.ReadInt16();
+				this.Maximum = this.DataType == typeof(ushort) ? (int)reader.ReadUInt16() : reader.ReadInt16();
 			}
 			else
 			{
