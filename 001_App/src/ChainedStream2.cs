@@ -83,7 +83,7 @@ internal sealed class ChainedStream2 : ReadOnlyByteStream {
     }
 	private readonly ServiceContext context;
 	private readonly bool option;
-	private int previous;
+	private System.IO.Stream previous;
 	private IDerEncodable current;
 	private System.IO.Stream currentStream;
 	private bool atStart = true;
