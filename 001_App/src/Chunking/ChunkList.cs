@@ -171,13 +171,13 @@ namespace Chunking {
         public global::Descriptors.FrameDescriptor PayloadDescriptor { get { if (this.items.Count <= 0) { return default(global::Descriptors.FrameDescriptor); } if (this.Header != null) { return new global::Descriptors.FrameDescriptor(this.Offset, this.Header.DescribePayload(this.Offset, global::System.Int32.MaxValue)); } return ((global::Descriptors.IValueSource)this.items[0]).PayloadDescriptor; } }
         /// <summary>
         /// Combines every chunk's payload, then cuts the result to the first maxLength bytes, so
-        /// two chunks of 300 and 200 bytes with a maxLength of 400 give 400 bytes, not 500. Unlike
-        /// Data, the result is not replaced with an empty array when Combine returns null, so
-        /// Length is read directly on the combined result. Add drops this cache rather than
+        /// two chunks of 300 and 200 bytes with a maxLength of 400 give 400 bytes, not 500. As in
+        /// Data, the result is replaced with an empty array when Combine returns null, before
+        /// Length is read on the combined result. Add drops this cache rather than
         /// extending it, because appending to a payload that is already cut would put bytes from
         /// the new chunk after a cut point that has to fall later.
         /// </summary>
-        public byte[] Payload { get { if (this.payloadCache != null) { return this.payloadCache; } var parts = new byte[this.items.Count][]; for (var index = 0; index < this.items.Count; index++) { parts[index] = this.items[index].Payload; } this.payloadCache = global::App.Chat.AddressCodec.Combine(parts); if (this.payloadCache.Length > this.maxLength) { var trimmed = new byte[this.maxLength]; global::ArrayCopier.Copy.Invoke(this.payloadCache, 0, trimmed, 0, this.maxLength); this.payloadCache = trimmed; } return this.payloadCache; } }
+        public byte[] Payload { get { if (this.payloadCache != null) { return this.payloadCache; } var parts = new byte[this.items.Count][]; for (var index = 0; index < this.items.Count; index++) { parts[index] = this.items[index].Payload; } this.payloadCache = global::App.Chat.AddressCodec.Combine(parts); if (this.payloadCache == null) this.payloadCache = new byte[0]; if (this.payloadCache.Length > this.maxLength) { var trimmed = new byte[this.maxLength]; global::ArrayCopier.Copy.Invoke(this.payloadCache, 0, trimmed, 0, this.maxLength); this.payloadCache = trimmed; } return this.payloadCache; } }
         /// <summary>
         /// An empty list reports SlowReConnect rather than a default level, so callers never see an
         /// unset level.
