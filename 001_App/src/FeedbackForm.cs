@@ -169,21 +169,34 @@ internal sealed partial class FeedbackForm : Form
 				this.statusLabel.Text = ResourceStrings3.clav(157262445) ?? string.Empty;
 				using (HttpClient client = new HttpClient())
 				{
-					HttpResponseMessage response = await client.SendAsync(request);
-					if (!response.IsSuccessStatusCode)
+					try
 					{
-						this.statusLabel.Text = $"{ResourceStrings3.clav(459600269)}{response.StatusCode}";
-					}
-					else
-					{
-						string strResponseContent = await response.Content.ReadAsStringAsync();
-						Dictionary<string, JsonElement> dicResponse = JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(strResponseContent);
-						long longReportId = 0L;
-						if (dicResponse.ContainsKey(ResourceStrings3.clav(2046872187)))
+						HttpResponseMessage response = await client.SendAsync(request);
+						if (!response.IsSuccessStatusCode)
 						{
-							dicResponse[StringResolver2.tec(-1667191480)].TryGetInt64(out longReportId);
+							this.statusLabel.Text = $"{ResourceStrings3.clav(459600269)}{response.StatusCode}";
 						}
-						this.statusLabel.Text = $"{ResourceStrings3.clav(1961119843)}{longReportId}";
+						else
+						{
+							string strResponseContent = await response.Content.ReadAsStringAsync();
+							Dictionary<string, JsonElement> dicResponse = JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(strResponseContent);
+							long longReportId = 0L;
+							if (dicResponse.ContainsKey(ResourceStrings3.clav(2046872187)))
+							{
+								dicResponse[StringResolver2.tec(-1667191480)].TryGetInt64(out longReportId);
+							}
+							this.statusLabel.Text = $"{ResourceStrings3.clav(1961119843)}{longReportId}";
+						}
+					}
+					catch (Exception ex)
+					{
+						this.statusLabel.Text = ex.Message;
+						this.clientNameTextBox.Enabled = true;
+						this.emailTextBox.Enabled = true;
+						this.sitesTextBox.Enabled = true;
+						this.scriptPathTextBox.Enabled = true;
+						this.browseButton.Enabled = true;
+						this.submitButton.Enabled = true;
 					}
 				}
 			}
