@@ -229,7 +229,7 @@ internal abstract class PendingBatch<T> : EntityStore<Dictionary<BatchKey, Value
                     return true;
                 }
 
-                if (reply.GetIdKind() == LogLevel2.Bits29 && (reply.GetId() & 4294901760L) == 416940032L && (reply.GetId() & 65280) >> 8 == 240 || (reply.GetId() & 65280) >> 8 == 241)
+                if (reply.GetIdKind() == LogLevel2.Bits29 && (reply.GetId() & 4294901760L) == 416940032L && ((reply.GetId() & 65280) >> 8 == 240 || (reply.GetId() & 65280) >> 8 == 241))
                 {
                     return true;
                 }
@@ -247,7 +247,7 @@ internal abstract class PendingBatch<T> : EntityStore<Dictionary<BatchKey, Value
                     return true;
                 }
 
-                if ((key.ToId() & 4294901760L) == 416940032L && (key.ToId() & 65280) >> 8 == 240 || (key.ToId() & 65280) >> 8 == 241)
+                if ((key.ToId() & 4294901760L) == 416940032L && ((key.ToId() & 65280) >> 8 == 240 || (key.ToId() & 65280) >> 8 == 241))
                 {
                     return true;
                 }
