@@ -36,7 +36,7 @@ internal sealed partial class RouterState {
     /// </summary>
     public RouterState(MessageHeader header, Func<HandshakeReply, bool> filter, ILogger logger) {
         handlersByCode = new ConcurrentDictionary<byte, SessionState>();
-        bool num = header != null && (header.GetId() == 0 || header.GetId() == ushort.MaxValue);
+        bool num = header == null || header.GetId() == 0 || header.GetId() == ushort.MaxValue;
         if (!num) {
             replyFilter = filter;
             // The client starts with no active key. Its address is set to 255 before Open, so it
