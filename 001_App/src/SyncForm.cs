@@ -14,7 +14,7 @@ using Microsoft.Extensions.Logging;
 
 public sealed partial class SyncForm : Form, IProgress<int>
 {
-    private readonly CancellationTokenSource cancellation = new CancellationTokenSource();
+    private CancellationTokenSource cancellation = new CancellationTokenSource();
     private readonly SessionHandler session;
     private readonly bool closeSessionOnExit;
     private readonly jqr syncService;
@@ -198,6 +198,7 @@ public sealed partial class SyncForm : Form, IProgress<int>
       {
         e.Cancel = true;
         this.cancellation.Cancel();
+        this.cancellation = new CancellationTokenSource();
       }
       else if (this.uploadSettingsButton.Enabled && MessageBox.Show(osu.dlos(1816978308), osu.dlos(763995589), MessageBoxButtons.YesNo) != DialogResult.Yes)
         e.Cancel = true;
