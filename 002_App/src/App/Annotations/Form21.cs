@@ -45,7 +45,7 @@ namespace App.Annotations
 				{
 					// The added flag is the Win32 WS_EX_NOACTIVATE extended style (0x08000000); it
 					// stays set while NoActivate is true.
-					createParams.ExStyle |= 33554432;
+					createParams.ExStyle |= 134217728;
 				}
 				else
 				{
