@@ -140,8 +140,8 @@ namespace App.Buffers
 					}
 					base.AddItem(logEvent);
 					// When the limit is passed, the excess is cut while the first baseCount
-					// entries stay in place; -1 means no limit.
-					bool flag13 = this.int_3 != -1 && base.Count > this.int_3;
+					// entries stay in place; 0 or below means no limit.
+					bool flag13 = this.int_3 > 0 && base.Count > this.int_3;
 					if (flag13)
 					{
 						int keep = this.int_0;
