@@ -85,8 +85,8 @@ namespace App.Requests
         {
             if (Descriptor is TypedValue typed)
             {
-                App.Pooling.ValueResult minimum = typed.Minimum(); double low = minimum.ConvertTo(shape);
-                App.Pooling.ValueResult maximum = typed.Maximum();
+                App.Pooling.ValueResult minimum = typed.Minimum; double low = minimum.ConvertTo(shape);
+                App.Pooling.ValueResult maximum = typed.Maximum;
                 return new App.Binding.Bounds(low, maximum.ConvertTo(shape));
             }
             else
