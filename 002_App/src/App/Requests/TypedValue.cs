@@ -193,8 +193,8 @@ namespace App.Requests
             }
             else if (this.ElementType == typeof(short) || this.ElementType == typeof(ushort))
             {
-                // Two-byte types keep the low 16 bits. Deserialize reads them back as signed
-                // Int16.
+                // Two-byte types keep the low 16 bits. Deserialize reads short limits back as
+                // signed Int16 and ushort limits as unsigned UInt16.
                 writer.Write((short)this.RawMinimum);
                 writer.Write((short)this.RawMaximum);
             }
@@ -230,9 +230,10 @@ namespace App.Requests
             }
             else if (this.ElementType == typeof(short) || this.ElementType == typeof(ushort))
             {
-                // ReadInt16 sign-extends, so a stored 0xFFFF arrives as -1.
-                this.RawMinimum = reader.ReadInt16();
-                this.RawMaximum = reader.ReadInt16();
+                // For short, ReadInt16 sign-extends, so a stored 0xFFFF arrives as -1. Ushort
+                // limits are read unsigned.
+                this.RawMinimum = this.ElementType == typeof(ushort) ? reader.ReadUInt16() : reader.ReadInt16();
+                this.RawMaximum = this.ElementType == typeof(ushort) ? reader.ReadUInt16() : reader.ReadInt16();
             }
             else
             {
