@@ -112,8 +112,8 @@ namespace Arrays
             }
             else if (this.ElementType == typeof(short) || this.ElementType == typeof(ushort))
             {
-                this.RawMinimum = reader.ReadInt16();
-                this.RawMaximum = reader.ReadInt16();
+                this.RawMinimum = this.ElementType == typeof(ushort) ? reader.ReadUInt16() : reader.ReadInt16();
+                this.RawMaximum = this.ElementType == typeof(ushort) ? reader.ReadUInt16() : reader.ReadInt16();
             }
             else
             {
