@@ -1,4 +1,4 @@
-internal sealed class BlockTransform : IRoutingTable, BlobBase
+internal sealed class BlockTransform : BlobBase, IRoutingTable
 {
     private readonly IByteSink3 sink;
     private readonly int blockSize;
