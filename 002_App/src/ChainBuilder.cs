@@ -10,17 +10,18 @@ sealed class ChainBuilder
     private ChainBuilder(IExtendedSource template)
     {
         source = template;
-        // Each step reads from a new Clone of the template, so the template itself is not
-        // consumed.
+        // The access mode and the identity parts each read from their own Clone of the template,
+        // so the template itself is not consumed.
         accessMode = AccessMode.baon(template.Clone());
-        ReaderBase omitableNode = template.Clone().GetIdentity();
+        var identityReader = template.Clone();
+        ReaderBase omitableNode = identityReader.GetIdentity();
 
         // The identity parts are optional and are taken in this order: a TextBlob, then an
         // IExtendedSource, then an ObjectId. After each one is found, the next identity is read.
         if (omitableNode is TextBlob)
         {
             textBlob = TextBlob.dipu(omitableNode);
-            omitableNode = template.Clone().GetIdentity();
+            omitableNode = identityReader.GetIdentity();
         }
 
         if (omitableNode is IExtendedSource)
@@ -28,7 +29,7 @@ sealed class ChainBuilder
             // The chain is built from the identity of the inner source, not from the source
             // itself.
             chain = oqj.dwda(omitableNode.GetIdentity());
-            omitableNode = template.Clone().GetIdentity();
+            omitableNode = identityReader.GetIdentity();
         }
 
         if (omitableNode is ObjectId)
