@@ -961,10 +961,10 @@ internal sealed partial class ChartGridControl : UserControl
         AutoSizeColumns();
         this.DataGrid.EndInit();
 
-        this.DataGrid.Row = range.r1;
-        this.DataGrid.Col = range.c1;
-        this.DataGrid.RowSel = range.r2;
-        this.DataGrid.ColSel = range.c2;
+        this.DataGrid.Row = Math.Min(range.r1, this.DataGrid.Rows.Count - 1);
+        this.DataGrid.Col = Math.Min(range.c1, this.DataGrid.Cols.Count - 1);
+        this.DataGrid.RowSel = Math.Min(range.r2, this.DataGrid.Rows.Count - 1);
+        this.DataGrid.ColSel = Math.Min(range.c2, this.DataGrid.Cols.Count - 1);
 
         if (this.Show2DChart)
         {
@@ -1091,11 +1091,11 @@ internal sealed partial class ChartGridControl : UserControl
                 {
                     double value = (double)this.DataGrid[i, 0];
                     // The 3D irregular grid needs strictly distinct axis values, so duplicate
-                    // headers are pushed up by 1e-10 until unique. Non-numeric headers continue
-                    // from the previous value plus one.
+                    // headers are pushed up by at least 1e-10 until unique. Non-numeric headers
+                    // continue from the previous value plus one.
                     while (i > 1 && xdata.Contains(value))
                     {
-                        value += 0.0000000001;
+                        value += Math.Max(0.0000000001, Math.Abs(value) * 1e-15);
                     }
                     xdata[i - 1] = value;
                 }
@@ -1104,7 +1104,7 @@ internal sealed partial class ChartGridControl : UserControl
                     double value = (int)this.DataGrid[i, 0];
                     while (i > 1 && xdata.Contains(value))
                     {
-                        value += 0.0000000001;
+                        value += Math.Max(0.0000000001, Math.Abs(value) * 1e-15);
                     }
                     xdata[i - 1] = value;
                 }
@@ -1122,7 +1122,7 @@ internal sealed partial class ChartGridControl : UserControl
                     double value = (double)this.DataGrid[0, i];
                     while (i > 1 && zdata.Contains(value))
                     {
-                        value += 0.0000000001;
+                        value += Math.Max(0.0000000001, Math.Abs(value) * 1e-15);
                     }
                     zdata[i - 1] = value;
                 }
@@ -1131,7 +1131,7 @@ internal sealed partial class ChartGridControl : UserControl
                     double value = (int)this.DataGrid[0, i];
                     while (i > 1 && zdata.Contains(value))
                     {
-                        value += 0.0000000001;
+                        value += Math.Max(0.0000000001, Math.Abs(value) * 1e-15);
                     }
                     zdata[i - 1] = value;
                 }

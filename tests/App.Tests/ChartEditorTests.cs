@@ -64,6 +64,14 @@ namespace App.Tests
 				Matrix2<object, object> edited = grid.CreateDataSet<object, object>();
 				Assert.Equal(145.0, edited.Cells[0, 2].GetValue(PressureUnit.Kilopascal), 9);
 				Assert.Equal(150.0, edited.Cells[1, 0].GetValue(PressureUnit.Kilopascal), 9);
+
+				// Equal axis values too large for a 1e-10 step still come apart on the 3D chart.
+				for (int c = 0; c < 3; c++)
+				{
+					table.ColumnIndex.items[c] = 3000000.0;
+				}
+				grid.LoadDataSet(table, 1, true, null, null, null, null);
+				Assert.Equal(3000000.0, grid.GetNumericCell(0, 3));
 			}
 		}
 
