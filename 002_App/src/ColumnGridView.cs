@@ -377,7 +377,8 @@ sealed class ColumnGridView : StatusBorderControl
     /// </summary>
     void C1FlexGrid_KeyDown(object sender, KeyEventArgs e)
     {
-        if (c1FlexGrid.Rows[c1FlexGrid.Row].AllowEditing
+        if (c1FlexGrid.Row > 0
+            && c1FlexGrid.Rows[c1FlexGrid.Row].AllowEditing
             && c1FlexGrid.Cols[c1FlexGrid.Col].DataType == typeof(byte)
             && c1FlexGrid.Cols[c1FlexGrid.Col].DataMap != null)
         {
