@@ -561,6 +561,11 @@ internal sealed class DataEditorForm : BaseForm
 
         undoButton.Enabled = false;
         decreaseDecimalsButton.Enabled = decimalPlaces > 0;
+
+        pasteButton.Enabled = viewMode != ViewMode.Factor && viewMode != ViewMode.Offset;
+        setButton.Enabled = viewMode != ViewMode.Factor;
+        addButton.Enabled = viewMode != ViewMode.Factor;
+        multiplyButton.Enabled = viewMode != ViewMode.Factor;
     }
 
     private void AboutButton_Click(object sender, EventArgs e) // Click: About
@@ -706,19 +711,20 @@ internal sealed class DataEditorForm : BaseForm
         // All results are worked out from the values before any change and written afterwards, so
         // the smoothed earlier points do not feed into later ones.
         var smoothed = new double[grid.Cols.Count];
+        var roundPlaces = Math.Min((int)decimalPlaces, 15);
 
         for (var i = range.c1; i <= range.c2; i++)
         {
             var neighbours = new List<double>();
             if (i > range.c1)
             {
-                neighbours.Add(Math.Round(currentValues[i - 1], decimalPlaces));
-                neighbours.Add(Math.Round(currentValues[i - 1], decimalPlaces));
+                neighbours.Add(Math.Round(currentValues[i - 1], roundPlaces));
+                neighbours.Add(Math.Round(currentValues[i - 1], roundPlaces));
             }
             if (i < range.c2)
             {
-                neighbours.Add(Math.Round(currentValues[i + 1], decimalPlaces));
-                neighbours.Add(Math.Round(currentValues[i + 1], decimalPlaces));
+                neighbours.Add(Math.Round(currentValues[i + 1], roundPlaces));
+                neighbours.Add(Math.Round(currentValues[i + 1], roundPlaces));
             }
             if (neighbours.Count == 0)
             {
@@ -726,7 +732,7 @@ internal sealed class DataEditorForm : BaseForm
             }
             else
             {
-                smoothed[i] = (neighbours.Average() * neighbours.Count + Math.Round(currentValues[i], decimalPlaces) * neighbours.Count) / (neighbours.Count * 2);
+                smoothed[i] = (neighbours.Average() * neighbours.Count + Math.Round(currentValues[i], roundPlaces) * neighbours.Count) / (neighbours.Count * 2);
             }
         }
 
@@ -734,7 +740,7 @@ internal sealed class DataEditorForm : BaseForm
         {
             // The first and last columns of the range keep their values and act as anchors. Points
             // whose rounded value would not change are skipped, so they add no undo entries.
-            if (i != range.c1 && i != range.c2 && Math.Round(currentValues[i], decimalPlaces) != Math.Round(smoothed[i], decimalPlaces))
+            if (i != range.c1 && i != range.c2 && Math.Round(currentValues[i], roundPlaces) != Math.Round(smoothed[i], roundPlaces))
             {
                 SetValue(i, smoothed[i], true, double.NaN);
             }

@@ -46,6 +46,41 @@ namespace App.Tests
 			}
 		}
 
+		[Fact]
+		public void DataEditorSmoothsValuesWithMoreDecimalsThanRoundingTakes()
+		{
+			using (Form owner = new Form())
+			{
+				owner.Show();
+				using (DataEditorForm form = new DataEditorForm("Fuel", null, new double[] { 1, 2, 4 }, new double[] { 1, 0.1 + 0.2, 4 }, new Point2D(0, 10), new ActionItem("ms"), ViewMode.Absolute, null))
+				{
+					form.Show(owner);
+					Button(form, "smoothButton").PerformClick();
+					Assert.Equal(1.4, (double)Find<C1FlexGrid>(form)[0, 1], 9);
+				}
+			}
+		}
+
+		[Fact]
+		public void DataEditorFactorViewOffersNoEdits()
+		{
+			using (Form owner = new Form())
+			{
+				owner.Show();
+				using (DataEditorForm form = new DataEditorForm("Fuel", null, new double[] { 1, 2, 4 }, new double[] { 1, 2.5, 4 }, new Point2D(0, 0), new ActionItem("ms"), ViewMode.Factor, new double[] { 1, 2, 3 }))
+				{
+					form.Show(owner);
+					Assert.False(Button(form, "setButton").Enabled);
+					Assert.False(Button(form, "multiplyButton").Enabled);
+				}
+			}
+		}
+
+		private static ToolStripButton Button(DataEditorForm form, string name)
+		{
+			return (ToolStripButton)typeof(DataEditorForm).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+		}
+
 		private static T Find<T>(Control parent) where T : Control
 		{
 			foreach (Control control in parent.Controls)
