@@ -6,7 +6,7 @@ internal class DetachableWrapper : EvaluatorBase {
         Source = source;
         if (attach) {
             Target = source as IEntryCollector;
-            HasTarget = true;
+            HasTarget = Target != null;
         }
     }
 }
