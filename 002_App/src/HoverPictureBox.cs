@@ -9,14 +9,25 @@ internal sealed class HoverPictureBox : PictureBox
 {
     private bool _pressed;
 
+    private ToolTip? _toolTip;
+
     public string? ToolTipText { get; set; }
 
     protected override void OnMouseHover(EventArgs e)
     {
         base.OnMouseHover(e);
-        // A new ToolTip is created on every hover.
-        ToolTip toolTip = new ToolTip();
-        toolTip.SetToolTip(this, ToolTipText);
+        // One ToolTip is created on the first hover and reused afterwards.
+        _toolTip ??= new ToolTip();
+        _toolTip.SetToolTip(this, ToolTipText);
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            _toolTip?.Dispose();
+        }
+        base.Dispose(disposing);
     }
 
     protected override void OnMouseEnter(EventArgs e)
