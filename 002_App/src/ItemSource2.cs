@@ -1,7 +1,7 @@
 /// <summary>
 /// Source of items read from a stream.
 /// </summary>
-internal sealed class ItemSource2
+internal sealed partial class ItemSource2
 {
     private ElementCollection _elements;
     private int _count;
