@@ -178,10 +178,10 @@ internal sealed partial class MainForm6 : BaseForm
             DialogResult dialogResult = MessageBox.Show(SymbolTableB.Get((i2)2115781351), SymbolTableB.Get((i2)1109333359), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-                // Yes saves and then cancels this close, so the form stays open and needs a second
-                // close. No lets it close without saving. Cancel keeps it open.
+                // Yes saves and then lets the form close, unless changes are still unsaved.
+                // No lets it close without saving. Cancel keeps it open.
                 this.OnSaveClick((object)null, (EventArgs)null);
-                ((CancelEventArgs)a).Cancel = true;
+                ((CancelEventArgs)a).Cancel = this.saveButton.Enabled;
             }
             else if (dialogResult == DialogResult.Cancel)
                 ((CancelEventArgs)a).Cancel = true;
