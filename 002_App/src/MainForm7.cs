@@ -575,7 +575,7 @@ public sealed partial class MainForm7 : Form
         {
             a.Cancel = true;
         }
-        else
+        else if (!a.Cancel)
         {
             // Shutdown is signalled only once the close is certain. The token source is static and
             // is never reset, so signalling it while the close could still be cancelled would
