@@ -170,7 +170,7 @@ internal abstract class PendingBatch<T0> : HandlerBase3<Dictionary<TaggedId, Val
             // The timer fired early, so it is re-armed for the time still left in the window.
             sentTime = GetSentTime();
             TimeSpan remaining = sentTime.AddMilliseconds(GetWindowMilliseconds()) - TimerResolution.GetUtcNow();
-            timer.Change((int)remaining.TotalMilliseconds, 0);
+            timer.Change(Math.Max(0, (int)remaining.TotalMilliseconds), 0);
         }
     }
     /// <summary>
