@@ -307,8 +307,8 @@ internal abstract class TimedBatch2<T0> : TimedChannel2<Dictionary<TaggedId, Val
 
             lastActivity = GetLastActivity();
             TimeSpan remaining = lastActivity.AddMilliseconds(GetTimeoutMs()) - TimerResolution.Now();
-            // Remaining is positive here because the expiry check above failed.
-            _timer.Change((int)remaining.TotalMilliseconds, 0);
+            // Remaining is clamped at zero, so a deadline that passed since the check fires at once.
+            _timer.Change(Math.Max(0, (int)remaining.TotalMilliseconds), 0);
         }
     }
 
