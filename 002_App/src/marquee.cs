@@ -146,7 +146,9 @@ public sealed class Axis2<T>
             var flag = true;
             for (var index1 = 0; index1 < values.Length; ++index1)
             {
-                if (!((NumericItem)(object)values[index1]).Equals((NumericItem)(object)other.values[index1]))
+                if (values[index1] is null
+                        ? !(other.values[index1] is null)
+                        : !((NumericItem)(object)values[index1]).Equals((NumericItem)(object)other.values[index1]))
                 {
                     flag = false;
                     break;
