@@ -184,7 +184,7 @@ namespace ns0
 				if (array.Length == 1 && array[0].Length >= 5)
 				{
 					string text = array[0].Substring(array[0].Length - 3, 3).ToLower();
-					if (text == "bin" || text == "alvirio")
+					if (text == "bin" || array[0].EndsWith("alvirio", StringComparison.OrdinalIgnoreCase))
 					{
 						drgevent.Effect = DragDropEffects.Move;
 					}
@@ -201,7 +201,7 @@ namespace ns0
 				if (array.Length == 1 && array[0].Length >= 5)
 				{
 					string text = array[0].Substring(array[0].Length - 3, 3).ToLower();
-					if (text == "bin" || text == "alvirio")
+					if (text == "bin" || array[0].EndsWith("alvirio", StringComparison.OrdinalIgnoreCase))
 					{
 						this.OpenTune(array[0], null);
 					}
