@@ -108,6 +108,8 @@ namespace App.Tests
 				Assert.Equal("CAN", viewer.logGrid.Rows[0].Cells["Bus"].Value);
 				Assert.False(viewer.logGrid.Rows[0].Visible);
 				Assert.True(viewer.logGrid.Rows[1].Visible);
+				viewer.canFilterItem.Checked = true;
+				Assert.True(viewer.logGrid.Rows[0].Visible);
 			}
 		}
 	}

@@ -73,6 +73,8 @@ namespace ns20
 		public LogViewer()
 		{
 			EditorUtilities.InitializeLogViewer(this);
+			this.canFilterItem.CheckedChanged += new EventHandler(this.OnBusFilterChanged);
+			this.vpwFilterItem.CheckedChanged += new EventHandler(this.OnBusFilterChanged);
 			this.logGrid.Font = new Font("Lucida Console", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.logGrid.Columns[0].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 			// DoubleBuffered is not public on DataGridView, so it is set through reflection to cut
@@ -309,8 +311,8 @@ namespace ns20
 					e.Value = columnFields.GetField(this.logGrid.Columns[e.ColumnIndex].Name);
 				}
 				// The bus filter hides rows while they are painted. An unchecked bus type sets
-				// Visible to false on the row being drawn, and rechecking the item does not make
-				// it visible again here.
+				// Visible to false on the row being drawn, and changing a filter item shows all
+				// rows again so they are filtered anew.
 				if (this.logGrid.Columns[e.ColumnIndex].Name == "Bus")
 				{
 					string text = e.Value as string;
@@ -324,6 +326,18 @@ namespace ns20
 					}
 				}
 			}
+		}
+
+		private void OnBusFilterChanged(object sender, EventArgs e)
+		{
+			for (int i = 0; i < this.logGrid.Rows.Count; i++)
+			{
+				if ((this.logGrid.Rows.GetRowState(i) & DataGridViewElementStates.Visible) == 0)
+				{
+					this.logGrid.Rows[i].Visible = true;
+				}
+			}
+			this.logGrid.Invalidate();
 		}
 
 		internal void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
