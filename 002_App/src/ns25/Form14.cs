@@ -89,8 +89,11 @@ namespace ns25
 					this.segmentTree.Nodes.Add(treeNode2);
 				}
 			}
-			// Nodes[0] assumes at least one segment was added; an empty project throws here.
-			this.segmentTree.SelectedNode = this.segmentTree.Nodes[0];
+			// The first node is selected only when at least one segment was added.
+			if (this.segmentTree.Nodes.Count > 0)
+			{
+				this.segmentTree.SelectedNode = this.segmentTree.Nodes[0];
+			}
 			this.segmentTree.ExpandAll();
 			EditorUtilities.smethod_1292(this);
 		}
