@@ -255,8 +255,8 @@ namespace ns45
                 this.actionButton.Enabled = true;
                 return;
             }
-            // With nothing selected, the target is checked and every shown row must have a
-            // resolved controller before the read may start.
+            // With nothing selected, the target is checked first; either way every shown row must
+            // have a resolved controller before the read may start.
             if (this.selectedControllers.Count == 0)
             {
                 Form39.TargetCheck targetCheck = base.CheckTarget(null);
@@ -269,17 +269,17 @@ namespace ns45
                     EditorUtilities.smethod_2374(this);
                     return;
                 }
-                foreach (KeyValuePair<Control21, ModuleDescriptor> current in this.controllerRows)
+            }
+            foreach (KeyValuePair<Control21, ModuleDescriptor> current in this.controllerRows)
+            {
+                if (current.Key.Controller == null)
                 {
-                    if (current.Key.Controller == null)
-                    {
-                        this.statusDisplay.DisplayError("Unknown controllers detected. Specify or read again.");
-                        this.gatherButton.Enabled = true;
-                        this.readButton.Enabled = true;
-                        this.actionButton.Enabled = true;
-                        EditorUtilities.smethod_2374(this);
-                        return;
-                    }
+                    this.statusDisplay.DisplayError("Unknown controllers detected. Specify or read again.");
+                    this.gatherButton.Enabled = true;
+                    this.readButton.Enabled = true;
+                    this.actionButton.Enabled = true;
+                    EditorUtilities.smethod_2374(this);
+                    return;
                 }
             }
             // The action button turns into Abort and stays enabled while the read runs. OnClosing
