@@ -134,11 +134,10 @@ namespace ns47
 				// having no selection.
 				this.Actions = (this.ActionComboBox.SelectedItem is Control21.LabeledValue<Enum80>) ? ((Control21.LabeledValue<Enum80>)this.ActionComboBox.SelectedItem).Value : default(Enum80);
 			}
-			// A warning is shown only when every selected action flag is in the risk mask. A
-			// selection that mixes risky and other flags shows no warning, and neither does an
-			// empty mask or an empty selection.
-			this.BrickableWarningLabel.Visible = (this.brickableActions != 0 && this.Actions != 0 && (this.brickableActions & this.Actions) == this.Actions);
-			this.InternetWarningLabel.Visible = (this.internetActions != 0 && this.Actions != 0 && (this.internetActions & this.Actions) == this.Actions);
+			// A warning is shown when any selected action flag is in the risk mask. An empty
+			// mask or an empty selection shows no warning.
+			this.BrickableWarningLabel.Visible = (this.brickableActions != 0 && this.Actions != 0 && (this.brickableActions & this.Actions) != 0);
+			this.InternetWarningLabel.Visible = (this.internetActions != 0 && this.Actions != 0 && (this.internetActions & this.Actions) != 0);
 		}
 
 		public Enum80 Actions
