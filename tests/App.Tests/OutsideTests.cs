@@ -164,6 +164,20 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void CreditResyncActionButtonCancelsTheRunningResync()
+		{
+			using (ns55.LicenseResyncForm form = new ns55.LicenseResyncForm(new ns60.ConnectionWrapper(null), new Stubs.ConverterHost(), "test"))
+			{
+				form.Show();
+				Pump(() => form.ActionButton.Text == "Cancel");
+				form.OnActionClicked(form.ActionButton, EventArgs.Empty);
+				Pump(() => form.StatusLabel.Text == "Canceled.");
+				Assert.Equal("Canceled.", form.StatusLabel.Text);
+				form.Hide();
+			}
+		}
+
+		[Fact]
 		public void ChecksumsBeforeExportOnlyWhereTheTuneAllowsThem()
 		{
 			ns60.DeviceList list = new ns60.DeviceList("test");

@@ -95,6 +95,16 @@ namespace ns55
 
 		internal async void OnActionClicked(object sender, EventArgs e)
 		{
+			if (this.ActionButton.Text == "Cancel")
+			{
+				this.CancelSource.Cancel();
+				return;
+			}
+			if (this.ActionButton.Text == "Close")
+			{
+				this.Close();
+				return;
+			}
 			await this.StartSyncAsync();
 		}
 
