@@ -351,9 +351,8 @@ internal abstract class ExpiringSet<T0> : CacheBase<System.Collections.Generic.D
                     return true;
                 }
 
-                // The && binds tighter than ||, so the 241 test on its own is enough to return
-                // true.
-                bool flag11 = reply.__na42c08b7b26b326dd73e60c7() == (LogLevel2)29 && (reply.__na42c08b7b26b326dd73e60c7() & 4294901760L) == 416940032L && (reply.__na42c08b7b26b326dd73e60c7() & 65280) >> 8 == 240 || (reply.__na42c08b7b26b326dd73e60c7() & 65280) >> 8 == 241;
+                // The 240 and 241 tests are grouped, so either needs the kind and prefix to match.
+                bool flag11 = reply.__na42c08b7b26b326dd73e60c7() == (LogLevel2)29 && (reply.__na42c08b7b26b326dd73e60c7() & 4294901760L) == 416940032L && ((reply.__na42c08b7b26b326dd73e60c7() & 65280) >> 8 == 240 || (reply.__na42c08b7b26b326dd73e60c7() & 65280) >> 8 == 241);
 
                 if (flag11)
                 {
@@ -383,8 +382,8 @@ internal abstract class ExpiringSet<T0> : CacheBase<System.Collections.Generic.D
                     return true;
                 }
 
-                // The same precedence applies here: the 241 test alone returns true.
-                bool flag15 = (A_0.__n34ab19d3f6f86ad139758c74().cngm() & 4294901760L) == 416940032L && (A_0.__n34ab19d3f6f86ad139758c74().cngm() & 65280) >> 8 == 240 || (A_0.__n34ab19d3f6f86ad139758c74().cngm() & 65280) >> 8 == 241;
+                // The same grouping applies here: either test needs the prefix to match.
+                bool flag15 = (A_0.__n34ab19d3f6f86ad139758c74().cngm() & 4294901760L) == 416940032L && ((A_0.__n34ab19d3f6f86ad139758c74().cngm() & 65280) >> 8 == 240 || (A_0.__n34ab19d3f6f86ad139758c74().cngm() & 65280) >> 8 == 241);
 
                 if (flag15)
                 {
