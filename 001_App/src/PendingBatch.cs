@@ -182,7 +182,7 @@ internal abstract class PendingBatch<T> : EntityStore<Dictionary<BatchKey, Value
             // Re-arms for the time that is left. For example, start 12:00:00.000, limit 500 ms and
             // now 12:00:00.320 give 180 ms.
             TimeSpan remaining = start.AddMilliseconds(GetBatchLimit()) - TimerResolution.Now();
-            timer.Change((int)remaining.TotalMilliseconds, 0);
+            timer.Change(Math.Max(0, (int)remaining.TotalMilliseconds), 0);
         }
     }
 
