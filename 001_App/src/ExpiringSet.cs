@@ -255,7 +255,7 @@ internal abstract class ExpiringSet<T0> : CacheBase<System.Collections.Generic.D
 
                 double totalMilliseconds = timeSpan.TotalMilliseconds;
 
-                expiryTimer.Change((int)totalMilliseconds, 0);
+                expiryTimer.Change(System.Math.Max(0, (int)totalMilliseconds), 0);
             }
         }
         finally
