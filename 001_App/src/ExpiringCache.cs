@@ -198,7 +198,7 @@ internal abstract class ExpiringCache<T0> : MessageChannel<System.Collections.Ge
                     - TimerResolution.drcj();
                 double @if =
                     @do.TotalMilliseconds;
-                expiryTimer.Change((int)@if, 0);
+                expiryTimer.Change(System.Math.Max(0, (int)@if), 0);
                 return;
             }
             // The branches below only choose a debug message; the outcome depends solely on
