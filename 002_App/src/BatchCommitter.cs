@@ -249,7 +249,7 @@ internal abstract class BatchCommitter<T> : HandlerBase3<Dictionary<TaggedId, Va
 			dateTime = bdtz();
 			TimeSpan timeSpan = dateTime.AddMilliseconds(GetDelayMs()) - TimerResolution.fwai();
 			double totalMilliseconds = timeSpan.TotalMilliseconds;
-			timer.Change((int)totalMilliseconds, 0);
+			timer.Change(Math.Max(0, (int)totalMilliseconds), 0);
 		}
 		finally
 		{
