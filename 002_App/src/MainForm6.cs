@@ -180,11 +180,11 @@ internal sealed partial class MainForm6 : BaseForm
             {
                 // Yes saves and then lets the form close, unless changes are still unsaved.
                 // No lets it close without saving. Cancel keeps it open.
-                this.OnSaveClick((object)null, (EventArgs)null);
-                ((CancelEventArgs)a).Cancel = this.saveButton.Enabled;
+                this.OnSaveClick(null, null);
+                a.Cancel = this.saveButton.Enabled;
             }
             else if (dialogResult == DialogResult.Cancel)
-                ((CancelEventArgs)a).Cancel = true;
+                a.Cancel = true;
         }
         // The base call runs even when the close was cancelled, so FormClosing handlers still see
         // the Cancel flag.
