@@ -8,7 +8,7 @@ using Xunit;
 
 namespace App.Tests
 {
-	public class CalculatorTests2
+	public class TableCalculatorTests
 	{
 		/// <summary>
 		/// A tune of one ECM (a 1 KiB segment at 0x8000) whose database entry defines the given
