@@ -7,12 +7,12 @@ internal static partial class TimerResolution
 {
     internal static string drck()
     {
-        return ns60.EditorUtilities.smethod_2332();
+        return ns60.EditorUtilities.GetProgramFolder();
     }
 
     internal static string GetDataFolder()
     {
-        return ns60.EditorUtilities.smethod_2332();
+        return ns60.EditorUtilities.GetProgramFolder();
     }
 
     /// <summary>

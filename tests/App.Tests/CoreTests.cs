@@ -39,7 +39,7 @@ namespace App.Tests
 
 		private static EditorDatabaseCache<EditorRecord> ShippedDatabase()
 		{
-			return new EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new DatabaseOptions(), Path.Combine(EditorUtilities.smethod_2332(), "Editor.HPTdb"));
+			return new EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new DatabaseOptions(), Path.Combine(EditorUtilities.GetProgramFolder(), "Editor.HPTdb"));
 		}
 
 		[Fact]
@@ -52,7 +52,7 @@ namespace App.Tests
 				ProjectModel project = new ProjectModel(Open(path), ShippedDatabase());
 				DataModel model = project.ilist_0[0].class23_0;
 
-				DataSource spark = EditorUtilities.smethod_1429(model, 100);
+				DataSource spark = EditorUtilities.FindTable(model, 100);
 				Assert.Equal("deg", spark.string_0);
 				Assert.Equal(new double[] { 800, 1600, 2400, 3200 }, spark.double_2);
 				Assert.Equal("kPa", spark.string_2);
@@ -63,10 +63,10 @@ namespace App.Tests
 
 				ProjectModel reopened = new ProjectModel(Open(path), ShippedDatabase());
 				DataModel again = reopened.ilist_0[0].class23_0;
-				Assert.Equal(12.5, EditorUtilities.smethod_1429(again, 100).method_0(again.class1015_0, 1, 2));
-				Assert.Equal(1.0, EditorUtilities.smethod_1429(again, 100).method_0(again.class1015_0, 1, 1) + 0.5);
-				Assert.True(EditorUtilities.smethod_1067(again, 101));
-				Assert.False(EditorUtilities.smethod_1067(again, 999));
+				Assert.Equal(12.5, EditorUtilities.FindTable(again, 100).method_0(again.class1015_0, 1, 2));
+				Assert.Equal(1.0, EditorUtilities.FindTable(again, 100).method_0(again.class1015_0, 1, 1) + 0.5);
+				Assert.True(EditorUtilities.HasItem(again, 101));
+				Assert.False(EditorUtilities.HasItem(again, 999));
 			}
 			finally
 			{
@@ -94,14 +94,14 @@ namespace App.Tests
 				Assert.True(new ModuleExporter().method_3(tune, path));
 				DeviceList reopened = Open(path);
 
-				LogEvent[] events = EditorUtilities.smethod_1918(reopened.timestampedList_0);
+				LogEvent[] events = EditorUtilities.GetHistoryEvents(reopened.timestampedList_0);
 				Assert.Single(events);
 				Assert.Equal(1, events[0].GetId());
 				Assert.Equal(when, events[0].GetTimestamp());
 				Assert.Equal("saved", events[0].GetMessage());
 				Assert.Equal(tune.timestampedList_0.GetCreatedUtc(), reopened.timestampedList_0.GetCreatedUtc());
 				Assert.Equal(0xEE, reopened.ilist_0[0].ilist_0[0].byte_0[5]);
-				Assert.Equal(5, EditorUtilities.smethod_1579(reopened, 0).ilist_0[0].ilist_0[0].byte_0[5]);
+				Assert.Equal(5, EditorUtilities.GetHistoryVersion(reopened, 0).ilist_0[0].ilist_0[0].byte_0[5]);
 			}
 			finally
 			{
@@ -112,7 +112,7 @@ namespace App.Tests
 		[Fact]
 		public void DatabaseOfAnotherVersionOrCutShortIsRefused()
 		{
-			byte[] data = File.ReadAllBytes(Path.Combine(EditorUtilities.smethod_2332(), "Editor.HPTdb"));
+			byte[] data = File.ReadAllBytes(Path.Combine(EditorUtilities.GetProgramFolder(), "Editor.HPTdb"));
 			string path = Path.GetTempFileName();
 			try
 			{

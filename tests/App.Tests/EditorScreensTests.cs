@@ -160,7 +160,7 @@ namespace App.Tests
 
 		private static ns10.EditorDatabaseCache<ns36.EditorRecord> ShippedDatabase()
 		{
-			return new ns10.EditorDatabaseCache<ns36.EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(EditorUtilities.smethod_2332(), "Editor.HPTdb"));
+			return new ns10.EditorDatabaseCache<ns36.EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(EditorUtilities.GetProgramFolder(), "Editor.HPTdb"));
 		}
 
 		[Fact]
@@ -182,7 +182,7 @@ namespace App.Tests
 				form.nodeTree.SelectedNode = node;
 				form.OnSelectedNodeClicked(null, System.EventArgs.Empty);
 				ns15.DataModel model = tune.ilist_0[0].class23_0;
-				Assert.Equal(50 * 0.5 - 10, EditorUtilities.smethod_1429(model, 100).method_0(model.class1015_0, 1, 2));
+				Assert.Equal(50 * 0.5 - 10, EditorUtilities.FindTable(model, 100).method_0(model.class1015_0, 1, 2));
 				form.OnRefreshClicked(null, System.EventArgs.Empty);
 				Assert.Empty(form.nodeTree.Nodes);
 			}
@@ -269,7 +269,7 @@ namespace App.Tests
 		{
 			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
 			ns15.DataModel model = tune.ilist_0[0].class23_0;
-			ns45.DataSource spark = EditorUtilities.smethod_1429(model, 100);
+			ns45.DataSource spark = EditorUtilities.FindTable(model, 100);
 			bool present;
 			Assert.False(model.CanSelect(spark, out present));
 			spark.method_1(model.class1015_0, 1, 2, 12.5);

@@ -64,9 +64,9 @@ namespace App.Tests
 					form.CloseTune(null, null);
 				}
 				DeviceList saved = new ModuleExporter().method_1(File.ReadAllBytes(path)).gparam_0;
-				Assert.Equal(2, EditorUtilities.smethod_1918(saved.timestampedList_0).Length);
-				Assert.Equal(0, EditorUtilities.smethod_1579(saved, 0).ilist_0[0].ilist_0[0].byte_0[5]);
-				Assert.Equal(1, EditorUtilities.smethod_1579(saved, 1).ilist_0[0].ilist_0[0].byte_0[5]);
+				Assert.Equal(2, EditorUtilities.GetHistoryEvents(saved.timestampedList_0).Length);
+				Assert.Equal(0, EditorUtilities.GetHistoryVersion(saved, 0).ilist_0[0].ilist_0[0].byte_0[5]);
+				Assert.Equal(1, EditorUtilities.GetHistoryVersion(saved, 1).ilist_0[0].ilist_0[0].byte_0[5]);
 			}
 			finally
 			{

@@ -192,7 +192,7 @@ namespace App.Tests
 				Assert.False(form.SaveButton.Enabled);
 				Assert.True((double)form.TableControl.c1FlexGrid_0[5, 2] > 45.0);
 			}
-			DataSource c0 = EditorUtilities.smethod_1429(model, 2400);
+			DataSource c0 = EditorUtilities.FindTable(model, 2400);
 			Assert.NotEqual(10.0, c0.method_0(model.class1015_0, 0, 0), 6);
 			Assert.Equal(10.0, c0.method_0(model.class1015_0, 1, 0), 6);
 		}
@@ -231,7 +231,7 @@ namespace App.Tests
 		public void SpeedDensityShowsAirflowFromTheVeAndTurnsAnEditedAirflowBackIntoVe()
 		{
 			DataModel model = MakeSpeedDensityTune().ilist_0[0].class23_0;
-			DataSource ve = EditorUtilities.smethod_1429(model, 2510);
+			DataSource ve = EditorUtilities.FindTable(model, 2510);
 			using (App.Notes.TableEditorForm form = new App.Notes.TableEditorForm(model))
 			{
 				Assert.Equal(new[] { "All cylinders" }, form.OptionSelector.Items.Cast<string>().ToArray());
@@ -258,7 +258,7 @@ namespace App.Tests
 			Assert.Equal(40.0, ve.method_0(model.class1015_0, 0, 0), 6);
 			Assert.Equal(90.0, ve.method_0(model.class1015_0, 2, 0), 6);
 			Assert.Equal(80.0, ve.method_0(model.class1015_0, 1, 1), 6);
-			Assert.Equal(ve.method_0(model.class1015_0, 1, 0), EditorUtilities.smethod_1429(model, 2511).method_0(model.class1015_0, 1, 0), 6);
+			Assert.Equal(ve.method_0(model.class1015_0, 1, 0), EditorUtilities.FindTable(model, 2511).method_0(model.class1015_0, 1, 0), 6);
 		}
 
 		[Fact]
@@ -322,14 +322,14 @@ namespace App.Tests
 				form.ThirdValueBox.Text = "abc";
 				Assert.Equal("ERR", form.MultiplierBox.Text);
 				Assert.EndsWith("Input Error", Assert.Single(AnsweringMessages(() => form.ApplyScale(null, EventArgs.Empty))));
-				Assert.Equal(20.0, EditorUtilities.smethod_1429(model, 2610).method_0(model.class1015_0, 0, 1), 6);
+				Assert.Equal(20.0, EditorUtilities.FindTable(model, 2610).method_0(model.class1015_0, 0, 1), 6);
 				form.ThirdValueBox.Text = "400";
 				form.MapCheck.Checked = true;
 				Assert.Single(AnsweringMessages(() => form.ApplyScale(null, EventArgs.Empty)));
 				Assert.Equal(36.0.ToString("N2"), form.FirstValueBox.Text);
 			}
-			Assert.Equal(30.0, EditorUtilities.smethod_1429(model, 2610).method_0(model.class1015_0, 0, 1), 6);
-			Assert.Equal(Math.Round(8 / 1.5, 3), EditorUtilities.smethod_1429(model, 2620).method_0(model.class1015_0, 0, 1), 6);
+			Assert.Equal(30.0, EditorUtilities.FindTable(model, 2610).method_0(model.class1015_0, 0, 1), 6);
+			Assert.Equal(Math.Round(8 / 1.5, 3), EditorUtilities.FindTable(model, 2620).method_0(model.class1015_0, 0, 1), 6);
 		}
 
 		[Fact]
@@ -393,7 +393,7 @@ namespace App.Tests
 			Device ecm = new Device(ItemKind.const_39, ModuleKind.const_4, "1G1YY22G965100001", "SN42", "12345678");
 			ecm.ilist_0.Add(new ModuleEntry(0x8000, Enumerable.Range(0, 0x400).Select(i => (byte)(i * 7)).ToArray()));
 			devices.ilist_0.Add(ecm);
-			ProjectModel tune = new ProjectModel(devices, new ns10.EditorDatabaseCache<EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), System.IO.Path.Combine(EditorUtilities.smethod_2332(), "Editor.HPTdb")));
+			ProjectModel tune = new ProjectModel(devices, new ns10.EditorDatabaseCache<EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), System.IO.Path.Combine(EditorUtilities.GetProgramFolder(), "Editor.HPTdb")));
 			Func<System.Windows.Forms.Form, ns3.Control2>[] grids =
 			{
 				f => ((ns9.Form8)f).TableControl, f => ((ns32.Form13)f).tables[0], f => ((App.Notes.TableEditorForm)f).TableGrid,
@@ -401,8 +401,8 @@ namespace App.Tests
 			};
 			Func<System.Windows.Forms.Form>[] forms =
 			{
-				() => new ns9.Form8(EditorUtilities.smethod_3011(tune)), () => new ns32.Form13(EditorUtilities.smethod_2600(tune)), () => new App.Notes.TableEditorForm(EditorUtilities.smethod_2838(tune)),
-				() => new ns46.Form24(EditorUtilities.smethod_2838(tune)), () => new ns34.Form25(EditorUtilities.smethod_2838(tune))
+				() => new ns9.Form8(EditorUtilities.GetVirtualVeModel(tune)), () => new ns32.Form13(EditorUtilities.GetVirtualTorqueModel(tune)), () => new App.Notes.TableEditorForm(EditorUtilities.GetEngineModel(tune)),
+				() => new ns46.Form24(EditorUtilities.GetEngineModel(tune)), () => new ns34.Form25(EditorUtilities.GetEngineModel(tune))
 			};
 			for (int k = 0; k < forms.Length; k++)
 			{

@@ -27,13 +27,13 @@ namespace App.Tests
 
 		private static ProjectModel Open(DeviceList devices)
 		{
-			return new ProjectModel(devices, new ns10.EditorDatabaseCache<ns36.EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(EditorUtilities.smethod_2332(), "Editor.HPTdb")));
+			return new ProjectModel(devices, new ns10.EditorDatabaseCache<ns36.EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(EditorUtilities.GetProgramFolder(), "Editor.HPTdb")));
 		}
 
 		private static ns3.Form15 OpenTable(DataModel model, DataModel comparison)
 		{
 			ns2.Holding table = new ns2.Holding(100, "Spark advance", ns2.Holding.ListItemKind.Table, new App.Contracts.HoldingDetail("Ignition/Spark"));
-			return new ns3.Form15(table, model, EditorUtilities.smethod_1429(model, 100), ns49.EditMode.const_1, comparison);
+			return new ns3.Form15(table, model, EditorUtilities.FindTable(model, 100), ns49.EditMode.const_1, comparison);
 		}
 
 		private static T WithSettingsFile<T>(System.Func<T> run)
@@ -57,7 +57,7 @@ namespace App.Tests
 			WithSettingsFile(() =>
 			{
 				DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
-				ns45.DataSource spark = EditorUtilities.smethod_1429(model, 100);
+				ns45.DataSource spark = EditorUtilities.FindTable(model, 100);
 				using (ns3.Form15 form = OpenTable(model, null))
 				{
 					form.Show();
@@ -99,7 +99,7 @@ namespace App.Tests
 					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[2, 2]);
 					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[1, 1]);
 					form.TableView.c1FlexGrid_0[2, 3] = "1";
-					Assert.Equal(16.0, EditorUtilities.smethod_1429(model, 100).method_0(model.class1015_0, 1, 2));
+					Assert.Equal(16.0, EditorUtilities.FindTable(model, 100).method_0(model.class1015_0, 1, 2));
 					Assert.Equal(1.0, form.TableView.c1FlexGrid_0[2, 3]);
 					form.ClearModel();
 					Assert.Equal(16.0, form.TableView.c1FlexGrid_0[2, 3]);
@@ -132,7 +132,7 @@ namespace App.Tests
 		private static T Open<T>(int id, System.Func<ns2.Holding, DataModel, ns45.DataSource, T> create, out DataModel model)
 		{
 			model = Open(MakeEcmTune()).ilist_0[0].class23_0;
-			return create(ns60.EditorUtilities.smethod_2836(id), model, EditorUtilities.smethod_1429(model, id));
+			return create(ns60.EditorUtilities.smethod_2836(id), model, EditorUtilities.FindTable(model, id));
 		}
 
 		[Fact]
@@ -275,7 +275,7 @@ namespace App.Tests
 		public void ValueBeyondWhatItsBytesHoldIsStoredAsTheNearestNumberTheyHold()
 		{
 			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
-			ns45.DataSource spark = EditorUtilities.smethod_1429(model, 100);
+			ns45.DataSource spark = EditorUtilities.FindTable(model, 100);
 			spark.method_1(model.class1015_0, 1, 2, 999);
 			spark.method_1(model.class1015_0, 1, 3, -999);
 			Assert.Equal(117.5, spark.method_0(model.class1015_0, 1, 2));

@@ -37,7 +37,7 @@ namespace App.Tests
 				Assert.True(new ModuleExporter().method_3(MakeTune(), path));
 				ProjectModel project = new ProjectModel(Open(path));
 
-				Device ecm = EditorUtilities.smethod_1969(project.class3179_0, ModuleKind.const_4);
+				Device ecm = EditorUtilities.FindDevice(project.class3179_0, ModuleKind.const_4);
 				Assert.Equal("1G1YY22G965100001", ecm.method_2());
 				Assert.Equal("SN42", ecm.method_4());
 				Assert.Equal("12345678", ecm.method_6());

@@ -99,7 +99,7 @@ namespace ns0
 			this.deviceList = devices;
 			this.currentTune = new ProjectModel(devices, MainForm.databaseCache);
 			this.currentTunePath = path;
-			this.savedTuneImage = EditorUtilities.smethod_2426(this.currentTune);
+			this.savedTuneImage = EditorUtilities.GetTuneContentImage(this.currentTune);
 			this.savedTuneFile = MainForm.WriteVersion(devices);
 			List<string> recent = EditorUtilities.smethod_316(EditorUtilities.smethod_2725());
 			recent.RemoveAll(file => string.Equals(file, path, StringComparison.OrdinalIgnoreCase));
@@ -109,11 +109,11 @@ namespace ns0
 				recent.RemoveRange(10, recent.Count - 10);
 			}
 			EditorUtilities.smethod_2725().method_0();
-			EditorUtilities.smethod_2428(this, true);
+			EditorUtilities.SetTuneCommandsEnabled(this, true);
 			// The category pages and the engine calculators work on the engine controller.
-			this.MainToolbar.Visible = EditorUtilities.smethod_1969(devices, ModuleKind.const_4) != null;
+			this.MainToolbar.Visible = EditorUtilities.FindDevice(devices, ModuleKind.const_4) != null;
 			this.menuVisibilityDirty = true;
-			EditorUtilities.smethod_1997(this);
+			EditorUtilities.UpdateMainWindowTitle(this);
 			if (comparisonPath != null)
 			{
 				this.OpenComparisonTune(comparisonPath, null);
@@ -130,7 +130,7 @@ namespace ns0
 				return;
 			}
 			App.Archives.TimestampedList history = this.currentTune.class3179_0.timestampedList_0;
-			if (!EditorUtilities.smethod_2426(this.currentTune).SequenceEqual(this.savedTuneImage))
+			if (!EditorUtilities.GetTuneContentImage(this.currentTune).SequenceEqual(this.savedTuneImage))
 			{
 				history.Add(new ns36.LogEvent(((ICollection<ns36.LogEvent>)history).Count + 1, DateTime.UtcNow, ns36.Class889.class889_0, "saved", this.savedTuneFile));
 			}
@@ -139,7 +139,7 @@ namespace ns0
 				MessageBox.Show("Unable to save " + this.currentTunePath, "Save", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			this.savedTuneImage = EditorUtilities.smethod_2426(this.currentTune);
+			this.savedTuneImage = EditorUtilities.GetTuneContentImage(this.currentTune);
 			this.savedTuneFile = MainForm.WriteVersion(this.currentTune.class3179_0);
 		}
 
@@ -170,7 +170,7 @@ namespace ns0
 			{
 				return;
 			}
-			if (this.currentTune != null && !EditorUtilities.smethod_2426(this.currentTune).SequenceEqual(this.savedTuneImage))
+			if (this.currentTune != null && !EditorUtilities.GetTuneContentImage(this.currentTune).SequenceEqual(this.savedTuneImage))
 			{
 				DialogResult answer = MessageBox.Show("Save the changes to " + Path.GetFileName(this.currentTunePath) + "?", "Close", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				if (answer == DialogResult.Cancel)
@@ -196,8 +196,8 @@ namespace ns0
 			this.savedTuneImage = null;
 			this.deviceList = null;
 			this.MainToolbar.Visible = false;
-			EditorUtilities.smethod_2428(this, false);
-			EditorUtilities.smethod_1997(this);
+			EditorUtilities.SetTuneCommandsEnabled(this, false);
+			EditorUtilities.UpdateMainWindowTitle(this);
 		}
 
 		/// <summary>
@@ -226,7 +226,7 @@ namespace ns0
 			}
 			this.comparisonTune = new ProjectModel(devices, MainForm.databaseCache);
 			this.comparisonTunePath = name ?? path;
-			EditorUtilities.smethod_2429(this, true);
+			EditorUtilities.SetComparisonCommandsEnabled(this, true);
 			foreach (Form form in base.MdiChildren)
 			{
 				App.Validation.IDeviceSession session = form as App.Validation.IDeviceSession;
@@ -236,7 +236,7 @@ namespace ns0
 				}
 			}
 			this.SelectFirstView(null, null);
-			EditorUtilities.smethod_1997(this);
+			EditorUtilities.UpdateMainWindowTitle(this);
 		}
 
 		/// <summary>

@@ -23,7 +23,7 @@ namespace ns0
 
 		public MainForm(string[] args)
 		{
-			ns60.EditorUtilities.smethod_2430(this);
+			ns60.EditorUtilities.InitializeMainWindow(this);
 			foreach (object obj in base.Controls)
 			{
 				Control control = (Control)obj;
@@ -39,11 +39,11 @@ namespace ns0
 			}
 			// A missing database file only produces a warning. Construction continues, and
 			// features that depend on the file fail later.
-			if (!File.Exists(ns60.EditorUtilities.smethod_2332() + "\\Editor.HPTdb"))
+			if (!File.Exists(ns60.EditorUtilities.GetProgramFolder() + "\\Editor.HPTdb"))
 			{
 				MessageBox.Show("Editor.HPTdb was not found. You will be unable to view or edit any files. You must reinstall the software.", "Critical File Not Found!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
-			if (!File.Exists(ns60.EditorUtilities.smethod_2332() + "\\Resources.HPTdb"))
+			if (!File.Exists(ns60.EditorUtilities.GetProgramFolder() + "\\Resources.HPTdb"))
 			{
 				MessageBox.Show("Resources.HPTdb was not found. ELDEVO Editor will not work as intended. You must reinstall the software", "Critical File Not Found!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
@@ -321,7 +321,7 @@ namespace ns0
 				return;
 			}
 			// An ECM module must be present before the validated export starts.
-			if (ns60.EditorUtilities.smethod_1969(this.currentTune.class3179_0, ns15.ModuleKind.const_4) == null)
+			if (ns60.EditorUtilities.FindDevice(this.currentTune.class3179_0, ns15.ModuleKind.const_4) == null)
 			{
 				MessageBox.Show("ECM not found.");
 				Cursor.Current = current;
@@ -393,13 +393,13 @@ namespace ns0
 			{
 				// Each item is shown only when the toolbar is visible and the tune supports that
 				// feature.
-				this.MenuItem50.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.smethod_2115(this.currentTune));
-				this.MenuItem61.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.smethod_1680(this.currentTune));
-				this.MenuItem65.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.smethod_116(this.currentTune));
-				this.MenuItem64.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.smethod_2763(this.currentTune));
-				this.MenuItem66.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.smethod_2154(this.currentTune));
-				this.MenuItem57.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.smethod_2240(this.currentTune));
-				this.MenuItem60.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.smethod_3113(this.currentTune));
+				this.MenuItem50.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.CanShowVirtualVe(this.currentTune));
+				this.MenuItem61.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.CanShowVirtualTorque(this.currentTune));
+				this.MenuItem65.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.CanShowSpeedDensity(this.currentTune));
+				this.MenuItem64.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.CanShowTorqueInverse(this.currentTune));
+				this.MenuItem66.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.CanShowEffectiveArea(this.currentTune));
+				this.MenuItem57.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.CanShowScaleParameters(this.currentTune));
+				this.MenuItem60.Visible = (this.MainToolbar.Visible && ns60.EditorUtilities.CanAddSlaveData(this.currentTune));
 				this.menuVisibilityDirty = false;
 			}
 		}
@@ -509,7 +509,7 @@ namespace ns0
 
 		internal void ShowVolumetricEfficiency(object sender, EventArgs e)
 		{
-			ns15.DataModel model = ns60.EditorUtilities.smethod_3011(this.currentTune);
+			ns15.DataModel model = ns60.EditorUtilities.GetVirtualVeModel(this.currentTune);
 			// These windows need a model of the matching kind. Without one, NotSupportedException
 			// is thrown to the caller.
 			if (model == null)
@@ -534,7 +534,7 @@ namespace ns0
 
 		internal void ShowVirtualTorque(object sender, EventArgs e)
 		{
-			ns15.DataModel model = ns60.EditorUtilities.smethod_2600(this.currentTune);
+			ns15.DataModel model = ns60.EditorUtilities.GetVirtualTorqueModel(this.currentTune);
 			if (model == null)
 			{
 				throw new NotSupportedException();
@@ -555,7 +555,7 @@ namespace ns0
 
 		internal void ShowSpeedDensity(object sender, EventArgs e)
 		{
-			using (App.Notes.TableEditorForm form = new App.Notes.TableEditorForm(ns60.EditorUtilities.smethod_2838(this.currentTune)))
+			using (App.Notes.TableEditorForm form = new App.Notes.TableEditorForm(ns60.EditorUtilities.GetEngineModel(this.currentTune)))
 			{
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("speedDensity", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
@@ -571,7 +571,7 @@ namespace ns0
 
 		internal void ShowTorqueInverse(object sender, EventArgs e)
 		{
-			using (ns46.Form24 form = new ns46.Form24(ns60.EditorUtilities.smethod_2838(this.currentTune)))
+			using (ns46.Form24 form = new ns46.Form24(ns60.EditorUtilities.GetEngineModel(this.currentTune)))
 			{
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("torqueInverse", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
@@ -587,7 +587,7 @@ namespace ns0
 
 		internal void ShowEffectiveArea(object sender, EventArgs e)
 		{
-			using (ns34.Form25 form = new ns34.Form25(ns60.EditorUtilities.smethod_2838(this.currentTune)))
+			using (ns34.Form25 form = new ns34.Form25(ns60.EditorUtilities.GetEngineModel(this.currentTune)))
 			{
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("effectiveArea", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
@@ -723,7 +723,7 @@ namespace ns0
 				{
 					mode = DisplaySettings.DisplayMode.const_2;
 				}
-				ns27.HoldingExplorerForm form = new ns27.HoldingExplorerForm(this.currentTune, mode, ns60.EditorUtilities.smethod_1926(this), this.comparisonTune);
+				ns27.HoldingExplorerForm form = new ns27.HoldingExplorerForm(this.currentTune, mode, ns60.EditorUtilities.GetComparisonMode(this), this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("navigator", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty)
@@ -749,13 +749,13 @@ namespace ns0
 		internal void SelectStartupModeOne(object sender, EventArgs e)
 		{
 			ns60.EditorUtilities.smethod_2725().method_14(DisplaySettings.DisplayMode.const_1);
-			ns60.EditorUtilities.smethod_2789(this);
+			ns60.EditorUtilities.UpdateStartupModeItems(this);
 		}
 
 		internal void SelectStartupModeTwo(object sender, EventArgs e)
 		{
 			ns60.EditorUtilities.smethod_2725().method_14(DisplaySettings.DisplayMode.const_2);
-			ns60.EditorUtilities.smethod_2789(this);
+			ns60.EditorUtilities.UpdateStartupModeItems(this);
 		}
 
 		internal void HandlePlaceholderClick(object sender, EventArgs e)
@@ -795,7 +795,7 @@ namespace ns0
 			// update without it.
 			this.comparisonTune = null;
 			this.comparisonTunePath = null;
-			ns60.EditorUtilities.smethod_1997(this);
+			ns60.EditorUtilities.UpdateMainWindowTitle(this);
 			this.MenuItem16.Enabled = false;
 			this.FirstViewMenuItem.Enabled = false;
 			this.FirstViewMenuItem.Checked = false;
@@ -862,7 +862,7 @@ namespace ns0
 			this.ThirdViewToolButton.Checked = false;
 			// The menu items and tool buttons for the three views are kept mutually exclusive
 			// before the view is refreshed.
-			ns60.EditorUtilities.smethod_2070(this);
+			ns60.EditorUtilities.ApplyComparisonMode(this);
 		}
 
 		internal void SelectSecondView(object sender, EventArgs e)
@@ -873,7 +873,7 @@ namespace ns0
 			this.FirstViewToolButton.Checked = false;
 			this.SecondViewToolButton.Checked = true;
 			this.ThirdViewToolButton.Checked = false;
-			ns60.EditorUtilities.smethod_2070(this);
+			ns60.EditorUtilities.ApplyComparisonMode(this);
 		}
 
 		internal void SelectThirdView(object sender, EventArgs e)
@@ -884,7 +884,7 @@ namespace ns0
 			this.FirstViewToolButton.Checked = false;
 			this.SecondViewToolButton.Checked = false;
 			this.ThirdViewToolButton.Checked = true;
-			ns60.EditorUtilities.smethod_2070(this);
+			ns60.EditorUtilities.ApplyComparisonMode(this);
 		}
 
 		internal void ShowComparisonLog(object sender, EventArgs e)
@@ -1224,7 +1224,7 @@ namespace ns0
 						return;
 					}
 				}
-				ns2.SessionItemsForm form = new ns2.SessionItemsForm(this.currentTune, ns60.EditorUtilities.smethod_1926(this), this.comparisonTune);
+				ns2.SessionItemsForm form = new ns2.SessionItemsForm(this.currentTune, ns60.EditorUtilities.GetComparisonMode(this), this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("favorites", ns60.EditorUtilities.smethod_2725());
 				if (!bounds.size_0.IsEmpty)
@@ -1249,42 +1249,42 @@ namespace ns0
 
 		internal void OpenOperatingSystemPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2524(ns60.EditorUtilities.smethod_3278("Operating System", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Operating System", '/'), this);
 		}
 
 		internal void OpenEnginePage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2524(ns60.EditorUtilities.smethod_3278("Engine", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Engine", '/'), this);
 		}
 
 		internal void OpenEngineDiagnosticsPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2524(ns60.EditorUtilities.smethod_3278("Engine Diagnostics", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Engine Diagnostics", '/'), this);
 		}
 
 		internal void OpenTransmissionPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2524(ns60.EditorUtilities.smethod_3278("Transmission", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Transmission", '/'), this);
 		}
 
 		internal void OpenTransmissionDiagnosticsPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2524(ns60.EditorUtilities.smethod_3278("Transmission Diagnostics", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Transmission Diagnostics", '/'), this);
 		}
 
 		internal void OpenFuelSystemPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2524(ns60.EditorUtilities.smethod_3278("Fuel System", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Fuel System", '/'), this);
 		}
 
 		internal void OpenSystemPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2524(ns60.EditorUtilities.smethod_3278("System", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("System", '/'), this);
 		}
 
 		internal void OpenSpeedometerPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2524(ns60.EditorUtilities.smethod_3278("Speedometer", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Speedometer", '/'), this);
 		}
 
 		/// <summary>
@@ -1315,11 +1315,11 @@ namespace ns0
 				// pair, class23_0 is checked before class23_1.
 				foreach (ns7.ItemPair pair in this.currentTune.ilist_0)
 				{
-					if (pair.class23_0 != null && ns60.EditorUtilities.smethod_1067(pair.class23_0, itemId))
+					if (pair.class23_0 != null && ns60.EditorUtilities.HasItem(pair.class23_0, itemId))
 					{
 						model = pair.class23_0;
 					}
-					else if (pair.class23_1 != null && ns60.EditorUtilities.smethod_1067(pair.class23_1, itemId))
+					else if (pair.class23_1 != null && ns60.EditorUtilities.HasItem(pair.class23_1, itemId))
 					{
 						model = pair.class23_1;
 					}
@@ -1329,22 +1329,22 @@ namespace ns0
 				{
 					return false;
 				}
-				ns45.DataSource source = ns60.EditorUtilities.smethod_1429(model, item.int_0);
-				ns15.DataModel comparisonModel = ns60.EditorUtilities.smethod_76(model, this.comparisonTune);
+				ns45.DataSource source = ns60.EditorUtilities.FindTable(model, item.int_0);
+				ns15.DataModel comparisonModel = ns60.EditorUtilities.FindMatchingModel(model, this.comparisonTune);
 				Form itemForm;
 				// The source kind decides which window type shows the item. Every kind except the
 				// two listed falls back to Form15.
 				if (source.enum116_0 == ItemFormKind.const_19)
 				{
-					itemForm = new ns30.Form16(item, model, source, ns60.EditorUtilities.smethod_1926(this), comparisonModel);
+					itemForm = new ns30.Form16(item, model, source, ns60.EditorUtilities.GetComparisonMode(this), comparisonModel);
 				}
 				else if (source.enum116_0 == ItemFormKind.const_20)
 				{
-					itemForm = new ns10.Form17(item, model, source, ns60.EditorUtilities.smethod_1926(this), comparisonModel);
+					itemForm = new ns10.Form17(item, model, source, ns60.EditorUtilities.GetComparisonMode(this), comparisonModel);
 				}
 				else
 				{
-					itemForm = new Form15(item, model, source, ns60.EditorUtilities.smethod_1926(this), comparisonModel);
+					itemForm = new Form15(item, model, source, ns60.EditorUtilities.GetComparisonMode(this), comparisonModel);
 				}
 				itemForm.MdiParent = this;
 				itemForm.Show();
@@ -1353,7 +1353,7 @@ namespace ns0
 			{
 				// Items that are not tables are handed to a different display routine, and that
 				// path always reports success.
-				ns60.EditorUtilities.smethod_1516(this, ns60.EditorUtilities.smethod_1689(item.class817_0), item.class817_0);
+				ns60.EditorUtilities.ShowItemOnCategoryPage(this, ns60.EditorUtilities.smethod_1689(item.class817_0), item.class817_0);
 			}
 			return true;
 		}
@@ -1371,7 +1371,7 @@ namespace ns0
 		/// The cache is static and points at the same Editor.HPTdb path that the constructor checks
 		/// for.
 		/// </summary>
-		private static ns10.EditorDatabaseCache<ns36.EditorRecord> databaseCache = new ns10.EditorDatabaseCache<ns36.EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), ns60.EditorUtilities.smethod_2332() + "\\Editor.HPTdb");
+		private static ns10.EditorDatabaseCache<ns36.EditorRecord> databaseCache = new ns10.EditorDatabaseCache<ns36.EditorRecord>(ns62.DatabaseSchema.class907_8, new ns49.DatabaseOptions(), ns60.EditorUtilities.GetProgramFolder() + "\\Editor.HPTdb");
 
 		private static DateTime startTime;
 
@@ -1750,7 +1750,7 @@ namespace ns0
 				}
 				// Before the toolbar checks are cleared, the main form is updated with state taken
 				// from the closing window.
-				ns60.EditorUtilities.smethod_812(this.mainForm, ns60.EditorUtilities.smethod_2929(this.parameterGroupsForm));
+				ns60.EditorUtilities.SaveStartupMode(this.mainForm, ns60.EditorUtilities.GetPagesDisplayMode(this.parameterGroupsForm));
 				this.mainForm.ToolbarButton0.Checked = false;
 				this.mainForm.ToolbarButton1.Checked = false;
 				this.mainForm.ToolbarButton2.Checked = false;

@@ -45,7 +45,7 @@ namespace ns10
 		/// </summary>
 		public Form17(Holding holding, DataModel model, DataSource source, EditMode mode, DataModel activeModel) : base(holding, model, source, mode, activeModel)
 		{
-			EditorUtilities.smethod_853(this);
+			EditorUtilities.InitializeSliceSelector(this);
 			this.valueTable = (source as ValueTable);
 			if (this.valueTable == null)
 			{
@@ -54,7 +54,7 @@ namespace ns10
 			// Each axis entry must be an ISeriesItem, otherwise the constructor throws. The unit
 			// text of the first entry labels every line, so all entries are taken to share one
 			// unit.
-			ItemList<object> items = EditorUtilities.smethod_1775(this.valueTable, model.class1015_0);
+			ItemList<object> items = EditorUtilities.GetFirstSliceItems(this.valueTable, model.class1015_0);
 			List<double> list = new List<double>();
 			foreach (object current in items.gparam_0)
 			{
@@ -67,7 +67,7 @@ namespace ns10
 			}
 			// One decimal count is shared by every line of the list, so the labels line up. It
 			// comes from the whole list with 20 passed as the limit.
-			int decimals = EditorUtilities.smethod_318(list, 20);
+			int decimals = EditorUtilities.GetNeededDecimals(list, 20);
 			foreach (double current2 in list)
 			{
 				this.firstComboBox.Items.Add(current2.ToString("N" + decimals) + " " + (items.gparam_0[0] as ISeriesItem).imethod_1());
@@ -84,7 +84,7 @@ namespace ns10
 			{
 				this.firstNameLabel.Text = this.valueTable.class2541_2.string_0;
 			}
-			ItemList<object> secondItems = EditorUtilities.smethod_1052(this.valueTable, model.class1015_0);
+			ItemList<object> secondItems = EditorUtilities.GetSecondSliceItems(this.valueTable, model.class1015_0);
 			List<double> list2 = new List<double>();
 			foreach (object current3 in secondItems.gparam_0)
 			{
@@ -95,7 +95,7 @@ namespace ns10
 				}
 				list2.Add(item.imethod_0());
 			}
-			int decimals2 = EditorUtilities.smethod_318(list2, 20);
+			int decimals2 = EditorUtilities.GetNeededDecimals(list2, 20);
 			foreach (double current4 in list2)
 			{
 				this.secondComboBox.Items.Add(current4.ToString("N" + decimals2) + " " + (secondItems.gparam_0[0] as ISeriesItem).imethod_1());
@@ -127,11 +127,11 @@ namespace ns10
 			}
 			EditorUtilities.smethod_559(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
-			base.TableView.class1012_0 = EditorUtilities.smethod_791(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
-			if (this.ActiveModel != null && EditorUtilities.smethod_1067(this.ActiveModel, base.Table.int_0))
+			base.TableView.class1012_0 = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.int_0))
 			{
-				DataSource activeSource = EditorUtilities.smethod_1429(this.ActiveModel, base.Table.int_0);
-				this.CurrentGrid = EditorUtilities.smethod_791((ValueTable)activeSource, this.ActiveModel.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0);
+				this.CurrentGrid = EditorUtilities.BuildSliceGrid((ValueTable)activeSource, this.ActiveModel.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			}
 			base.method_0();
 		}
@@ -147,11 +147,11 @@ namespace ns10
 			}
 			EditorUtilities.smethod_559(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
-			base.TableView.class1012_0 = EditorUtilities.smethod_791(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
-			if (this.ActiveModel != null && EditorUtilities.smethod_1067(this.ActiveModel, base.Table.int_0))
+			base.TableView.class1012_0 = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.int_0))
 			{
-				DataSource activeSource = EditorUtilities.smethod_1429(this.ActiveModel, base.Table.int_0);
-				this.CurrentGrid = EditorUtilities.smethod_791((ValueTable)activeSource, this.ActiveModel.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0);
+				this.CurrentGrid = EditorUtilities.BuildSliceGrid((ValueTable)activeSource, this.ActiveModel.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			}
 			base.method_0();
 		}
@@ -169,12 +169,12 @@ namespace ns10
 			}
 			else if (this.ActiveModel != null && base.TableView.enum8_0 == EditMode.const_3)
 			{
-				Calculation<object, object> grid = EditorUtilities.smethod_791(this.valueTable, base.Model.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+				Calculation<object, object> grid = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 				result = grid.vmethod_1(this.CurrentGrid, 1);
 			}
 			else
 			{
-				result = EditorUtilities.smethod_791(this.valueTable, base.Model.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+				result = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			}
 			return result;
 		}
@@ -201,7 +201,7 @@ namespace ns10
 		/// </summary>
 		protected override Calculation<object, object> CreateModelGrid()
 		{
-			return EditorUtilities.smethod_791((ValueTable)EditorUtilities.smethod_1429(this.ActiveModel, base.Table.int_0), this.ActiveModel.class1015_0, this.firstComboBox == null ? 0 : this.firstComboBox.SelectedIndex, this.secondComboBox == null ? 0 : this.secondComboBox.SelectedIndex);
+			return EditorUtilities.BuildSliceGrid((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0), this.ActiveModel.class1015_0, this.firstComboBox == null ? 0 : this.firstComboBox.SelectedIndex, this.secondComboBox == null ? 0 : this.secondComboBox.SelectedIndex);
 		}
 
 		/// <summary>
@@ -209,7 +209,7 @@ namespace ns10
 		/// </summary>
 		protected override Amount ComputeOffsetFunction(int row, int column)
 		{
-			return ((ValueTable)EditorUtilities.smethod_1429(this.ActiveModel, base.Table.int_0)).method_2(this.ActiveModel.class1015_0, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			return ((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0)).method_2(this.ActiveModel.class1015_0, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -67,8 +67,8 @@ namespace ns16
 			{
 				try
 				{
-					this.baseCalculation = ns60.EditorUtilities.smethod_627(false, holding, this.baseContext);
-					ns3.Calculation<object, object> calculation = ns60.EditorUtilities.smethod_861(this.context, options, this.item, false);
+					this.baseCalculation = ns60.EditorUtilities.BuildComparisonTableGrid(false, holding, this.baseContext);
+					ns3.Calculation<object, object> calculation = ns60.EditorUtilities.BuildTableGrid(this.context, options, this.item, false);
 					this.statusMatches = calculation.vmethod_0(this.baseCalculation);
 				}
 				catch (NotSupportedException)
@@ -148,7 +148,7 @@ namespace ns16
 		/// </summary>
 		protected override bool IsActive()
 		{
-			return !ns60.EditorUtilities.smethod_861(this.context, this.ViewOptions, this.item, false).ValueEquals(this.baseCalculation);
+			return !ns60.EditorUtilities.BuildTableGrid(this.context, this.ViewOptions, this.item, false).ValueEquals(this.baseCalculation);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -22,7 +22,7 @@ namespace ns16
 			{
 				throw new ArgumentNullException();
 			}
-			EditorUtilities.smethod_122(this);
+			EditorUtilities.InitializeDataViewer(this);
 			PairComboBox.Items.Clear();
 			// Each pair adds up to two entries, labelled with its index and " Master" or " Slave";
 			// null halves are skipped.

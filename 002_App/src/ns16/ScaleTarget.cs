@@ -95,7 +95,7 @@ namespace ns16
 		/// </summary>
 		internal virtual bool vmethod_0()
 		{
-			return !ScaleRules.smethod_0(this.method_0()) || EditorUtilities.smethod_1429(this.model, int_0) == null || EditorUtilities.smethod_1429(this.model, int_1) == null || EditorUtilities.smethod_1429(this.model, int_2) == null || EditorUtilities.smethod_1429(this.model, int_3) == null;
+			return !ScaleRules.smethod_0(this.method_0()) || EditorUtilities.FindTable(this.model, int_0) == null || EditorUtilities.FindTable(this.model, int_1) == null || EditorUtilities.FindTable(this.model, int_2) == null || EditorUtilities.FindTable(this.model, int_3) == null;
 		}
 
 		/// <summary>
@@ -177,7 +177,7 @@ namespace ns16
 
 		private void Scale(int id, double multiplier)
 		{
-			DataSource table = EditorUtilities.smethod_1429(this.model, id);
+			DataSource table = EditorUtilities.FindTable(this.model, id);
 			if (table == null)
 			{
 				return;
@@ -195,12 +195,12 @@ namespace ns16
 
 		private double Read(int id)
 		{
-			return EditorUtilities.smethod_1429(this.model, id).method_0(this.model.class1015_0, 0, 0);
+			return EditorUtilities.FindTable(this.model, id).method_0(this.model.class1015_0, 0, 0);
 		}
 
 		private void Write(int id, double value)
 		{
-			EditorUtilities.smethod_1429(this.model, id).method_1(this.model.class1015_0, 0, 0, value);
+			EditorUtilities.FindTable(this.model, id).method_1(this.model.class1015_0, 0, 0, value);
 		}
 	}
 }

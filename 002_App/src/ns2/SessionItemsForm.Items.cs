@@ -29,7 +29,7 @@ namespace ns2
 						{
 							continue;
 						}
-						System.Windows.Forms.Control row = EditorUtilities.CreateItemRow(holding, model, this.mode, EditorUtilities.smethod_76(model, this.target));
+						System.Windows.Forms.Control row = EditorUtilities.CreateItemRow(holding, model, this.mode, EditorUtilities.FindMatchingModel(model, this.target));
 						if (row == null)
 						{
 							continue;

@@ -17,7 +17,7 @@ namespace ns20
         {
             this.Vehicle = vehicle;
             this.Session = session;
-            EditorUtilities.smethod_1287(this);
+            EditorUtilities.InitializeVehicleInfoPanel(this);
             this.InfoGrid.Rows.Add(9);
             EcuProtocol protocol = EcuProtocolFactory.smethod_0(vehicle.method_0());
             this.InfoGrid[0, 0].Value = "Hardware";
@@ -50,7 +50,7 @@ namespace ns20
                 if(LookupTable.smethod_1((string)info[InfoKey.flag_5]))
                 {
                     this.InfoGrid[1, 3].Value = LookupTable.smethod_4((string)info[InfoKey.flag_5]) + " -> " + info[InfoKey.flag_5];
-                    var osIndex = EditorUtilities.smethod_2233((string)info[InfoKey.flag_5]);
+                    var osIndex = EditorUtilities.GetOperatingSystemItemId((string)info[InfoKey.flag_5]);
                     this.InfoGrid[1, 4].Value = EditorUtilities.smethod_2836(osIndex).string_0;
                     if(EditorUtilities.smethod_549((string)info[InfoKey.flag_5]))
                     {
@@ -67,7 +67,7 @@ namespace ns20
             if(info.ContainsKey(InfoKey.flag_4))
             {
                 this.InfoGrid[0, 5].Value = "Security Key";
-                EditorUtilities.smethod_1790(this);
+                EditorUtilities.ShowSecurityKey(this);
             }
             if(info.ContainsKey(InfoKey.flag_6))
             {

@@ -132,7 +132,7 @@ namespace ns21
             string tempFileName = System.IO.Path.GetTempFileName();
             System.IO.FileInfo fileInfo = new System.IO.FileInfo(tempFileName);
             fileInfo.Attributes = System.IO.FileAttributes.Temporary;
-            DeviceList module = EditorUtilities.smethod_1579(this.ModuleSource, EditorUtilities.smethod_829(this));
+            DeviceList module = EditorUtilities.GetHistoryVersion(this.ModuleSource, EditorUtilities.smethod_829(this));
             ModuleExporter exporter = new ModuleExporter();
             if (exporter.method_3(module, tempFileName))
             {
@@ -153,7 +153,7 @@ namespace ns21
                 string tempFileName = System.IO.Path.GetTempFileName();
                 System.IO.FileInfo fileInfo = new System.IO.FileInfo(tempFileName);
                 fileInfo.Attributes = System.IO.FileAttributes.Temporary;
-                DeviceList module = EditorUtilities.smethod_1579(this.ModuleSource, EditorUtilities.smethod_829(this));
+                DeviceList module = EditorUtilities.GetHistoryVersion(this.ModuleSource, EditorUtilities.smethod_829(this));
                 ModuleExporter exporter = new ModuleExporter();
                 if (exporter.method_3(module, tempFileName))
                 {

@@ -58,7 +58,7 @@ namespace ns25
 				throw new ArgumentNullException();
 			}
 			this.project = project;
-			EditorUtilities.smethod_71(this);
+			EditorUtilities.InitializeUserDefinedParameters(this);
 		}
 
 		/// <summary>Called on first display.</summary>
@@ -95,7 +95,7 @@ namespace ns25
 				this.segmentTree.SelectedNode = this.segmentTree.Nodes[0];
 			}
 			this.segmentTree.ExpandAll();
-			EditorUtilities.smethod_1292(this);
+			EditorUtilities.UpdateDefinitionMenus(this);
 		}
 
 		internal void OnOpenFileClick(object sender, EventArgs e)
@@ -103,10 +103,10 @@ namespace ns25
 			using (OpenFileDialog openFileDialog = new OpenFileDialog())
 			{
 				openFileDialog.Filter = "TunerPro (*.xdf)|*.xdf";
-				openFileDialog.InitialDirectory = EditorUtilities.smethod_1142(EditorUtilities.smethod_2725());
+				openFileDialog.InitialDirectory = EditorUtilities.GetDefinitionFileFolder(EditorUtilities.smethod_2725());
 				if (openFileDialog.ShowDialog() == DialogResult.OK)
 				{
-					EditorUtilities.smethod_61(openFileDialog.FileName, true, this);
+					EditorUtilities.AddDefinitionFile(openFileDialog.FileName, true, this);
 				}
 			}
 		}
@@ -120,7 +120,7 @@ namespace ns25
 			{
 				this.recentFilesButton.DropDownItems.RemoveAt(i);
 			}
-			foreach (string current in EditorUtilities.smethod_2802(EditorUtilities.smethod_2725()))
+			foreach (string current in EditorUtilities.GetRecentDefinitionFiles(EditorUtilities.smethod_2725()))
 			{
 				ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(current);
 				toolStripMenuItem.Tag = current;
@@ -135,7 +135,7 @@ namespace ns25
 		{
 			// Only child nodes have a Parent; removing a root node this way throws.
 			this.segmentTree.SelectedNode.Parent.Nodes.Remove(this.segmentTree.SelectedNode);
-			EditorUtilities.smethod_1292(this);
+			EditorUtilities.UpdateDefinitionMenus(this);
 		}
 
 		internal void OnSegmentSelected(object sender, TreeViewEventArgs e)
@@ -182,7 +182,7 @@ namespace ns25
 		private void OnRecentFileClick(object sender, EventArgs e)
 		{
 			ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)sender;
-			EditorUtilities.smethod_61((string)toolStripMenuItem.Tag, true, this);
+			EditorUtilities.AddDefinitionFile((string)toolStripMenuItem.Tag, true, this);
 		}
 	}
 }

@@ -123,7 +123,7 @@ namespace ns3 {
 
 
         protected Form15() {
-            EditorUtilities.smethod_2329(this);
+            EditorUtilities.InitializeTableWindow(this);
         }
 
 
@@ -137,7 +137,7 @@ namespace ns3 {
                 this.Table = table;
                 this.Model = model;
                 this.Context = context;
-                this.TableView.class1012_0 = EditorUtilities.smethod_861(model, context, Table, true);
+                this.TableView.class1012_0 = EditorUtilities.BuildTableGrid(model, context, Table, true);
                 if (context.enum116_0 == ItemFormKind.const_4 || context.enum116_0 == ItemFormKind.const_5) {
                     this.TableView.icollection_0.Add(2);
                     this.TableView.icollection_1.Add(2);
@@ -155,7 +155,7 @@ namespace ns3 {
                 // passes the vmethod_0 check against this table's grid. Otherwise ActiveModel and
                 // CurrentGrid both stay null and the mode is reset to const_0, so every later
                 // "ActiveModel != null" test treats the window as having no comparison.
-                if (compareModel != null && EditorUtilities.smethod_1067(compareModel, table.int_0)) {
+                if (compareModel != null && EditorUtilities.HasItem(compareModel, table.int_0)) {
                     this.ActiveModel = compareModel;
                     this.CurrentGrid = this.CreateModelGrid();
                     this.TableView.enum8_0 = mode;
@@ -176,7 +176,7 @@ namespace ns3 {
         protected override void OnLoad(EventArgs e) {
             base.OnLoad(e);
             this.method_0();
-            EditorUtilities.smethod_1568(this);
+            EditorUtilities.UpdateTableWindowButtons(this);
             EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
             EditorUtilities.smethod_2680(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
             EditorUtilities.smethod_1856(IsEditable, SelectValueUnit, TableView, SelectColumnUnit, SelectRowUnit);
@@ -206,7 +206,7 @@ namespace ns3 {
                 }
             }
             // The persisted view tuple is laid out as OnClosing writes it. Item1 is 1 for all, 2
-            // for highlight and 3 for compare. Item2 is the value from smethod_2992. Item3 is 2
+            // for highlight and 3 for compare. Item2 is the value from GetChartHeight. Item3 is 2
             // for Z rotation and 3 for X rotation. Item4 and Item5 are the two chart rotations.
             // Only modes 2 and 3 restore the chart state.
             Tuple<int, int, int, int, int> tuple = EditorUtilities.smethod_2725().method_25(this.Table.int_0);
@@ -236,7 +236,7 @@ namespace ns3 {
                     // Any failure while restoring the stored value is ignored, so a stale saved
                     // setting cannot stop the window from opening.
                     try {
-                        EditorUtilities.smethod_1139(this.TableView, tuple.Item2);
+                        EditorUtilities.SetChartHeight(this.TableView, tuple.Item2);
                     }
                     catch {
                     }
@@ -270,10 +270,10 @@ namespace ns3 {
             // Z rotation saves marker 2 without angles. Every other case saves marker 3 with both
             // rotation angles, matching what OnLoad restores.
             if (this.RotateZButton.Checked) {
-                EditorUtilities.smethod_2725().method_26(this.Table.int_0, num, EditorUtilities.smethod_2992(this.TableView), 2, 0, 0);
+                EditorUtilities.smethod_2725().method_26(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 2, 0, 0);
                 return;
             }
-            EditorUtilities.smethod_2725().method_26(this.Table.int_0, num, EditorUtilities.smethod_2992(this.TableView), 3, this.TableView.c1Chart3D_0.ChartArea.View.RotationX, this.TableView.c1Chart3D_0.ChartArea.View.RotationZ);
+            EditorUtilities.smethod_2725().method_26(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 3, this.TableView.c1Chart3D_0.ChartArea.View.RotationX, this.TableView.c1Chart3D_0.ChartArea.View.RotationZ);
         }
 
 
@@ -321,26 +321,26 @@ namespace ns3 {
 
 
         internal void AddTableToList(object sender, EventArgs e) {
-            IList<int> list = EditorUtilities.smethod_291(EditorUtilities.smethod_2725());
+            IList<int> list = EditorUtilities.GetFavorites(EditorUtilities.smethod_2725());
             // The list is changed and saved only when membership actually changes. Both buttons
             // are then set again from a fresh read of the stored list, so they always show what
             // was persisted.
             if (!list.Contains(this.Table.int_0)) {
                 list.Add(this.Table.int_0);
                 EditorUtilities.smethod_2725().method_27(list);
-                this.AddToListButton.Enabled = !EditorUtilities.smethod_291(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
-                this.RemoveFromListButton.Enabled = EditorUtilities.smethod_291(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
+                this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
+                this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
             }
         }
 
 
         internal void RemoveTableFromList(object sender, EventArgs e) {
-            IList<int> list = EditorUtilities.smethod_291(EditorUtilities.smethod_2725());
+            IList<int> list = EditorUtilities.GetFavorites(EditorUtilities.smethod_2725());
             if (list.Contains(this.Table.int_0)) {
                 list.Remove(this.Table.int_0);
                 EditorUtilities.smethod_2725().method_27(list);
-                this.AddToListButton.Enabled = !EditorUtilities.smethod_291(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
-                this.RemoveFromListButton.Enabled = EditorUtilities.smethod_291(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
+                this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
+                this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
             }
         }
 
@@ -421,17 +421,17 @@ namespace ns3 {
 
 
         internal void SelectDisplayModeOne(object sender, EventArgs e) {
-            EditorUtilities.smethod_1536(this, 1);
+            EditorUtilities.RunClipboardCommand(this, 1);
         }
 
 
         internal void SelectDisplayModeTwo(object sender, EventArgs e) {
-            EditorUtilities.smethod_1536(this, 2);
+            EditorUtilities.RunClipboardCommand(this, 2);
         }
 
 
         internal void SelectDisplayModeThree(object sender, EventArgs e) {
-            EditorUtilities.smethod_1536(this, 3);
+            EditorUtilities.RunClipboardCommand(this, 3);
         }
 
 
@@ -558,13 +558,13 @@ namespace ns3 {
 
         internal void StepToPreviousLocation(object sender, EventArgs e) {
             // The index moves by one from the current location. Range limits are left to
-            // smethod_2668.
-            EditorUtilities.smethod_2668(this, (int)(this.TableView.method_0().byte_0 - 1));
+            // SetDecimals.
+            EditorUtilities.SetDecimals(this, (int)(this.TableView.method_0().byte_0 - 1));
         }
 
 
         internal void StepToNextLocation(object sender, EventArgs e) {
-            EditorUtilities.smethod_2668(this, (int)(this.TableView.method_0().byte_0 + 1));
+            EditorUtilities.SetDecimals(this, (int)(this.TableView.method_0().byte_0 + 1));
         }
 
 
@@ -599,12 +599,12 @@ namespace ns3 {
 
 
         public void LoadModel(ProjectModel project) {
-            this.ActiveModel = EditorUtilities.smethod_76(this.Model, project);
+            this.ActiveModel = EditorUtilities.FindMatchingModel(this.Model, project);
             // Loading succeeds only when the project gives a model that contains this table and
             // its grid passes vmethod_0 against a fresh grid of this table. On success, the three
             // mode buttons are enabled and values mode is selected.
-            if (this.ActiveModel != null && EditorUtilities.smethod_1067(this.ActiveModel, this.Table.int_0)) {
-                Calculation<object, object> grid = EditorUtilities.smethod_861(this.Model, this.Context, this.Table, false);
+            if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, this.Table.int_0)) {
+                Calculation<object, object> grid = EditorUtilities.BuildTableGrid(this.Model, this.Context, this.Table, false);
                 this.CurrentGrid = this.CreateModelGrid();
                 if (!grid.vmethod_0(this.CurrentGrid)) {
                     this.ActiveModel = null;
@@ -661,19 +661,19 @@ namespace ns3 {
 
 
         private void DisableAutoRefresh() {
-            EditorUtilities.smethod_1230(this, false);
+            EditorUtilities.SetTableWindowIdle(this, false);
         }
 
 
         private void EnableAutoRefresh() {
-            EditorUtilities.smethod_1230(this, true);
+            EditorUtilities.SetTableWindowIdle(this, true);
         }
 
 
         private void WriteCellAmount(int x, int y, Amount amount) {
             // The amount is converted to the current value unit before it is written. The true
-            // flag and the NaN argument are passed unchanged to smethod_802.
-            EditorUtilities.smethod_802(this.TableView, x, y, amount.imethod_2(this.TableView.method_0().method_0()), true, double.NaN);
+            // flag and the NaN argument are passed unchanged to WriteCellValue.
+            EditorUtilities.WriteCellValue(this.TableView, x, y, amount.imethod_2(this.TableView.method_0().method_0()), true, double.NaN);
         }
 
 
@@ -721,7 +721,7 @@ namespace ns3 {
         private bool IsEditable() {
             DataModel model = this.Model;
             DataSource context = this.Context;
-            return EditorUtilities.smethod_3041(context, model);
+            return EditorUtilities.CanEditTable(context, model);
         }
 
 
@@ -778,17 +778,17 @@ namespace ns3 {
                 grid = this.CurrentGrid;
             }
             else if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_3) {
-                grid = EditorUtilities.smethod_861(this.Model, this.Context, this.Table, false).vmethod_1(this.CurrentGrid, 1);
+                grid = EditorUtilities.BuildTableGrid(this.Model, this.Context, this.Table, false).vmethod_1(this.CurrentGrid, 1);
             }
             else {
-                grid = EditorUtilities.smethod_861(this.Model, this.Context, this.Table, false);
+                grid = EditorUtilities.BuildTableGrid(this.Model, this.Context, this.Table, false);
             }
             return grid;
         }
 
 
         protected virtual Amount ComputeValueFunction(int x, int y, bool flag = false) {
-            return EditorUtilities.smethod_2842(y, this.Model, false, x, this.Context, this.Table);
+            return EditorUtilities.GetTableCellAmount(y, this.Model, false, x, this.Context, this.Table);
         }
 
 
@@ -798,12 +798,12 @@ namespace ns3 {
 
 
         protected virtual Calculation<object, object> CreateModelGrid() {
-            return EditorUtilities.smethod_627(false, this.Table, this.ActiveModel);
+            return EditorUtilities.BuildComparisonTableGrid(false, this.Table, this.ActiveModel);
         }
 
 
         protected virtual Amount ComputeOffsetFunction(int x, int y) {
-            return EditorUtilities.smethod_82(this.Table.int_0, y, this.Table, this.ActiveModel, false, x);
+            return EditorUtilities.GetComparisonCellAmount(this.Table.int_0, y, this.Table, this.ActiveModel, false, x);
         }
 
 

@@ -44,14 +44,14 @@ namespace ns30
 		/// <param name="masterModel">The master segment, if this is not Null then the class will show a dual plot and work with slave data.</param>
 		public Form16(Holding table, DataModel model, DataSource source, EditMode mode, DataModel masterModel) : base(table, model, source, mode, masterModel)
 		{
-			EditorUtilities.smethod_184(this);
+			EditorUtilities.InitializeSliceSelector(this);
 			// Only coefficient sources are accepted; any other source throws.
 			coefficientSource = (source as CoefficientSource);
 			if (coefficientSource == null)
 			{
 				throw new ArgumentOutOfRangeException();
 			}
-			ItemList<object> items = EditorUtilities.smethod_114(coefficientSource, model.class1015_0);
+			ItemList<object> items = EditorUtilities.GetSliceItems(coefficientSource, model.class1015_0);
 			List<double> list = new List<double>();
 			foreach (object current in items.gparam_0)
 			{
@@ -66,7 +66,7 @@ namespace ns30
 			}
 			// The decimal count is derived from the values, capped by the argument 20, so all
 			// entries share one format.
-			int num = EditorUtilities.smethod_318(list, 20);
+			int num = EditorUtilities.GetNeededDecimals(list, 20);
 			foreach (double current2 in list)
 			{
 				// Every entry takes its unit from the first item, assuming all breakpoints use the
@@ -103,12 +103,12 @@ namespace ns30
 			EditorUtilities.smethod_559(this.TableView);
 			this.ShowHistoryButton.Enabled = false;
 			// The table grid is reloaded for the breakpoint now selected.
-			this.TableView.class1012_0 = EditorUtilities.smethod_3231(this.coefficientSource, this.Model.class1015_1, this.valueBox.SelectedIndex);
+			this.TableView.class1012_0 = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.class1015_1, this.valueBox.SelectedIndex);
 			// A slave comparison grid is built only when the active model holds the same table.
-			if (this.ActiveModel != null && EditorUtilities.smethod_1067(this.ActiveModel, this.Table.int_0))
+			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, this.Table.int_0))
 			{
-				DataSource source = EditorUtilities.smethod_1429(this.ActiveModel, this.Table.int_0);
-				this.CurrentGrid = EditorUtilities.smethod_3231((CoefficientSource)source, this.ActiveModel.class1015_0, this.valueBox.SelectedIndex);
+				DataSource source = EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0);
+				this.CurrentGrid = EditorUtilities.BuildSliceGrid((CoefficientSource)source, this.ActiveModel.class1015_0, this.valueBox.SelectedIndex);
 			}
 			method_0();
 		}
@@ -128,12 +128,12 @@ namespace ns30
 			{
 				if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_3)
 				{
-					result = EditorUtilities.smethod_3231(this.coefficientSource, this.Model.class1015_0, this.valueBox.SelectedIndex);
+					result = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.class1015_0, this.valueBox.SelectedIndex);
 					result = result.vmethod_1(this.CurrentGrid, 1);
 				}
 				else
 				{
-					result = EditorUtilities.smethod_3231(this.coefficientSource, this.Model.class1015_0, this.valueBox.SelectedIndex);
+					result = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.class1015_0, this.valueBox.SelectedIndex);
 				}
 			}
 			return result;
@@ -164,7 +164,7 @@ namespace ns30
 		/// <returns>The original values; the first value's when Form15's constructor asks, before the list is made.</returns>
 		protected override Calculation<object, object> CreateModelGrid()
 		{
-			return EditorUtilities.smethod_3231(((CoefficientSource)EditorUtilities.smethod_1429(this.ActiveModel, this.Table.int_0)), this.ActiveModel.class1015_0, this.valueBox == null ? 0 : this.valueBox.SelectedIndex);
+			return EditorUtilities.BuildSliceGrid(((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0)), this.ActiveModel.class1015_0, this.valueBox == null ? 0 : this.valueBox.SelectedIndex);
 		}
 
 		/// <summary>Overridden in inherited class. Called to get the value of a coefficient of the slave segment table.</summary>
@@ -174,7 +174,7 @@ namespace ns30
 		protected override Amount ComputeOffsetFunction(int row, int column)
 		{
 			// As in ComputeValueFunction, the source expects one based row and column.
-			return ((CoefficientSource)EditorUtilities.smethod_1429(this.ActiveModel, this.Table.int_0)).method_2(this.ActiveModel.class1015_0, row + 1, column + 1, this.valueBox.SelectedIndex);
+			return ((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0)).method_2(this.ActiveModel.class1015_0, row + 1, column + 1, this.valueBox.SelectedIndex);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -68,7 +68,7 @@ namespace ns32
 			double[] breakpoints = null;
 			for (int k = 0; k < 3; k++)
 			{
-				DataSource table = EditorUtilities.smethod_1429(this.dataModel_0, profile.int_0[k]);
+				DataSource table = EditorUtilities.FindTable(this.dataModel_0, profile.int_0[k]);
 				breakpoints = table.double_2;
 				c[k] = new double[table.int_1];
 				for (int b = 0; b < table.int_1; b++)
@@ -101,7 +101,7 @@ namespace ns32
 			DataSource[] sources = new DataSource[3];
 			for (int k = 0; k < 3; k++)
 			{
-				sources[k] = EditorUtilities.smethod_1429(this.dataModel_0, profile.int_0[k]);
+				sources[k] = EditorUtilities.FindTable(this.dataModel_0, profile.int_0[k]);
 			}
 			double[] breakpoints = sources[0].double_2;
 			bool written = false;
@@ -204,7 +204,7 @@ namespace ns32
 			{
 				foreach (int id in profile.int_0)
 				{
-					EditorUtilities.smethod_2176(this.dataModel_0, EditorUtilities.smethod_1429(this.dataModel_0, id));
+					EditorUtilities.smethod_2176(this.dataModel_0, EditorUtilities.FindTable(this.dataModel_0, id));
 				}
 			}
 		}

@@ -23,7 +23,7 @@ namespace ns34
 		/// </summary>
 		private void method_0()
 		{
-			DataSource flow = EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_1);
+			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.int_1);
 			defaultResult = new CalcResult(EditorUtilities.smethod_3302(flow.string_0), 1);
 			CalcResult shown;
 			if (!EditorUtilities.smethod_2725().method_16(ReferenceIds.int_0, out shown))
@@ -41,8 +41,8 @@ namespace ns34
 		/// </summary>
 		internal void method_25(object sender, EventArgs e)
 		{
-			DataSource area = EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_0);
-			DataSource flow = EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_1);
+			DataSource area = EditorUtilities.FindTable(dataModel, ReferenceIds.int_0);
+			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.int_1);
 			EditorUtilities.smethod_3305(dataModel, flow, tableEditor.method_63<Amount, Amount>());
 			double[,] flows = EditorUtilities.smethod_3304(dataModel, flow);
 			double[,] gramsPerSecond = new double[flows.GetLength(0), flows.GetLength(1)];
@@ -84,7 +84,7 @@ namespace ns34
 		/// </summary>
 		private void method_26(C1FlexGrid grid, int c1, int r1, int c2, int r2)
 		{
-			DataSource flow = EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_1);
+			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.int_1);
 			Calculation<Amount, Amount> table = tableEditor.method_63<Amount, Amount>();
 			int row = r1 - 1;
 			double[,] gramsPerSecond = new double[1, flow.int_2];

@@ -458,8 +458,8 @@ namespace ns34
 		{
 			EditorUtilities.smethod_559(tableEditor);
 			calculateButton.Enabled = false;
-			EditorUtilities.smethod_2176(dataModel, EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_0));
-			EditorUtilities.smethod_2176(dataModel, EditorUtilities.smethod_1429(dataModel, ReferenceIds.int_1));
+			EditorUtilities.smethod_2176(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.int_0));
+			EditorUtilities.smethod_2176(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.int_1));
 			method_0();
 		}
 

@@ -20,13 +20,13 @@ namespace ns37
 		}
 
 		/// <summary>
-		/// latestStamp moves only when smethod_1534 accepts the new stamp, so adding an older event
+		/// latestStamp moves only when IsHigherLevel accepts the new stamp, so adding an older event
 		/// leaves it where it was.
 		/// </summary>
 		public void Add(LogEvent item)
 		{
 			this.innerList.Add(item);
-			bool flag = EditorUtilities.smethod_1534(this.latestStamp, item.GetLevel());
+			bool flag = EditorUtilities.IsHigherLevel(this.latestStamp, item.GetLevel());
 			if (flag)
 			{
 				this.latestStamp = item.GetLevel();

@@ -88,8 +88,8 @@ namespace ns38
 
 		public UnitConverterForm()
 		{
-			EditorUtilities.smethod_1298(this);
-			EditorUtilities.smethod_444(this);
+			EditorUtilities.InitializeUnitConverter(this);
+			EditorUtilities.FillUnitConverterChoices(this);
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)

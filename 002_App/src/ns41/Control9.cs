@@ -139,10 +139,10 @@ namespace ns41
 						{
 							if (model != null)
 							{
-								ns45.DataSource source = ns60.EditorUtilities.smethod_1429(model, holding.int_0);
+								ns45.DataSource source = ns60.EditorUtilities.FindTable(model, holding.int_0);
 								if (source != null)
 								{
-									ns16.Control8 tableControl = new ns16.Control8(holding, model, source, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
+									ns16.Control8 tableControl = new ns16.Control8(holding, model, source, this.GetDisplayMode(), ns60.EditorUtilities.FindMatchingModel(model, this.GetSecondaryItems()));
 									SizeF sizeF = graphics.MeasureString(ns60.EditorUtilities.GetItemCaption(holding), font);
 									tableControl.Width = panel.Width;
 									// Widths snap to a third, half or two thirds of the panel.
@@ -217,7 +217,7 @@ namespace ns41
 								ns62.CardInfo card = ns60.EditorUtilities.FindCard(model, holding.int_0);
 								if (card != null)
 								{
-									ComboControls.ComboFieldControl comboControl = new ComboControls.ComboFieldControl(holding, model, card, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
+									ComboControls.ComboFieldControl comboControl = new ComboControls.ComboFieldControl(holding, model, card, this.GetDisplayMode(), ns60.EditorUtilities.FindMatchingModel(model, this.GetSecondaryItems()));
 									comboControl.Top = num + 3;
 									comboControl.Width = panel.Width;
 									panel.Controls.Add(comboControl);
@@ -241,7 +241,7 @@ namespace ns41
 								ns34.FlagEntryB entry = ns60.EditorUtilities.FindFlagEntryB(model, holding.int_0);
 								if (entry != null)
 								{
-									ns39.ValueFieldControl valueControl = new ns39.ValueFieldControl(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
+									ns39.ValueFieldControl valueControl = new ns39.ValueFieldControl(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.FindMatchingModel(model, this.GetSecondaryItems()));
 									valueControl.Top = num + 3;
 									valueControl.Width = panel.Width;
 									panel.Controls.Add(valueControl);
@@ -272,7 +272,7 @@ namespace ns41
 									{
 										throw new Exception();
 									}
-									App.Validation.GridItemControl gridControl = new App.Validation.GridItemControl(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.smethod_76(model, this.GetSecondaryItems()));
+									App.Validation.GridItemControl gridControl = new App.Validation.GridItemControl(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.FindMatchingModel(model, this.GetSecondaryItems()));
 									gridControl.Dock = DockStyle.Fill;
 									panel.Controls.Add(gridControl);
 									// The grid section fills its container rather than taking a

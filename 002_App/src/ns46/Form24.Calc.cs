@@ -15,7 +15,7 @@ namespace ns46
 		private void method_0()
 		{
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
-			DataSource torque = EditorUtilities.smethod_1429(dataModel, entry.int_0);
+			DataSource torque = EditorUtilities.FindTable(dataModel, entry.int_0);
 			defaultResult = new CalcResult(EditorUtilities.smethod_3302(torque.string_0), 1);
 			CalcResult shown;
 			if (!EditorUtilities.smethod_2725().method_16(entry.int_0, out shown))
@@ -50,8 +50,8 @@ namespace ns46
 		internal void method_26(object sender, EventArgs e)
 		{
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
-			DataSource torque = EditorUtilities.smethod_1429(dataModel, entry.int_0);
-			DataSource inverse = EditorUtilities.smethod_1429(dataModel, entry.int_1);
+			DataSource torque = EditorUtilities.FindTable(dataModel, entry.int_0);
+			DataSource inverse = EditorUtilities.FindTable(dataModel, entry.int_1);
 			EditorUtilities.smethod_3305(dataModel, torque, tableEditor.method_63<Amount, Amount>());
 			double[,] values = EditorUtilities.smethod_3304(dataModel, torque);
 			// The inverse's torque axis may be in another torque unit than the table's values.

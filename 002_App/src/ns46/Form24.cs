@@ -487,8 +487,8 @@ namespace ns46
 			EditorUtilities.smethod_559(tableEditor);
 			calculateButton.Enabled = false;
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
-			EditorUtilities.smethod_2176(dataModel, EditorUtilities.smethod_1429(dataModel, entry.int_0));
-			EditorUtilities.smethod_2176(dataModel, EditorUtilities.smethod_1429(dataModel, entry.int_1));
+			EditorUtilities.smethod_2176(dataModel, EditorUtilities.FindTable(dataModel, entry.int_0));
+			EditorUtilities.smethod_2176(dataModel, EditorUtilities.FindTable(dataModel, entry.int_1));
 			method_0();
 		}
 

@@ -46,7 +46,7 @@ namespace ns60
 		/// they are typed in, a row converting between any two units of a chosen quantity, and the
 		/// two groups and the mode group below.
 		/// </summary>
-		internal static void smethod_1298(ns38.UnitConverterForm form)
+		internal static void InitializeUnitConverter(ns38.UnitConverterForm form)
 		{
 			form.SuspendLayout();
 			// Each handler is named after the box it writes: typing in a box runs the handler of
@@ -195,7 +195,7 @@ namespace ns60
 		/// Offers the quantities in the source combo and selects the first, which fills the two
 		/// unit combos; the first mode is chosen.
 		/// </summary>
-		internal static void smethod_444(ns38.UnitConverterForm form)
+		internal static void FillUnitConverterChoices(ns38.UnitConverterForm form)
 		{
 			form.SourceCombo.Items.AddRange(new object[] { EngineType.Group, Struct142.Group, Frequency.Group, Struct147.Group, Struct148.Group });
 			form.SourceCombo.SelectedIndex = 0;
@@ -206,7 +206,7 @@ namespace ns60
 		/// The data viewer's layout: the segment choice, then its two boxes and the select
 		/// button.
 		/// </summary>
-		internal static void smethod_122(ns16.Form7 form)
+		internal static void InitializeDataViewer(ns16.Form7 form)
 		{
 			form.SuspendLayout();
 			form.ChoiceLabel = NewCaption("Segment", 12, 12);
@@ -233,7 +233,7 @@ namespace ns60
 		/// recent files) and the definition menu (remove) above the tree of segments and their
 		/// definition files, with the selected segment's notes beside it.
 		/// </summary>
-		internal static void smethod_71(ns25.Form14 form)
+		internal static void InitializeUserDefinedParameters(ns25.Form14 form)
 		{
 			form.mainToolStrip = new ToolStrip();
 			form.recentFilesButton = new ToolStripDropDownButton("Definition File");
@@ -278,7 +278,7 @@ namespace ns60
 		/// Puts the menus in step with the tree: the definition-file menu needs a selected
 		/// segment, the definition menu a selected definition file.
 		/// </summary>
-		internal static void smethod_1292(ns25.Form14 form)
+		internal static void UpdateDefinitionMenus(ns25.Form14 form)
 		{
 			TreeNode node = form.segmentTree.SelectedNode;
 			form.recentFilesButton.Enabled = node != null;
@@ -288,7 +288,7 @@ namespace ns60
 		/// <summary>
 		/// The folder of the definition file opened last, where the open dialog starts.
 		/// </summary>
-		internal static string smethod_1142(DisplaySettings settings)
+		internal static string GetDefinitionFileFolder(DisplaySettings settings)
 		{
 			return settings.definitionFiles.Count > 0 ? Path.GetDirectoryName(settings.definitionFiles[0]) : string.Empty;
 		}
@@ -296,7 +296,7 @@ namespace ns60
 		/// <summary>
 		/// The definition files opened before, newest first.
 		/// </summary>
-		internal static IList<string> smethod_2802(DisplaySettings settings)
+		internal static IList<string> GetRecentDefinitionFiles(DisplaySettings settings)
 		{
 			return settings.definitionFiles;
 		}
@@ -306,7 +306,7 @@ namespace ns60
 		/// it; with remember, the file goes to the front of the recent definition files. A file
 		/// that can't be read is reported and nothing is added.
 		/// </summary>
-		internal static void smethod_61(string path, bool remember, ns25.Form14 form)
+		internal static void AddDefinitionFile(string path, bool remember, ns25.Form14 form)
 		{
 			TreeNode segment = form.segmentTree.SelectedNode;
 			if (segment == null)
@@ -344,7 +344,7 @@ namespace ns60
 				settings.definitionFiles.Insert(0, path);
 				settings.method_0();
 			}
-			smethod_1292(form);
+			UpdateDefinitionMenus(form);
 		}
 
 		/// <summary>

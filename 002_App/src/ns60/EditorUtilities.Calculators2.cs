@@ -371,7 +371,7 @@ namespace ns60
 		/// </summary>
 		internal static bool smethod_2193(int id, DataModel model)
 		{
-			return smethod_1429(model, id) != null;
+			return FindTable(model, id) != null;
 		}
 
 		/// <summary>
@@ -899,7 +899,7 @@ namespace ns60
 			double[] breakpoints = null;
 			for (int k = 0; k < 3; k++)
 			{
-				DataSource table = smethod_1429(model, Class34.int_0[(int)kind][k]);
+				DataSource table = FindTable(model, Class34.int_0[(int)kind][k]);
 				breakpoints = table.double_2;
 				coefficients[k] = new double[table.int_1];
 				for (int b = 0; b < table.int_1; b++)
@@ -994,7 +994,7 @@ namespace ns60
 			{
 				foreach (int id in Class34.int_0[(int)kind])
 				{
-					smethod_2176(model, smethod_1429(model, id));
+					smethod_2176(model, FindTable(model, id));
 				}
 			}
 		}
@@ -1145,12 +1145,12 @@ namespace ns60
 		/// </summary>
 		internal static DataSource smethod_1900(DataModel model, int key)
 		{
-			return smethod_1429(model, key);
+			return FindTable(model, key);
 		}
 
 		internal static DataSource smethod_726(DataModel model, int key)
 		{
-			return smethod_1429(model, key);
+			return FindTable(model, key);
 		}
 
 		/// <summary>
@@ -1174,7 +1174,7 @@ namespace ns60
 		/// After the first table: the inputs recompute it when the scenario changes or an entry
 		/// is confirmed (Enter, or leaving the box).
 		/// </summary>
-		internal static void smethod_2426(App.Notes.TableEditorForm form)
+		internal static void AttachSpeedDensityInputHandlers(App.Notes.TableEditorForm form)
 		{
 			form.OptionSelector.SelectedIndexChanged += (sender, e) =>
 			{

@@ -49,7 +49,7 @@ namespace ns60
 		/// <summary>
 		/// The program's folder, where its data files lie (without a trailing separator).
 		/// </summary>
-		internal static string smethod_2332()
+		internal static string GetProgramFolder()
 		{
 			return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
 		}
@@ -57,7 +57,7 @@ namespace ns60
 		/// <summary>
 		/// The definition of the table item in the model's database entries, or null.
 		/// </summary>
-		internal static DataSource smethod_1429(DataModel model, int id)
+		internal static DataSource FindTable(DataModel model, int id)
 		{
 			foreach (EditorRecord record in model.ilist_0)
 			{
@@ -75,7 +75,7 @@ namespace ns60
 		/// <summary>
 		/// True when one of the model's database entries defines the item, of any kind.
 		/// </summary>
-		internal static bool smethod_1067(DataModel model, int id)
+		internal static bool HasItem(DataModel model, int id)
 		{
 			foreach (EditorRecord record in model.ilist_0)
 			{
@@ -121,12 +121,12 @@ namespace ns60
 		/// <summary>
 		/// True when the level is above the one reached so far.
 		/// </summary>
-		internal static bool smethod_1534(Class889 reached, Class889 level)
+		internal static bool IsHigherLevel(Class889 reached, Class889 level)
 		{
 			return level.int_0 > reached.int_0;
 		}
 
-		internal static LogEvent[] smethod_1918(TimestampedList list)
+		internal static LogEvent[] GetHistoryEvents(TimestampedList list)
 		{
 			LogEvent[] events = new LogEvent[((ICollection<LogEvent>)list).Count];
 			((ICollection<LogEvent>)list).CopyTo(events, 0);
@@ -137,7 +137,7 @@ namespace ns60
 		/// The earlier version of the tune kept in its history at the index (events in the order
 		/// they were added), or null when the event holds none that reads.
 		/// </summary>
-		internal static DeviceList smethod_1579(DeviceList tune, int index)
+		internal static DeviceList GetHistoryVersion(DeviceList tune, int index)
 		{
 			byte[] data = ((IList<LogEvent>)tune.timestampedList_0)[index].GetData() as byte[];
 			if (data == null)

@@ -31,7 +31,7 @@ namespace ns60
 		/// toolbar, each item hooked to the MainForm handler its name says. Items that need an open
 		/// tune or comparison start disabled; OpenTune and OpenComparisonTune enable them.
 		/// </summary>
-		internal static void smethod_2430(ns0.MainForm form)
+		internal static void InitializeMainWindow(ns0.MainForm form)
 		{
 			form.SuspendLayout();
 
@@ -196,8 +196,8 @@ namespace ns60
 			form.LogoPictureBox.Visible = false;
 			form.LogoPictureBox.Click += form.HandleEmptyClickSix;
 
-			smethod_2428(form, false);
-			smethod_2429(form, false);
+			SetTuneCommandsEnabled(form, false);
+			SetComparisonCommandsEnabled(form, false);
 
 			form.AllowDrop = true;
 			form.IsMdiContainer = true;
@@ -215,7 +215,7 @@ namespace ns60
 		/// <summary>
 		/// Enables what works on an open tune.
 		/// </summary>
-		internal static void smethod_2428(ns0.MainForm form, bool open)
+		internal static void SetTuneCommandsEnabled(ns0.MainForm form, bool open)
 		{
 			form.MenuItem2.Enabled = open;
 			form.MenuItem3.Enabled = open;
@@ -236,7 +236,7 @@ namespace ns60
 		/// <summary>
 		/// Enables what works on an open comparison; CloseComparison disables the same items.
 		/// </summary>
-		internal static void smethod_2429(ns0.MainForm form, bool open)
+		internal static void SetComparisonCommandsEnabled(ns0.MainForm form, bool open)
 		{
 			form.MenuItem16.Enabled = open;
 			form.FirstViewMenuItem.Enabled = open;
@@ -255,7 +255,7 @@ namespace ns60
 		/// it changed since it was opened or saved. The file's history is left out: it is written
 		/// encrypted, differently each time.
 		/// </summary>
-		internal static byte[] smethod_2426(ProjectModel tune)
+		internal static byte[] GetTuneContentImage(ProjectModel tune)
 		{
 			using (MemoryStream stream = new MemoryStream())
 			{
@@ -283,7 +283,7 @@ namespace ns60
 		/// <summary>
 		/// The window's title names the open tune and the comparison.
 		/// </summary>
-		internal static void smethod_1997(ns0.MainForm form)
+		internal static void UpdateMainWindowTitle(ns0.MainForm form)
 		{
 			string title = "Editor";
 			if (form.currentTunePath != null)
@@ -301,7 +301,7 @@ namespace ns60
 		/// The view the comparison menu has checked: const_1 values, const_2 the comparison's values,
 		/// const_3 the differences; const_0 while no comparison is open.
 		/// </summary>
-		internal static EditMode smethod_1926(ns0.MainForm form)
+		internal static EditMode GetComparisonMode(ns0.MainForm form)
 		{
 			if (form.comparisonTune == null)
 			{
@@ -321,9 +321,9 @@ namespace ns60
 		/// <summary>
 		/// Hands the checked view to every window that shows the comparison.
 		/// </summary>
-		internal static void smethod_2070(ns0.MainForm form)
+		internal static void ApplyComparisonMode(ns0.MainForm form)
 		{
-			EditMode mode = smethod_1926(form);
+			EditMode mode = GetComparisonMode(form);
 			foreach (Form child in form.MdiChildren)
 			{
 				App.Validation.IDeviceSession session = child as App.Validation.IDeviceSession;
@@ -337,7 +337,7 @@ namespace ns60
 		/// <summary>
 		/// The startup mode items show the stored mode.
 		/// </summary>
-		internal static void smethod_2789(ns0.MainForm form)
+		internal static void UpdateStartupModeItems(ns0.MainForm form)
 		{
 			DisplaySettings.DisplayMode mode = smethod_14(smethod_2725());
 			form.StartupModeOneMenuItem.Checked = mode == DisplaySettings.DisplayMode.const_1;
@@ -357,7 +357,7 @@ namespace ns60
 					return (App.Annotations.Form21)child;
 				}
 			}
-			App.Annotations.Form21 pages = new App.Annotations.Form21(form.currentTune, smethod_14(smethod_2725()), smethod_1926(form), form.comparisonTune);
+			App.Annotations.Form21 pages = new App.Annotations.Form21(form.currentTune, smethod_14(smethod_2725()), GetComparisonMode(form), form.comparisonTune);
 			pages.MdiParent = form;
 			DisplaySettings.WindowBounds bounds = smethod_921("parameterGroup", smethod_2725());
 			if (!bounds.size_0.IsEmpty)
@@ -377,7 +377,7 @@ namespace ns60
 		/// <summary>
 		/// Shows a category page in the pages window; the page's toolbar button is the one checked.
 		/// </summary>
-		internal static void smethod_2524(App.Contracts.HoldingDetail page, ns0.MainForm form)
+		internal static void ShowCategoryPage(App.Contracts.HoldingDetail page, ns0.MainForm form)
 		{
 			if (form.currentTune == null)
 			{
@@ -397,9 +397,9 @@ namespace ns60
 		/// <summary>
 		/// Shows an item that is no table: its category page, scrolled to the item's section.
 		/// </summary>
-		internal static void smethod_1516(ns0.MainForm form, App.Contracts.HoldingDetail page, App.Contracts.HoldingDetail detail)
+		internal static void ShowItemOnCategoryPage(ns0.MainForm form, App.Contracts.HoldingDetail page, App.Contracts.HoldingDetail detail)
 		{
-			smethod_2524(page, form);
+			ShowCategoryPage(page, form);
 			foreach (Form child in form.MdiChildren)
 			{
 				if (child is App.Annotations.Form21)
@@ -412,7 +412,7 @@ namespace ns60
 		/// <summary>
 		/// The display mode the closing pages window was in.
 		/// </summary>
-		internal static DisplaySettings.DisplayMode smethod_2929(App.Annotations.Form21 pages)
+		internal static DisplaySettings.DisplayMode GetPagesDisplayMode(App.Annotations.Form21 pages)
 		{
 			return pages.itemBrowser.GetViewMode();
 		}
@@ -420,59 +420,59 @@ namespace ns60
 		/// <summary>
 		/// Keeps the display mode the pages window was left in as the startup mode.
 		/// </summary>
-		internal static void smethod_812(ns0.MainForm form, DisplaySettings.DisplayMode mode)
+		internal static void SaveStartupMode(ns0.MainForm form, DisplaySettings.DisplayMode mode)
 		{
 			if (mode != DisplaySettings.DisplayMode.const_0)
 			{
 				smethod_2725().method_14(mode);
 			}
-			smethod_2789(form);
+			UpdateStartupModeItems(form);
 		}
 
 		/// <summary>
 		/// Whether the tools menu shows the virtual VE calculator: the tune has its model.
 		/// </summary>
-		internal static bool smethod_2115(ProjectModel tune)
+		internal static bool CanShowVirtualVe(ProjectModel tune)
 		{
-			return tune != null && smethod_3011(tune) != null;
+			return tune != null && GetVirtualVeModel(tune) != null;
 		}
 
 		/// <summary>
 		/// Whether the tools menu shows the virtual torque calculator.
 		/// </summary>
-		internal static bool smethod_1680(ProjectModel tune)
+		internal static bool CanShowVirtualTorque(ProjectModel tune)
 		{
-			return tune != null && smethod_2600(tune) != null;
+			return tune != null && GetVirtualTorqueModel(tune) != null;
 		}
 
 		/// <summary>
 		/// Whether the tools menu shows speed density.
 		/// </summary>
-		internal static bool smethod_116(ProjectModel tune)
+		internal static bool CanShowSpeedDensity(ProjectModel tune)
 		{
-			return tune != null && smethod_2838(tune) != null;
+			return tune != null && GetEngineModel(tune) != null;
 		}
 
 		/// <summary>
 		/// Whether the tools menu shows torque inverse.
 		/// </summary>
-		internal static bool smethod_2763(ProjectModel tune)
+		internal static bool CanShowTorqueInverse(ProjectModel tune)
 		{
-			return tune != null && smethod_2838(tune) != null;
+			return tune != null && GetEngineModel(tune) != null;
 		}
 
 		/// <summary>
 		/// Whether the tools menu shows effective area.
 		/// </summary>
-		internal static bool smethod_2154(ProjectModel tune)
+		internal static bool CanShowEffectiveArea(ProjectModel tune)
 		{
-			return tune != null && smethod_2838(tune) != null;
+			return tune != null && GetEngineModel(tune) != null;
 		}
 
 		/// <summary>
 		/// Whether the tools menu shows the scale parameters: any open tune has them.
 		/// </summary>
-		internal static bool smethod_2240(ProjectModel tune)
+		internal static bool CanShowScaleParameters(ProjectModel tune)
 		{
 			return tune != null;
 		}
@@ -480,7 +480,7 @@ namespace ns60
 		/// <summary>
 		/// Whether the tools menu offers to add slave data: a controller of the tune has none yet.
 		/// </summary>
-		internal static bool smethod_3113(ProjectModel tune)
+		internal static bool CanAddSlaveData(ProjectModel tune)
 		{
 			return tune != null && tune.ilist_0.Any(pair => pair.class23_1 == null);
 		}
@@ -489,7 +489,7 @@ namespace ns60
 		/// The model of the tune's engine controller (its master), which the engine calculators
 		/// work on; null when the tune has none.
 		/// </summary>
-		internal static DataModel smethod_2838(ProjectModel tune)
+		internal static DataModel GetEngineModel(ProjectModel tune)
 		{
 			foreach (ns7.ItemPair pair in tune.ilist_0)
 			{
@@ -504,17 +504,17 @@ namespace ns60
 		/// <summary>
 		/// The model the virtual VE calculator works on: the engine controller's.
 		/// </summary>
-		internal static DataModel smethod_3011(ProjectModel tune)
+		internal static DataModel GetVirtualVeModel(ProjectModel tune)
 		{
-			return smethod_2838(tune);
+			return GetEngineModel(tune);
 		}
 
 		/// <summary>
 		/// The model the virtual torque calculator works on: the engine controller's.
 		/// </summary>
-		internal static DataModel smethod_2600(ProjectModel tune)
+		internal static DataModel GetVirtualTorqueModel(ProjectModel tune)
 		{
-			return smethod_2838(tune);
+			return GetEngineModel(tune);
 		}
 	}
 }

@@ -87,7 +87,7 @@ namespace ns60
 			{
 			case ns2.Holding.ListItemKind.Table:
 			{
-				ns45.DataSource source = smethod_1429(model, holding.int_0);
+				ns45.DataSource source = FindTable(model, holding.int_0);
 				return source == null ? null : new ns16.Control8(holding, model, source, mode, baseModel);
 			}
 			case ns2.Holding.ListItemKind.Choice:
@@ -228,7 +228,7 @@ namespace ns60
 			{
 				foreach (ns7.ItemPair pair in view.GetPrimaryItems().ilist_0)
 				{
-					if ((pair.class23_0 != null && smethod_1067(pair.class23_0, holding.int_0)) || (pair.class23_1 != null && smethod_1067(pair.class23_1, holding.int_0)))
+					if ((pair.class23_0 != null && HasItem(pair.class23_0, holding.int_0)) || (pair.class23_1 != null && HasItem(pair.class23_1, holding.int_0)))
 					{
 						return true;
 					}

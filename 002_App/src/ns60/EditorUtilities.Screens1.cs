@@ -325,7 +325,7 @@ namespace ns60
 		/// <summary>
 		/// The definition of a choice item for the controller, or null when it has none; the
 		/// first entry that defines it wins. The others below do the same for the other kinds
-		/// (tables: smethod_1429).
+		/// (tables: FindTable).
 		/// </summary>
 		internal static ns62.CardInfo FindCard(ns15.DataModel model, int itemId)
 		{
@@ -629,7 +629,7 @@ namespace ns60
 			{
 				foreach (ns15.DataModel model in new ns15.DataModel[] { pair.class23_0, pair.class23_1 })
 				{
-					ns15.DataModel target = model == null ? null : smethod_76(model, secondary);
+					ns15.DataModel target = model == null ? null : FindMatchingModel(model, secondary);
 					if (target == null)
 					{
 						continue;
@@ -639,7 +639,7 @@ namespace ns60
 					{
 						foreach (ns45.DataSource source in record.ilist_2)
 						{
-							ns45.DataSource other = smethod_1429(target, source.int_0);
+							ns45.DataSource other = FindTable(target, source.int_0);
 							if (other != null && !mapping.pageIds.Contains(source.int_0) && TableDiffers(model, source, target, other))
 							{
 								mapping.pageIds.Add(source.int_0);
@@ -686,8 +686,8 @@ namespace ns60
 				}
 				return;
 			}
-			ns45.DataSource source = smethod_1429(tag.Item2, tag.Item1);
-			ns45.DataSource other = smethod_1429(tag.Item3, tag.Item1);
+			ns45.DataSource source = FindTable(tag.Item2, tag.Item1);
+			ns45.DataSource other = FindTable(tag.Item3, tag.Item1);
 			if (source == null || other == null || source.int_1 != other.int_1 || source.int_2 != other.int_2)
 			{
 				return;
@@ -871,7 +871,7 @@ namespace ns60
 		/// </summary>
 		internal static void smethod_496(ns21.Form9 form)
 		{
-			ns36.LogEvent[] events = smethod_1918(form.ModuleSource.timestampedList_0);
+			ns36.LogEvent[] events = GetHistoryEvents(form.ModuleSource.timestampedList_0);
 			form.FileTree.BeginUpdate();
 			form.ModuleTree.BeginUpdate();
 			form.FileTree.Nodes.Clear();
@@ -890,7 +890,7 @@ namespace ns60
 			for (int index = events.Length - 1; index >= 0; index--)
 			{
 				TreeNode versionNode = form.FileTree.Nodes.Add(VersionText(events[index]));
-				DeviceList version = smethod_1579(form.ModuleSource, index);
+				DeviceList version = GetHistoryVersion(form.ModuleSource, index);
 				if (version == null)
 				{
 					continue;
@@ -945,7 +945,7 @@ namespace ns60
 			{
 				return;
 			}
-			ns36.LogEvent[] events = smethod_1918(form.ModuleSource.timestampedList_0);
+			ns36.LogEvent[] events = GetHistoryEvents(form.ModuleSource.timestampedList_0);
 			int index = Array.IndexOf(events, (ns36.LogEvent)node.Tag);
 			form.FileTree.SelectedNode = form.FileTree.Nodes[form.FileTree.Nodes.Count - 1 - index];
 			form.MainTabs.SelectedTab = form.FilesTab;

@@ -19,7 +19,7 @@ namespace ns60
 	/// </summary>
 	internal static partial class EditorUtilities
 	{
-		internal static void smethod_2329(Form15 form)
+		internal static void InitializeTableWindow(Form15 form)
 		{
 			form.MainToolStrip = new ToolStrip();
 			form.SaveButton = NewToolButton("Save", form.ShowPlannedFeatureMessage);
@@ -97,9 +97,9 @@ namespace ns60
 		/// The window's buttons as it opens: the favorites' buttons by whether the table is one,
 		/// the mode buttons by whether there is a comparison.
 		/// </summary>
-		internal static void smethod_1568(Form15 form)
+		internal static void UpdateTableWindowButtons(Form15 form)
 		{
-			bool favorite = smethod_291(smethod_2725()).Contains(form.Table.int_0);
+			bool favorite = GetFavorites(smethod_2725()).Contains(form.Table.int_0);
 			form.AddToListButton.Enabled = !favorite;
 			form.RemoveFromListButton.Enabled = favorite;
 			bool comparison = form.ActiveModel != null;
@@ -116,7 +116,7 @@ namespace ns60
 		/// <summary>
 		/// The favorites (ids of the items), as a list the caller may change.
 		/// </summary>
-		internal static IList<int> smethod_291(DisplaySettings settings)
+		internal static IList<int> GetFavorites(DisplaySettings settings)
 		{
 			return new List<int>(settings.list_1);
 		}
@@ -126,7 +126,7 @@ namespace ns60
 		/// table's unit, the axes amounts in theirs (a position where the axis has no values);
 		/// from the tune as it was opened when original is set.
 		/// </summary>
-		internal static Calculation<object, object> smethod_861(DataModel model, DataSource source, ns2.Holding table, bool original)
+		internal static Calculation<object, object> BuildTableGrid(DataModel model, DataSource source, ns2.Holding table, bool original)
 		{
 			IAxisValue unit = smethod_3302(source.string_0);
 			IAxisValue rowUnit = smethod_3302(source.string_1);
@@ -153,15 +153,15 @@ namespace ns60
 		/// <summary>
 		/// The comparison model's grid of the table.
 		/// </summary>
-		internal static Calculation<object, object> smethod_627(bool original, ns2.Holding table, DataModel model)
+		internal static Calculation<object, object> BuildComparisonTableGrid(bool original, ns2.Holding table, DataModel model)
 		{
-			return smethod_861(model, smethod_1429(model, table.int_0), table, original);
+			return BuildTableGrid(model, FindTable(model, table.int_0), table, original);
 		}
 
 		/// <summary>
 		/// The model's value of the table at the row and column, in the table's unit.
 		/// </summary>
-		internal static Amount smethod_2842(int row, DataModel model, bool original, int column, DataSource source, ns2.Holding table)
+		internal static Amount GetTableCellAmount(int row, DataModel model, bool original, int column, DataSource source, ns2.Holding table)
 		{
 			return new Amount(source.method_0(original ? model.class1015_1 : model.class1015_0, row, column), smethod_3302(source.string_0));
 		}
@@ -169,15 +169,15 @@ namespace ns60
 		/// <summary>
 		/// The comparison model's value of the table at the row and column, in the table's unit.
 		/// </summary>
-		internal static Amount smethod_82(int id, int row, ns2.Holding table, DataModel model, bool original, int column)
+		internal static Amount GetComparisonCellAmount(int id, int row, ns2.Holding table, DataModel model, bool original, int column)
 		{
-			return smethod_2842(row, model, original, column, smethod_1429(model, id), table);
+			return GetTableCellAmount(row, model, original, column, FindTable(model, id), table);
 		}
 
 		/// <summary>
 		/// True when the tune's controller holds the table, so it can be edited.
 		/// </summary>
-		internal static bool smethod_3041(DataSource source, DataModel model)
+		internal static bool CanEditTable(DataSource source, DataModel model)
 		{
 			bool present;
 			model.CanSelect(source, out present);
@@ -187,12 +187,12 @@ namespace ns60
 		/// <summary>
 		/// The chart's height in the window (kept with the window's view).
 		/// </summary>
-		internal static int smethod_2992(Control2 control)
+		internal static int GetChartHeight(Control2 control)
 		{
 			return control.c1Chart3D_0.Height;
 		}
 
-		internal static void smethod_1139(Control2 control, int height)
+		internal static void SetChartHeight(Control2 control, int height)
 		{
 			control.c1Chart3D_0.Height = height;
 		}
@@ -200,7 +200,7 @@ namespace ns60
 		/// <summary>
 		/// Shows the values with the number of decimals (0 to 6); any other number is ignored.
 		/// </summary>
-		internal static void smethod_2668(Form15 form, int decimals)
+		internal static void SetDecimals(Form15 form, int decimals)
 		{
 			if (decimals < 0 || decimals > 6)
 			{
@@ -212,7 +212,7 @@ namespace ns60
 		/// <summary>
 		/// While a change runs over many cells the window shows it is busy.
 		/// </summary>
-		internal static void smethod_1230(Form15 form, bool enabled)
+		internal static void SetTableWindowIdle(Form15 form, bool enabled)
 		{
 			form.UseWaitCursor = !enabled;
 		}
@@ -221,7 +221,7 @@ namespace ns60
 		/// Writes a value (in the shown unit) into the grid's cell at column x, row y; the owner
 		/// hears of it as of an edit.
 		/// </summary>
-		internal static void smethod_802(Control2 control, int x, int y, double value, bool notify, double reference)
+		internal static void WriteCellValue(Control2 control, int x, int y, double value, bool notify, double reference)
 		{
 			control.method_65(y, x, value);
 			control.method_1();
@@ -237,7 +237,7 @@ namespace ns60
 		/// a row), 2 pastes such text from the selected cell on, 3 puts the table back as the tune
 		/// was opened.
 		/// </summary>
-		internal static void smethod_1536(Form15 form, int operation)
+		internal static void RunClipboardCommand(Form15 form, int operation)
 		{
 			Control2 control = form.TableView;
 			CellRange range = control.c1FlexGrid_0.Selection;
@@ -320,17 +320,17 @@ namespace ns60
 			return new ItemList<object>(Array.ConvertAll(selector.double_0, v => (object)new Amount(v, unit)));
 		}
 
-		internal static ItemList<object> smethod_114(CoefficientSource source, Device device)
+		internal static ItemList<object> GetSliceItems(CoefficientSource source, Device device)
 		{
 			return SelectorItems(source.class2541_2);
 		}
 
-		internal static ItemList<object> smethod_1775(ValueTable source, Device device)
+		internal static ItemList<object> GetFirstSliceItems(ValueTable source, Device device)
 		{
 			return SelectorItems(source.class2541_2);
 		}
 
-		internal static ItemList<object> smethod_1052(ValueTable source, Device device)
+		internal static ItemList<object> GetSecondSliceItems(ValueTable source, Device device)
 		{
 			return SelectorItems(source.class2541_3);
 		}
@@ -338,7 +338,7 @@ namespace ns60
 		/// <summary>
 		/// The fewest decimals (at most max) that show each of the values as it is.
 		/// </summary>
-		internal static int smethod_318(List<double> values, int max)
+		internal static int GetNeededDecimals(List<double> values, int max)
 		{
 			int decimals = 0;
 			foreach (double value in values)
@@ -354,13 +354,13 @@ namespace ns60
 		/// <summary>
 		/// The slice at the index of a table of slices, as the grid shows it.
 		/// </summary>
-		internal static Calculation<object, object> smethod_3231(CoefficientSource source, Device device, int index)
+		internal static Calculation<object, object> BuildSliceGrid(CoefficientSource source, Device device, int index)
 		{
 			DataSource slice = source.method_4(Math.Max(index, 0));
 			return SliceGrid(slice, device);
 		}
 
-		internal static Calculation<object, object> smethod_791(ValueTable source, Device device, int first, int second)
+		internal static Calculation<object, object> BuildSliceGrid(ValueTable source, Device device, int first, int second)
 		{
 			DataSource slice = source.method_4(Math.Max(first, 0) * source.class2541_3.double_0.Length + Math.Max(second, 0));
 			return SliceGrid(slice, device);
@@ -406,7 +406,7 @@ namespace ns60
 			return box;
 		}
 
-		internal static void smethod_184(ns30.Form16 form)
+		internal static void InitializeSliceSelector(ns30.Form16 form)
 		{
 			form.valueLabel = NewLabel(4, 7, 80, 16);
 			form.valueLabel.Text = "Slice:";
@@ -418,7 +418,7 @@ namespace ns60
 			form.Controls.Add(panel);
 		}
 
-		internal static void smethod_853(ns10.Form17 form)
+		internal static void InitializeSliceSelector(ns10.Form17 form)
 		{
 			form.firstCaptionLabel = NewLabel(4, 7, 80, 16);
 			form.firstCaptionLabel.Text = "First slice:";

@@ -11,7 +11,7 @@ namespace ns60
 		/// <summary>
 		/// The first device of the tune in the given role, or null when it has none.
 		/// </summary>
-		internal static Device smethod_1969(DeviceList devices, ModuleKind kind)
+		internal static Device FindDevice(DeviceList devices, ModuleKind kind)
 		{
 			foreach (Device device in devices.ilist_0)
 			{
@@ -27,7 +27,7 @@ namespace ns60
 		/// The model of the same hardware kind in another open tune (masters first, in pair
 		/// order), or null when there is no other tune or it has none.
 		/// </summary>
-		internal static DataModel smethod_76(DataModel model, ProjectModel other)
+		internal static DataModel FindMatchingModel(DataModel model, ProjectModel other)
 		{
 			if (other == null)
 			{

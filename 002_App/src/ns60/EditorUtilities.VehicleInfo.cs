@@ -11,7 +11,7 @@ namespace ns60
 	/// </summary>
 	internal static partial class EditorUtilities
 	{
-		internal static void smethod_1287(Control1 panel)
+		internal static void InitializeVehicleInfoPanel(Control1 panel)
 		{
 			panel.InfoGrid = new DataGridView();
 			panel.LabelColumn = NewLogColumn("", 110);
@@ -35,7 +35,7 @@ namespace ns60
 		/// <summary>
 		/// The item an operating system's entry names: the command key of its first entry.
 		/// </summary>
-		internal static int smethod_2233(string os)
+		internal static int GetOperatingSystemItemId(string os)
 		{
 			long number = smethod_1404(os);
 			return LookupTable.smethod_2(LookupTable.list_0.Find(entry => entry.int_0 == number).ilist_0[0]);
@@ -44,7 +44,7 @@ namespace ns60
 		/// <summary>
 		/// Shows the security key the controller reports beside its label.
 		/// </summary>
-		internal static void smethod_1790(Control1 panel)
+		internal static void ShowSecurityKey(Control1 panel)
 		{
 			panel.InfoGrid[1, 5].Value = EcuProtocolFactory.smethod_0(panel.Vehicle.method_0()).method_24().vmethod_0(panel.Vehicle.ilist_0)[InfoKey.flag_4];
 		}

@@ -37,7 +37,7 @@ namespace ns9
 			DataSource[] tables = new DataSource[3];
 			for (int k = 0; k < 3; k++)
 			{
-				tables[k] = EditorUtilities.smethod_1429(this.model, Class34.int_0[(int)kind][k]);
+				tables[k] = EditorUtilities.FindTable(this.model, Class34.int_0[(int)kind][k]);
 			}
 			double[] rpms = Array.ConvertAll(values.class1013_1.gparam_0, v => (double)v);
 			double[] pressures = Array.ConvertAll(values.class1013_0.gparam_0, v => (double)v);

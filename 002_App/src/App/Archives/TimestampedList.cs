@@ -46,7 +46,7 @@ namespace App.Archives
 				using (BinaryWriter binaryWriter = new BinaryWriter(memoryStream))
 				{
 					binaryWriter.Write(this.GetCreatedUtc().ToBinary());
-					LogEvent[] array = EditorUtilities.smethod_1918(this);
+					LogEvent[] array = EditorUtilities.GetHistoryEvents(this);
 					binaryWriter.Write(array.Length);
 					foreach (LogEvent logEvent in array)
 					{

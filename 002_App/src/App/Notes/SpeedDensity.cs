@@ -92,7 +92,7 @@ namespace App.Notes
 		/// </summary>
 		internal static Calculation<Amount, Amount> smethod_2(DataModel model, ScenarioOption option, Measurement<Frequency> step, Measurement<Frequency> highest, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, bool baseline)
 		{
-			DataSource table = EditorUtilities.smethod_1429(model, option.int_0);
+			DataSource table = EditorUtilities.FindTable(model, option.int_0);
 			Device device = baseline ? model.class1015_1 : model.class1015_0;
 			double stepKPa = step.imethod_4(Frequency.class878_1);
 			double top = (boost ? highest : barometric).imethod_4(Frequency.class878_1);
@@ -129,7 +129,7 @@ namespace App.Notes
 		/// </summary>
 		internal static void smethod_0(DataModel model, ScenarioOption option, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, Calculation<Amount, Amount> airflow, bool[,] changed)
 		{
-			DataSource table = EditorUtilities.smethod_1429(model, option.int_0);
+			DataSource table = EditorUtilities.FindTable(model, option.int_0);
 			double[] pressures = Array.ConvertAll(airflow.class1013_0.gparam_0, a => a.imethod_2(Frequency.class878_1));
 			double share = multiplier.imethod_4(Percentage.class878_0);
 			double litres = displacement.imethod_4(Duration.class878_4);
@@ -161,7 +161,7 @@ namespace App.Notes
 			}
 			foreach (int id in option.method_0())
 			{
-				DataSource other = EditorUtilities.smethod_1429(model, id);
+				DataSource other = EditorUtilities.FindTable(model, id);
 				if (other != null && other.int_1 == table.int_1 && other.int_2 == table.int_2)
 				{
 					EditorUtilities.smethod_3306(model, other, ve);

@@ -181,7 +181,7 @@ namespace App.Notes
 			this.ValueBox.Text = Math.Round(EditorUtilities.smethod_11(model, EditorUtilities.smethod_1900(model, ColumnKeys.int_2), null, false).imethod_2(this.frequencyConvention)).ToString(CultureInfo.CurrentCulture);
 			// Must run after every input box is filled, because it parses them all.
 			this.RecalculateTable();
-			EditorUtilities.smethod_2426(this);
+			EditorUtilities.AttachSpeedDensityInputHandlers(this);
 			EditorUtilities.smethod_1525(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
 			EditorUtilities.smethod_2680(this.TableGrid, true, true);
 			// The grid callbacks are wired last so none fires against a half-initialized form.
@@ -525,11 +525,11 @@ namespace App.Notes
 			EditorUtilities.smethod_559(this.TableGrid);
 			this.CalculateButton.Enabled = false;
 			ScenarioOption option = this.options[this.OptionSelector.SelectedIndex];
-			EditorUtilities.smethod_2176(this.model, EditorUtilities.smethod_1429(this.model, option.int_0));
-			EditorUtilities.smethod_2176(this.model, EditorUtilities.smethod_1429(this.model, option.int_4));
-			EditorUtilities.smethod_2176(this.model, EditorUtilities.smethod_1429(this.model, option.int_1));
-			EditorUtilities.smethod_2176(this.model, EditorUtilities.smethod_1429(this.model, option.int_2));
-			EditorUtilities.smethod_2176(this.model, EditorUtilities.smethod_1429(this.model, option.int_3));
+			EditorUtilities.smethod_2176(this.model, EditorUtilities.FindTable(this.model, option.int_0));
+			EditorUtilities.smethod_2176(this.model, EditorUtilities.FindTable(this.model, option.int_4));
+			EditorUtilities.smethod_2176(this.model, EditorUtilities.FindTable(this.model, option.int_1));
+			EditorUtilities.smethod_2176(this.model, EditorUtilities.FindTable(this.model, option.int_2));
+			EditorUtilities.smethod_2176(this.model, EditorUtilities.FindTable(this.model, option.int_3));
 			this.RecalculateTable();
 		}
 

@@ -17,7 +17,7 @@ namespace App.Requests
 	/// </summary>
 	internal static class PageNodeRegistry
 	{
-		internal static readonly List<Holding> pages = smethod_0(new ns10.EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(ns60.EditorUtilities.smethod_2332(), "Editor.HPTdb")));
+		internal static readonly List<Holding> pages = smethod_0(new ns10.EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(ns60.EditorUtilities.GetProgramFolder(), "Editor.HPTdb")));
 
 		/// <summary>
 		/// The items the database's entries define, each once: its id, the title and category of
