@@ -61,7 +61,7 @@ namespace App.Tests
 		public void ValueRowEditorStepsTheSelectionShowsPercentAndUndoes()
 		{
 			double[] values = { 10, 20, 30, 40 };
-			ns11.IAxisValue unit = ns60.EditorUtilities.smethod_3302("rpm");
+			ns11.IAxisValue unit = ns60.EditorUtilities.GetUnitBySymbol("rpm");
 			using (ns35.Form18 form = new ns35.Form18("Row", "Idle", (double[])values.Clone(), values, new App.Vehicles.SeriesInfo(), unit, ns49.EditMode.const_1, null))
 			{
 				form.grid.Select(0, 1, 0, 2);

@@ -74,12 +74,12 @@ namespace App.Tests
 		{
 			double[] columns = { 0, 10, 20 };
 			double[,] torque = { { 10, 50, 30 } };
-			double[,] result = EditorUtilities.smethod_3308(new double[] { 1000 }, columns, torque, new double[] { 1000 }, new double[] { 0, 40, 90 });
+			double[,] result = EditorUtilities.InvertTorqueTable(new double[] { 1000 }, columns, torque, new double[] { 1000 }, new double[] { 0, 40, 90 });
 			Assert.Equal(0.0, result[0, 0]);
 			Assert.Equal(7.5, result[0, 1], 9);
 			Assert.Equal(10.0, result[0, 2]);
-			Assert.False(EditorUtilities.smethod_3309(torque));
-			Assert.True(EditorUtilities.smethod_3309(new double[,] { { 0, 5, 5, 9 } }));
+			Assert.False(EditorUtilities.IsTorqueRising(torque));
+			Assert.True(EditorUtilities.IsTorqueRising(new double[,] { { 0, 5, 5, 9 } }));
 		}
 
 		[Fact]
@@ -99,7 +99,7 @@ namespace App.Tests
 			}
 			Assert.Equal(70.0, flow.method_0(model.class1015_0, 2, 0), 6);
 			double[] ratios = { 30 / 101.325, 60 / 101.325, 90 / 101.325 };
-			double expected = EditorUtilities.smethod_3313(new double[,] { { 70, 50, 30 } }, ratios, 101.325, 288.15)[0];
+			double expected = EditorUtilities.CalculateRowEffectiveAreas(new double[,] { { 70, 50, 30 } }, ratios, 101.325, 288.15)[0];
 			Assert.Equal(Math.Round(expected, 1), area.method_0(model.class1015_0, 2, 0), 6);
 			Assert.True(area.method_0(model.class1015_0, 2, 0) > area.method_0(model.class1015_0, 1, 0));
 		}
@@ -108,12 +108,12 @@ namespace App.Tests
 		public void FlowIsChokedBelowTheCriticalRatioAndStopsAtARatioOfOne()
 		{
 			// Choked air flow at the standard atmosphere: 0.0404 p0 / sqrt(T0) kg/s per m².
-			Assert.Equal(0.0404 * 101325 / Math.Sqrt(288.15) * 100e-6 * 1000, EditorUtilities.smethod_3311(100, 0.3, 101.325, 288.15), 1);
-			Assert.Equal(EditorUtilities.smethod_3310(0.2), EditorUtilities.smethod_3310(0.52), 12);
-			Assert.True(EditorUtilities.smethod_3310(0.9) < EditorUtilities.smethod_3310(0.6));
-			Assert.Equal(0.0, EditorUtilities.smethod_3310(1.0));
-			Assert.Equal(0.0, EditorUtilities.smethod_3312(10, 1.0, 101.325, 288.15));
-			Assert.Equal(250.0, EditorUtilities.smethod_3312(EditorUtilities.smethod_3311(250, 0.8, 101.325, 288.15), 0.8, 101.325, 288.15), 9);
+			Assert.Equal(0.0404 * 101325 / Math.Sqrt(288.15) * 100e-6 * 1000, EditorUtilities.CalculateMassFlow(100, 0.3, 101.325, 288.15), 1);
+			Assert.Equal(EditorUtilities.CompressibleFlowFunction(0.2), EditorUtilities.CompressibleFlowFunction(0.52), 12);
+			Assert.True(EditorUtilities.CompressibleFlowFunction(0.9) < EditorUtilities.CompressibleFlowFunction(0.6));
+			Assert.Equal(0.0, EditorUtilities.CompressibleFlowFunction(1.0));
+			Assert.Equal(0.0, EditorUtilities.CalculateEffectiveArea(10, 1.0, 101.325, 288.15));
+			Assert.Equal(250.0, EditorUtilities.CalculateEffectiveArea(EditorUtilities.CalculateMassFlow(250, 0.8, 101.325, 288.15), 0.8, 101.325, 288.15), 9);
 		}
 
 		[Fact]
@@ -121,11 +121,11 @@ namespace App.Tests
 		{
 			ns3.Class1012 table = new ns3.Class1012(new object[] { 0.0, 1.0, 3.0 }, new object[] { 0.0, 1.0, 2.0 }, new object[3, 3], null);
 			double[,] block = { { 0, 0, 6 }, { 9, 9, 9 }, { 30, 0, 0 } };
-			EditorUtilities.smethod_3300(block, table, new[] { 0, 0, 2, 2 }, true, false);
+			EditorUtilities.FillBlock(block, table, new[] { 0, 0, 2, 2 }, true, false);
 			Assert.Equal(new double[] { 10, 0, 4 }, new[] { block[1, 0], block[1, 1], block[1, 2] });
-			EditorUtilities.smethod_3300(block, table, new[] { 0, 0, 2, 2 }, false, true);
+			EditorUtilities.FillBlock(block, table, new[] { 0, 0, 2, 2 }, false, true);
 			Assert.Equal(3.0, block[0, 1]);
-			double[,] smooth = EditorUtilities.smethod_3301(new double[,] { { 0, 3, 0 } }, false, true);
+			double[,] smooth = EditorUtilities.SmoothBlock(new double[,] { { 0, 3, 0 } }, false, true);
 			Assert.Equal(new double[] { 0, 1, 0 }, new[] { smooth[0, 0], smooth[0, 1], smooth[0, 2] });
 		}
 		[Fact]
@@ -185,7 +185,7 @@ namespace App.Tests
 				Assert.Equal("All cylinders", form.ConfigurationBox.Text);
 				// 50 kPa, 800 rpm: 10 + 0.8 * 50 - 0.002 * 2500.
 				Assert.Equal(45.0, form.TableControl.c1FlexGrid_0[5, 2]);
-				Assert.Equal(800.0, EditorUtilities.smethod_1985(form.TableControl, 0, 2));
+				Assert.Equal(800.0, EditorUtilities.GetCellNumber(form.TableControl, 0, 2));
 				form.TableControl.c1FlexGrid_0[5, 2] = "55";
 				Assert.True(form.SaveButton.Enabled);
 				form.OnRecalculateClick(null, EventArgs.Empty);

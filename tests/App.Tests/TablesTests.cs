@@ -122,7 +122,7 @@ namespace App.Tests
 		[Fact]
 		public void DifferenceIsTakenInTheOwnCellsUnit()
 		{
-			ns11.IAxisValue kpa = EditorUtilities.smethod_3302("kPa");
+			ns11.IAxisValue kpa = EditorUtilities.GetUnitBySymbol("kPa");
 			ns3.Calculation<object, object> own = new ns3.Calculation<object, object>(new object[] { 0.0 }, new object[] { 0.0 }, new object[,] { { new ns3.Amount(120.0, kpa) } });
 			ns3.Calculation<object, object> other = new ns3.Calculation<object, object>(new object[] { 0.0 }, new object[] { 0.0 }, new object[,] { { new ns3.Amount(100.0, kpa) } });
 			ns3.Amount difference = (ns3.Amount)own.vmethod_1(other, 1).gparam_0[0, 0];
@@ -264,7 +264,7 @@ namespace App.Tests
 			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
 			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
 			Assert.Equal(5150.0, model.method_1(limit, false).imethod_0());
-			model.method_2(limit, new ns3.Amount(5234.0, EditorUtilities.smethod_3302("rpm")), true);
+			model.method_2(limit, new ns3.Amount(5234.0, EditorUtilities.GetUnitBySymbol("rpm")), true);
 			Assert.Equal(5230.0, model.method_1(limit, false).imethod_0());
 			Assert.True(model.method_3(limit));
 			EditorUtilities.smethod_2350(limit, model);
@@ -281,9 +281,9 @@ namespace App.Tests
 			Assert.Equal(117.5, spark.method_0(model.class1015_0, 1, 2));
 			Assert.Equal(-10.0, spark.method_0(model.class1015_0, 1, 3));
 			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
-			model.method_2(limit, new ns3.Amount(1e9, EditorUtilities.smethod_3302("rpm")), true);
+			model.method_2(limit, new ns3.Amount(1e9, EditorUtilities.GetUnitBySymbol("rpm")), true);
 			Assert.Equal(655350.0, model.method_1(limit, false).imethod_0());
-			model.method_2(limit, new ns3.Amount(-1e9, EditorUtilities.smethod_3302("rpm")), true);
+			model.method_2(limit, new ns3.Amount(-1e9, EditorUtilities.GetUnitBySymbol("rpm")), true);
 			Assert.Equal(0.0, model.method_1(limit, false).imethod_0());
 		}
 
@@ -293,9 +293,9 @@ namespace App.Tests
 			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
 			ns62.CardInfo transmission = EditorUtilities.FindCard(model, 200);
 			model.method_0(transmission, "Sequential");
-			Assert.Equal("Automatic", EditorUtilities.smethod_3282(model, transmission, false));
+			Assert.Equal("Automatic", EditorUtilities.GetChoiceText(model, transmission, false));
 			model.method_0(transmission, "Manual");
-			Assert.Equal("Manual", EditorUtilities.smethod_3282(model, transmission, false));
+			Assert.Equal("Manual", EditorUtilities.GetChoiceText(model, transmission, false));
 			Assert.True(EditorUtilities.smethod_2032(model, transmission));
 		}
 	}

@@ -165,7 +165,7 @@ namespace ComboControls
         protected override bool IsActive()
         {
             // Plain string compare against the baseline; any text difference, even case, counts.
-            return EditorUtilities.smethod_3282(context, Cell, false) != OriginalValue;
+            return EditorUtilities.GetChoiceText(context, Cell, false) != OriginalValue;
         }
 
         public override void ChangeMode(EditMode editMode)

@@ -125,7 +125,7 @@ namespace ns10
 			{
 				return;
 			}
-			EditorUtilities.smethod_559(base.TableView);
+			EditorUtilities.ClearUndoHistory(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
 			base.TableView.class1012_0 = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.int_0))
@@ -145,7 +145,7 @@ namespace ns10
 			{
 				return;
 			}
-			EditorUtilities.smethod_559(base.TableView);
+			EditorUtilities.ClearUndoHistory(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
 			base.TableView.class1012_0 = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.int_0))

@@ -92,7 +92,7 @@ namespace ns15
 		internal ns3.Amount method_1(ns34.FlagEntryB entry, bool original)
 		{
 			uint stored = smethod_0(original ? this.class1015_1 : this.class1015_0, entry.uint_0, entry.int_1);
-			return new ns3.Amount(stored * entry.double_0 + entry.double_1, EditorUtilities.smethod_3302(entry.string_0));
+			return new ns3.Amount(stored * entry.double_0 + entry.double_1, EditorUtilities.GetUnitBySymbol(entry.string_0));
 		}
 
 		/// <summary>
@@ -101,7 +101,7 @@ namespace ns15
 		/// </summary>
 		internal void method_2(ns34.FlagEntryB entry, ns3.ISeriesItem value, bool quiet)
 		{
-			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.smethod_3302(entry.string_0));
+			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(entry.string_0));
 			smethod_1(this.class1015_0, entry.uint_0, entry.int_1, (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * entry.int_1) - 1, System.Math.Round((number - entry.double_1) / entry.double_0))));
 		}
 
@@ -120,7 +120,7 @@ namespace ns15
 		/// </summary>
 		internal void method_7(ns45.DataSource source, int x, int y, ns3.ISeriesItem value, bool quiet)
 		{
-			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.smethod_3302(source.string_0));
+			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(source.string_0));
 			source.method_1(this.class1015_0, y, x, number);
 		}
 

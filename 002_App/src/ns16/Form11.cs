@@ -61,12 +61,12 @@ namespace ns16
 
 		public Form11()
 		{
-			EditorUtilities.smethod_650(this);
+			EditorUtilities.InitializeScaleParameters(this);
 		}
 
 		public Form11(ProjectModel project) : this()
 		{
-			scaleTarget = EditorUtilities.smethod_2717(project);
+			scaleTarget = EditorUtilities.CreateScaleTarget(project);
 			// When vmethod_0 is true only the multiplier mode exists, so the values radio is
 			// hidden and no value boxes are filled.
 			if(scaleTarget.vmethod_0())
@@ -138,7 +138,7 @@ namespace ns16
 			}
 			else
 			{
-				ScaleParameters parameters = EditorUtilities.smethod_1081(this);
+				ScaleParameters parameters = EditorUtilities.ReadScaleParameters(this);
 				string text = scaleTarget.vmethod_3(parameters);
 				if(!string.IsNullOrEmpty(text))
 				{
@@ -200,7 +200,7 @@ namespace ns16
 
 		internal void PreviewScale(object sender, EventArgs e)
 		{
-			ScaleParameters parameters = EditorUtilities.smethod_1081(this);
+			ScaleParameters parameters = EditorUtilities.ReadScaleParameters(this);
 			// "ERR" is shown in the multiplier box when the inputs fail validation, instead of a
 			// number.
 			if(!string.IsNullOrEmpty(scaleTarget.vmethod_3(parameters)))

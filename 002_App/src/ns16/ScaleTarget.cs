@@ -182,7 +182,7 @@ namespace ns16
 			{
 				return;
 			}
-			double[,] values = EditorUtilities.smethod_3304(this.model, table);
+			double[,] values = EditorUtilities.ReadTableValues(this.model, table);
 			for (int i = 0; i < table.int_1; i++)
 			{
 				for (int j = 0; j < table.int_2; j++)
@@ -190,7 +190,7 @@ namespace ns16
 					values[i, j] *= multiplier;
 				}
 			}
-			EditorUtilities.smethod_3306(this.model, table, values);
+			EditorUtilities.WriteTableValues(this.model, table, values);
 		}
 
 		private double Read(int id)

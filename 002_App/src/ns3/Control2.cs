@@ -80,12 +80,12 @@ namespace ns3
 		internal Action action_6;
 
 		/// <summary>
-		/// Whether the table may be edited now (the owner's check, smethod_1856).
+		/// Whether the table may be edited now (the owner's check, AttachEditHandlers).
 		/// </summary>
 		internal Func<bool> func_3;
 
 		/// <summary>
-		/// Whether the row axis and the column axis may be edited (smethod_2680).
+		/// Whether the row axis and the column axis may be edited (SetAxesEditable).
 		/// </summary>
 		internal bool bool_3;
 

@@ -191,23 +191,23 @@ namespace ns3
 				default:
 					if (parts[0] == "torqueUnit" && value.LastIndexOf(',') > 0)
 					{
-						settings.calcResult_0 = new CalcResult(ns60.EditorUtilities.smethod_3302(value.Substring(0, value.LastIndexOf(','))), (byte)ParseInt(value.Substring(value.LastIndexOf(',') + 1)));
+						settings.calcResult_0 = new CalcResult(ns60.EditorUtilities.GetUnitBySymbol(value.Substring(0, value.LastIndexOf(','))), (byte)ParseInt(value.Substring(value.LastIndexOf(',') + 1)));
 					}
 					if (parts[0].StartsWith("unit:"))
 					{
 						int comma = value.LastIndexOf(',');
 						if (comma > 0)
 						{
-							settings.dictionary_1[ParseInt(parts[0].Substring(5))] = new CalcResult(ns60.EditorUtilities.smethod_3302(value.Substring(0, comma)), (byte)ParseInt(value.Substring(comma + 1)));
+							settings.dictionary_1[ParseInt(parts[0].Substring(5))] = new CalcResult(ns60.EditorUtilities.GetUnitBySymbol(value.Substring(0, comma)), (byte)ParseInt(value.Substring(comma + 1)));
 						}
 					}
 					if (parts[0].StartsWith("rowUnit:"))
 					{
-						settings.dictionary_2[ParseInt(parts[0].Substring(8))] = ns60.EditorUtilities.smethod_3302(value);
+						settings.dictionary_2[ParseInt(parts[0].Substring(8))] = ns60.EditorUtilities.GetUnitBySymbol(value);
 					}
 					if (parts[0].StartsWith("columnUnit:"))
 					{
-						settings.dictionary_3[ParseInt(parts[0].Substring(11))] = ns60.EditorUtilities.smethod_3302(value);
+						settings.dictionary_3[ParseInt(parts[0].Substring(11))] = ns60.EditorUtilities.GetUnitBySymbol(value);
 					}
 					if (parts[0].StartsWith("view:"))
 					{

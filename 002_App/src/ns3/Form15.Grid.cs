@@ -18,7 +18,7 @@ namespace ns3 {
             IAxisValue unit = values.gparam_0.Length != 0 && values.gparam_0[0, 0] is Amount amount ? amount.imethod_1() : null;
             this.defaultLocation = new CalcResult(unit, 2);
             CalcResult location;
-            if (!EditorUtilities.smethod_2725().method_16(this.Table.int_0, out location) || (location.method_0() != unit && (EditorUtilities.smethod_957(unit) == null || EditorUtilities.smethod_957(location.method_0()) != EditorUtilities.smethod_957(unit)))) {
+            if (!EditorUtilities.smethod_2725().method_16(this.Table.int_0, out location) || (location.method_0() != unit && (EditorUtilities.FindUnitGroup(unit) == null || EditorUtilities.FindUnitGroup(location.method_0()) != EditorUtilities.FindUnitGroup(unit)))) {
                 location = this.defaultLocation;
             }
             values.iaxisValue_0 = location.method_0();
@@ -48,7 +48,7 @@ namespace ns3 {
         /// </summary>
         private static void ConvertAxis(object[] axis, IAxisValue unit) {
             IAxisValue own = AxisUnit(axis);
-            if (own == null || unit == null || EditorUtilities.smethod_957(own) == null || EditorUtilities.smethod_957(own) != EditorUtilities.smethod_957(unit)) {
+            if (own == null || unit == null || EditorUtilities.FindUnitGroup(own) == null || EditorUtilities.FindUnitGroup(own) != EditorUtilities.FindUnitGroup(unit)) {
                 return;
             }
             for (int i = 0; i < axis.Length; i++) {
@@ -60,14 +60,14 @@ namespace ns3 {
         /// The grid was filled anew: the chart follows it.
         /// </summary>
         private void method_31() {
-            EditorUtilities.smethod_3264(this.TableView);
+            EditorUtilities.RedrawChart(this.TableView);
         }
 
         /// <summary>
         /// The values were changed in the grid: the chart follows them.
         /// </summary>
         private void method_32() {
-            EditorUtilities.smethod_3264(this.TableView);
+            EditorUtilities.RedrawChart(this.TableView);
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace ns3 {
         }
 
         private bool method_37(ViewAction action) {
-            return EditorUtilities.smethod_2048(this.TableView, action);
+            return EditorUtilities.ShowCurrentCell(this.TableView, action);
         }
 
         /// <summary>

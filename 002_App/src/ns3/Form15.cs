@@ -177,9 +177,9 @@ namespace ns3 {
             base.OnLoad(e);
             this.method_0();
             EditorUtilities.UpdateTableWindowButtons(this);
-            EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
-            EditorUtilities.smethod_2680(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
-            EditorUtilities.smethod_1856(IsEditable, SelectValueUnit, TableView, SelectColumnUnit, SelectRowUnit);
+            EditorUtilities.UpdateChartVisibility(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+            EditorUtilities.AttachEditHandlers(IsEditable, SelectValueUnit, TableView, SelectColumnUnit, SelectRowUnit);
             TableView.method_2(method_31);
             TableView.method_3(method_32);
             TableView.method_4(method_33);
@@ -243,7 +243,7 @@ namespace ns3 {
                 }
             }
             else {
-                EditorUtilities.smethod_3264(this.TableView);
+                EditorUtilities.RedrawChart(this.TableView);
             }
         }
 
@@ -279,7 +279,7 @@ namespace ns3 {
 
         internal void ApplyLocation(CalcResult location) {
             // The flag records whether the value unit changed. A unit change rebuilds the whole
-            // grid through method_0, while a change in the index only calls smethod_1174 with the
+            // grid through method_0, while a change in the index only calls SetDecimals with the
             // new byte_0.
             bool flag = this.TableView.method_0().method_0() != location.method_0();
             // Only tables numbered below 50000 have their location persisted. A location equal to
@@ -296,10 +296,10 @@ namespace ns3 {
                 this.method_0();
             }
             else {
-                EditorUtilities.smethod_1174(this.TableView, location.byte_0);
+                EditorUtilities.SetDecimals(this.TableView, location.byte_0);
             }
-            EditorUtilities.smethod_213(this.TableView);
-            EditorUtilities.smethod_3264(this.TableView);
+            EditorUtilities.AutoSizeColumns(this.TableView);
+            EditorUtilities.RedrawChart(this.TableView);
             // Reduce is enabled only when the location index is above zero.
             this.ReduceButton.Enabled = location.byte_0 > 0;
         }
@@ -363,7 +363,7 @@ namespace ns3 {
             }
             // Axis editing is allowed when that axis's own flag is set or when select mode
             // (const_3) is active.
-            EditorUtilities.smethod_2680(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
         }
 
 
@@ -383,7 +383,7 @@ namespace ns3 {
             if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
                 this.method_33(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
             }
-            EditorUtilities.smethod_2680(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
         }
 
 
@@ -401,7 +401,7 @@ namespace ns3 {
             if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
                 this.method_33(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
             }
-            EditorUtilities.smethod_2680(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
         }
 
 
@@ -437,7 +437,7 @@ namespace ns3 {
 
         internal void CycleToNextItem(object sender, MouseEventArgs e) {
             if (e.Button == MouseButtons.Left) {
-                ItemGroup group = EditorUtilities.smethod_957(this.TableView.method_0().method_0());
+                ItemGroup group = EditorUtilities.FindUnitGroup(this.TableView.method_0().method_0());
                 // Cycling needs a group with at least two units, and only a left click cycles.
                 if (group != null && group.method_2().Count >= 2) {
                     int i;
@@ -464,7 +464,7 @@ namespace ns3 {
                 this.ShowRowsButton.Checked = true;
                 this.RotateXButton.Checked = false;
                 this.RotateZButton.Checked = false;
-                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+                EditorUtilities.UpdateChartVisibility(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
             }
         }
 
@@ -485,7 +485,7 @@ namespace ns3 {
                         this.RotateZButton.Checked = true;
                     }
                 }
-                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+                EditorUtilities.UpdateChartVisibility(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
             }
         }
 
@@ -504,7 +504,7 @@ namespace ns3 {
                         this.RotateZButton.Checked = true;
                     }
                 }
-                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+                EditorUtilities.UpdateChartVisibility(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
             }
         }
 
@@ -515,7 +515,7 @@ namespace ns3 {
                 this.ShowRowsButton.Checked = true;
                 this.RotateXButton.Checked = false;
                 this.RotateZButton.Checked = false;
-                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+                EditorUtilities.UpdateChartVisibility(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
             }
         }
 
@@ -534,7 +534,7 @@ namespace ns3 {
                     this.RotateXButton.Checked = true;
                     this.RotateZButton.Checked = false;
                 }
-                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+                EditorUtilities.UpdateChartVisibility(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
             }
         }
 
@@ -551,7 +551,7 @@ namespace ns3 {
                     this.RotateXButton.Checked = false;
                     this.RotateZButton.Checked = true;
                 }
-                EditorUtilities.smethod_1525(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
+                EditorUtilities.UpdateChartVisibility(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
             }
         }
 
@@ -569,32 +569,32 @@ namespace ns3 {
 
 
         internal void SetBothGridLines(object sender, EventArgs e) {
-            EditorUtilities.smethod_2533(this.TableView, true, true);
+            EditorUtilities.FillSelection(this.TableView, true, true);
         }
 
 
         internal void SetRowGridLines(object sender, EventArgs e) {
-            EditorUtilities.smethod_2533(this.TableView, true, false);
+            EditorUtilities.FillSelection(this.TableView, true, false);
         }
 
 
         internal void SetColumnGridLines(object sender, EventArgs e) {
-            EditorUtilities.smethod_2533(this.TableView, false, true);
+            EditorUtilities.FillSelection(this.TableView, false, true);
         }
 
 
         internal void SetBothHighlights(object sender, EventArgs e) {
-            EditorUtilities.smethod_181(this.TableView, true, true);
+            EditorUtilities.SmoothSelection(this.TableView, true, true);
         }
 
 
         internal void SetRowHighlight(object sender, EventArgs e) {
-            EditorUtilities.smethod_181(this.TableView, true, false);
+            EditorUtilities.SmoothSelection(this.TableView, true, false);
         }
 
 
         internal void SetColumnHighlight(object sender, EventArgs e) {
-            EditorUtilities.smethod_181(this.TableView, false, true);
+            EditorUtilities.SmoothSelection(this.TableView, false, true);
         }
 
 
@@ -690,11 +690,11 @@ namespace ns3 {
 
 
         private void ClearHistory() {
-            EditorUtilities.smethod_559(this.TableView);
+            EditorUtilities.ClearUndoHistory(this.TableView);
             this.ShowHistoryButton.Enabled = false;
-            // Clearing the history also calls smethod_2176 on the model and context, and then
+            // Clearing the history also calls UndoTableChanges on the model and context, and then
             // rebuilds the grid so the display matches.
-            EditorUtilities.smethod_2176(this.Model, this.Context);
+            EditorUtilities.UndoTableChanges(this.Model, this.Context);
             this.method_0();
         }
 
@@ -746,8 +746,8 @@ namespace ns3 {
                     EditorUtilities.smethod_2725().method_20(this.Table.int_0, unit);
                 }
                 this.method_0();
-                EditorUtilities.smethod_213(this.TableView);
-                EditorUtilities.smethod_3264(this.TableView);
+                EditorUtilities.AutoSizeColumns(this.TableView);
+                EditorUtilities.RedrawChart(this.TableView);
             }
         }
 
@@ -763,8 +763,8 @@ namespace ns3 {
                     EditorUtilities.smethod_2725().method_23(this.Table.int_0, unit);
                 }
                 this.method_0();
-                EditorUtilities.smethod_213(this.TableView);
-                EditorUtilities.smethod_3264(this.TableView);
+                EditorUtilities.AutoSizeColumns(this.TableView);
+                EditorUtilities.RedrawChart(this.TableView);
             }
         }
 

@@ -100,7 +100,7 @@ namespace ns30
 			{
 				return;
 			}
-			EditorUtilities.smethod_559(this.TableView);
+			EditorUtilities.ClearUndoHistory(this.TableView);
 			this.ShowHistoryButton.Enabled = false;
 			// The table grid is reloaded for the breakpoint now selected.
 			this.TableView.class1012_0 = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.class1015_1, this.valueBox.SelectedIndex);

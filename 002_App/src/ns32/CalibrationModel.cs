@@ -52,7 +52,7 @@ namespace ns32
 			for (int i = 0; i < names.Length; i++)
 			{
 				int[] tables = { 2700 + i * 10, 2701 + i * 10, 2702 + i * 10 };
-				if (EditorUtilities.smethod_2193(tables[0], model) && EditorUtilities.smethod_2193(tables[1], model) && EditorUtilities.smethod_2193(tables[2], model))
+				if (EditorUtilities.HasTable(tables[0], model) && EditorUtilities.HasTable(tables[1], model) && EditorUtilities.HasTable(tables[2], model))
 				{
 					this.ilist_0.Add(new ProfileOption(names[i], tables));
 				}
@@ -79,9 +79,9 @@ namespace ns32
 			double[,] torque = new double[loads.Length, rpms.Length];
 			for (int j = 0; j < rpms.Length; j++)
 			{
-				double c0 = EditorUtilities.smethod_3307(breakpoints, c[0], rpms[j]);
-				double c1 = EditorUtilities.smethod_3307(breakpoints, c[1], rpms[j]);
-				double c2 = EditorUtilities.smethod_3307(breakpoints, c[2], rpms[j]);
+				double c0 = EditorUtilities.Interpolate(breakpoints, c[0], rpms[j]);
+				double c1 = EditorUtilities.Interpolate(breakpoints, c[1], rpms[j]);
+				double c2 = EditorUtilities.Interpolate(breakpoints, c[2], rpms[j]);
 				for (int i = 0; i < loads.Length; i++)
 				{
 					torque[i, j] = c0 + c1 * loads[i] + c2 * loads[i] * spark;
@@ -136,7 +136,7 @@ namespace ns32
 							row[j] = tables[t][i, j];
 						}
 						rows.Add(new double[] { 1.0, loads[i], loads[i] * sparks[t] });
-						values.Add(EditorUtilities.smethod_3307(rpms, row, breakpoints[b]));
+						values.Add(EditorUtilities.Interpolate(rpms, row, breakpoints[b]));
 					}
 				}
 				double[] c = smethod_0(rows, values);
@@ -204,7 +204,7 @@ namespace ns32
 			{
 				foreach (int id in profile.int_0)
 				{
-					EditorUtilities.smethod_2176(this.dataModel_0, EditorUtilities.FindTable(this.dataModel_0, id));
+					EditorUtilities.UndoTableChanges(this.dataModel_0, EditorUtilities.FindTable(this.dataModel_0, id));
 				}
 			}
 		}

@@ -46,14 +46,14 @@ namespace ns32
 			double[] sparks = Sparks();
 			currentUnits = new CalcResult(Struct147.class878_1, 1);
 			CalcResult shown = EditorUtilities.smethod_2725().calcResult_0 ?? currentUnits;
-			ns11.IAxisValue loadUnit = EditorUtilities.smethod_3302(yAxisLabel.Text.Contains("kPa") ? "kPa" : "mg");
+			ns11.IAxisValue loadUnit = EditorUtilities.GetUnitBySymbol(yAxisLabel.Text.Contains("kPa") ? "kPa" : "mg");
 			tablePanel.Controls.Clear();
 			tables.Clear();
 			for (int t = 0; t < sparks.Length; t++)
 			{
 				double[,] torque = calibration.method_0(profile, loads, rpms, sparks[t]);
 				object[] rows = Array.ConvertAll(loads, l => (object)new Amount(l, loadUnit));
-				object[] columns = Array.ConvertAll(rpms, r => (object)new Amount(r, EditorUtilities.smethod_3302("rpm")));
+				object[] columns = Array.ConvertAll(rpms, r => (object)new Amount(r, EditorUtilities.GetUnitBySymbol("rpm")));
 				object[,] cells = new object[loads.Length, rpms.Length];
 				for (int i = 0; i < loads.Length; i++)
 				{
@@ -64,8 +64,8 @@ namespace ns32
 				}
 				Control2 table = new Control2();
 				table.class1012_0 = new Class1012(rows, columns, cells, shown.method_0());
-				EditorUtilities.smethod_1174(table, shown.byte_0);
-				EditorUtilities.smethod_1856(new Func<bool>(CheckCalibration), new Action<ns11.IAxisValue>(ChangeAxisUnit), table, null, null);
+				EditorUtilities.SetDecimals(table, shown.byte_0);
+				EditorUtilities.AttachEditHandlers(new Func<bool>(CheckCalibration), new Action<ns11.IAxisValue>(ChangeAxisUnit), table, null, null);
 				table.method_5(new Action(RecalculateTables));
 				table.method_6(new Action(RecalculateTablesFully));
 				table.method_7(new Func<ViewAction, bool>(ApplyDisplayMode));
@@ -101,7 +101,7 @@ namespace ns32
 			control.c1FlexGrid_0.Visible = tab != 3;
 			control.c1Chart3D_0.Visible = tab != 1;
 			control.c1Chart3D_0.Dock = tab == 3 ? DockStyle.Fill : DockStyle.Bottom;
-			EditorUtilities.smethod_3264(control);
+			EditorUtilities.RedrawChart(control);
 		}
 
 		/// <summary>

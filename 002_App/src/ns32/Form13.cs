@@ -141,7 +141,7 @@ namespace ns32
 		/// <summary>Initializes a new instance of <see cref="Form13"/>.</summary>
 		public Form13()
 		{
-			EditorUtilities.smethod_1665(this);
+			EditorUtilities.InitializeVirtualTorque(this);
 		}
 
 		/// <summary>
@@ -183,7 +183,7 @@ namespace ns32
 			// once, after all three lists have a selection.
 			loading = false;
 			RefreshAxisOptions(null, null);
-			EditorUtilities.smethod_2776(this);
+			EditorUtilities.UpdateUnitStatus(this);
 			Cursor.Current = current;
 		}
 
@@ -192,7 +192,7 @@ namespace ns32
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			EditorUtilities.smethod_644(this);
+			EditorUtilities.FitAndRedrawTables(this);
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)
@@ -238,7 +238,7 @@ namespace ns32
 			bool flag = units.method_0() != newUnits.method_0();
 			if (newUnits.__n64bee2ee77db68a2dda1ab0f(currentUnits))
 			{
-				EditorUtilities.smethod_1554(EditorUtilities.smethod_2725());
+				EditorUtilities.ResetVirtualTorqueUnit(EditorUtilities.smethod_2725());
 			}
 			else
 			{
@@ -258,18 +258,18 @@ namespace ns32
 			{
 				foreach (KeyValuePair<int, Control2> current in tables)
 				{
-					EditorUtilities.smethod_1174(current.Value, newUnits.byte_0);
+					EditorUtilities.SetDecimals(current.Value, newUnits.byte_0);
 				}
 			}
 			foreach (KeyValuePair<int, Control2> current2 in tables)
 			{
-				EditorUtilities.smethod_213(current2.Value);
+				EditorUtilities.AutoSizeColumns(current2.Value);
 				// Each table is widened to its content width plus a 300 pixel margin, keeping its
 				// height.
-				current2.Value.Size = new Size(EditorUtilities.smethod_256(current2.Value) + 300, current2.Value.Height);
-				EditorUtilities.smethod_1525(current2.Value, false, false, true, true, true, false);
+				current2.Value.Size = new Size(EditorUtilities.GetGridContentWidth(current2.Value) + 300, current2.Value.Height);
+				EditorUtilities.UpdateChartVisibility(current2.Value, false, false, true, true, true, false);
 			}
-			EditorUtilities.smethod_644(this);
+			EditorUtilities.FitAndRedrawTables(this);
 			// The previous unit button works only when there is a lower index to step back to.
 			previousUnitButton.Enabled = (newUnits.byte_0 > 0);
 		}
@@ -327,7 +327,7 @@ namespace ns32
 			}
 			// A left click cycles through the axis units in the group of the current one; the
 			// group needs at least two entries.
-			ItemGroup group = EditorUtilities.smethod_957(tables[0].method_0().method_0());
+			ItemGroup group = EditorUtilities.FindUnitGroup(tables[0].method_0().method_0());
 			if (group != null && group.method_2().Count >= 2)
 			{
 				int num;
@@ -351,12 +351,12 @@ namespace ns32
 		internal void OnPreviousSegmentClick(object sender, EventArgs e)
 		{
 			// The segment index is passed without a range check; bounds are left to the callee.
-			EditorUtilities.smethod_2445(tables[0].method_0().byte_0 - 1, this);
+			EditorUtilities.SetDecimals(tables[0].method_0().byte_0 - 1, this);
 		}
 
 		internal void OnNextSegmentClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2445(tables[0].method_0().byte_0 + 1, this);
+			EditorUtilities.SetDecimals(tables[0].method_0().byte_0 + 1, this);
 		}
 
 		private void ApplyEnable(bool rows, bool columns)
@@ -366,7 +366,7 @@ namespace ns32
 				// Without Apply to all, only the table last selected is affected.
 				if (applyToAllBox.Checked || current.Value == selectedTable)
 				{
-					EditorUtilities.smethod_2533(current.Value, rows, columns);
+					EditorUtilities.FillSelection(current.Value, rows, columns);
 				}
 			}
 		}
@@ -392,7 +392,7 @@ namespace ns32
 			{
 				if (applyToAllBox.Checked || current.Value == selectedTable)
 				{
-					EditorUtilities.smethod_181(current.Value, rows, columns);
+					EditorUtilities.SmoothSelection(current.Value, rows, columns);
 				}
 			}
 		}
@@ -416,7 +416,7 @@ namespace ns32
 		{
 			foreach (KeyValuePair<int, Control2> current in tables)
 			{
-				EditorUtilities.smethod_559(current.Value);
+				EditorUtilities.ClearUndoHistory(current.Value);
 			}
 			// A rebuild discards pending edits, so commit is disabled.
 			commitButton.Enabled = false;
@@ -431,7 +431,7 @@ namespace ns32
 			}
 			// With unsaved edits, switching profile goes ahead only if the helper returns true;
 			// otherwise the current axis settings stay.
-			if (saveButton.Enabled && !EditorUtilities.smethod_2978(this))
+			if (saveButton.Enabled && !EditorUtilities.ConfirmDiscardChanges(this))
 			{
 				return;
 			}
@@ -482,47 +482,47 @@ namespace ns32
 
 		internal void OnSizeOneChanged(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2086(this);
+			EditorUtilities.RebuildTablesOnAxisChange(this);
 		}
 
 		internal void OnSizeTwoChanged(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2086(this);
+			EditorUtilities.RebuildTablesOnAxisChange(this);
 		}
 
 		internal void OnSizeThreeChanged(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2086(this);
+			EditorUtilities.RebuildTablesOnAxisChange(this);
 		}
 
 		internal void OnSizeFourChanged(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2086(this);
+			EditorUtilities.RebuildTablesOnAxisChange(this);
 		}
 
 		internal void OnSizeFiveChanged(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2086(this);
+			EditorUtilities.RebuildTablesOnAxisChange(this);
 		}
 
 		internal void OnSizeSixChanged(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2086(this);
+			EditorUtilities.RebuildTablesOnAxisChange(this);
 		}
 
 		internal void OnSizeSevenChanged(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2086(this);
+			EditorUtilities.RebuildTablesOnAxisChange(this);
 		}
 
 		internal void OnSizeEightChanged(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2086(this);
+			EditorUtilities.RebuildTablesOnAxisChange(this);
 		}
 
 		internal void OnSizeNineChanged(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2086(this);
+			EditorUtilities.RebuildTablesOnAxisChange(this);
 		}
 
 		/// <summary>
@@ -535,17 +535,17 @@ namespace ns32
 
 		private void RecalculateTables()
 		{
-			EditorUtilities.smethod_1158(false, this);
+			EditorUtilities.SetToolbarsEnabled(false, this);
 		}
 
 		private void RecalculateTablesFully()
 		{
-			EditorUtilities.smethod_1158(true, this);
+			EditorUtilities.SetToolbarsEnabled(true, this);
 		}
 
 		private bool ApplyDisplayMode(ViewAction mode)
 		{
-			return selectedTable != null && EditorUtilities.smethod_2048(selectedTable, mode);
+			return selectedTable != null && EditorUtilities.ShowCurrentCell(selectedTable, mode);
 		}
 
 		/// <summary>
@@ -593,7 +593,7 @@ namespace ns32
 		{
 			foreach (KeyValuePair<int, Control2> current in tables)
 			{
-				EditorUtilities.smethod_559(current.Value);
+				EditorUtilities.ClearUndoHistory(current.Value);
 			}
 
 			commitButton.Enabled = false;

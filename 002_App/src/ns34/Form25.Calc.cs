@@ -24,14 +24,14 @@ namespace ns34
 		private void method_0()
 		{
 			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.int_1);
-			defaultResult = new CalcResult(EditorUtilities.smethod_3302(flow.string_0), 1);
+			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(flow.string_0), 1);
 			CalcResult shown;
 			if (!EditorUtilities.smethod_2725().method_16(ReferenceIds.int_0, out shown))
 			{
 				shown = defaultResult;
 			}
-			tableEditor.class1012_0 = EditorUtilities.smethod_3303(dataModel, flow, shown.method_0());
-			EditorUtilities.smethod_1174(tableEditor, shown.byte_0);
+			tableEditor.class1012_0 = EditorUtilities.ReadGridTable(dataModel, flow, shown.method_0());
+			EditorUtilities.SetDecimals(tableEditor, shown.byte_0);
 		}
 
 		/// <summary>
@@ -43,40 +43,40 @@ namespace ns34
 		{
 			DataSource area = EditorUtilities.FindTable(dataModel, ReferenceIds.int_0);
 			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.int_1);
-			EditorUtilities.smethod_3305(dataModel, flow, tableEditor.method_63<Amount, Amount>());
-			double[,] flows = EditorUtilities.smethod_3304(dataModel, flow);
+			EditorUtilities.WriteGridTable(dataModel, flow, tableEditor.method_63<Amount, Amount>());
+			double[,] flows = EditorUtilities.ReadTableValues(dataModel, flow);
 			double[,] gramsPerSecond = new double[flows.GetLength(0), flows.GetLength(1)];
 			for (int i = 0; i < flows.GetLength(0); i++)
 			{
 				for (int j = 0; j < flows.GetLength(1); j++)
 				{
-					gramsPerSecond[i, j] = new Amount(flows[i, j], EditorUtilities.smethod_3302(flow.string_0)).imethod_2(ns63.Struct148.class878_1);
+					gramsPerSecond[i, j] = new Amount(flows[i, j], EditorUtilities.GetUnitBySymbol(flow.string_0)).imethod_2(ns63.Struct148.class878_1);
 				}
 			}
 			// Columns in a pressure unit are the manifold pressure, divided by the upstream
 			// pressure; other columns are the pressure ratio itself.
 			double[] ratios = new double[flow.double_3.Length];
-			bool pressure = EditorUtilities.smethod_957(EditorUtilities.smethod_3302(flow.string_2)) == Frequency.Group;
+			bool pressure = EditorUtilities.FindUnitGroup(EditorUtilities.GetUnitBySymbol(flow.string_2)) == Frequency.Group;
 			for (int j = 0; j < ratios.Length; j++)
 			{
-				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.smethod_3302(flow.string_2)).imethod_2(Frequency.class878_1) / UpstreamPressure : flow.double_3[j];
+				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.GetUnitBySymbol(flow.string_2)).imethod_2(Frequency.class878_1) / UpstreamPressure : flow.double_3[j];
 			}
-			double[] areas = EditorUtilities.smethod_3313(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature);
+			double[] areas = EditorUtilities.CalculateRowEffectiveAreas(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature);
 			double[,] values = new double[area.int_1, area.int_2];
 			for (int i = 0; i < area.int_1; i++)
 			{
-				double mm2 = EditorUtilities.smethod_3307(flow.double_2, areas, area.double_2[i]);
+				double mm2 = EditorUtilities.Interpolate(flow.double_2, areas, area.double_2[i]);
 				for (int j = 0; j < area.int_2; j++)
 				{
-					values[i, j] = new Amount(mm2, Area.class878_1).imethod_2(EditorUtilities.smethod_3302(area.string_0));
+					values[i, j] = new Amount(mm2, Area.class878_1).imethod_2(EditorUtilities.GetUnitBySymbol(area.string_0));
 				}
 			}
-			EditorUtilities.smethod_3306(dataModel, area, values);
-			EditorUtilities.smethod_559(tableEditor);
+			EditorUtilities.WriteTableValues(dataModel, area, values);
+			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
 			applyButton.Enabled = false;
 			method_0();
-			EditorUtilities.smethod_3264(tableEditor);
+			EditorUtilities.RedrawChart(tableEditor);
 		}
 
 		/// <summary>
@@ -89,13 +89,13 @@ namespace ns34
 			int row = r1 - 1;
 			double[,] gramsPerSecond = new double[1, flow.int_2];
 			double[] ratios = new double[flow.int_2];
-			bool pressure = EditorUtilities.smethod_957(EditorUtilities.smethod_3302(flow.string_2)) == Frequency.Group;
+			bool pressure = EditorUtilities.FindUnitGroup(EditorUtilities.GetUnitBySymbol(flow.string_2)) == Frequency.Group;
 			for (int j = 0; j < flow.int_2; j++)
 			{
 				gramsPerSecond[0, j] = table.gparam_0[row, j].imethod_2(ns63.Struct148.class878_1);
-				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.smethod_3302(flow.string_2)).imethod_2(Frequency.class878_1) / UpstreamPressure : flow.double_3[j];
+				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.GetUnitBySymbol(flow.string_2)).imethod_2(Frequency.class878_1) / UpstreamPressure : flow.double_3[j];
 			}
-			double mm2 = EditorUtilities.smethod_3313(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature)[0];
+			double mm2 = EditorUtilities.CalculateRowEffectiveAreas(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature)[0];
 			statusLabel.Text = "Effective area " + Math.Round(mm2, 1) + " " + Area.class878_1.imethod_3();
 		}
 	}

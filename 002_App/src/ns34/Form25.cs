@@ -98,7 +98,7 @@ namespace ns34
 
 		public Form25()
 		{
-			EditorUtilities.smethod_329(this);
+			EditorUtilities.InitializeEffectiveArea(this);
 		}
 
 		public Form25(DataModel model):
@@ -111,10 +111,10 @@ namespace ns34
 			dataModel = model;
 			tableEditor.bool_2 = true;
 			method_0();
-			EditorUtilities.smethod_2006(this);
-			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
-			EditorUtilities.smethod_2680(tableEditor, true, true);
-			EditorUtilities.smethod_1856(new Func<bool>(IsSelectionAvailable), new Action<IAxisValue>(SelectAxis), tableEditor, null, null);
+			EditorUtilities.UpdateUnitStatus(this);
+			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.SetAxesEditable(tableEditor, true, true);
+			EditorUtilities.AttachEditHandlers(new Func<bool>(IsSelectionAvailable), new Action<IAxisValue>(SelectAxis), tableEditor, null, null);
 			// The editor calls back into this form for grid events, expand/collapse, display mode,
 			// recalculation, revert and change marking.
 			tableEditor.method_4(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_26));
@@ -130,7 +130,7 @@ namespace ns34
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			EditorUtilities.smethod_3264(tableEditor);
+			EditorUtilities.RedrawChart(tableEditor);
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)
@@ -194,17 +194,17 @@ namespace ns34
 				{
 					MessageBox.Show("Uncalculated changes have been lost. Calculate effective area before changing units.");
 				}
-				EditorUtilities.smethod_559(tableEditor);
+				EditorUtilities.ClearUndoHistory(tableEditor);
 				calculateButton.Enabled = false;
 				method_0();
 			}
 			else
 			{
 				// On the same axis only the unit index changes, and grid edits are kept.
-				EditorUtilities.smethod_1174(tableEditor, result.byte_0);
+				EditorUtilities.SetDecimals(tableEditor, result.byte_0);
 			}
-			EditorUtilities.smethod_213(tableEditor);
-			EditorUtilities.smethod_3264(tableEditor);
+			EditorUtilities.AutoSizeColumns(tableEditor);
+			EditorUtilities.RedrawChart(tableEditor);
 			// Unit 0 is the lowest. Disabling the button keeps OnPreviousUnitClick from passing
 			// -1.
 			previousUnitButton.Enabled = (result.byte_0 > 0);
@@ -242,17 +242,17 @@ namespace ns34
 
 		internal void OnTabOneClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_3142(1, this);
+			EditorUtilities.ShowTab(1, this);
 		}
 
 		internal void OnTabTwoClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_3142(2, this);
+			EditorUtilities.ShowTab(2, this);
 		}
 
 		internal void OnTabThreeClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_3142(3, this);
+			EditorUtilities.ShowTab(3, this);
 		}
 
 		/// <summary>
@@ -266,7 +266,7 @@ namespace ns34
 			{
 				return;
 			}
-			ItemGroup group = EditorUtilities.smethod_957(tableEditor.method_0().method_0());
+			ItemGroup group = EditorUtilities.FindUnitGroup(tableEditor.method_0().method_0());
 			if (group != null && group.method_2().Count >= 2)
 			{
 				for (int i = 0; i < group.method_2().Count; i++)
@@ -304,7 +304,7 @@ namespace ns34
 			surfaceModeButton.Checked = false;
 			labelsButton.Checked = true;
 			gridLinesButton.Checked = false;
-			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 		}
 
 		/// <summary>
@@ -321,7 +321,7 @@ namespace ns34
 			surfaceModeButton.Checked = false;
 			labelsButton.Checked = true;
 			gridLinesButton.Checked = true;
-			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 		}
 
 		/// <summary>
@@ -338,7 +338,7 @@ namespace ns34
 			surfaceModeButton.Checked = true;
 			labelsButton.Checked = true;
 			gridLinesButton.Checked = true;
-			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 		}
 
 		/// <summary>
@@ -353,7 +353,7 @@ namespace ns34
 				{
 					labelsButton.Checked = true;
 					gridLinesButton.Checked = false;
-					EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+					EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 				}
 			}
 		}
@@ -378,65 +378,65 @@ namespace ns34
 				labelsButton.Checked = true;
 				gridLinesButton.Checked = true;
 			}
-			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 		}
 
 		internal void OnPreviousUnitClick(object sender, EventArgs e)
 		{
 			// byte_0 - 1 is an int and would be -1 at unit 0. This relies on previousUnitButton
 			// being disabled there.
-			EditorUtilities.smethod_2357(tableEditor.method_0().byte_0 - 1, this);
+			EditorUtilities.SetDecimals(tableEditor.method_0().byte_0 - 1, this);
 		}
 
 		internal void OnNextUnitClick(object sender, EventArgs e)
 		{
 			// No upper limit is checked here.
-			EditorUtilities.smethod_2357(tableEditor.method_0().byte_0 + 1, this);
+			EditorUtilities.SetDecimals(tableEditor.method_0().byte_0 + 1, this);
 		}
 
 		internal void OnSelectBothClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2533(tableEditor, true, true);
+			EditorUtilities.FillSelection(tableEditor, true, true);
 		}
 
 		internal void OnSelectLeftClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2533(tableEditor, true, false);
+			EditorUtilities.FillSelection(tableEditor, true, false);
 		}
 
 		internal void OnSelectRightClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2533(tableEditor, false, true);
+			EditorUtilities.FillSelection(tableEditor, false, true);
 		}
 
 		internal void OnSetBothClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_181(tableEditor, true, true);
+			EditorUtilities.SmoothSelection(tableEditor, true, true);
 		}
 
 		internal void OnSetLeftClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_181(tableEditor, true, false);
+			EditorUtilities.SmoothSelection(tableEditor, true, false);
 		}
 
 		internal void OnSetRightClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_181(tableEditor, false, true);
+			EditorUtilities.SmoothSelection(tableEditor, false, true);
 		}
 
 		private void ExpandAll()
 		{
-			EditorUtilities.smethod_1077(false, this);
+			EditorUtilities.SetToolbarsEnabled(false, this);
 		}
 
 		private void CollapseAll()
 		{
-			EditorUtilities.smethod_1077(true, this);
+			EditorUtilities.SetToolbarsEnabled(true, this);
 		}
 
 		private bool SetDisplayMode(ViewAction mode)
 		{
-			return EditorUtilities.smethod_2048(tableEditor, mode);
+			return EditorUtilities.ShowCurrentCell(tableEditor, mode);
 		}
 
 		/// <summary>
@@ -456,10 +456,10 @@ namespace ns34
 		/// </summary>
 		private void RevertChanges()
 		{
-			EditorUtilities.smethod_559(tableEditor);
+			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
-			EditorUtilities.smethod_2176(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.int_0));
-			EditorUtilities.smethod_2176(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.int_1));
+			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.int_0));
+			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.int_1));
 			method_0();
 		}
 
@@ -475,9 +475,9 @@ namespace ns34
 		/// </summary>
 		private bool IsSelectionAvailable()
 		{
-			if (!EditorUtilities.smethod_2193(ReferenceIds.int_0, dataModel))
+			if (!EditorUtilities.HasTable(ReferenceIds.int_0, dataModel))
 			{
-				return EditorUtilities.smethod_2193(ReferenceIds.int_1, dataModel);
+				return EditorUtilities.HasTable(ReferenceIds.int_1, dataModel);
 			}
 			return true;
 		}

@@ -18,12 +18,12 @@ namespace ns39
         {
             if (DefaultSelection.method_0() == null)
             {
-                DefaultSelection = new CalcResult(EditorUtilities.smethod_3302(Record.string_0), (byte)EditorUtilities.GetNeededDecimals(new List<double> { Record.double_0, Record.double_1 }, 6));
+                DefaultSelection = new CalcResult(EditorUtilities.GetUnitBySymbol(Record.string_0), (byte)EditorUtilities.GetNeededDecimals(new List<double> { Record.double_0, Record.double_1 }, 6));
                 CalcResult stored;
                 Selection = item.int_0 < 50000 && EditorUtilities.smethod_2725().method_16(item.int_0, out stored) && (stored.method_0() == DefaultSelection.method_0() || (stored.method_0().imethod_1() != null && stored.method_0().imethod_1() == DefaultSelection.method_0().imethod_1())) ? stored : DefaultSelection;
             }
             bool comparison = mode == EditMode.const_2 && isRelevant;
-            ISeriesItem value = comparison ? baseValue : EditorUtilities.smethod_11(context, Record, item, false);
+            ISeriesItem value = comparison ? baseValue : EditorUtilities.GetItemValue(context, Record, item, false);
             double shown = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(Selection.method_0());
             ValueTextBox.Text = Math.Round(shown, Selection.byte_0).ToString("F" + Selection.byte_0, CultureInfo.CurrentCulture);
             ValueTextBox.ReadOnly = comparison;

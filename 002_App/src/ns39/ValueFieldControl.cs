@@ -229,7 +229,7 @@ namespace ns39
             {
                 return;
             }
-            ItemGroup group = EditorUtilities.smethod_957(Selection.method_0());
+            ItemGroup group = EditorUtilities.FindUnitGroup(Selection.method_0());
             if (group != null && group.method_2().Count >= 2)
             {
                 int i;
@@ -278,7 +278,7 @@ namespace ns39
 
         protected override bool IsActive()
         {
-            return Amount.smethod_10(EditorUtilities.smethod_11(context, Record, item, false), baseValue);
+            return Amount.smethod_10(EditorUtilities.GetItemValue(context, Record, item, false), baseValue);
         }
 
         public override void ChangeMode(EditMode editMode)
@@ -362,7 +362,7 @@ namespace ns39
                 if ((sender as ContextMenuStrip).Items[5].Enabled)
                 {
                     ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems.Clear();
-                    ItemGroup group = EditorUtilities.smethod_957(selection.method_0());
+                    ItemGroup group = EditorUtilities.FindUnitGroup(selection.method_0());
                     if (group == null || group.method_2().Count < 2)
                     {
                         return;

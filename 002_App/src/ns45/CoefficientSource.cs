@@ -26,7 +26,7 @@ namespace ns45
 		/// </summary>
 		internal Amount method_2(Device device, int x, int y, int index)
 		{
-			return new Amount(this.method_4(index).method_0(device, y - 1, x - 1), EditorUtilities.smethod_3302(this.string_0));
+			return new Amount(this.method_4(index).method_0(device, y - 1, x - 1), EditorUtilities.GetUnitBySymbol(this.string_0));
 		}
 
 		/// <summary>
@@ -35,7 +35,7 @@ namespace ns45
 		/// </summary>
 		internal void method_3(Device device, int x, int y, ISeriesItem value, int index, bool quiet)
 		{
-			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.smethod_3302(this.string_0));
+			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(this.string_0));
 			this.method_4(index).method_1(device, y - 1, x - 1, number);
 		}
 	}

@@ -16,14 +16,14 @@ namespace ns46
 		{
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
 			DataSource torque = EditorUtilities.FindTable(dataModel, entry.int_0);
-			defaultResult = new CalcResult(EditorUtilities.smethod_3302(torque.string_0), 1);
+			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(torque.string_0), 1);
 			CalcResult shown;
 			if (!EditorUtilities.smethod_2725().method_16(entry.int_0, out shown))
 			{
 				shown = defaultResult;
 			}
-			tableEditor.class1012_0 = EditorUtilities.smethod_3303(dataModel, torque, shown.method_0());
-			EditorUtilities.smethod_1174(tableEditor, shown.byte_0);
+			tableEditor.class1012_0 = EditorUtilities.ReadGridTable(dataModel, torque, shown.method_0());
+			EditorUtilities.SetDecimals(tableEditor, shown.byte_0);
 			unitLabel.Text = torque.string_1 + " by " + torque.string_2;
 		}
 
@@ -36,11 +36,11 @@ namespace ns46
 			{
 				return;
 			}
-			EditorUtilities.smethod_559(tableEditor);
+			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
 			applyButton.Enabled = false;
 			method_0();
-			EditorUtilities.smethod_3264(tableEditor);
+			EditorUtilities.RedrawChart(tableEditor);
 		}
 
 		/// <summary>
@@ -52,20 +52,20 @@ namespace ns46
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
 			DataSource torque = EditorUtilities.FindTable(dataModel, entry.int_0);
 			DataSource inverse = EditorUtilities.FindTable(dataModel, entry.int_1);
-			EditorUtilities.smethod_3305(dataModel, torque, tableEditor.method_63<Amount, Amount>());
-			double[,] values = EditorUtilities.smethod_3304(dataModel, torque);
+			EditorUtilities.WriteGridTable(dataModel, torque, tableEditor.method_63<Amount, Amount>());
+			double[,] values = EditorUtilities.ReadTableValues(dataModel, torque);
 			// The inverse's torque axis may be in another torque unit than the table's values.
 			double[] torques = new double[inverse.double_3.Length];
 			for (int k = 0; k < torques.Length; k++)
 			{
-				torques[k] = new Amount(inverse.double_3[k], EditorUtilities.smethod_3302(inverse.string_2)).imethod_2(EditorUtilities.smethod_3302(torque.string_0));
+				torques[k] = new Amount(inverse.double_3[k], EditorUtilities.GetUnitBySymbol(inverse.string_2)).imethod_2(EditorUtilities.GetUnitBySymbol(torque.string_0));
 			}
-			EditorUtilities.smethod_3306(dataModel, inverse, EditorUtilities.smethod_3308(torque.double_2, torque.double_3, values, inverse.double_2, torques));
-			EditorUtilities.smethod_559(tableEditor);
+			EditorUtilities.WriteTableValues(dataModel, inverse, EditorUtilities.InvertTorqueTable(torque.double_2, torque.double_3, values, inverse.double_2, torques));
+			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
 			applyButton.Enabled = false;
 			method_0();
-			EditorUtilities.smethod_3264(tableEditor);
+			EditorUtilities.RedrawChart(tableEditor);
 		}
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace ns46
 					values[i, j] = tableEditor.method_15(i, j);
 				}
 			}
-			statusLabel.Text = EditorUtilities.smethod_3309(values) ? tableEditor.method_0().method_0().imethod_3() : "Torque falls along a row: the inverse takes the first crossing";
+			statusLabel.Text = EditorUtilities.IsTorqueRising(values) ? tableEditor.method_0().method_0().imethod_3() : "Torque falls along a row: the inverse takes the first crossing";
 		}
 	}
 }

@@ -106,7 +106,7 @@ namespace ns46
 
 		public Form24()
 		{
-			EditorUtilities.smethod_1780(this);
+			EditorUtilities.InitializeTorqueInverse(this);
 		}
 
 		public Form24(DataModel model):
@@ -120,7 +120,7 @@ namespace ns46
 			tableEditor.bool_2 = true;
 			// The combo box is filled in the same order as this list so the two stay
 			// index-aligned.
-			selectionEntries = EditorUtilities.smethod_2639(model);
+			selectionEntries = EditorUtilities.FindTorqueInversePairs(model);
 			foreach (SelectionEntry entry in selectionEntries)
 			{
 				selectionComboBox.Items.Add(entry.string_0);
@@ -130,10 +130,10 @@ namespace ns46
 			// SelectedIndex.
 			selectionComboBox.SelectedIndex = 0;
 			method_0();
-			EditorUtilities.smethod_2434(this);
-			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
-			EditorUtilities.smethod_2680(tableEditor, true, true);
-			EditorUtilities.smethod_1856(new Func<bool>(IsSelectionAvailable), new Action<IAxisValue>(SelectAxis), tableEditor, null, null);
+			EditorUtilities.UpdateUnitStatus(this);
+			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.SetAxesEditable(tableEditor, true, true);
+			EditorUtilities.AttachEditHandlers(new Func<bool>(IsSelectionAvailable), new Action<IAxisValue>(SelectAxis), tableEditor, null, null);
 			// The editor calls back into this form for grid events, expand/collapse, display mode,
 			// recalculation, revert and change marking. The form keeps its button states through
 			// these callbacks.
@@ -150,7 +150,7 @@ namespace ns46
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			EditorUtilities.smethod_3264(tableEditor);
+			EditorUtilities.RedrawChart(tableEditor);
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)
@@ -219,17 +219,17 @@ namespace ns46
 				{
 					MessageBox.Show("Uncalculated changes have been lost. Calculate inverse before changing units.");
 				}
-				EditorUtilities.smethod_559(tableEditor);
+				EditorUtilities.ClearUndoHistory(tableEditor);
 				calculateButton.Enabled = false;
 				method_0();
 			}
 			else
 			{
 				// On the same axis only the unit index changes, so edits in the grid are kept.
-				EditorUtilities.smethod_1174(tableEditor, result.byte_0);
+				EditorUtilities.SetDecimals(tableEditor, result.byte_0);
 			}
-			EditorUtilities.smethod_213(tableEditor);
-			EditorUtilities.smethod_3264(tableEditor);
+			EditorUtilities.AutoSizeColumns(tableEditor);
+			EditorUtilities.RedrawChart(tableEditor);
 			// Unit 0 is the lowest. Disabling the button stops OnPreviousUnitClick from passing
 			// -1.
 			previousUnitButton.Enabled = (result.byte_0 > 0);
@@ -267,17 +267,17 @@ namespace ns46
 
 		internal void OnTabOneClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_1912(1, this);
+			EditorUtilities.ShowTab(1, this);
 		}
 
 		internal void OnTabTwoClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_1912(2, this);
+			EditorUtilities.ShowTab(2, this);
 		}
 
 		internal void OnTabThreeClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_1912(3, this);
+			EditorUtilities.ShowTab(3, this);
 		}
 
 		/// <summary>
@@ -291,7 +291,7 @@ namespace ns46
 			{
 				return;
 			}
-			ItemGroup group = EditorUtilities.smethod_957(tableEditor.method_0().method_0());
+			ItemGroup group = EditorUtilities.FindUnitGroup(tableEditor.method_0().method_0());
 			if (group != null && group.method_2().Count >= 2)
 			{
 				for (int i = 0; i < group.method_2().Count; i++)
@@ -329,7 +329,7 @@ namespace ns46
 			surfaceModeButton.Checked = false;
 			labelsButton.Checked = true;
 			gridLinesButton.Checked = false;
-			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 		}
 
 		/// <summary>
@@ -346,7 +346,7 @@ namespace ns46
 			surfaceModeButton.Checked = false;
 			labelsButton.Checked = true;
 			gridLinesButton.Checked = true;
-			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 		}
 
 		/// <summary>
@@ -363,7 +363,7 @@ namespace ns46
 			surfaceModeButton.Checked = true;
 			labelsButton.Checked = true;
 			gridLinesButton.Checked = true;
-			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 		}
 
 		/// <summary>
@@ -378,7 +378,7 @@ namespace ns46
 				{
 					labelsButton.Checked = true;
 					gridLinesButton.Checked = false;
-					EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+					EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 				}
 			}
 		}
@@ -403,70 +403,70 @@ namespace ns46
 				labelsButton.Checked = true;
 				gridLinesButton.Checked = true;
 			}
-			EditorUtilities.smethod_1525(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 		}
 
 		internal void OnPreviousUnitClick(object sender, EventArgs e)
 		{
 			// byte_0 - 1 is evaluated as an int, so at unit 0 it would be -1. This relies on
 			// previousUnitButton being disabled at 0.
-			EditorUtilities.smethod_416(this, tableEditor.method_0().byte_0 - 1);
+			EditorUtilities.SetDecimals(this, tableEditor.method_0().byte_0 - 1);
 		}
 
 		internal void OnNextUnitClick(object sender, EventArgs e)
 		{
 			// No upper limit is checked here.
-			EditorUtilities.smethod_416(this, tableEditor.method_0().byte_0 + 1);
+			EditorUtilities.SetDecimals(this, tableEditor.method_0().byte_0 + 1);
 		}
 
 		internal void OnSelectBothClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2533(tableEditor, true, true);
+			EditorUtilities.FillSelection(tableEditor, true, true);
 		}
 
 		internal void OnSelectLeftClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2533(tableEditor, true, false);
+			EditorUtilities.FillSelection(tableEditor, true, false);
 		}
 
 		internal void OnSelectRightClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2533(tableEditor, false, true);
+			EditorUtilities.FillSelection(tableEditor, false, true);
 		}
 
 		internal void OnSetBothClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_181(tableEditor, true, true);
+			EditorUtilities.SmoothSelection(tableEditor, true, true);
 		}
 
 		internal void OnSetLeftClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_181(tableEditor, true, false);
+			EditorUtilities.SmoothSelection(tableEditor, true, false);
 		}
 
 		internal void OnSetRightClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_181(tableEditor, false, true);
+			EditorUtilities.SmoothSelection(tableEditor, false, true);
 		}
 
 		internal void OnShowHelpClick(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_1097(this);
+			EditorUtilities.ShowTorqueInverseHelp(this);
 		}
 
 		private void ExpandAll()
 		{
-			EditorUtilities.smethod_2074(this, false);
+			EditorUtilities.SetToolbarsEnabled(this, false);
 		}
 
 		private void CollapseAll()
 		{
-			EditorUtilities.smethod_2074(this, true);
+			EditorUtilities.SetToolbarsEnabled(this, true);
 		}
 
 		private bool SetDisplayMode(ViewAction mode)
 		{
-			return EditorUtilities.smethod_2048(tableEditor, mode);
+			return EditorUtilities.ShowCurrentCell(tableEditor, mode);
 		}
 
 		private bool Recalculate()
@@ -484,11 +484,11 @@ namespace ns46
 		/// </summary>
 		private void RevertChanges()
 		{
-			EditorUtilities.smethod_559(tableEditor);
+			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
-			EditorUtilities.smethod_2176(dataModel, EditorUtilities.FindTable(dataModel, entry.int_0));
-			EditorUtilities.smethod_2176(dataModel, EditorUtilities.FindTable(dataModel, entry.int_1));
+			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, entry.int_0));
+			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, entry.int_1));
 			method_0();
 		}
 
@@ -505,9 +505,9 @@ namespace ns46
 		private bool IsSelectionAvailable()
 		{
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
-			if (!EditorUtilities.smethod_2193(entry.int_0, dataModel))
+			if (!EditorUtilities.HasTable(entry.int_0, dataModel))
 			{
-				return EditorUtilities.smethod_2193(entry.int_1, dataModel);
+				return EditorUtilities.HasTable(entry.int_1, dataModel);
 			}
 			return true;
 		}

@@ -26,7 +26,7 @@ namespace ns60
 		/// <summary>
 		/// The chart beside the grid: shown when one of the first three view buttons is on.
 		/// </summary>
-		internal static void smethod_1525(Control2 control, bool first, bool second, bool third, bool labels, bool lines, bool rotated)
+		internal static void UpdateChartVisibility(Control2 control, bool first, bool second, bool third, bool labels, bool lines, bool rotated)
 		{
 			control.c1Chart3D_0.Visible = first || second || third;
 			control.c1Chart3D_0.Dock = DockStyle.Bottom;
@@ -36,7 +36,7 @@ namespace ns60
 		/// <summary>
 		/// Whether the row axis and the column axis may be edited.
 		/// </summary>
-		internal static void smethod_2680(Control2 control, bool rows, bool columns)
+		internal static void SetAxesEditable(Control2 control, bool rows, bool columns)
 		{
 			control.bool_3 = rows;
 			control.bool_4 = columns;
@@ -47,7 +47,7 @@ namespace ns60
 		/// the values' quantity, and picking one runs selectUnit. The axis unit handlers are
 		/// taken for the axes' menus when the owner has them.
 		/// </summary>
-		internal static void smethod_1856(Func<bool> editable, Action<IAxisValue> selectUnit, Control2 control, Action<IAxisValue> selectColumnUnit, Action<IAxisValue> selectRowUnit)
+		internal static void AttachEditHandlers(Func<bool> editable, Action<IAxisValue> selectUnit, Control2 control, Action<IAxisValue> selectColumnUnit, Action<IAxisValue> selectRowUnit)
 		{
 			control.func_3 = editable;
 			if (selectUnit == null)
@@ -58,7 +58,7 @@ namespace ns60
 			menu.Opening += (sender, e) =>
 			{
 				menu.Items.Clear();
-				ItemGroup group = smethod_957(control.method_0().method_0());
+				ItemGroup group = FindUnitGroup(control.method_0().method_0());
 				if (group == null)
 				{
 					e.Cancel = true;
@@ -79,7 +79,7 @@ namespace ns60
 		/// <summary>
 		/// Redraws the chart from the shown table (its rows along x, its columns along y).
 		/// </summary>
-		internal static void smethod_3264(Control2 control)
+		internal static void RedrawChart(Control2 control)
 		{
 			Class1012 table = control.class1012_0;
 			if (table == null)
@@ -115,7 +115,7 @@ namespace ns60
 		/// <summary>
 		/// Empties the history: the table as it stands counts as unchanged.
 		/// </summary>
-		internal static void smethod_559(Control2 control)
+		internal static void ClearUndoHistory(Control2 control)
 		{
 			control.method_64();
 		}
@@ -170,7 +170,7 @@ namespace ns60
 			{
 				control.action_2?.Invoke(control.c1FlexGrid_0, cells[1] + 1, cells[0] + 1, cells[3] + 1, cells[2] + 1);
 				control.action_6?.Invoke();
-				smethod_3264(control);
+				RedrawChart(control);
 			}
 		}
 
@@ -179,19 +179,19 @@ namespace ns60
 		/// first to the last selected row (rows), along each row from the first to the last
 		/// selected column (columns), or both (the mean of the two).
 		/// </summary>
-		internal static void smethod_2533(Control2 control, bool rows, bool columns)
+		internal static void FillSelection(Control2 control, bool rows, bool columns)
 		{
 			int[] cells = SelectedCells(control);
 			double[,] block = Block(control, cells);
-			smethod_3300(block, control.class1012_0, cells, rows, columns);
+			FillBlock(block, control.class1012_0, cells, rows, columns);
 			WriteBlock(control, cells, block);
 		}
 
 		/// <summary>
-		/// The straight-line fill of smethod_2533 on a block of values, placed along the axis
+		/// The straight-line fill of FillSelection on a block of values, placed along the axis
 		/// values (cells gives the block's first row and column in the table).
 		/// </summary>
-		internal static void smethod_3300(double[,] block, Class1012 table, int[] cells, bool rows, bool columns)
+		internal static void FillBlock(double[,] block, Class1012 table, int[] cells, bool rows, bool columns)
 		{
 			int n = block.GetLength(0);
 			int m = block.GetLength(1);
@@ -236,17 +236,17 @@ namespace ns60
 		/// Smooths the selection: each cell inside it becomes the mean of itself and its
 		/// neighbours above and below (rows), left and right (columns), or all four (both).
 		/// </summary>
-		internal static void smethod_181(Control2 control, bool rows, bool columns)
+		internal static void SmoothSelection(Control2 control, bool rows, bool columns)
 		{
 			int[] cells = SelectedCells(control);
 			double[,] block = Block(control, cells);
-			WriteBlock(control, cells, smethod_3301(block, rows, columns));
+			WriteBlock(control, cells, SmoothBlock(block, rows, columns));
 		}
 
 		/// <summary>
-		/// The smoothing of smethod_181 on a block of values; the block's edges stay.
+		/// The smoothing of SmoothSelection on a block of values; the block's edges stay.
 		/// </summary>
-		internal static double[,] smethod_3301(double[,] block, bool rows, bool columns)
+		internal static double[,] SmoothBlock(double[,] block, bool rows, bool columns)
 		{
 			int n = block.GetLength(0);
 			int m = block.GetLength(1);
@@ -289,7 +289,7 @@ namespace ns60
 		/// <summary>
 		/// The number of decimals the values are shown with.
 		/// </summary>
-		internal static void smethod_1174(Control2 control, byte decimals)
+		internal static void SetDecimals(Control2 control, byte decimals)
 		{
 			control.byte_0 = decimals;
 			control.method_1();
@@ -298,7 +298,7 @@ namespace ns60
 		/// <summary>
 		/// Fits the grid's columns to their contents.
 		/// </summary>
-		internal static void smethod_213(Control2 control)
+		internal static void AutoSizeColumns(Control2 control)
 		{
 			control.c1FlexGrid_0.AutoSizeCols(4);
 		}
@@ -306,7 +306,7 @@ namespace ns60
 		/// <summary>
 		/// const_0: brings the grid's current cell into view and gives it the focus.
 		/// </summary>
-		internal static bool smethod_2048(Control2 control, ViewAction action)
+		internal static bool ShowCurrentCell(Control2 control, ViewAction action)
 		{
 			if (action != ViewAction.const_0 || control.class1012_0 == null)
 			{
@@ -321,7 +321,7 @@ namespace ns60
 		/// <summary>
 		/// The quantity the unit belongs to (its other units), or null.
 		/// </summary>
-		internal static ItemGroup smethod_957(IAxisValue unit)
+		internal static ItemGroup FindUnitGroup(IAxisValue unit)
 		{
 			foreach (ItemGroup group in UnitGroups())
 			{
@@ -344,7 +344,7 @@ namespace ns60
 		/// The unit a table definition names by its symbol: one of the known quantities' units, or
 		/// a unit of its own that converts to nothing else.
 		/// </summary>
-		internal static IAxisValue smethod_3302(string symbol)
+		internal static IAxisValue GetUnitBySymbol(string symbol)
 		{
 			foreach (ItemGroup group in UnitGroups())
 			{
@@ -369,7 +369,7 @@ namespace ns60
 		/// True when the model's controller has the data set (its definition is there), so it can
 		/// be edited.
 		/// </summary>
-		internal static bool smethod_2193(int id, DataModel model)
+		internal static bool HasTable(int id, DataModel model)
 		{
 			return FindTable(model, id) != null;
 		}
@@ -377,7 +377,7 @@ namespace ns60
 		/// <summary>
 		/// Puts the data set back as the tune was opened (from the model's unchanged copy).
 		/// </summary>
-		internal static void smethod_2176(DataModel model, DataSource source)
+		internal static void UndoTableChanges(DataModel model, DataSource source)
 		{
 			if (source == null)
 			{
@@ -398,11 +398,11 @@ namespace ns60
 		/// A table of the tune as the grid shows it: its cells as amounts in its unit, shown in
 		/// the given unit (the table's own when null), over its two axes.
 		/// </summary>
-		internal static Class1012 smethod_3303(DataModel model, DataSource source, IAxisValue shown)
+		internal static Class1012 ReadGridTable(DataModel model, DataSource source, IAxisValue shown)
 		{
-			IAxisValue unit = smethod_3302(source.string_0);
-			IAxisValue rowUnit = smethod_3302(source.string_1);
-			IAxisValue columnUnit = smethod_3302(source.string_2);
+			IAxisValue unit = GetUnitBySymbol(source.string_0);
+			IAxisValue rowUnit = GetUnitBySymbol(source.string_1);
+			IAxisValue columnUnit = GetUnitBySymbol(source.string_2);
 			object[] rows = new object[source.int_1];
 			object[] columns = new object[source.int_2];
 			object[,] cells = new object[source.int_1, source.int_2];
@@ -424,7 +424,7 @@ namespace ns60
 		/// <summary>
 		/// A table's values in its own unit [row, column].
 		/// </summary>
-		internal static double[,] smethod_3304(DataModel model, DataSource source)
+		internal static double[,] ReadTableValues(DataModel model, DataSource source)
 		{
 			double[,] values = new double[source.int_1, source.int_2];
 			for (int i = 0; i < source.int_1; i++)
@@ -440,9 +440,9 @@ namespace ns60
 		/// <summary>
 		/// Writes the grid's table (amounts) into the tune's table, each in the table's unit.
 		/// </summary>
-		internal static void smethod_3305(DataModel model, DataSource source, Calculation<Amount, Amount> table)
+		internal static void WriteGridTable(DataModel model, DataSource source, Calculation<Amount, Amount> table)
 		{
-			IAxisValue unit = smethod_3302(source.string_0);
+			IAxisValue unit = GetUnitBySymbol(source.string_0);
 			for (int i = 0; i < source.int_1; i++)
 			{
 				for (int j = 0; j < source.int_2; j++)
@@ -455,7 +455,7 @@ namespace ns60
 		/// <summary>
 		/// Writes values [row, column] in the table's own unit into the tune's table.
 		/// </summary>
-		internal static void smethod_3306(DataModel model, DataSource source, double[,] values)
+		internal static void WriteTableValues(DataModel model, DataSource source, double[,] values)
 		{
 			for (int i = 0; i < source.int_1; i++)
 			{
@@ -470,7 +470,7 @@ namespace ns60
 		/// The value at x of the line through the points (xs, ys), xs rising; outside them the
 		/// nearest end's value.
 		/// </summary>
-		internal static double smethod_3307(double[] xs, double[] ys, double x)
+		internal static double Interpolate(double[] xs, double[] ys, double x)
 		{
 			if (x <= xs[0])
 			{
@@ -494,19 +494,19 @@ namespace ns60
 		/// the torque table's column unit over a row axis of the same unit and a torque column
 		/// axis. Each pair is shown by the tables' titles.
 		/// </summary>
-		internal static List<ns46.SelectionEntry> smethod_2639(DataModel model)
+		internal static List<ns46.SelectionEntry> FindTorqueInversePairs(DataModel model)
 		{
 			List<ns46.SelectionEntry> pairs = new List<ns46.SelectionEntry>();
 			List<DataSource> sources = model.ilist_0.SelectMany(r => r.ilist_2).ToList();
 			foreach (DataSource torque in sources)
 			{
-				if (smethod_957(smethod_3302(torque.string_0)) != Struct147.Group)
+				if (FindUnitGroup(GetUnitBySymbol(torque.string_0)) != Struct147.Group)
 				{
 					continue;
 				}
 				foreach (DataSource inverse in sources)
 				{
-					if (inverse != torque && smethod_957(smethod_3302(inverse.string_2)) == Struct147.Group && inverse.string_0 == torque.string_2 && inverse.string_1 == torque.string_1)
+					if (inverse != torque && FindUnitGroup(GetUnitBySymbol(inverse.string_2)) == Struct147.Group && inverse.string_0 == torque.string_2 && inverse.string_1 == torque.string_1)
 					{
 						pairs.Add(new ns46.SelectionEntry(TableTitle(torque.int_0) + " / " + TableTitle(inverse.int_0), torque.int_0, inverse.int_0));
 					}
@@ -534,7 +534,7 @@ namespace ns60
 		/// columns. The first pair of neighbouring columns whose torques enclose it is taken; a
 		/// torque below or above the whole row gives the first or last column's value.
 		/// </summary>
-		internal static double[,] smethod_3308(double[] rows, double[] columns, double[,] torque, double[] inverseRows, double[] torques)
+		internal static double[,] InvertTorqueTable(double[] rows, double[] columns, double[,] torque, double[] inverseRows, double[] torques)
 		{
 			double[,] result = new double[inverseRows.Length, torques.Length];
 			for (int r = 0; r < inverseRows.Length; r++)
@@ -547,7 +547,7 @@ namespace ns60
 					{
 						down[i] = torque[i, j];
 					}
-					row[j] = smethod_3307(rows, down, inverseRows[r]);
+					row[j] = Interpolate(rows, down, inverseRows[r]);
 				}
 				for (int k = 0; k < torques.Length; k++)
 				{
@@ -575,7 +575,7 @@ namespace ns60
 		/// True when the torque rises (never falls) along every row, so each torque has one
 		/// column value.
 		/// </summary>
-		internal static bool smethod_3309(double[,] torque)
+		internal static bool IsTorqueRising(double[,] torque)
 		{
 			for (int i = 0; i < torque.GetLength(0); i++)
 			{
@@ -602,7 +602,7 @@ namespace ns60
 		/// (2/(γ+1))^(γ/(γ-1)) ≈ 0.528, and its choked value sqrt(γ) (2/(γ+1))^((γ+1)/(2(γ-1)))
 		/// at or below it; 0 at a ratio of 1 or more (no flow).
 		/// </summary>
-		internal static double smethod_3310(double ratio)
+		internal static double CompressibleFlowFunction(double ratio)
 		{
 			if (ratio >= 1.0)
 			{
@@ -621,18 +621,18 @@ namespace ns60
 		/// upstream pressure in kPa and temperature in kelvin: A p0 / sqrt(R T0) times the flow
 		/// function.
 		/// </summary>
-		internal static double smethod_3311(double area, double ratio, double pressure, double temperature)
+		internal static double CalculateMassFlow(double area, double ratio, double pressure, double temperature)
 		{
-			return area * 1E-06 * pressure * 1000.0 / Math.Sqrt(GasConstant * temperature) * smethod_3310(ratio) * 1000.0;
+			return area * 1E-06 * pressure * 1000.0 / Math.Sqrt(GasConstant * temperature) * CompressibleFlowFunction(ratio) * 1000.0;
 		}
 
 		/// <summary>
 		/// The effective area in mm² that passes the flow (g/s) at the pressure ratio; 0 where
 		/// the ratio lets nothing through.
 		/// </summary>
-		internal static double smethod_3312(double flow, double ratio, double pressure, double temperature)
+		internal static double CalculateEffectiveArea(double flow, double ratio, double pressure, double temperature)
 		{
-			double unit = smethod_3311(1.0, ratio, pressure, temperature);
+			double unit = CalculateMassFlow(1.0, ratio, pressure, temperature);
 			return unit == 0.0 ? 0.0 : flow / unit;
 		}
 
@@ -642,7 +642,7 @@ namespace ns60
 		/// upstream pressure, or as ratios when no pressure unit), leaving out the columns at a
 		/// ratio of 1 or more, where no area follows from the flow.
 		/// </summary>
-		internal static double[] smethod_3313(double[,] flows, double[] ratios, double pressure, double temperature)
+		internal static double[] CalculateRowEffectiveAreas(double[,] flows, double[] ratios, double pressure, double temperature)
 		{
 			double[] areas = new double[flows.GetLength(0)];
 			for (int i = 0; i < areas.Length; i++)
@@ -653,7 +653,7 @@ namespace ns60
 				{
 					if (ratios[j] < 1.0)
 					{
-						sum += smethod_3312(flows[i, j], ratios[j], pressure, temperature);
+						sum += CalculateEffectiveArea(flows[i, j], ratios[j], pressure, temperature);
 						count++;
 					}
 				}
@@ -687,13 +687,13 @@ namespace ns60
 		/// The grid's enabling while a block of cells is written (false) and after (true): the
 		/// window's tool bars.
 		/// </summary>
-		internal static void smethod_2074(ns46.Form24 form, bool enabled)
+		internal static void SetToolbarsEnabled(ns46.Form24 form, bool enabled)
 		{
 			form.mainToolStrip.Enabled = enabled;
 			form.secondaryToolStrip.Enabled = enabled;
 		}
 
-		internal static void smethod_1077(bool enabled, ns34.Form25 form)
+		internal static void SetToolbarsEnabled(bool enabled, ns34.Form25 form)
 		{
 			form.mainToolStrip.Enabled = enabled;
 			form.secondaryToolStrip.Enabled = enabled;
@@ -707,15 +707,15 @@ namespace ns60
 			control.c1FlexGrid_0.Visible = tab != 3;
 			control.c1Chart3D_0.Visible = tab != 1;
 			control.c1Chart3D_0.Dock = tab == 3 ? DockStyle.Fill : DockStyle.Bottom;
-			smethod_3264(control);
+			RedrawChart(control);
 		}
 
-		internal static void smethod_1912(int tab, ns46.Form24 form)
+		internal static void ShowTab(int tab, ns46.Form24 form)
 		{
 			ShowTab(form.tableEditor, tab);
 		}
 
-		internal static void smethod_3142(int tab, ns34.Form25 form)
+		internal static void ShowTab(int tab, ns34.Form25 form)
 		{
 			ShowTab(form.tableEditor, tab);
 		}
@@ -723,17 +723,17 @@ namespace ns60
 		/// <summary>
 		/// The number of decimals, as a change of the shown unit's result.
 		/// </summary>
-		internal static void smethod_416(ns46.Form24 form, int decimals)
+		internal static void SetDecimals(ns46.Form24 form, int decimals)
 		{
 			form.ApplyUnit(new CalcResult(form.tableEditor.method_0().method_0(), (byte)decimals));
 		}
 
-		internal static void smethod_2357(int decimals, ns34.Form25 form)
+		internal static void SetDecimals(int decimals, ns34.Form25 form)
 		{
 			form.ApplyUnit(new CalcResult(form.tableEditor.method_0().method_0(), (byte)decimals));
 		}
 
-		internal static void smethod_1097(ns46.Form24 form)
+		internal static void ShowTorqueInverseHelp(ns46.Form24 form)
 		{
 			MessageBox.Show(form, "Edit the torque table, then Calculate: the chosen inverse table is worked out from it (for each row and torque, the column value at which the torque is reached) and both are written into the tune.", "Torque inverse", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
@@ -742,13 +742,13 @@ namespace ns60
 		/// After the table is built: the decimals can only go down from above 0; the status shows
 		/// the values' unit.
 		/// </summary>
-		internal static void smethod_2434(ns46.Form24 form)
+		internal static void UpdateUnitStatus(ns46.Form24 form)
 		{
 			form.previousUnitButton.Enabled = form.tableEditor.method_0().byte_0 > 0;
 			form.statusLabel.Text = form.tableEditor.method_0().method_0().imethod_3();
 		}
 
-		internal static void smethod_2006(ns34.Form25 form)
+		internal static void UpdateUnitStatus(ns34.Form25 form)
 		{
 			form.previousUnitButton.Enabled = form.tableEditor.method_0().byte_0 > 0;
 			form.statusLabel.Text = form.tableEditor.method_0().method_0().imethod_3();
@@ -758,7 +758,7 @@ namespace ns60
 		/// The torque inverse window: the view tool bar, the calculate tool bar, the pair choice
 		/// and the table view.
 		/// </summary>
-		internal static void smethod_1780(ns46.Form24 form)
+		internal static void InitializeTorqueInverse(ns46.Form24 form)
 		{
 			form.SuspendLayout();
 			form.Text = "Torque Inverse";
@@ -827,7 +827,7 @@ namespace ns60
 		/// <summary>
 		/// The effective area window: as the torque inverse window without the pair choice.
 		/// </summary>
-		internal static void smethod_329(ns34.Form25 form)
+		internal static void InitializeEffectiveArea(ns34.Form25 form)
 		{
 			form.SuspendLayout();
 			form.Text = "Effective Area";
@@ -893,7 +893,7 @@ namespace ns60
 		/// (columns): c0 + c1 p + c2 p², each coefficient taken from its table over rpm by
 		/// straight lines between its breakpoints.
 		/// </summary>
-		internal static double[,] smethod_3314(DataModel model, ConfigurationKind kind, double[] pressures, double[] rpms)
+		internal static double[,] CalculateVirtualVe(DataModel model, ConfigurationKind kind, double[] pressures, double[] rpms)
 		{
 			double[][] coefficients = new double[3][];
 			double[] breakpoints = null;
@@ -910,9 +910,9 @@ namespace ns60
 			double[,] ve = new double[pressures.Length, rpms.Length];
 			for (int j = 0; j < rpms.Length; j++)
 			{
-				double c0 = smethod_3307(breakpoints, coefficients[0], rpms[j]);
-				double c1 = smethod_3307(breakpoints, coefficients[1], rpms[j]);
-				double c2 = smethod_3307(breakpoints, coefficients[2], rpms[j]);
+				double c0 = Interpolate(breakpoints, coefficients[0], rpms[j]);
+				double c1 = Interpolate(breakpoints, coefficients[1], rpms[j]);
+				double c2 = Interpolate(breakpoints, coefficients[2], rpms[j]);
 				for (int i = 0; i < pressures.Length; i++)
 				{
 					ve[i, j] = c0 + c1 * pressures[i] + c2 * pressures[i] * pressures[i];
@@ -925,7 +925,7 @@ namespace ns60
 		/// Shows the chosen configuration's VE over the window's axes (from the settings store,
 		/// else 10 to 100 kPa by 10 and 400 to 6400 rpm by 400).
 		/// </summary>
-		internal static void smethod_3179(Form8 form)
+		internal static void ShowVirtualVe(Form8 form)
 		{
 			DisplaySettings settings = smethod_2725();
 			List<decimal> pressureAxis = settings.list_4.Count != 0 ? settings.list_4 : Enumerable.Range(1, 10).Select(i => (decimal)(i * 10)).ToList();
@@ -933,8 +933,8 @@ namespace ns60
 			double[] pressures = pressureAxis.Select(v => (double)v).ToArray();
 			double[] rpms = rpmAxis.Select(v => (double)v).ToArray();
 			ConfigurationKind kind = ConfigurationNameFormatter.smethod_1(form.ConfigurationBox.SelectedItem.ToString());
-			double[,] ve = smethod_3314(form.Project, kind, pressures, rpms);
-			IAxisValue percent = smethod_3302("%");
+			double[,] ve = CalculateVirtualVe(form.Project, kind, pressures, rpms);
+			IAxisValue percent = GetUnitBySymbol("%");
 			object[,] cells = new object[pressures.Length, rpms.Length];
 			for (int i = 0; i < pressures.Length; i++)
 			{
@@ -944,34 +944,34 @@ namespace ns60
 				}
 			}
 			object[] rows = pressures.Select(p => (object)new Amount(p, Frequency.class878_1)).ToArray();
-			object[] columns = rpms.Select(r => (object)new Amount(r, smethod_3302("rpm"))).ToArray();
+			object[] columns = rpms.Select(r => (object)new Amount(r, GetUnitBySymbol("rpm"))).ToArray();
 			form.TableControl.class1012_0 = new Class1012(rows, columns, cells, percent);
 			form.StatusLabel.Text = ConfigurationNameFormatter.smethod_0(kind);
-			smethod_213(form.TableControl);
-			smethod_3264(form.TableControl);
+			AutoSizeColumns(form.TableControl);
+			RedrawChart(form.TableControl);
 		}
 
 		/// <summary>
 		/// Nothing to apply yet when the window opens.
 		/// </summary>
-		internal static void smethod_937(Form8 form)
+		internal static void DisableApplyButtons(Form8 form)
 		{
 			form.SaveButton.Enabled = false;
 			form.ApplyChangesButton.Enabled = false;
 		}
 
-		internal static void smethod_1920(Form8 form, int tab)
+		internal static void ShowTab(Form8 form, int tab)
 		{
 			ShowTab(form.TableControl, tab);
 		}
 
-		internal static void smethod_3124(int decimals, Form8 form)
+		internal static void SetDecimals(int decimals, Form8 form)
 		{
-			smethod_1174(form.TableControl, (byte)Math.Max(decimals, 0));
+			SetDecimals(form.TableControl, (byte)Math.Max(decimals, 0));
 			form.PreviousPageButton.Enabled = decimals > 0;
 		}
 
-		internal static void smethod_2025(bool enabled, Form8 form)
+		internal static void SetToolbarsEnabled(bool enabled, Form8 form)
 		{
 			form.MainToolStrip.Enabled = enabled;
 			form.SecondaryToolStrip.Enabled = enabled;
@@ -980,7 +980,7 @@ namespace ns60
 		/// <summary>
 		/// The VE can be edited when the model has a configuration's coefficient tables.
 		/// </summary>
-		internal static bool smethod_3073(DataModel model)
+		internal static bool HasVirtualVeTables(DataModel model)
 		{
 			return new Class34(model).ilist_0.Count != 0;
 		}
@@ -988,18 +988,18 @@ namespace ns60
 		/// <summary>
 		/// Puts every configuration's coefficient tables back as the tune was opened.
 		/// </summary>
-		internal static void smethod_2237(DataModel model)
+		internal static void UndoVirtualVeChanges(DataModel model)
 		{
 			foreach (ConfigurationKind kind in new Class34(model).ilist_0)
 			{
 				foreach (int id in Class34.int_0[(int)kind])
 				{
-					smethod_2176(model, FindTable(model, id));
+					UndoTableChanges(model, FindTable(model, id));
 				}
 			}
 		}
 
-		internal static void smethod_990(Form8 form)
+		internal static void ShowNotImplementedMessage(Form8 form)
 		{
 			MessageBox.Show("This feature will be implemented in a future release.");
 		}
@@ -1007,12 +1007,12 @@ namespace ns60
 		/// <summary>
 		/// The number in a cell of the grid (row 0 holds the column axis, column 0 the row axis).
 		/// </summary>
-		internal static double smethod_1985(Control2 control, int row, int column)
+		internal static double GetCellNumber(Control2 control, int row, int column)
 		{
 			return Convert.ToDouble(control.c1FlexGrid_0[row, column], System.Globalization.CultureInfo.InvariantCulture);
 		}
 
-		internal static void smethod_2502(ns37.ValueListForm form, string unit)
+		internal static void SetAxisValuesUnit(ns37.ValueListForm form, string unit)
 		{
 			form.Text = "Axis values (" + unit + ")";
 			form.promptLabel.Text = "Values in " + unit + ", separated by spaces:";
@@ -1021,7 +1021,7 @@ namespace ns60
 		/// <summary>
 		/// Offers a list of values among the saved lists (the first entry only invites a choice).
 		/// </summary>
-		internal static void smethod_2440(IList<decimal> values, string name, ns37.ValueListForm form)
+		internal static void AddValueListPreset(IList<decimal> values, string name, ns37.ValueListForm form)
 		{
 			if (form.savedListsBox.Items.Count == 0)
 			{
@@ -1033,7 +1033,7 @@ namespace ns60
 		/// <summary>
 		/// The values entered, in the order entered.
 		/// </summary>
-		internal static List<decimal> smethod_968(ns37.ValueListForm form)
+		internal static List<decimal> GetEnteredValues(ns37.ValueListForm form)
 		{
 			return form.valuesBox.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(part => decimal.Parse(part, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentUICulture)).ToList();
 		}
@@ -1042,7 +1042,7 @@ namespace ns60
 		/// The virtual VE window: the view tool bar, the tool bar of loading, undo and print, the
 		/// configuration and the table view.
 		/// </summary>
-		internal static void smethod_1858(Form8 form)
+		internal static void InitializeVirtualVe(Form8 form)
 		{
 			form.SuspendLayout();
 			form.Text = "Virtual VE";
@@ -1092,10 +1092,10 @@ namespace ns60
 			{
 				if (form.Project != null)
 				{
-					smethod_559(form.TableControl);
+					ClearUndoHistory(form.TableControl);
 					form.SaveButton.Enabled = false;
 					form.ApplyChangesButton.Enabled = false;
-					smethod_3179(form);
+					ShowVirtualVe(form);
 				}
 			};
 			form.ApplyChangesButton = new Button();
@@ -1130,25 +1130,25 @@ namespace ns60
 		/// The speed density scenarios the model has (its first VE table defined): all cylinders
 		/// and cylinders deactivated, five VE tables each.
 		/// </summary>
-		internal static List<App.Notes.ScenarioOption> smethod_1140(DataModel model)
+		internal static List<App.Notes.ScenarioOption> GetSpeedDensityScenarios(DataModel model)
 		{
 			App.Notes.ScenarioOption[] all =
 			{
 				new App.Notes.ScenarioOption("All cylinders", 2510, 2511, 2512, 2513, 2514),
 				new App.Notes.ScenarioOption("Cylinders deactivated", 2520, 2521, 2522, 2523, 2524)
 			};
-			return all.Where(option => smethod_2193(option.int_0, model)).ToList();
+			return all.Where(option => HasTable(option.int_0, model)).ToList();
 		}
 
 		/// <summary>
 		/// The item of a single value (a one-cell table) under the key.
 		/// </summary>
-		internal static DataSource smethod_1900(DataModel model, int key)
+		internal static DataSource FindValueItem(DataModel model, int key)
 		{
 			return FindTable(model, key);
 		}
 
-		internal static DataSource smethod_726(DataModel model, int key)
+		internal static DataSource FindChoiceItem(DataModel model, int key)
 		{
 			return FindTable(model, key);
 		}
@@ -1156,16 +1156,16 @@ namespace ns60
 		/// <summary>
 		/// A single value item's value with its unit, or in the given unit.
 		/// </summary>
-		internal static Amount smethod_11(DataModel model, DataSource item, IAxisValue unit, bool original)
+		internal static Amount GetItemValue(DataModel model, DataSource item, IAxisValue unit, bool original)
 		{
-			Amount value = new Amount(item.method_0(original ? model.class1015_1 : model.class1015_0, 0, 0), smethod_3302(item.string_0));
+			Amount value = new Amount(item.method_0(original ? model.class1015_1 : model.class1015_0, 0, 0), GetUnitBySymbol(item.string_0));
 			return unit == null ? value : value.method_0(unit);
 		}
 
 		/// <summary>
 		/// A choice item's text: "Enabled" when it holds anything but 0, else "Disabled".
 		/// </summary>
-		internal static string smethod_3282(DataModel model, DataSource item, bool original)
+		internal static string GetChoiceText(DataModel model, DataSource item, bool original)
 		{
 			return item.method_0(original ? model.class1015_1 : model.class1015_0, 0, 0) != 0.0 ? "Enabled" : "Disabled";
 		}
@@ -1178,7 +1178,7 @@ namespace ns60
 		{
 			form.OptionSelector.SelectedIndexChanged += (sender, e) =>
 			{
-				smethod_559(form.TableGrid);
+				ClearUndoHistory(form.TableGrid);
 				form.RecalculateTable();
 			};
 			form.EnabledBox.CheckedChanged += (sender, e) => form.RecalculateTable();
@@ -1196,24 +1196,24 @@ namespace ns60
 			form.ConventionLabel.Text = form.TableGrid.class1012_0.class1013_0.gparam_0.Length != 0 ? ((Amount)form.TableGrid.class1012_0.class1013_0.gparam_0[0]).imethod_1().imethod_3() : "";
 		}
 
-		internal static void smethod_2907(App.Notes.TableEditorForm form, int tab)
+		internal static void ShowTab(App.Notes.TableEditorForm form, int tab)
 		{
 			ShowTab(form.TableGrid, tab);
 		}
 
-		internal static void smethod_3040(int decimals, App.Notes.TableEditorForm form)
+		internal static void SetDecimals(int decimals, App.Notes.TableEditorForm form)
 		{
-			smethod_1174(form.TableGrid, (byte)Math.Max(decimals, 0));
+			SetDecimals(form.TableGrid, (byte)Math.Max(decimals, 0));
 			form.ToolButton5.Enabled = decimals > 0;
 		}
 
-		internal static void smethod_1662(App.Notes.TableEditorForm form, bool enabled)
+		internal static void SetToolbarsEnabled(App.Notes.TableEditorForm form, bool enabled)
 		{
 			form.ActionToolStrip.Enabled = enabled;
 			form.SecondaryToolStrip.Enabled = enabled;
 		}
 
-		internal static void smethod_534(App.Notes.TableEditorForm form)
+		internal static void CloseSpeedDensityWindow(App.Notes.TableEditorForm form)
 		{
 			form.Close();
 		}
@@ -1234,7 +1234,7 @@ namespace ns60
 		/// The speed density window: the view tool bar, the tool bar of print, undo and tabs, the
 		/// inputs and the table view.
 		/// </summary>
-		internal static void smethod_1416(App.Notes.TableEditorForm form)
+		internal static void InitializeSpeedDensity(App.Notes.TableEditorForm form)
 		{
 			form.SuspendLayout();
 			form.Text = "Speed Density";
@@ -1325,7 +1325,7 @@ namespace ns60
 		/// <summary>
 		/// The tune's scale target: its first master controller.
 		/// </summary>
-		internal static ns16.Class43 smethod_2717(ProjectModel project)
+		internal static ns16.Class43 CreateScaleTarget(ProjectModel project)
 		{
 			return new ns16.Class43(project.ilist_0[0].class23_0);
 		}
@@ -1334,7 +1334,7 @@ namespace ns60
 		/// The values entered (a box that does not read as a number gives NaN) and the boost
 		/// reference.
 		/// </summary>
-		internal static ns16.ScaleParameters smethod_1081(ns16.Form11 form)
+		internal static ns16.ScaleParameters ReadScaleParameters(ns16.Form11 form)
 		{
 			ns16.ScaleParameters parameters = new ns16.ScaleParameters();
 			parameters.double_0 = ReadNumber(form.FirstValueBox.Text);
@@ -1354,7 +1354,7 @@ namespace ns60
 		/// The scale window: the two modes (multiplier, values), the value boxes with their
 		/// allowed ranges, the sections and Apply.
 		/// </summary>
-		internal static void smethod_650(ns16.Form11 form)
+		internal static void InitializeScaleParameters(ns16.Form11 form)
 		{
 			form.SuspendLayout();
 			form.Text = "Scale Parameters";
@@ -1434,13 +1434,13 @@ namespace ns60
 		/// <summary>
 		/// An axis entry changed: the tables are rebuilt (after asking, when edits would be lost).
 		/// </summary>
-		internal static void smethod_2086(ns32.Form13 form)
+		internal static void RebuildTablesOnAxisChange(ns32.Form13 form)
 		{
 			if (form.loading || form.tables.Count == 0)
 			{
 				return;
 			}
-			if (form.saveButton.Enabled && !smethod_2978(form))
+			if (form.saveButton.Enabled && !ConfirmDiscardChanges(form))
 			{
 				return;
 			}
@@ -1450,7 +1450,7 @@ namespace ns60
 		/// <summary>
 		/// Asks whether uncalculated edits may be dropped.
 		/// </summary>
-		internal static bool smethod_2978(ns32.Form13 form)
+		internal static bool ConfirmDiscardChanges(ns32.Form13 form)
 		{
 			return MessageBox.Show(form, "Uncalculated changes will be lost. Continue?", "Unsaved Changes", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
 		}
@@ -1458,26 +1458,26 @@ namespace ns60
 		/// <summary>
 		/// Fits the tables' columns and redraws their charts.
 		/// </summary>
-		internal static void smethod_644(ns32.Form13 form)
+		internal static void FitAndRedrawTables(ns32.Form13 form)
 		{
 			foreach (KeyValuePair<int, Control2> current in form.tables)
 			{
-				smethod_213(current.Value);
-				smethod_3264(current.Value);
+				AutoSizeColumns(current.Value);
+				RedrawChart(current.Value);
 			}
 		}
 
 		/// <summary>
 		/// After the tables are built: the unit shown and whether the decimals can go down.
 		/// </summary>
-		internal static void smethod_2776(ns32.Form13 form)
+		internal static void UpdateUnitStatus(ns32.Form13 form)
 		{
 			CalcResult units = form.tables[0].method_0();
 			form.unitLabel.Text = units.method_0().imethod_3();
 			form.previousUnitButton.Enabled = units.byte_0 > 0;
 		}
 
-		internal static void smethod_2445(int decimals, ns32.Form13 form)
+		internal static void SetDecimals(int decimals, ns32.Form13 form)
 		{
 			form.ApplyUnitChange(new CalcResult(form.tables[0].method_0().method_0(), (byte)Math.Max(decimals, 0)));
 		}
@@ -1485,7 +1485,7 @@ namespace ns60
 		/// <summary>
 		/// Forgets the chosen virtual torque unit (back to the default).
 		/// </summary>
-		internal static void smethod_1554(DisplaySettings settings)
+		internal static void ResetVirtualTorqueUnit(DisplaySettings settings)
 		{
 			settings.calcResult_0 = null;
 			settings.method_0();
@@ -1494,7 +1494,7 @@ namespace ns60
 		/// <summary>
 		/// The width of a table's grid contents.
 		/// </summary>
-		internal static int smethod_256(Control2 control)
+		internal static int GetGridContentWidth(Control2 control)
 		{
 			int width = 0;
 			for (int j = 0; j < control.c1FlexGrid_0.Cols.Count; j++)
@@ -1504,7 +1504,7 @@ namespace ns60
 			return width;
 		}
 
-		internal static void smethod_1158(bool enabled, ns32.Form13 form)
+		internal static void SetToolbarsEnabled(bool enabled, ns32.Form13 form)
 		{
 			form.mainToolStrip.Enabled = enabled;
 			form.viewToolStrip.Enabled = enabled;
@@ -1524,7 +1524,7 @@ namespace ns60
 		/// <summary>
 		/// The virtual torque window: tool bars, the profile and axes panel and the tables' panel.
 		/// </summary>
-		internal static void smethod_1665(ns32.Form13 form)
+		internal static void InitializeVirtualTorque(ns32.Form13 form)
 		{
 			form.SuspendLayout();
 			form.Text = "Virtual Torque";

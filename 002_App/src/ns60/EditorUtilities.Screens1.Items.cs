@@ -484,7 +484,7 @@ namespace ns60
 		/// The name of the choice's setting as it stands (or as the tune was opened); the stored
 		/// number itself when no name is given for it.
 		/// </summary>
-		internal static string smethod_3282(ns15.DataModel model, ns62.CardInfo card, bool original)
+		internal static string GetChoiceText(ns15.DataModel model, ns62.CardInfo card, bool original)
 		{
 			uint stored = ns15.DataModel.smethod_0(original ? model.class1015_1 : model.class1015_0, card.uint_0, card.int_1);
 			foreach (KeyValuePair<uint, string> choice in card.list_0)
@@ -502,7 +502,7 @@ namespace ns60
 		/// </summary>
 		internal static string smethod_2905(ns15.DataModel model, int itemId)
 		{
-			return smethod_3282(model, FindCard(model, itemId), false);
+			return GetChoiceText(model, FindCard(model, itemId), false);
 		}
 
 		/// <summary>
@@ -510,7 +510,7 @@ namespace ns60
 		/// </summary>
 		internal static bool smethod_2032(ns15.DataModel model, ns62.CardInfo card)
 		{
-			return smethod_3282(model, card, false) != smethod_3282(model, card, true);
+			return GetChoiceText(model, card, false) != GetChoiceText(model, card, true);
 		}
 
 		/// <summary>
@@ -520,7 +520,7 @@ namespace ns60
 		/// </summary>
 		internal static void smethod_1370(ComboControls.ComboFieldControl control, bool fill, bool repaint)
 		{
-			string shown = control.mode == ns49.EditMode.const_2 && control.isRelevant ? control.OriginalValue : smethod_3282(control.context, control.Cell, false);
+			string shown = control.mode == ns49.EditMode.const_2 && control.isRelevant ? control.OriginalValue : GetChoiceText(control.context, control.Cell, false);
 			control.Updating = true;
 			if (fill)
 			{
@@ -606,7 +606,7 @@ namespace ns60
 		/// <summary>
 		/// The value as it stands (or as the tune was opened), in its unit.
 		/// </summary>
-		internal static ns3.Amount smethod_11(ns15.DataModel model, ns34.FlagEntryB entry, ns2.Holding holding, bool original)
+		internal static ns3.Amount GetItemValue(ns15.DataModel model, ns34.FlagEntryB entry, ns2.Holding holding, bool original)
 		{
 			return model.method_1(entry, original);
 		}

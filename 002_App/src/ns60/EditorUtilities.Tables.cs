@@ -128,9 +128,9 @@ namespace ns60
 		/// </summary>
 		internal static Calculation<object, object> BuildTableGrid(DataModel model, DataSource source, ns2.Holding table, bool original)
 		{
-			IAxisValue unit = smethod_3302(source.string_0);
-			IAxisValue rowUnit = smethod_3302(source.string_1);
-			IAxisValue columnUnit = smethod_3302(source.string_2);
+			IAxisValue unit = GetUnitBySymbol(source.string_0);
+			IAxisValue rowUnit = GetUnitBySymbol(source.string_1);
+			IAxisValue columnUnit = GetUnitBySymbol(source.string_2);
 			Device device = original ? model.class1015_1 : model.class1015_0;
 			object[] rows = new object[source.int_1];
 			object[] columns = new object[source.int_2];
@@ -163,7 +163,7 @@ namespace ns60
 		/// </summary>
 		internal static Amount GetTableCellAmount(int row, DataModel model, bool original, int column, DataSource source, ns2.Holding table)
 		{
-			return new Amount(source.method_0(original ? model.class1015_1 : model.class1015_0, row, column), smethod_3302(source.string_0));
+			return new Amount(source.method_0(original ? model.class1015_1 : model.class1015_0, row, column), GetUnitBySymbol(source.string_0));
 		}
 
 		/// <summary>
@@ -316,7 +316,7 @@ namespace ns60
 		/// </summary>
 		private static ItemList<object> SelectorItems(Class2541 selector)
 		{
-			IAxisValue unit = smethod_3302(selector.string_1);
+			IAxisValue unit = GetUnitBySymbol(selector.string_1);
 			return new ItemList<object>(Array.ConvertAll(selector.double_0, v => (object)new Amount(v, unit)));
 		}
 
@@ -368,9 +368,9 @@ namespace ns60
 
 		private static Calculation<object, object> SliceGrid(DataSource source, Device device)
 		{
-			IAxisValue unit = smethod_3302(source.string_0);
-			IAxisValue rowUnit = smethod_3302(source.string_1);
-			IAxisValue columnUnit = smethod_3302(source.string_2);
+			IAxisValue unit = GetUnitBySymbol(source.string_0);
+			IAxisValue rowUnit = GetUnitBySymbol(source.string_1);
+			IAxisValue columnUnit = GetUnitBySymbol(source.string_2);
 			object[] rows = new object[source.int_1];
 			object[] columns = new object[source.int_2];
 			object[,] cells = new object[source.int_1, source.int_2];

@@ -26,7 +26,7 @@ namespace ns9
 		{
 			for (int kind = 0; kind < int_0.Length; kind++)
 			{
-				if (EditorUtilities.smethod_2193(int_0[kind][0], model) && EditorUtilities.smethod_2193(int_0[kind][1], model) && EditorUtilities.smethod_2193(int_0[kind][2], model))
+				if (EditorUtilities.HasTable(int_0[kind][0], model) && EditorUtilities.HasTable(int_0[kind][1], model) && EditorUtilities.HasTable(int_0[kind][2], model))
 				{
 					this.ilist_0.Add((ConfigurationKind)kind);
 				}

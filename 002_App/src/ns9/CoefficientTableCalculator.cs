@@ -59,7 +59,7 @@ namespace ns9
 					{
 						row[j] = values.gparam_0[i, j];
 					}
-					column[i] = EditorUtilities.smethod_3307(rpms, row, breakpoints[b]);
+					column[i] = EditorUtilities.Interpolate(rpms, row, breakpoints[b]);
 				}
 				double[] c = smethod_0(pressures, column);
 				for (int k = 0; k < 3; k++)

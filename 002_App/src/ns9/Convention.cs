@@ -36,7 +36,7 @@ namespace ns9
 
 		public ItemGroup imethod_1()
 		{
-			return ns60.EditorUtilities.smethod_957(this);
+			return ns60.EditorUtilities.FindUnitGroup(this);
 		}
 
 		public double ToBase(double value)

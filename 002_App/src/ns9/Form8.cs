@@ -16,7 +16,7 @@ namespace ns9
     {
         public Form8()
         {
-            EditorUtilities.smethod_1858(this);
+            EditorUtilities.InitializeVirtualVe(this);
             return;
         }
 
@@ -31,11 +31,11 @@ namespace ns9
                 ConfigurationBox.Items.Add(ConfigurationNameFormatter.smethod_0(kind));
             }
             ConfigurationBox.SelectedIndex = 0;
-            EditorUtilities.smethod_3179(this);
-            EditorUtilities.smethod_937(this);
-            EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
-            EditorUtilities.smethod_2680(TableControl, false, false);
-            EditorUtilities.smethod_1856(new Func<bool>(QueryProjectState), null, TableControl, null, null);
+            EditorUtilities.ShowVirtualVe(this);
+            EditorUtilities.DisableApplyButtons(this);
+            EditorUtilities.UpdateChartVisibility(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+            EditorUtilities.SetAxesEditable(TableControl, false, false);
+            EditorUtilities.AttachEditHandlers(new Func<bool>(QueryProjectState), null, TableControl, null, null);
             TableControl.method_2(EditLoadAxis);
             TableControl.method_3(EditRpmAxis);
             TableControl.method_4(method_29);
@@ -52,7 +52,7 @@ namespace ns9
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            EditorUtilities.smethod_3264(TableControl);
+            EditorUtilities.RedrawChart(TableControl);
             return;
         }
 
@@ -122,19 +122,19 @@ namespace ns9
 
         internal void OnLevelOneClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_1920(this, 1);
+            EditorUtilities.ShowTab(this, 1);
             return;
         }
 
         internal void OnLevelTwoClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_1920(this, 2);
+            EditorUtilities.ShowTab(this, 2);
             return;
         }
 
         internal void OnLevelThreeClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_1920(this, 3);
+            EditorUtilities.ShowTab(this, 3);
             return;
         }
 
@@ -149,7 +149,7 @@ namespace ns9
             ShowTotalsButton.Checked = false;
             ShowGridLinesButton.Checked = true;
             ShowHeadersButton.Checked = false;
-            EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+            EditorUtilities.UpdateChartVisibility(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
         }
 
         internal void OnViewModeTwoClick(object sender, EventArgs e)
@@ -163,7 +163,7 @@ namespace ns9
             ShowTotalsButton.Checked = false;
             ShowGridLinesButton.Checked = true;
             ShowHeadersButton.Checked = true;
-            EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+            EditorUtilities.UpdateChartVisibility(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
         }
 
         internal void OnViewModeThreeClick(object sender, EventArgs e)
@@ -177,7 +177,7 @@ namespace ns9
             ShowTotalsButton.Checked = true;
             ShowGridLinesButton.Checked = true;
             ShowHeadersButton.Checked = true;
-            EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+            EditorUtilities.UpdateChartVisibility(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
         }
 
         internal void OnViewModeFourClick(object sender, EventArgs e)
@@ -186,7 +186,7 @@ namespace ns9
             {
                 ShowGridLinesButton.Checked = true;
                 ShowHeadersButton.Checked = false;
-                EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+                EditorUtilities.UpdateChartVisibility(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
             }
         }
 
@@ -206,75 +206,75 @@ namespace ns9
                 ShowGridLinesButton.Checked = true;
                 ShowHeadersButton.Checked = true;
             }
-            EditorUtilities.smethod_1525(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
+            EditorUtilities.UpdateChartVisibility(TableControl, ShowLabelsButton.Checked, ShowValuesButton.Checked, ShowTotalsButton.Checked, ShowGridLinesButton.Checked, ShowHeadersButton.Checked, false);
         }
 
         internal void OnPreviousPageClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_3124(TableControl.method_0().byte_0 - 1, this);
+            EditorUtilities.SetDecimals(TableControl.method_0().byte_0 - 1, this);
             return;
         }
 
         internal void OnNextPageClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_3124(TableControl.method_0().byte_0 + 1, this);
+            EditorUtilities.SetDecimals(TableControl.method_0().byte_0 + 1, this);
             return;
         }
 
         internal void OnFillBothClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_2533(TableControl, true, true);
+            EditorUtilities.FillSelection(TableControl, true, true);
             return;
         }
 
         internal void OnFillRowClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_2533(TableControl, true, false);
+            EditorUtilities.FillSelection(TableControl, true, false);
             return;
         }
 
         internal void OnFillColumnClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_2533(TableControl, false, true);
+            EditorUtilities.FillSelection(TableControl, false, true);
             return;
         }
 
         internal void OnApplyBothClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_181(TableControl, true, true);
+            EditorUtilities.SmoothSelection(TableControl, true, true);
             return;
         }
 
         internal void OnApplyRowClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_181(TableControl, true, false);
+            EditorUtilities.SmoothSelection(TableControl, true, false);
             return;
         }
 
         internal void OnApplyColumnClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_181(TableControl, false, true);
+            EditorUtilities.SmoothSelection(TableControl, false, true);
             return;
         }
 
         internal void OnLoadDefaultsClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_990(this);
+            EditorUtilities.ShowNotImplementedMessage(this);
         }
 
         internal void OnLoadBaselineClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_990(this);
+            EditorUtilities.ShowNotImplementedMessage(this);
         }
 
         internal void OnLoadSeedClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_990(this);
+            EditorUtilities.ShowNotImplementedMessage(this);
         }
 
         internal void OnLoadTemplateClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_990(this);
+            EditorUtilities.ShowNotImplementedMessage(this);
         }
 
         internal void OnRecalculateClick(object sender, EventArgs e)
@@ -283,9 +283,9 @@ namespace ns9
             bool[,] changedCells = TableControl.method_62();
             if(new CoefficientTableCalculator(Project).method_0(ConfigurationNameFormatter.smethod_1(ConfigurationBox.SelectedItem.ToString()), values, changedCells))
             {
-                EditorUtilities.smethod_559(TableControl);
+                EditorUtilities.ClearUndoHistory(TableControl);
                 SaveButton.Enabled = false;
-                EditorUtilities.smethod_3179(this);
+                EditorUtilities.ShowVirtualVe(this);
             }
         }
 
@@ -296,25 +296,25 @@ namespace ns9
             {
                 if(TableControl.method_14().Contains("kPa"))
                 {
-                    EditorUtilities.smethod_2502(form, "kPa");
+                    EditorUtilities.SetAxisValuesUnit(form, "kPa");
                     var presets = new List<decimal>();
                     for(var value = new decimal(10); value <= new decimal(105); value += new decimal(25, 0, 0, false, 1))
                     {
                         presets.Add(value);
                     }
-                    EditorUtilities.smethod_2440(presets, "", form);
+                    EditorUtilities.AddValueListPreset(presets, "", form);
                     presets.Clear();
                     for(var value = new decimal(10); value <= new decimal(210); value += new decimal(5))
                     {
                         presets.Add(value);
                     }
-                    EditorUtilities.smethod_2440(presets, "", form);
+                    EditorUtilities.AddValueListPreset(presets, "", form);
                     presets.Clear();
                     for(var value = new decimal(10); value <= new decimal(315); value += new decimal(5))
                     {
                         presets.Add(value);
                     }
-                    EditorUtilities.smethod_2440(presets, "", form);
+                    EditorUtilities.AddValueListPreset(presets, "", form);
                 }
                 else
                 {
@@ -323,24 +323,24 @@ namespace ns9
                     {
                         presets.Add(value);
                     }
-                    EditorUtilities.smethod_2440(presets, "", form);
+                    EditorUtilities.AddValueListPreset(presets, "", form);
                     presets.Clear();
                     for(var value = new decimal(1, 0, 0, false, 1); value <= new decimal(2); value += new decimal(3, 0, 0, false, 2))
                     {
                         presets.Add(value);
                     }
-                    EditorUtilities.smethod_2440(presets, "", form);
+                    EditorUtilities.AddValueListPreset(presets, "", form);
                     presets.Clear();
                     for(var value = new decimal(1, 0, 0, false, 1); value <= new decimal(3); value += new decimal(4, 0, 0, false, 2))
                     {
                         presets.Add(value);
                     }
-                    EditorUtilities.smethod_2440(presets, "", form);
+                    EditorUtilities.AddValueListPreset(presets, "", form);
                 }
                 var current = new List<decimal>();
                 for(var row = 1; row <= TableControl.class1012_0.class1013_0.gparam_0.Length; row++)
                 {
-                    var cellValue = (decimal)EditorUtilities.smethod_1985(TableControl, row, 0);
+                    var cellValue = (decimal)EditorUtilities.GetCellNumber(TableControl, row, 0);
                     current.Add(cellValue);
                 }
                 form.DisplayValues(current);
@@ -348,13 +348,13 @@ namespace ns9
                 {
                     if(TableControl.method_14().Contains("kPa"))
                     {
-                        EditorUtilities.smethod_2725().method_11(EditorUtilities.smethod_968(form));
+                        EditorUtilities.smethod_2725().method_11(EditorUtilities.GetEnteredValues(form));
                     }
                     else
                     {
-                        EditorUtilities.smethod_2725().method_12(EditorUtilities.smethod_968(form));
+                        EditorUtilities.smethod_2725().method_12(EditorUtilities.GetEnteredValues(form));
                     }
-                    EditorUtilities.smethod_3179(this);
+                    EditorUtilities.ShowVirtualVe(this);
                 }
             }
         }
@@ -364,11 +364,11 @@ namespace ns9
             var form = new ValueListForm();
             using(form)
             {
-                EditorUtilities.smethod_2502(form, "rpm");
+                EditorUtilities.SetAxisValuesUnit(form, "rpm");
                 var current = new List<decimal>();
                 for(var i = 1; i <= TableControl.class1012_0.class1013_1.gparam_0.Length; i++)
                 {
-                    var cellValue = (decimal)EditorUtilities.smethod_1985(TableControl, 0, i);
+                    var cellValue = (decimal)EditorUtilities.GetCellNumber(TableControl, 0, i);
                     current.Add(cellValue);
                 }
                 form.DisplayValues(current);
@@ -377,42 +377,42 @@ namespace ns9
                 {
                     presets.Add(value);
                 }
-                EditorUtilities.smethod_2440(presets, "", form);
+                EditorUtilities.AddValueListPreset(presets, "", form);
                 presets.Clear();
                 for(var value = new decimal(500); value <= new decimal(7000); value += new decimal(250))
                 {
                     presets.Add(value);
                 }
-                EditorUtilities.smethod_2440(presets, "", form);
+                EditorUtilities.AddValueListPreset(presets, "", form);
                 presets.Clear();
                 for(var value = new decimal(400); value <= new decimal(8200); value += new decimal(300))
                 {
                     presets.Add(value);
                 }
-                EditorUtilities.smethod_2440(presets, "", form);
+                EditorUtilities.AddValueListPreset(presets, "", form);
                 if(form.ShowDialog(this) == DialogResult.OK)
                 {
-                    EditorUtilities.smethod_2725().method_10(EditorUtilities.smethod_968(form));
-                    EditorUtilities.smethod_3179(this);
+                    EditorUtilities.smethod_2725().method_10(EditorUtilities.GetEnteredValues(form));
+                    EditorUtilities.ShowVirtualVe(this);
                 }
             }
         }
 
         private void ResetValues()
         {
-            EditorUtilities.smethod_2025(false, this);
+            EditorUtilities.SetToolbarsEnabled(false, this);
             return;
         }
 
         private void ResetAllValues()
         {
-            EditorUtilities.smethod_2025(true, this);
+            EditorUtilities.SetToolbarsEnabled(true, this);
             return;
         }
 
         private bool ApplyDisplayMode(ViewAction mode)
         {
-            return EditorUtilities.smethod_2048(TableControl, mode);
+            return EditorUtilities.ShowCurrentCell(TableControl, mode);
         }
 
         private bool RefreshChangeState()
@@ -425,10 +425,10 @@ namespace ns9
 
         private void CommitChanges()
         {
-            EditorUtilities.smethod_559(TableControl);
+            EditorUtilities.ClearUndoHistory(TableControl);
             SaveButton.Enabled = false;
-            EditorUtilities.smethod_2237(Project);
-            EditorUtilities.smethod_3179(this);
+            EditorUtilities.UndoVirtualVeChanges(Project);
+            EditorUtilities.ShowVirtualVe(this);
         }
 
         private void MarkModified()
@@ -440,7 +440,7 @@ namespace ns9
 
         private bool QueryProjectState()
         {
-            return EditorUtilities.smethod_3073(Project);
+            return EditorUtilities.HasVirtualVeTables(Project);
         }
 
         protected override void Dispose(bool disposing)

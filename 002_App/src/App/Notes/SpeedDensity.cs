@@ -101,7 +101,7 @@ namespace App.Notes
 			{
 				pressures.Add(n * stepKPa);
 			}
-			IAxisValue rpmUnit = EditorUtilities.smethod_3302("rpm");
+			IAxisValue rpmUnit = EditorUtilities.GetUnitBySymbol("rpm");
 			Amount[] rows = pressures.ConvertAll(p => new Amount(p, Frequency.class878_1)).ToArray();
 			Amount[] columns = Array.ConvertAll(table.double_3, r => new Amount(r, rpmUnit));
 			Amount[,] cells = new Amount[rows.Length, columns.Length];
@@ -114,7 +114,7 @@ namespace App.Notes
 				}
 				for (int i = 0; i < rows.Length; i++)
 				{
-					double value = EditorUtilities.smethod_3307(table.double_2, ve, pressures[i]);
+					double value = EditorUtilities.Interpolate(table.double_2, ve, pressures[i]);
 					cells[i, j] = new Amount(smethod_1(value, multiplier.imethod_4(Percentage.class878_0), displacement.imethod_4(Duration.class878_4), table.double_3[j], pressures[i]), Struct148.class878_1);
 				}
 			}
@@ -133,7 +133,7 @@ namespace App.Notes
 			double[] pressures = Array.ConvertAll(airflow.class1013_0.gparam_0, a => a.imethod_2(Frequency.class878_1));
 			double share = multiplier.imethod_4(Percentage.class878_0);
 			double litres = displacement.imethod_4(Duration.class878_4);
-			double[,] ve = EditorUtilities.smethod_3304(model, table);
+			double[,] ve = EditorUtilities.ReadTableValues(model, table);
 			for (int j = 0; j < table.int_2; j++)
 			{
 				double[] flows = new double[pressures.Length];
@@ -155,7 +155,7 @@ namespace App.Notes
 					double unit = smethod_1(100.0, share, litres, table.double_3[j], table.double_2[b]);
 					if (edited && unit > 0.0)
 					{
-						ve[b, j] = EditorUtilities.smethod_3307(pressures, flows, table.double_2[b]) / unit * 100.0;
+						ve[b, j] = EditorUtilities.Interpolate(pressures, flows, table.double_2[b]) / unit * 100.0;
 					}
 				}
 			}
@@ -164,7 +164,7 @@ namespace App.Notes
 				DataSource other = EditorUtilities.FindTable(model, id);
 				if (other != null && other.int_1 == table.int_1 && other.int_2 == table.int_2)
 				{
-					EditorUtilities.smethod_3306(model, other, ve);
+					EditorUtilities.WriteTableValues(model, other, ve);
 				}
 			}
 		}

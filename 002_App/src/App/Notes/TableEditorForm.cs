@@ -127,7 +127,7 @@ namespace App.Notes
 
 		public TableEditorForm()
 		{
-			EditorUtilities.smethod_1416(this);
+			EditorUtilities.InitializeSpeedDensity(this);
 		}
 
 		/// <summary>
@@ -140,7 +140,7 @@ namespace App.Notes
 			Cursor.Current = Cursors.WaitCursor;
 			this.model = model;
 			this.TableGrid.bool_2 = true;
-			this.options = EditorUtilities.smethod_1140(model);
+			this.options = EditorUtilities.GetSpeedDensityScenarios(model);
 			foreach (ScenarioOption option in this.options)
 			{
 				this.OptionSelector.Items.Add(option.string_0);
@@ -154,12 +154,12 @@ namespace App.Notes
 			{
 				this.frequencyConvention = (Convention<Frequency>)calcResult.method_0();
 			}
-			this.EnabledBox.Checked = (EditorUtilities.smethod_3282(model, EditorUtilities.smethod_726(model, ColumnKeys.int_3), false) == "Enabled");
-			this.DurationBox.Text = EditorUtilities.smethod_11(model, EditorUtilities.smethod_1900(model, ColumnKeys.int_0), null, false).imethod_0().ToString(CultureInfo.CurrentCulture);
+			this.EnabledBox.Checked = (EditorUtilities.GetChoiceText(model, EditorUtilities.FindChoiceItem(model, ColumnKeys.int_3), false) == "Enabled");
+			this.DurationBox.Text = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.int_0), null, false).imethod_0().ToString(CultureInfo.CurrentCulture);
 			// The rate default of 29.91 is stated in the default convention and converted into the
 			// active one.
 			this.RateBox.Text = new Amount(29.91, Frequency.class878_3).imethod_2(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
-			Amount storedPercentage = EditorUtilities.smethod_11(model, EditorUtilities.smethod_1900(model, ColumnKeys.int_1), null, false);
+			Amount storedPercentage = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.int_1), null, false);
 			// The stored value is taken as a plain fraction and shown in the other percentage unit
 			// in the box.
 			Amount percentage = new Amount(storedPercentage.imethod_0(), Percentage.class878_0);
@@ -178,14 +178,14 @@ namespace App.Notes
 			{
 				this.FrequencyBox.Text = new Amount(5L, Frequency.class878_3).imethod_2(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
 			}
-			this.ValueBox.Text = Math.Round(EditorUtilities.smethod_11(model, EditorUtilities.smethod_1900(model, ColumnKeys.int_2), null, false).imethod_2(this.frequencyConvention)).ToString(CultureInfo.CurrentCulture);
+			this.ValueBox.Text = Math.Round(EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.int_2), null, false).imethod_2(this.frequencyConvention)).ToString(CultureInfo.CurrentCulture);
 			// Must run after every input box is filled, because it parses them all.
 			this.RecalculateTable();
 			EditorUtilities.AttachSpeedDensityInputHandlers(this);
-			EditorUtilities.smethod_1525(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
-			EditorUtilities.smethod_2680(this.TableGrid, true, true);
+			EditorUtilities.UpdateChartVisibility(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
+			EditorUtilities.SetAxesEditable(this.TableGrid, true, true);
 			// The grid callbacks are wired last so none fires against a half-initialized form.
-			EditorUtilities.smethod_1856(() => this.HasStoredTable(), null, this.TableGrid, null, null);
+			EditorUtilities.AttachEditHandlers(() => this.HasStoredTable(), null, this.TableGrid, null, null);
 			this.TableGrid.method_4(new Action<C1FlexGrid, int, int, int, int>(this.method_25));
 			this.TableGrid.method_5(new Action(this.ClearTable));
 			this.TableGrid.method_6(new Action(this.RestoreTable));
@@ -199,7 +199,7 @@ namespace App.Notes
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			EditorUtilities.smethod_3264(this.TableGrid);
+			EditorUtilities.RedrawChart(this.TableGrid);
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)
@@ -316,17 +316,17 @@ namespace App.Notes
 
 		internal void OnShowLevel1Clicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2907(this, 1);
+			EditorUtilities.ShowTab(this, 1);
 		}
 
 		internal void OnShowLevel2Clicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2907(this, 2);
+			EditorUtilities.ShowTab(this, 2);
 		}
 
 		internal void OnShowLevel3Clicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2907(this, 3);
+			EditorUtilities.ShowTab(this, 3);
 		}
 
 		/// <summary>
@@ -344,7 +344,7 @@ namespace App.Notes
 			this.ThirdViewButton.Checked = false;
 			this.FirstOverlayButton.Checked = true;
 			this.SecondOverlayButton.Checked = false;
-			EditorUtilities.smethod_1525(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
 		}
 
 		internal void OnSecondViewChecked(object sender, EventArgs e)
@@ -358,7 +358,7 @@ namespace App.Notes
 			this.ThirdViewButton.Checked = false;
 			this.FirstOverlayButton.Checked = true;
 			this.SecondOverlayButton.Checked = true;
-			EditorUtilities.smethod_1525(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
 		}
 
 		internal void OnThirdViewChecked(object sender, EventArgs e)
@@ -372,7 +372,7 @@ namespace App.Notes
 			this.ThirdViewButton.Checked = true;
 			this.FirstOverlayButton.Checked = true;
 			this.SecondOverlayButton.Checked = true;
-			EditorUtilities.smethod_1525(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
 		}
 
 		/// <summary>
@@ -385,7 +385,7 @@ namespace App.Notes
 			{
 				this.FirstOverlayButton.Checked = true;
 				this.SecondOverlayButton.Checked = false;
-				EditorUtilities.smethod_1525(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
+				EditorUtilities.UpdateChartVisibility(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
 				return;
 			}
 		}
@@ -408,54 +408,54 @@ namespace App.Notes
 				this.FirstOverlayButton.Checked = true;
 				this.SecondOverlayButton.Checked = true;
 			}
-			EditorUtilities.smethod_1525(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
+			EditorUtilities.UpdateChartVisibility(this.TableGrid, this.FirstViewButton.Checked, this.SecondViewButton.Checked, this.ThirdViewButton.Checked, this.FirstOverlayButton.Checked, this.SecondOverlayButton.Checked, false);
 		}
 
 		internal void OnPreviousPageClicked(object sender, EventArgs e)
 		{
 			// The page index is a byte, so stepping below zero or above 255 wraps around as an int
 			// passed on.
-			EditorUtilities.smethod_3040(this.TableGrid.method_0().byte_0 - 1, this);
+			EditorUtilities.SetDecimals(this.TableGrid.method_0().byte_0 - 1, this);
 		}
 
 		internal void OnNextPageClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_3040(this.TableGrid.method_0().byte_0 + 1, this);
+			EditorUtilities.SetDecimals(this.TableGrid.method_0().byte_0 + 1, this);
 		}
 
 		internal void OnExpandAllClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2533(this.TableGrid, true, true);
+			EditorUtilities.FillSelection(this.TableGrid, true, true);
 		}
 
 		internal void OnExpandRowsClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2533(this.TableGrid, true, false);
+			EditorUtilities.FillSelection(this.TableGrid, true, false);
 		}
 
 		internal void OnExpandColumnsClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2533(this.TableGrid, false, true);
+			EditorUtilities.FillSelection(this.TableGrid, false, true);
 		}
 
 		internal void OnFocusAllClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_181(this.TableGrid, true, true);
+			EditorUtilities.SmoothSelection(this.TableGrid, true, true);
 		}
 
 		internal void OnFocusRowsClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_181(this.TableGrid, true, false);
+			EditorUtilities.SmoothSelection(this.TableGrid, true, false);
 		}
 
 		internal void OnFocusColumnsClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_181(this.TableGrid, false, true);
+			EditorUtilities.SmoothSelection(this.TableGrid, false, true);
 		}
 
 		internal void OnCloseClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_534(this);
+			EditorUtilities.CloseSpeedDensityWindow(this);
 		}
 
 		/// <summary>
@@ -481,7 +481,7 @@ namespace App.Notes
 			Calculation<Amount, Amount> calculation = this.TableGrid.method_63<Amount, Amount>();
 			bool[,] array = this.TableGrid.method_62();
 			Calculator.smethod_0(this.model, this.options[this.OptionSelector.SelectedIndex], this.EnabledBox.Checked, percentage, rate, duration, calculation, array);
-			EditorUtilities.smethod_559(this.TableGrid);
+			EditorUtilities.ClearUndoHistory(this.TableGrid);
 			this.CalculateButton.Enabled = false;
 			// Recomputes from the stored data so the grid matches what was saved; this also turns
 			// Save off.
@@ -490,17 +490,17 @@ namespace App.Notes
 
 		private void ClearTable()
 		{
-			EditorUtilities.smethod_1662(this, false);
+			EditorUtilities.SetToolbarsEnabled(this, false);
 		}
 
 		private void RestoreTable()
 		{
-			EditorUtilities.smethod_1662(this, true);
+			EditorUtilities.SetToolbarsEnabled(this, true);
 		}
 
 		private bool SetGridState(ViewAction mode)
 		{
-			return EditorUtilities.smethod_2048(this.TableGrid, mode);
+			return EditorUtilities.ShowCurrentCell(this.TableGrid, mode);
 		}
 
 		/// <summary>
@@ -522,14 +522,14 @@ namespace App.Notes
 		/// </summary>
 		private void ResetStoredTable()
 		{
-			EditorUtilities.smethod_559(this.TableGrid);
+			EditorUtilities.ClearUndoHistory(this.TableGrid);
 			this.CalculateButton.Enabled = false;
 			ScenarioOption option = this.options[this.OptionSelector.SelectedIndex];
-			EditorUtilities.smethod_2176(this.model, EditorUtilities.FindTable(this.model, option.int_0));
-			EditorUtilities.smethod_2176(this.model, EditorUtilities.FindTable(this.model, option.int_4));
-			EditorUtilities.smethod_2176(this.model, EditorUtilities.FindTable(this.model, option.int_1));
-			EditorUtilities.smethod_2176(this.model, EditorUtilities.FindTable(this.model, option.int_2));
-			EditorUtilities.smethod_2176(this.model, EditorUtilities.FindTable(this.model, option.int_3));
+			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.int_0));
+			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.int_4));
+			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.int_1));
+			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.int_2));
+			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.int_3));
 			this.RecalculateTable();
 		}
 
@@ -545,7 +545,7 @@ namespace App.Notes
 		private bool HasStoredTable()
 		{
 			ScenarioOption option = this.options[this.OptionSelector.SelectedIndex];
-			return EditorUtilities.smethod_2193(option.int_0, this.model) || (EditorUtilities.smethod_2193(option.int_4, this.model) || (EditorUtilities.smethod_2193(option.int_1, this.model) || (EditorUtilities.smethod_2193(option.int_2, this.model) || EditorUtilities.smethod_2193(option.int_3, this.model))));
+			return EditorUtilities.HasTable(option.int_0, this.model) || (EditorUtilities.HasTable(option.int_4, this.model) || (EditorUtilities.HasTable(option.int_1, this.model) || (EditorUtilities.HasTable(option.int_2, this.model) || EditorUtilities.HasTable(option.int_3, this.model))));
 		}
 
 		protected override void Dispose(bool disposing)
