@@ -21,7 +21,7 @@ internal sealed class Form44 : Form
 		this.KeepRecentCheckBox.Checked = EditorUtilities.smethod_2521(display);
 		this.ReopenLastCheckBox.Checked = EditorUtilities.smethod_3020(display);
 		this.ShareModeCheckBox.Checked = EditorUtilities.smethod_1444(suite);
-		this.ReadFolderTextBox.Text = EditorUtilities.smethod_1030(suite);
+		this.ReadFolderTextBox.Text = EditorUtilities.GetReadFolder(suite);
 	}
 
 	private void InitializeComponent()

@@ -64,8 +64,8 @@ namespace App.Tests
 			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-archive");
 			ns50.ArchiveWriter archive = new ns50.ArchiveWriter(folder);
 			archive.dictionary_0[ns60.EditorUtilities.smethod_1080(known)] = new DateTime(2020, 1, 2);
-			ns60.EditorUtilities.smethod_701(archive);
-			using (ns35.Form35 form = new ns35.Form35(new[] { known }, ns60.EditorUtilities.smethod_645(new[] { known }, folder)))
+			ns60.EditorUtilities.SaveArchive(archive);
+			using (ns35.Form35 form = new ns35.Form35(new[] { known }, ns60.EditorUtilities.GetFirstSeenTimes(new[] { known }, folder)))
 			{
 				Assert.Equal("1234", form.EntryView.Items[0].SubItems[1].Text);
 				Assert.Equal(new DateTime(2020, 1, 2).ToString("g"), form.EntryView.Items[0].SubItems[2].Text);
@@ -77,7 +77,7 @@ namespace App.Tests
 		{
 			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-read-" + Guid.NewGuid().ToString("N"));
 			System.IO.Directory.CreateDirectory(folder);
-			ns60.EditorUtilities.smethod_1148(ns60.EditorUtilities.smethod_47(), folder);
+			ns60.EditorUtilities.SetReadFolder(ns60.EditorUtilities.smethod_47(), folder);
 			string saved = null;
 			using (ns52.Form41 form = NewReader(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), folder))
 			{
@@ -185,11 +185,11 @@ namespace App.Tests
 			device.ilist_0.Add(new ns60.ModuleEntry(0, new byte[] { 0, 0, 1, 2, 3 }));
 			list.ilist_0.Add(device);
 			ns15.ProjectModel tune = new ns15.ProjectModel(list);
-			Assert.False(ns60.EditorUtilities.smethod_621(tune));
+			Assert.False(ns60.EditorUtilities.ApplyChecksums(tune));
 			list.dictionary_0[ns60.SettingKey.Checksum] = "1";
-			Assert.Equal(1, (byte)ns60.EditorUtilities.smethod_1441(tune));
-			Assert.True(ns60.EditorUtilities.smethod_621(tune));
-			Assert.Equal(0, (byte)ns60.EditorUtilities.smethod_1441(tune));
+			Assert.Equal(1, (byte)ns60.EditorUtilities.ValidateChecksums(tune));
+			Assert.True(ns60.EditorUtilities.ApplyChecksums(tune));
+			Assert.Equal(0, (byte)ns60.EditorUtilities.ValidateChecksums(tune));
 		}
 
 		[Fact]

@@ -251,10 +251,10 @@ namespace ns0
 			// ExportValidatedTune uses the same two checks but blocks on either one.
 			if (MessageBox.Show("Would you like the data to be checksummed first?", "Export", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				if (ns60.EditorUtilities.smethod_621(this.currentTune))
+				if (ns60.EditorUtilities.ApplyChecksums(this.currentTune))
 				{
 					// Any non-zero result from validation counts as a failure. Only zero passes.
-					if ((byte)ns60.EditorUtilities.smethod_1441(this.currentTune) != 0)
+					if ((byte)ns60.EditorUtilities.ValidateChecksums(this.currentTune) != 0)
 					{
 						MessageBox.Show("Validate checksum failed. Be warned that the exported data may be corrupt.", "Export", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
@@ -308,13 +308,13 @@ namespace ns0
 			Cursor.Current = Cursors.WaitCursor;
 			// In this path both checksum checks are mandatory. Each early return puts the saved
 			// cursor back first.
-			if (!ns60.EditorUtilities.smethod_621(this.currentTune))
+			if (!ns60.EditorUtilities.ApplyChecksums(this.currentTune))
 			{
 				MessageBox.Show("Checksum failed. You will be unable to export this file.", "Export", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				Cursor.Current = current;
 				return;
 			}
-			if ((byte)ns60.EditorUtilities.smethod_1441(this.currentTune) != 0)
+			if ((byte)ns60.EditorUtilities.ValidateChecksums(this.currentTune) != 0)
 			{
 				MessageBox.Show("Validate checksum failed. You will be unable to export this file.", "Export", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				Cursor.Current = current;
@@ -1103,7 +1103,7 @@ namespace ns0
 
 		internal void ShowVehicleInfo(object sender, EventArgs e)
 		{
-			using (ns35.Form35 form = new ns35.Form35(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns60.EditorUtilities.smethod_645(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1)))
+			using (ns35.Form35 form = new ns35.Form35(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns60.EditorUtilities.GetFirstSeenTimes(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1)))
 			{
 				form.ShowDialog(this);
 			}
@@ -1190,7 +1190,7 @@ namespace ns0
 					}
 					if (changed)
 					{
-						ns60.EditorUtilities.smethod_701(archive);
+						ns60.EditorUtilities.SaveArchive(archive);
 					}
 				}
 			}

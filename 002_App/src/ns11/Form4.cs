@@ -39,7 +39,7 @@ namespace ns11
 		internal Button ActionButton;
 		public Form4()
 		{
-			EditorUtilities.smethod_2766(this);
+			EditorUtilities.InitializeTranslationForm(this);
 			StatusLabel.Text = null;
 			ErrorLabel.Text = null;
 			// Progress is polled every 50 ms rather than pushed to the UI on each report.
@@ -234,7 +234,7 @@ namespace ns11
 												}
 												// Padding goes before the module data, so the file
 												// starts with the pad bytes.
-												byte[] merged = EditorUtilities.smethod_2840(new byte[][]
+												byte[] merged = EditorUtilities.ConcatBytes(new byte[][]
 												{
 													padding,
 													(byte[])current.Value
@@ -270,7 +270,7 @@ namespace ns11
 												// Secondary padding is always zero bytes; the pad
 												// byte option is not applied here.
 												byte[] slavePadding = new byte[(int)response[(ResponseKey)(1837575700 + ((int)current.Key - 1639130600))]];
-												byte[] slaveMerged = EditorUtilities.smethod_2840(new byte[][]
+												byte[] slaveMerged = EditorUtilities.ConcatBytes(new byte[][]
 												{
 													slavePadding,
 													(byte[])current.Value

@@ -20,7 +20,7 @@ namespace ns15
 
 		public VinLicenseForm()
 		{
-			EditorUtilities.smethod_474(this);
+			EditorUtilities.InitializeVinDialog(this);
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)
@@ -64,7 +64,7 @@ namespace ns15
 					int selectionStart = this.LicenseCombo.SelectionStart;
 					// When the value already holds 17 characters, the character after the caret is
 					// removed so the typed one replaces it, as in overwrite mode.
-					if (EditorUtilities.smethod_2583(this).Length >= 17)
+					if (EditorUtilities.GetEnteredVin(this).Length >= 17)
 					{
 						ComboBox comboBox = this.LicenseCombo;
 						comboBox.Text = comboBox.Text.Substring(0, this.LicenseCombo.SelectionStart) + this.LicenseCombo.Text.Substring(this.LicenseCombo.SelectionStart + 1, this.LicenseCombo.Text.Length - (this.LicenseCombo.SelectionStart + 1));
@@ -82,19 +82,19 @@ namespace ns15
 			int selectionStart = this.LicenseCombo.SelectionStart;
 			// A full 17-character value gets the text from SoftwareVersion.method_3 added after "
 			// - ". A shorter value is completed from the first list item that starts with it.
-			if (EditorUtilities.smethod_2583(this).Length >= 17)
+			if (EditorUtilities.GetEnteredVin(this).Length >= 17)
 			{
-				SoftwareVersion @class = new SoftwareVersion(EditorUtilities.smethod_2583(this));
-				this.LicenseCombo.Text = EditorUtilities.smethod_2583(this) + " - " + @class.method_3();
+				SoftwareVersion @class = new SoftwareVersion(EditorUtilities.GetEnteredVin(this));
+				this.LicenseCombo.Text = EditorUtilities.GetEnteredVin(this) + " - " + @class.method_3();
 			}
 			else
 			{
-				this.LicenseCombo.Text = EditorUtilities.smethod_2583(this);
+				this.LicenseCombo.Text = EditorUtilities.GetEnteredVin(this);
 				foreach (object obj in this.LicenseCombo.Items)
 				{
-					if (obj.ToString().StartsWith(EditorUtilities.smethod_2583(this)))
+					if (obj.ToString().StartsWith(EditorUtilities.GetEnteredVin(this)))
 					{
-						this.LicenseCombo.Text = EditorUtilities.smethod_2583(this) + obj.ToString().Substring(EditorUtilities.smethod_2583(this).Length, obj.ToString().Length - EditorUtilities.smethod_2583(this).Length);
+						this.LicenseCombo.Text = EditorUtilities.GetEnteredVin(this) + obj.ToString().Substring(EditorUtilities.GetEnteredVin(this).Length, obj.ToString().Length - EditorUtilities.GetEnteredVin(this).Length);
 						break;
 					}
 				}

@@ -28,7 +28,7 @@ namespace ns45
                 int done = index;
                 this.Invoke(new MethodInvoker(delegate
                 {
-                    EditorUtilities.smethod_1393(row, Control21.ItemStatus.InProgress);
+                    EditorUtilities.SetRowStatus(row, Control21.ItemStatus.InProgress);
                 }));
                 IList<ModuleEntry> segments = this.mADL.ReadMemory(controller, delegate(int percent)
                 {
@@ -41,7 +41,7 @@ namespace ns45
                 {
                     this.Invoke(new MethodInvoker(delegate
                     {
-                        EditorUtilities.smethod_1393(row, this.requestAbort ? Control21.ItemStatus.Skipped : Control21.ItemStatus.Failed);
+                        EditorUtilities.SetRowStatus(row, this.requestAbort ? Control21.ItemStatus.Skipped : Control21.ItemStatus.Failed);
                     }));
                     if (this.requestAbort)
                     {
@@ -57,7 +57,7 @@ namespace ns45
                 this.busWork.ilist_0.Add(device);
                 this.Invoke(new MethodInvoker(delegate
                 {
-                    EditorUtilities.smethod_1393(row, Control21.ItemStatus.Completed);
+                    EditorUtilities.SetRowStatus(row, Control21.ItemStatus.Completed);
                 }));
             }
             this.Invoke(new MethodInvoker(delegate

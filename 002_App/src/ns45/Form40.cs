@@ -59,7 +59,7 @@ namespace ns45
 
         protected Form40()
         {
-            EditorUtilities.smethod_1730(this);
+            EditorUtilities.InitializeControllerReader(this);
         }
         public Form40(IConnectionSource adl, IConverterHost hyper, Func<IList<int>, bool> isGroupBootValid): base(adl, hyper)
         {
@@ -68,7 +68,7 @@ namespace ns45
                 throw new ArgumentNullException();
             }
 
-            EditorUtilities.smethod_1730(this);
+            EditorUtilities.InitializeControllerReader(this);
             this.isGroupBootValid = isGroupBootValid;
         }
 
@@ -123,8 +123,8 @@ namespace ns45
         }
         protected override void RefreshControllers()
         {
-            this.VinLabel.Text = "VIN: " + (!string.IsNullOrEmpty(this.Vin) ? this.Vin : EditorUtilities.smethod_719(this.selectedControllers));
-            EditorUtilities.smethod_258(this.selectedControllers);
+            this.VinLabel.Text = "VIN: " + (!string.IsNullOrEmpty(this.Vin) ? this.Vin : EditorUtilities.GetVehicleVin(this.selectedControllers));
+            EditorUtilities.MoveEngineControllerFirst(this.selectedControllers);
             Control previous = this.controllerPanel;
             foreach (ModuleDescriptor current in this.selectedControllers)
             {
@@ -163,7 +163,7 @@ namespace ns45
                 {
                     continue;
                 }
-                EcuProtocol controller = EditorUtilities.smethod_944(current);
+                EcuProtocol controller = EditorUtilities.FindKnownController(current);
                 // When no controller is found, subclasses may supply one through
                 // ApplyControllerData. If it stays null, the row's Controller is what OnReadClick
                 // checks when it reports unknown controllers.
@@ -179,7 +179,7 @@ namespace ns45
                 // borders overlap instead of doubling. The first row is placed against
                 // controllerPanel.
                 control.Top = previous.Bottom - 1;
-                EditorUtilities.smethod_2563(current, controller, control);
+                EditorUtilities.BindFoundControllerRow(current, controller, control);
                 previous = control;
                 if (this.Owner != null)
                 {
@@ -202,10 +202,10 @@ namespace ns45
             try
             {
                 this.ClearControllers();
-                EditorUtilities.smethod_1194(this.statusDisplay);
+                EditorUtilities.ClearStatus(this.statusDisplay);
                 if (this.hyper != null)
                 {
-                    this.hyper.imethod_12(EditorUtilities.smethod_2522() + " " + EditorUtilities.smethod_264() + ": Controller Reader Gather Info");
+                    this.hyper.imethod_12(EditorUtilities.GetApplicationName() + " " + EditorUtilities.GetVersion() + ": Controller Reader Gather Info");
                 }
                 Form39.ExecutionResult connState = base.Conn;
                 if (connState != Form39.ExecutionResult.Good)
@@ -217,9 +217,9 @@ namespace ns45
                     Form39.TargetCheck targetCheck = base.CheckTarget(null);
                     if (targetCheck != Form39.TargetCheck.None)
                     {
-                        this.statusDisplay.DisplayError(EditorUtilities.smethod_831(this, targetCheck));
+                        this.statusDisplay.DisplayError(EditorUtilities.DescribeTargetCheck(this, targetCheck));
                     }
-                    EditorUtilities.smethod_2374(this);
+                    EditorUtilities.FocusReadButton(this);
                 }
             }
             finally
@@ -234,17 +234,17 @@ namespace ns45
             this.gatherButton.Enabled = false;
             this.readButton.Enabled = false;
             this.actionButton.Enabled = false;
-            EditorUtilities.smethod_1194(this.statusDisplay);
+            EditorUtilities.ClearStatus(this.statusDisplay);
             foreach (object control in this.Controls)
             {
                 if (control is Control21)
                 {
-                    EditorUtilities.smethod_1393(control as Control21, Control21.ItemStatus.None);
+                    EditorUtilities.SetRowStatus(control as Control21, Control21.ItemStatus.None);
                 }
             }
             if (this.hyper != null)
             {
-                this.hyper.imethod_12(EditorUtilities.smethod_2522() + " " + EditorUtilities.smethod_264() + ": Controller Reader Read");
+                this.hyper.imethod_12(EditorUtilities.GetApplicationName() + " " + EditorUtilities.GetVersion() + ": Controller Reader Read");
             }
             Form39.ExecutionResult connState = base.Conn;
             if (connState != Form39.ExecutionResult.Good)
@@ -262,11 +262,11 @@ namespace ns45
                 Form39.TargetCheck targetCheck = base.CheckTarget(null);
                 if (targetCheck != Form39.TargetCheck.None)
                 {
-                    this.statusDisplay.DisplayError(EditorUtilities.smethod_831(this, targetCheck));
+                    this.statusDisplay.DisplayError(EditorUtilities.DescribeTargetCheck(this, targetCheck));
                     this.gatherButton.Enabled = true;
                     this.readButton.Enabled = true;
                     this.actionButton.Enabled = true;
-                    EditorUtilities.smethod_2374(this);
+                    EditorUtilities.FocusReadButton(this);
                     return;
                 }
             }
@@ -278,7 +278,7 @@ namespace ns45
                     this.gatherButton.Enabled = true;
                     this.readButton.Enabled = true;
                     this.actionButton.Enabled = true;
-                    EditorUtilities.smethod_2374(this);
+                    EditorUtilities.FocusReadButton(this);
                     return;
                 }
             }
@@ -287,7 +287,7 @@ namespace ns45
             this.actionButton.Text = "Abort";
             this.actionButton.Enabled = true;
             this.mWorker = new BackgroundWorker();
-            this.busWork = new DeviceList(EditorUtilities.smethod_2522() + " " + EditorUtilities.smethod_264());
+            this.busWork = new DeviceList(EditorUtilities.GetApplicationName() + " " + EditorUtilities.GetVersion());
             // Each selected kind is ORed into serials, so it must be a flag-style kind. Requests
             // are appended in selection order.
             this.busWork.dictionary_0[SettingKey.Checksum] = this.mADL.AllowsChecksum();
@@ -336,7 +336,7 @@ namespace ns45
 
         private void backgroundWorker_0_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            EditorUtilities.smethod_2374(this);
+            EditorUtilities.FocusReadButton(this);
             this.gatherButton.Enabled = true;
             this.readButton.Enabled = true;
             this.actionButton.Enabled = true;

@@ -90,7 +90,7 @@ namespace ns47
 
 		public Control21()
 		{
-			EditorUtilities.smethod_1813(this);
+			EditorUtilities.InitializeControllerRow(this);
 		}
 
 		public bool IsWriting
@@ -107,7 +107,7 @@ namespace ns47
 
 		internal void OnControllerSelectionChanged(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_197(this, (this.ControllerComboBox.SelectedItem as EcuProtocol));
+			EditorUtilities.SetRowController(this, (this.ControllerComboBox.SelectedItem as EcuProtocol));
 		}
 
 		public bool IsChecked

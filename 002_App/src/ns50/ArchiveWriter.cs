@@ -7,7 +7,7 @@ namespace ns50
 {
 	/// <summary>
 	/// The archive of controllers in the program's data folder: for each controller key, when the
-	/// program first met it. Read when made; EditorUtilities.smethod_701 writes it back.
+	/// program first met it. Read when made; EditorUtilities.SaveArchive writes it back.
 	/// </summary>
 	internal sealed class ArchiveWriter
 	{

@@ -34,7 +34,7 @@ namespace ns52
             {
                 throw new ArgumentNullException();
             }
-            EditorUtilities.smethod_2643(this);
+            EditorUtilities.AddReaderStatusLabel(this);
             this.controllers = controllers;
             this.archiveWriter = archiveWriter;
             this.statusLabel.Text = null;
@@ -63,15 +63,15 @@ namespace ns52
             if (ecuConnection != null)
             {
                 // In these modes the work runs on a background worker while a modal progress form
-                // blocks the dialog. The completion handler calls smethod_2121 with true to
+                // blocks the dialog. The completion handler calls SetProgressDone with true to
                 // release it, and the method then returns without reaching the base operation.
-                if (mode == ImportMode.const_4 || mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && (EditorUtilities.smethod_1309(ecuConnection) || ecuConnection.method_7())))
+                if (mode == ImportMode.const_4 || mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && (EditorUtilities.IsFirmwareOutdated(ecuConnection) || ecuConnection.method_7())))
                 {
                     ns29.ProgressForm progressForm = new ns29.ProgressForm();
-                    EditorUtilities.smethod_2121(progressForm, false);
+                    EditorUtilities.SetProgressDone(progressForm, false);
                     BackgroundWorker backgroundWorker = new BackgroundWorker();
-                    backgroundWorker.DoWork += (sender, e) => EditorUtilities.smethod_2321(progressForm, ecuConnection);
-                    backgroundWorker.RunWorkerCompleted += (sender, e) => EditorUtilities.smethod_2121(progressForm, true);
+                    backgroundWorker.DoWork += (sender, e) => EditorUtilities.UpdateFirmware(progressForm, ecuConnection);
+                    backgroundWorker.RunWorkerCompleted += (sender, e) => EditorUtilities.SetProgressDone(progressForm, true);
                     backgroundWorker.RunWorkerAsync();
                     progressForm.ShowDialog();
                     return Form39.ExecutionResult.const_1;
@@ -83,8 +83,8 @@ namespace ns52
                     // even when the controller turns out to be unknown.
                     if (ecuConnection.method_14(out attachments))
                     {
-                        EditorUtilities.smethod_2155(this.archiveWriter, new ArchiveInfo(ecuConnection.imethod_7(), attachments, EditorUtilities.smethod_1846(this.archiveWriter.string_0)));
-                        EditorUtilities.smethod_701(this.archiveWriter);
+                        EditorUtilities.smethod_2155(this.archiveWriter, new ArchiveInfo(ecuConnection.imethod_7(), attachments, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.string_0)));
+                        EditorUtilities.SaveArchive(this.archiveWriter);
                     }
                     // An unknown controller stops the read here with const_4, before any block
                     // table is requested.
@@ -135,13 +135,13 @@ namespace ns52
                 {
                     // This is the same modal background-worker pattern as the controller branch,
                     // here for the vehicle interface.
-                    if (mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && EditorUtilities.smethod_1197(vehicleConnection)))
+                    if (mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && EditorUtilities.NeedsFirmwareUpdate(vehicleConnection)))
                     {
                         ns29.ProgressForm progressForm = new ns29.ProgressForm();
-                        EditorUtilities.smethod_2779(false, progressForm);
+                        EditorUtilities.SetProgressDone(false, progressForm);
                         BackgroundWorker backgroundWorker2 = new BackgroundWorker();
-                        backgroundWorker2.DoWork += (sender, e) => EditorUtilities.smethod_1770(progressForm, vehicleConnection);
-                        backgroundWorker2.RunWorkerCompleted += (sender, e) => EditorUtilities.smethod_2779(true, progressForm);
+                        backgroundWorker2.DoWork += (sender, e) => EditorUtilities.UpdateFirmware(progressForm, vehicleConnection);
+                        backgroundWorker2.RunWorkerCompleted += (sender, e) => EditorUtilities.SetProgressDone(true, progressForm);
                         backgroundWorker2.RunWorkerAsync();
                         progressForm.ShowDialog();
                         return Form39.ExecutionResult.const_1;
@@ -153,7 +153,7 @@ namespace ns52
                     IAttachment[] array;
                     if (vehicleConnection.method_15(out array))
                     {
-                        ArchiveInfo archiveInfo = new ArchiveInfo(vehicleConnection.imethod_7(), array, EditorUtilities.smethod_1846(this.archiveWriter.string_0));
+                        ArchiveInfo archiveInfo = new ArchiveInfo(vehicleConnection.imethod_7(), array, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.string_0));
                         if (layout != null)
                         {
                             archiveInfo.uint_0 = layout.method_0();
@@ -161,15 +161,15 @@ namespace ns52
                             archiveInfo.uint_2 = layout.method_4();
                         }
                         EditorUtilities.smethod_2155(this.archiveWriter, archiveInfo);
-                        EditorUtilities.smethod_701(this.archiveWriter);
+                        EditorUtilities.SaveArchive(this.archiveWriter);
                     }
                     EditorUtilities.smethod_3054(vehicleConnection);
                     uint num;
-                    if (EditorUtilities.smethod_2004(out num, vehicleConnection))
+                    if (EditorUtilities.TryGetInterfaceRevision(out num, vehicleConnection))
                     {
                         // This parses the identifier as an unsigned integer, so a non-numeric
                         // identifier throws FormatException here.
-                        EditorUtilities.smethod_2411((ushort)num, uint.Parse(vehicleConnection.imethod_7()));
+                        EditorUtilities.SaveInterfaceRevision((ushort)num, uint.Parse(vehicleConnection.imethod_7()));
                     }
                     TimeSpan timeSpan;
                     if (vehicleConnection.vmethod_3(out timeSpan) && timeSpan.Ticks == 0L)
@@ -198,7 +198,7 @@ namespace ns52
             SessionLauncher launcher = new SessionLauncher(this.mADL, this.hyper);
             launcher.method_6(this.selectedControllers, null);
             ModelOption option = new ModelOption(this.selectedControllers);
-            SoftwareVersion version = new SoftwareVersion(EditorUtilities.smethod_719(this.selectedControllers));
+            SoftwareVersion version = new SoftwareVersion(EditorUtilities.GetVehicleVin(this.selectedControllers));
             // Module identifiers in this list skip the model prompt even when the version
             // condition below holds.
             List<ushort> list = new List<ushort>
@@ -209,7 +209,7 @@ namespace ns52
                 31020
             };
             ModuleDescriptor module = this.selectedControllers.method_6(ModuleKind.const_4);
-            bool flag = module != null && list.Contains(EditorUtilities.smethod_2062(module));
+            bool flag = module != null && list.Contains(EditorUtilities.ParseOsNumber(module));
             // The model prompt is shown only for a version that satisfies method_0 or ends in
             // "SCT!". Choosing a non-empty name replaces both the version and the option name.
             // Cancelling, or an empty name, keeps the values that were read.
@@ -218,16 +218,16 @@ namespace ns52
                 if (!flag)
                 {
                     VinLicenseForm form = new VinLicenseForm();
-                    IList<ModelOption> options = EditorUtilities.smethod_2245(EditorUtilities.smethod_47());
+                    IList<ModelOption> options = EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47());
                     List<string> names = new List<string>();
                     foreach (ModelOption current in options)
                     {
                         names.Add(current.string_0);
                     }
-                    EditorUtilities.smethod_2601(form, names);
+                    EditorUtilities.AddVinChoices(form, names);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
-                        this.Vin = EditorUtilities.smethod_2583(form);
+                        this.Vin = EditorUtilities.GetEnteredVin(form);
                         if (!string.IsNullOrEmpty(this.Vin))
                         {
                             version = new SoftwareVersion(this.Vin);
@@ -238,7 +238,7 @@ namespace ns52
             }
             // The chosen or read option is merged into the stored model list before the base
             // refresh runs. The status label shows the possibly replaced version.
-            EditorUtilities.smethod_47().method_1(ModelListBuilder.smethod_0(EditorUtilities.smethod_2245(EditorUtilities.smethod_47()), option));
+            EditorUtilities.smethod_47().method_1(ModelListBuilder.smethod_0(EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47()), option));
             this.statusLabel.Text = version.method_3();
             base.RefreshControllers();
         }
@@ -247,7 +247,7 @@ namespace ns52
         {
             // When all three conditions match, the protocol is swapped for the const_39 protocol
             // before the base handling sees it.
-            if (module.protocol.GetKind() == ns8.ModuleKind.flag_1 && module.triggerMethod.ecuRequest == 16 && EditorUtilities.smethod_989(new SoftwareVersion(module.method_0())).string_0 == "GM_V8_97_98")
+            if (module.protocol.GetKind() == ns8.ModuleKind.flag_1 && module.triggerMethod.ecuRequest == 16 && EditorUtilities.GetVehicleFamily(new SoftwareVersion(module.method_0())).string_0 == "GM_V8_97_98")
             {
                 protocol = EcuProtocolFactory.smethod_0(ItemKind.const_39);
             }
@@ -262,9 +262,9 @@ namespace ns52
         {
             foreach (ControllerEntry current in this.controllers)
             {
-                if (EditorUtilities.smethod_2141(current) == address)
+                if (EditorUtilities.GetControllerSerial(current) == address)
                 {
-                    return EditorUtilities.smethod_253(EditorUtilities.smethod_2887(current));
+                    return EditorUtilities.ToUInt16(EditorUtilities.GetControllerKindCode(current));
                 }
             }
             return base.ParseAddress(address);
@@ -272,7 +272,7 @@ namespace ns52
 
         protected override string GetOutputPath()
         {
-            return EditorUtilities.smethod_1030(EditorUtilities.smethod_47());
+            return EditorUtilities.GetReadFolder(EditorUtilities.smethod_47());
         }
 
         protected override void OnFileRead(string fileName)
@@ -282,7 +282,7 @@ namespace ns52
             // folder is left unchanged.
             if (!string.IsNullOrEmpty(directoryName))
             {
-                EditorUtilities.smethod_1148(EditorUtilities.smethod_47(), directoryName);
+                EditorUtilities.SetReadFolder(EditorUtilities.smethod_47(), directoryName);
             }
         }
 

@@ -60,7 +60,7 @@ namespace ns55
 
 		public LicenseResyncForm(ConnectionWrapper device, IConverterHost host, string tag)
 		{
-			EditorUtilities.smethod_560(this);
+			EditorUtilities.InitializeLicenseResyncForm(this);
 			this.Device = device;
 			this.Host = host;
 			this.Tag = tag;
@@ -110,7 +110,7 @@ namespace ns55
 
 		internal void OnCancelClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_1096(this);
+			EditorUtilities.CancelLicenseResync(this);
 		}
 
 		private async Task StartSyncAsync()
@@ -251,11 +251,11 @@ namespace ns55
 						if (fields.ContainsKey(ResponseKey.const_51))
 						{
 							// The dialog blocks in ShowDialog while the worker calls method_11;
-							// the worker's completion handler calls smethod_2779 with true, and
+							// the worker's completion handler calls SetProgressDone with true, and
 							// before that only false is passed.
 							Class914 payload = new Class914((byte[])fields[ResponseKey.const_51]);
 							ns29.ProgressForm form = new ns29.ProgressForm();
-							EditorUtilities.smethod_2779(false, form);
+							EditorUtilities.SetProgressDone(false, form);
 							BackgroundWorker backgroundWorker = new BackgroundWorker();
 							backgroundWorker.DoWork += delegate(object sender, DoWorkEventArgs args)
 							{
@@ -263,7 +263,7 @@ namespace ns55
 							};
 							backgroundWorker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs args)
 							{
-								EditorUtilities.smethod_2779(true, form);
+								EditorUtilities.SetProgressDone(true, form);
 							};
 							backgroundWorker.RunWorkerAsync();
 							form.ShowDialog();

@@ -66,7 +66,7 @@ namespace ns58
 
         public Form51(IDeviceContext deviceContext, IConverterHost converterHost, string identifier)
         {
-            EditorUtilities.smethod_2825(this);
+            EditorUtilities.InitializeSuiteInfoForm(this);
             this.deviceContext = deviceContext;
             this.converterHost = converterHost;
             this.identifier = identifier;

@@ -18,7 +18,7 @@ namespace ns60
 		/// <summary>
 		/// The arrays one after another in one array.
 		/// </summary>
-		internal static byte[] smethod_2840(byte[][] parts)
+		internal static byte[] ConcatBytes(byte[][] parts)
 		{
 			int length = 0;
 			foreach (byte[] part in parts)
@@ -35,7 +35,7 @@ namespace ns60
 			return result;
 		}
 
-		internal static void smethod_2766(ns11.Form4 form)
+		internal static void InitializeTranslationForm(ns11.Form4 form)
 		{
 			form.StatusLabel = NewLabel(12, 12, 336, 20);
 			form.ErrorLabel = NewLabel(12, 62, 336, 20);
@@ -109,7 +109,7 @@ namespace ns60
 		/// <summary>
 		/// Writes the archive back to its file.
 		/// </summary>
-		internal static void smethod_701(ns50.ArchiveWriter archive)
+		internal static void SaveArchive(ns50.ArchiveWriter archive)
 		{
 			List<string> lines = new List<string>();
 			foreach (KeyValuePair<string, DateTime> entry in archive.dictionary_0)
@@ -123,7 +123,7 @@ namespace ns60
 		/// <summary>
 		/// For each registered controller the archive knows, when the program first met it.
 		/// </summary>
-		internal static IDictionary<ControllerEntry, DateTime> smethod_645(IList<ControllerEntry> registered, string dataFolder)
+		internal static IDictionary<ControllerEntry, DateTime> GetFirstSeenTimes(IList<ControllerEntry> registered, string dataFolder)
 		{
 			ns50.ArchiveWriter archive = new ns50.ArchiveWriter(dataFolder);
 			Dictionary<ControllerEntry, DateTime> result = new Dictionary<ControllerEntry, DateTime>();
@@ -138,7 +138,7 @@ namespace ns60
 			return result;
 		}
 
-		internal static string smethod_1030(VehicleSettings settings)
+		internal static string GetReadFolder(VehicleSettings settings)
 		{
 			return settings.string_1;
 		}
@@ -146,13 +146,13 @@ namespace ns60
 		/// <summary>
 		/// Remembers the folder the last read tune went to, for the next one.
 		/// </summary>
-		internal static void smethod_1148(VehicleSettings settings, string folder)
+		internal static void SetReadFolder(VehicleSettings settings, string folder)
 		{
 			settings.string_1 = folder;
 			settings.method_0();
 		}
 
-		internal static IList<ModelOption> smethod_2245(VehicleSettings settings)
+		internal static IList<ModelOption> GetReadVehicles(VehicleSettings settings)
 		{
 			return settings.list_1;
 		}
@@ -160,44 +160,44 @@ namespace ns60
 		/// <summary>
 		/// Records an interface's hardware revision under its serial.
 		/// </summary>
-		internal static void smethod_2411(ushort revision, uint serial)
+		internal static void SaveInterfaceRevision(ushort revision, uint serial)
 		{
 			smethod_47().dictionary_0[serial] = revision;
 			smethod_47().method_0();
 		}
 
-		internal static string smethod_2522()
+		internal static string GetApplicationName()
 		{
 			return "Editor";
 		}
 
-		internal static string smethod_264()
+		internal static string GetVersion()
 		{
 			return typeof(EditorUtilities).Assembly.GetName().Version.ToString();
 		}
 
-		internal static void smethod_1194(ns47.Control20 display)
+		internal static void ClearStatus(ns47.Control20 display)
 		{
 			display.MessageLabel.Text = null;
 			display.ProgressBar.Value = 0;
 		}
 
-		internal static bool smethod_1197(CanProtocolInterface connection)
+		internal static bool NeedsFirmwareUpdate(CanProtocolInterface connection)
 		{
 			return connection.method_16();
 		}
 
-		internal static bool smethod_1309(EcuConnection connection)
+		internal static bool IsFirmwareOutdated(EcuConnection connection)
 		{
 			return connection.method_18();
 		}
 
-		internal static void smethod_1770(IProgress<Tuple<int, string>> form, CanProtocolInterface connection)
+		internal static void UpdateFirmware(IProgress<Tuple<int, string>> form, CanProtocolInterface connection)
 		{
 			connection.method_17(form);
 		}
 
-		internal static void smethod_2321(IProgress<Tuple<int, string>> form, EcuConnection connection)
+		internal static void UpdateFirmware(IProgress<Tuple<int, string>> form, EcuConnection connection)
 		{
 			connection.method_17(form);
 		}
@@ -210,7 +210,7 @@ namespace ns60
 		/// <summary>
 		/// The interface's hardware revision, when it tells one.
 		/// </summary>
-		internal static bool smethod_2004(out uint revision, CanProtocolInterface connection)
+		internal static bool TryGetInterfaceRevision(out uint revision, CanProtocolInterface connection)
 		{
 			revision = connection.ushort_0;
 			return revision != 0;
@@ -228,7 +228,7 @@ namespace ns60
 		/// A progress dialog in front of interface work: while the work runs it can't be closed;
 		/// when the work is done it closes.
 		/// </summary>
-		internal static void smethod_2121(ns29.ProgressForm form, bool done)
+		internal static void SetProgressDone(ns29.ProgressForm form, bool done)
 		{
 			form.CloseButton.Enabled = done;
 			if (done)
@@ -237,15 +237,15 @@ namespace ns60
 			}
 		}
 
-		internal static void smethod_2779(bool done, ns29.ProgressForm form)
+		internal static void SetProgressDone(bool done, ns29.ProgressForm form)
 		{
-			smethod_2121(form, done);
+			SetProgressDone(form, done);
 		}
 
 		/// <summary>
 		/// The folder the records of the interfaces met are kept in.
 		/// </summary>
-		internal static string smethod_1846(string dataFolder)
+		internal static string InterfaceRecordsFolder(string dataFolder)
 		{
 			return System.IO.Path.Combine(dataFolder, "Interfaces");
 		}
@@ -306,7 +306,7 @@ namespace ns60
 			}
 		}
 
-		internal static string smethod_831(ns45.Form40 form, ns45.Form39.TargetCheck check)
+		internal static string DescribeTargetCheck(ns45.Form40 form, ns45.Form39.TargetCheck check)
 		{
 			return check == ns45.Form39.TargetCheck.const_2 ? "No controllers found. Check the ignition is on." : "Unable to communicate with the vehicle.";
 		}
@@ -314,7 +314,7 @@ namespace ns60
 		/// <summary>
 		/// Moves the focus to the read button, the next step.
 		/// </summary>
-		internal static void smethod_2374(ns45.Form40 form)
+		internal static void FocusReadButton(ns45.Form40 form)
 		{
 			form.readButton.Focus();
 		}
@@ -323,7 +323,7 @@ namespace ns60
 		/// The vehicle's VIN as its controllers report it: the first complete one, else the first
 		/// given, else empty.
 		/// </summary>
-		internal static string smethod_719(ModuleSet controllers)
+		internal static string GetVehicleVin(ModuleSet controllers)
 		{
 			foreach (ModuleDescriptor controller in controllers)
 			{
@@ -345,7 +345,7 @@ namespace ns60
 		/// <summary>
 		/// Puts the engine controller first; the others keep their order.
 		/// </summary>
-		internal static void smethod_258(ModuleSet controllers)
+		internal static void MoveEngineControllerFirst(ModuleSet controllers)
 		{
 			ModuleDescriptor primary = controllers.method_6(ns15.ModuleKind.const_4);
 			if (primary != null && controllers.IndexOf(primary) > 0)
@@ -358,7 +358,7 @@ namespace ns60
 		/// <summary>
 		/// The known controller kind the found controller is, or null.
 		/// </summary>
-		internal static ns15.EcuProtocol smethod_944(ModuleDescriptor controller)
+		internal static ns15.EcuProtocol FindKnownController(ModuleDescriptor controller)
 		{
 			foreach (ns15.EcuProtocol protocol in Class1454.smethod_0())
 			{
@@ -370,7 +370,7 @@ namespace ns60
 			return null;
 		}
 
-		internal static ushort smethod_2062(ModuleDescriptor controller)
+		internal static ushort ParseOsNumber(ModuleDescriptor controller)
 		{
 			ushort number;
 			return ushort.TryParse(controller.string_2, out number) ? number : (ushort)0;
@@ -379,34 +379,34 @@ namespace ns60
 		/// <summary>
 		/// The engine family of the VIN; the program's data names none, so it is empty.
 		/// </summary>
-		internal static VehicleFamily smethod_989(SoftwareVersion version)
+		internal static VehicleFamily GetVehicleFamily(SoftwareVersion version)
 		{
 			return new VehicleFamily(string.Empty);
 		}
 
-		internal static string smethod_2141(ControllerEntry entry)
+		internal static string GetControllerSerial(ControllerEntry entry)
 		{
 			return entry.string_0;
 		}
 
-		internal static int smethod_2887(ControllerEntry entry)
+		internal static int GetControllerKindCode(ControllerEntry entry)
 		{
 			return (int)entry.enum23_0;
 		}
 
-		internal static ushort smethod_253(int value)
+		internal static ushort ToUInt16(int value)
 		{
 			return (ushort)value;
 		}
 
-		internal static string smethod_2583(ns15.VinLicenseForm form)
+		internal static string GetEnteredVin(ns15.VinLicenseForm form)
 		{
 			string text = form.LicenseCombo.Text.Trim();
 			int separator = text.IndexOf(" - ", StringComparison.Ordinal);
 			return separator < 0 ? text : text.Substring(0, separator);
 		}
 
-		internal static void smethod_2601(ns15.VinLicenseForm form, IList<string> names)
+		internal static void AddVinChoices(ns15.VinLicenseForm form, IList<string> names)
 		{
 			foreach (string name in names)
 			{
@@ -414,12 +414,12 @@ namespace ns60
 			}
 		}
 
-		internal static void smethod_1393(ns47.Control21 row, ns47.Control21.ItemStatus status)
+		internal static void SetRowStatus(ns47.Control21 row, ns47.Control21.ItemStatus status)
 		{
 			row.StatusLabel.Text = status == ns47.Control21.ItemStatus.None ? string.Empty : status.ToString();
 		}
 
-		internal static void smethod_197(ns47.Control21 row, ns15.EcuProtocol controller)
+		internal static void SetRowController(ns47.Control21 row, ns15.EcuProtocol controller)
 		{
 			row.Controller = controller;
 			row.ControllerLabel.Text = controller == null ? "Unknown controller" : controller.method_0();
@@ -428,7 +428,7 @@ namespace ns60
 		/// <summary>
 		/// Fills a row with the controller found and the kind it is taken for.
 		/// </summary>
-		internal static void smethod_2563(ModuleDescriptor found, ns15.EcuProtocol controller, ns47.Control21 row)
+		internal static void BindFoundControllerRow(ModuleDescriptor found, ns15.EcuProtocol controller, ns47.Control21 row)
 		{
 			row.TitleLabel.Text = found.GetKind() + " (" + found.protocol.GetKind() + ")";
 			row.NameTextBox.Text = found.string_1;
@@ -437,10 +437,10 @@ namespace ns60
 				row.ControllerComboBox.Items.Add(controller);
 				row.ControllerComboBox.SelectedItem = controller;
 			}
-			smethod_197(row, controller);
+			SetRowController(row, controller);
 		}
 
-		internal static void smethod_1813(ns47.Control21 row)
+		internal static void InitializeControllerRow(ns47.Control21 row)
 		{
 			row.TitleLabel = NewLabel(8, 6, 200, 18);
 			row.ControllerLabel = NewLabel(8, 28, 200, 18);
@@ -476,7 +476,7 @@ namespace ns60
 			row.ResumeLayout(false);
 		}
 
-		internal static void smethod_1730(ns45.Form40 form)
+		internal static void InitializeControllerReader(ns45.Form40 form)
 		{
 			form.controllerPanel = new Panel();
 			form.CaptionLabel = NewLabel(8, 8, 300, 18);
@@ -512,14 +512,14 @@ namespace ns60
 			form.PerformLayout();
 		}
 
-		internal static void smethod_2643(ns52.Form41 form)
+		internal static void AddReaderStatusLabel(ns52.Form41 form)
 		{
 			form.statusLabel = NewLabel(8, 30, 420, 18);
 			form.statusLabel.TextAlign = ContentAlignment.MiddleRight;
 			form.controllerPanel.Controls.Add(form.statusLabel);
 		}
 
-		internal static void smethod_474(ns15.VinLicenseForm form)
+		internal static void InitializeVinDialog(ns15.VinLicenseForm form)
 		{
 			form.HintLabel = NewLabel(12, 12, 336, 20);
 			form.LicenseCombo = new ComboBox();
@@ -595,7 +595,7 @@ namespace ns60
 			}
 		}
 
-		internal static void smethod_2825(ns58.Form51 form)
+		internal static void InitializeSuiteInfoForm(ns58.Form51 form)
 		{
 			form.mainToolStrip = new ToolStrip();
 			form.saveButton = new ToolStripButton("Save");
@@ -629,7 +629,7 @@ namespace ns60
 		/// <summary>
 		/// Cancel: stops a running resync; when none runs, closes the dialog.
 		/// </summary>
-		internal static void smethod_1096(ns55.LicenseResyncForm form)
+		internal static void CancelLicenseResync(ns55.LicenseResyncForm form)
 		{
 			form.CancelSource.Cancel();
 			if (form.CancelButton.Enabled)
@@ -702,7 +702,7 @@ namespace ns60
 			area.enum55_0 = state;
 		}
 
-		internal static void smethod_560(ns55.LicenseResyncForm form)
+		internal static void InitializeLicenseResyncForm(ns55.LicenseResyncForm form)
 		{
 			form.HeaderPanel = new Panel();
 			form.TitleLabel = NewLabel(12, 10, 396, 22);
@@ -754,7 +754,7 @@ namespace ns60
 		/// 16-bit word (big-endian) is set so that the segment's words add up to zero. False when
 		/// the tune may not be checksummed (as recorded when it was read) or a segment is too short.
 		/// </summary>
-		internal static bool smethod_621(ProjectModel tune)
+		internal static bool ApplyChecksums(ProjectModel tune)
 		{
 			string allowed;
 			if (!tune.class3179_0.dictionary_0.TryGetValue(SettingKey.Checksum, out allowed) || allowed != "1")
@@ -780,9 +780,9 @@ namespace ns60
 		}
 
 		/// <summary>
-		/// Validates the tune's checksums as smethod_621 writes them.
+		/// Validates the tune's checksums as ApplyChecksums writes them.
 		/// </summary>
-		internal static ChecksumResult smethod_1441(ProjectModel tune)
+		internal static ChecksumResult ValidateChecksums(ProjectModel tune)
 		{
 			string allowed;
 			if (!tune.class3179_0.dictionary_0.TryGetValue(SettingKey.Checksum, out allowed) || allowed != "1")
@@ -815,17 +815,17 @@ namespace ns60
 		/// <summary>
 		/// True when the text is no VIN at all (not 17 letters and digits without I, O and Q).
 		/// </summary>
-		internal static bool smethod_2826(SoftwareVersion version)
+		internal static bool IsMalformedVin(SoftwareVersion version)
 		{
 			return version.method_0();
 		}
 
-		internal static bool smethod_2891(SoftwareVersion version)
+		internal static bool HasValidCheckDigit(SoftwareVersion version)
 		{
 			return version.method_4();
 		}
 
-		internal static void smethod_1313(App.Markers.Form12 form)
+		internal static void InitializeChangeVinForm(App.Markers.Form12 form)
 		{
 			form.VinLabel = NewLabel(12, 14, 90, 18);
 			form.CurrentVinBox = new TextBox();
@@ -885,21 +885,6 @@ namespace ns60
 			return ns15.EcuProtocolFactory.smethod_0(module.GetKind());
 		}
 
-		internal static string GetVersion()
-		{
-			return smethod_264();
-		}
-
-		internal static void ClearStatus(ns47.Control20 display)
-		{
-			smethod_1194(display);
-		}
-
-		internal static void SetRowStatus(ns47.Control21 row, ns47.Control21.ItemStatus status)
-		{
-			smethod_1393(row, status);
-		}
-
 		/// <summary>
 		/// Repaints the rows with their current status.
 		/// </summary>
@@ -936,7 +921,7 @@ namespace ns60
 			ns15.EcuProtocol controller = ns15.EcuProtocolFactory.smethod_0(device.method_0());
 			row.ControllerComboBox.Items.Add(controller);
 			row.ControllerComboBox.SelectedItem = controller;
-			smethod_197(row, controller);
+			SetRowController(row, controller);
 			row.ActionComboBox.Items.Add(new ns47.Control21.LabeledValue<Enum80>(Enum80.Write, "Write"));
 			row.ActionComboBox.Items.Add(new ns47.Control21.LabeledValue<Enum80>(default(Enum80), "Skip"));
 			row.ActionComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -981,7 +966,7 @@ namespace ns60
 			form.PerformLayout();
 		}
 
-		internal static void smethod_2314(ns61.Form43 form)
+		internal static void SetInterfaceWriterTitle(ns61.Form43 form)
 		{
 			form.titleLabel.Text = "Write the tune to the vehicle's controllers through the interface.";
 		}

@@ -44,13 +44,5 @@ namespace ns60
 		{
 			return form.ShareModeCheckBox.Checked;
 		}
-
-		/// <summary>
-		/// The program's name, as the vehicle screens give it (smethod_2522).
-		/// </summary>
-		internal static string GetApplicationName()
-		{
-			return smethod_2522();
-		}
 	}
 }

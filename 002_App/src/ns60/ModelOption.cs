@@ -9,7 +9,7 @@ namespace ns60
 
 		public ModelOption(ModuleSet controllers)
 		{
-			this.string_0 = EditorUtilities.smethod_719(controllers);
+			this.string_0 = EditorUtilities.GetVehicleVin(controllers);
 		}
 
 		public ModelOption(string vin)

@@ -35,7 +35,7 @@ namespace ns61
 			{
 				throw new ArgumentNullException();
 			}
-			EditorUtilities.smethod_2314(this);
+			EditorUtilities.SetInterfaceWriterTitle(this);
 			this.controllers = controllers;
 			this.archiveWriter = archiveWriter;
 			this.reportCheck = reportCheck;
@@ -64,13 +64,13 @@ namespace ns61
 			{
 				// Modes const_4 and const_3 always take the threaded export path; const_5 and
 				// above take it only when one of the two connection checks passes.
-				bool flag3 = mode == ImportMode.const_4 || mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && EditorUtilities.smethod_1309(context.ExportSource)) || (mode >= ImportMode.const_5 && context.ExportSource.method_7());
+				bool flag3 = mode == ImportMode.const_4 || mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && EditorUtilities.IsFirmwareOutdated(context.ExportSource)) || (mode >= ImportMode.const_5 && context.ExportSource.method_7());
 				if (flag3)
 				{
 					ExportWorker exportWorker = new ExportWorker();
 					exportWorker.context = context;
 					exportWorker.progressForm = new ns29.ProgressForm();
-					EditorUtilities.smethod_2121(exportWorker.progressForm, false);
+					EditorUtilities.SetProgressDone(exportWorker.progressForm, false);
 					BackgroundWorker backgroundWorker = new BackgroundWorker();
 					backgroundWorker.DoWork += exportWorker.RunExport;
 					backgroundWorker.RunWorkerCompleted += exportWorker.FinishExport;
@@ -91,8 +91,8 @@ namespace ns61
 				bool flag4 = context.ExportSource.method_14(out this.attachments);
 				if (flag4)
 				{
-					EditorUtilities.smethod_2155(this.archiveWriter, new ArchiveInfo(context.ExportSource.imethod_7(), this.attachments, EditorUtilities.smethod_1846(this.archiveWriter.string_0)));
-					EditorUtilities.smethod_701(this.archiveWriter);
+					EditorUtilities.smethod_2155(this.archiveWriter, new ArchiveInfo(context.ExportSource.imethod_7(), this.attachments, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.string_0)));
+					EditorUtilities.SaveArchive(this.archiveWriter);
 				}
 				// An unknown controller stops here with const_4, after the archive has already
 				// been written.
@@ -146,13 +146,13 @@ namespace ns61
 				bool flag11 = context.ImportSource != null;
 				if (flag11)
 				{
-					bool flag12 = mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && EditorUtilities.smethod_1197(context.ImportSource));
+					bool flag12 = mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && EditorUtilities.NeedsFirmwareUpdate(context.ImportSource));
 					if (flag12)
 					{
 						ImportWorker importWorker = new ImportWorker();
 						importWorker.context = context;
 						importWorker.progressForm = new ns29.ProgressForm();
-						EditorUtilities.smethod_2779(false, importWorker.progressForm);
+						EditorUtilities.SetProgressDone(false, importWorker.progressForm);
 						BackgroundWorker backgroundWorker2 = new BackgroundWorker();
 						backgroundWorker2.DoWork += importWorker.RunImport;
 						backgroundWorker2.RunWorkerCompleted += importWorker.FinishImport;
@@ -167,7 +167,7 @@ namespace ns61
 					bool flag13 = context.ImportSource.method_15(out this.attachments);
 					if (flag13)
 					{
-						ArchiveInfo archiveInfo = new ArchiveInfo(context.ImportSource.imethod_7(), this.attachments, EditorUtilities.smethod_1846(this.archiveWriter.string_0));
+						ArchiveInfo archiveInfo = new ArchiveInfo(context.ImportSource.imethod_7(), this.attachments, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.string_0));
 						bool flag14 = layout != null;
 						if (flag14)
 						{
@@ -176,16 +176,16 @@ namespace ns61
 							archiveInfo.uint_2 = layout.method_4();
 						}
 						EditorUtilities.smethod_2155(this.archiveWriter, archiveInfo);
-						EditorUtilities.smethod_701(this.archiveWriter);
+						EditorUtilities.SaveArchive(this.archiveWriter);
 					}
 					EditorUtilities.smethod_3054(context.ImportSource);
 					uint num;
-					bool flag15 = EditorUtilities.smethod_2004(out num, context.ImportSource);
+					bool flag15 = EditorUtilities.TryGetInterfaceRevision(out num, context.ImportSource);
 					if (flag15)
 					{
 						// The cast keeps only the low 16 bits of num; uint.Parse throws if the
 						// identifier is not a decimal number in uint range.
-						EditorUtilities.smethod_2411((ushort)num, uint.Parse(context.ImportSource.imethod_7()));
+						EditorUtilities.SaveInterfaceRevision((ushort)num, uint.Parse(context.ImportSource.imethod_7()));
 					}
 					TimeSpan timeout;
 					bool flag16 = context.ImportSource.vmethod_3(out timeout) && timeout.Ticks == 0L;
@@ -224,7 +224,7 @@ namespace ns61
 			SessionLauncher session = new SessionLauncher(this.mADL, this.hyper);
 			session.method_6(this.selectedControllers, null);
 			ModelOption next = new ModelOption(this.selectedControllers);
-			EditorUtilities.smethod_47().method_1(ModelListBuilder.smethod_0(EditorUtilities.smethod_2245(EditorUtilities.smethod_47()), next));
+			EditorUtilities.smethod_47().method_1(ModelListBuilder.smethod_0(EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47()), next));
 			base.SaveState();
 		}
 
@@ -236,10 +236,10 @@ namespace ns61
 		{
 			foreach (ControllerEntry entry in this.controllers)
 			{
-				bool flag = EditorUtilities.smethod_2141(entry) == name;
+				bool flag = EditorUtilities.GetControllerSerial(entry) == name;
 				if (flag)
 				{
-					return EditorUtilities.smethod_253(EditorUtilities.smethod_2887(entry));
+					return EditorUtilities.ToUInt16(EditorUtilities.GetControllerKindCode(entry));
 				}
 			}
 			return base.ParseAddress(name);
@@ -294,7 +294,7 @@ namespace ns61
 			{
 				EcuConnection device = this.context.ExportSource;
 				IProgress<Tuple<int, string>> progress = this.progressForm;
-				EditorUtilities.smethod_2321(progress, device);
+				EditorUtilities.UpdateFirmware(progress, device);
 			}
 
 			/// <summary>
@@ -302,7 +302,7 @@ namespace ns61
 			/// </summary>
 			internal void FinishExport(object sender, RunWorkerCompletedEventArgs e)
 			{
-				EditorUtilities.smethod_2121(this.progressForm, true);
+				EditorUtilities.SetProgressDone(this.progressForm, true);
 			}
 
 			public ns29.ProgressForm progressForm;
@@ -320,12 +320,12 @@ namespace ns61
 			{
 				CanProtocolInterface data = this.context.ImportSource;
 				IProgress<Tuple<int, string>> progress = this.progressForm;
-				EditorUtilities.smethod_1770(progress, data);
+				EditorUtilities.UpdateFirmware(progress, data);
 			}
 
 			internal void FinishImport(object sender, RunWorkerCompletedEventArgs e)
 			{
-				EditorUtilities.smethod_2779(true, this.progressForm);
+				EditorUtilities.SetProgressDone(true, this.progressForm);
 			}
 
 			public ns29.ProgressForm progressForm;
