@@ -20,7 +20,7 @@ internal sealed class Form44 : Form
 		this.SecondActionCheckBox.Checked = (EditorUtilities.smethod_2667(display) & 2) != 0;
 		this.KeepRecentCheckBox.Checked = EditorUtilities.smethod_2521(display);
 		this.ReopenLastCheckBox.Checked = EditorUtilities.smethod_3020(display);
-		this.ShareModeCheckBox.Checked = EditorUtilities.smethod_1444(suite);
+		this.ShareModeCheckBox.Checked = EditorUtilities.GetShareMode(suite);
 		this.ReadFolderTextBox.Text = EditorUtilities.GetReadFolder(suite);
 	}
 

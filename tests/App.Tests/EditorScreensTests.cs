@@ -330,7 +330,7 @@ namespace App.Tests
 			using (App.Annotations.Form21 form = new App.Annotations.Form21(tune, ns3.DisplaySettings.DisplayMode.const_1, ns49.EditMode.const_0, null))
 			{
 				form.Show();
-				EditorUtilities.smethod_2853(new App.Contracts.HoldingDetail("Engine"), form.itemBrowser, null);
+				EditorUtilities.ShowPage(new App.Contracts.HoldingDetail("Engine"), form.itemBrowser, null);
 				Assert.Equal(4, form.itemBrowser.TrackedKeys.Count);
 				ns39.ValueFieldControl limit = Assert.Single(FindAll<ns39.ValueFieldControl>(form.itemBrowser));
 				Assert.Equal("5150", limit.ValueTextBox.Text);
@@ -373,7 +373,7 @@ namespace App.Tests
 			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
 			ns15.DataModel model = tune.ilist_0[0].class23_0;
 			ns2.Holding fans = EditorUtilities.smethod_2836(202);
-			using (App.Validation.GridItemControl row = new App.Validation.GridItemControl(fans, model, EditorUtilities.smethod_2280(model, 202), ns49.EditMode.const_0, null))
+			using (App.Validation.GridItemControl row = new App.Validation.GridItemControl(fans, model, EditorUtilities.FindFlagEntryD(model, 202), ns49.EditMode.const_0, null))
 			{
 				Assert.Equal(6.0, row.grid[2, 2]);
 				row.grid[2, 3] = "90";

@@ -31,12 +31,12 @@ namespace App.Tests
 			// As MainForm.OnShown does it: preselect, let the user choose, store the choice.
 			using (ns11.Form3 form = new ns11.Form3())
 			{
-				EditorUtilities.smethod_2135(form, DisplaySettings.DisplayMode.const_2);
-				EditorUtilities.smethod_1996(form, false);
+				EditorUtilities.SetDisplayModeChoice(form, DisplaySettings.DisplayMode.const_2);
+				EditorUtilities.SetShareModeChoice(form, false);
 				form.ModeOneButton.Checked = true;
 				form.ShareModeCheckBox.Checked = true;
-				EditorUtilities.smethod_2725().method_14(EditorUtilities.smethod_2886(form));
-				EditorUtilities.smethod_47().method_0(EditorUtilities.smethod_178(form));
+				EditorUtilities.smethod_2725().method_14(EditorUtilities.GetDisplayModeChoice(form));
+				EditorUtilities.smethod_47().method_0(EditorUtilities.GetShareModeChoice(form));
 			}
 			Assert.Equal(DisplaySettings.DisplayMode.const_1, DisplaySettings.smethod_0(this.displayPath).displayMode_0);
 			Assert.True(ns29.VehicleSettings.smethod_0(this.suitePath).bool_0);

@@ -267,7 +267,7 @@ namespace App.Tests
 			model.method_2(limit, new ns3.Amount(5234.0, EditorUtilities.GetUnitBySymbol("rpm")), true);
 			Assert.Equal(5230.0, model.method_1(limit, false).imethod_0());
 			Assert.True(model.method_3(limit));
-			EditorUtilities.smethod_2350(limit, model);
+			EditorUtilities.UndoChanges(limit, model);
 			Assert.False(model.method_3(limit));
 		}
 
@@ -296,7 +296,7 @@ namespace App.Tests
 			Assert.Equal("Automatic", EditorUtilities.GetChoiceText(model, transmission, false));
 			model.method_0(transmission, "Manual");
 			Assert.Equal("Manual", EditorUtilities.GetChoiceText(model, transmission, false));
-			Assert.True(EditorUtilities.smethod_2032(model, transmission));
+			Assert.True(EditorUtilities.IsChoiceChanged(model, transmission));
 		}
 	}
 }

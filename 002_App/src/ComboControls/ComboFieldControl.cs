@@ -86,7 +86,7 @@ namespace ComboControls
             {
                 throw new ArgumentNullException();
             }
-            EditorUtilities.smethod_2408(this);
+            EditorUtilities.InitializeChoiceRow(this);
             TitleLabel.Text = EditorUtilities.smethod_1329(item);
             TitleLabel.MouseEnter += delegate (object sender, EventArgs e)
             {
@@ -126,13 +126,13 @@ namespace ComboControls
                 }
                 fontChecked = true;
             }
-            // Set before smethod_1370 fills the box, which reads it.
+            // Set before UpdateChoiceDisplay fills the box, which reads it.
             Cell = cell;
             if (isRelevant)
             {
-                OriginalValue = EditorUtilities.smethod_2905(baseContext, holding.int_0);
+                OriginalValue = EditorUtilities.GetComparisonChoiceText(baseContext, holding.int_0);
             }
-            EditorUtilities.smethod_1370(this, true, false);
+            EditorUtilities.UpdateChoiceDisplay(this, true, false);
         }
 
         internal void FocusOnClick(object sender, MouseEventArgs e)
@@ -159,7 +159,7 @@ namespace ComboControls
 
         protected override bool IsSelectable()
         {
-            return EditorUtilities.smethod_2032(context, Cell);
+            return EditorUtilities.IsChoiceChanged(context, Cell);
         }
 
         protected override bool IsActive()
@@ -171,7 +171,7 @@ namespace ComboControls
         public override void ChangeMode(EditMode editMode)
         {
             base.ChangeMode(editMode);
-            EditorUtilities.smethod_1370(this, true, true);
+            EditorUtilities.UpdateChoiceDisplay(this, true, true);
         }
 
         protected override void Dispose(bool disposing)
@@ -190,20 +190,20 @@ namespace ComboControls
             public static readonly ComboMenuActions Instance = new ComboMenuActions();
             internal void CopyValue(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_1646(menuOwner);
+                EditorUtilities.CopyChoice(menuOwner);
             }
 
             internal void PasteValue(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_2847(menuOwner);
+                EditorUtilities.PasteChoice(menuOwner);
             }
 
             internal void UndoChanges(object sender, EventArgs e)
             {
                 DataModel model = menuOwner.context;
                 CardInfo cell = menuOwner.Cell;
-                EditorUtilities.smethod_1155(cell, model);
-                EditorUtilities.smethod_1370(menuOwner, false, true);
+                EditorUtilities.UndoChanges(cell, model);
+                EditorUtilities.UpdateChoiceDisplay(menuOwner, false, true);
             }
 
             internal void AddToFavorites(object sender, EventArgs e)
@@ -220,7 +220,7 @@ namespace ComboControls
             {
                 // Must run first; the enable checks and later clicks all use this owner.
                 menuOwner = ((sender as ContextMenuStrip).SourceControl.Parent as ComboFieldControl);
-                (sender as ContextMenuStrip).Items[1].Enabled = EditorUtilities.smethod_1224(menuOwner);
+                (sender as ContextMenuStrip).Items[1].Enabled = EditorUtilities.CanPasteChoice(menuOwner);
                 (sender as ContextMenuStrip).Items[3].Enabled = menuOwner.IsSelectable();
                 ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems[0].Enabled = (!EditorUtilities.smethod_1732(menuOwner));
                 ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems[1].Enabled = EditorUtilities.smethod_1732(menuOwner);

@@ -17,7 +17,7 @@ namespace Dialogs
 		internal Label HintLabel;
 		public Form6()
 		{
-			EditorUtilities.smethod_2326(this);
+			EditorUtilities.InitializeChangeConfirmation(this);
 		}
 		protected override void Dispose(bool disposing)
 		{

@@ -97,11 +97,11 @@ namespace ns0
 			{
 				using (ns11.Form3 form = new ns11.Form3())
 				{
-					ns60.EditorUtilities.smethod_2135(form, DisplaySettings.DisplayMode.const_2);
-					ns60.EditorUtilities.smethod_1996(form, ns60.EditorUtilities.smethod_1444(ns60.EditorUtilities.smethod_47()));
+					ns60.EditorUtilities.SetDisplayModeChoice(form, DisplaySettings.DisplayMode.const_2);
+					ns60.EditorUtilities.SetShareModeChoice(form, ns60.EditorUtilities.GetShareMode(ns60.EditorUtilities.smethod_47()));
 					form.ShowDialog(this);
-					ns60.EditorUtilities.smethod_2725().method_14(ns60.EditorUtilities.smethod_2886(form));
-					ns60.EditorUtilities.smethod_47().method_0(ns60.EditorUtilities.smethod_178(form));
+					ns60.EditorUtilities.smethod_2725().method_14(ns60.EditorUtilities.GetDisplayModeChoice(form));
+					ns60.EditorUtilities.smethod_47().method_0(ns60.EditorUtilities.GetShareModeChoice(form));
 				}
 			}
 			// The mode is read again after the dialog above, so these checks reflect the choice

@@ -12,7 +12,7 @@ namespace ns2
 		/// </summary>
 		private void RebuildItems()
 		{
-			EditorUtilities.smethod_2415(this);
+			EditorUtilities.ClearFavoriteRows(this);
 			int top = 0;
 			foreach (int id in EditorUtilities.smethod_2725().list_1)
 			{

@@ -36,7 +36,7 @@ namespace ns2
 			project = projectModel;
 			mode = initialMode;
 			target = initialTarget;
-			EditorUtilities.smethod_641(this);
+			EditorUtilities.InitializeFavoritesForm(this);
 		}
 
 		protected override void OnShown(EventArgs e)
@@ -52,7 +52,7 @@ namespace ns2
 			// Attaching a target switches to const_1 and rebuilds every item, so the controls take
 			// the new comparison project.
 			mode = EditMode.const_1;
-			EditorUtilities.smethod_2415(this);
+			EditorUtilities.ClearFavoriteRows(this);
 			RebuildItems();
 		}
 
@@ -75,7 +75,7 @@ namespace ns2
 			// Detaching resets to const_0 with no target, then rebuilds so that comparison state
 			// disappears.
 			mode = EditMode.const_0;
-			EditorUtilities.smethod_2415(this);
+			EditorUtilities.ClearFavoriteRows(this);
 			RebuildItems();
 		}
 

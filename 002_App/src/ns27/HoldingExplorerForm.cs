@@ -90,7 +90,7 @@ namespace ns27
 			{
 				throw new ArgumentNullException();
 			}
-			EditorUtilities.smethod_771(this);
+			EditorUtilities.InitializeItemNavigator(this);
 			// The details view must receive its models, modes and item action before the key scan
 			// and before the tree is first filled on show.
 			DetailsView.SetPrimaryItems(primaryModel);
@@ -202,15 +202,15 @@ namespace ns27
 			}
 			// Clears the details view before showing the new item; a tag that is neither type
 			// leaves it empty.
-			EditorUtilities.smethod_1490(this.DetailsView);
+			EditorUtilities.ClearPageView(this.DetailsView);
 			if (e.Node.Tag is Holding)
 			{
-				EditorUtilities.smethod_2604(this.DetailsView, (e.Node.Tag as Holding).class817_0);
+				EditorUtilities.BuildPageSections(this.DetailsView, (e.Node.Tag as Holding).class817_0);
 				return;
 			}
 			if (e.Node.Tag is HoldingDetail)
 			{
-				EditorUtilities.smethod_2604(this.DetailsView, (e.Node.Tag as HoldingDetail));
+				EditorUtilities.BuildPageSections(this.DetailsView, (e.Node.Tag as HoldingDetail));
 			}
 		}
 
@@ -242,15 +242,15 @@ namespace ns27
 			this.DetailsView.SetDisplayMode(EditMode.const_1);
 			// Both values are read from the view before it is cleared, because clearing would lose
 			// the current selection.
-			HoldingDetail value = EditorUtilities.smethod_1689(EditorUtilities.smethod_2283(this.DetailsView));
-			HoldingDetail detail = EditorUtilities.smethod_2283(this.DetailsView);
-			EditorUtilities.smethod_1490(this.DetailsView);
-			EditorUtilities.smethod_2853(value, this.DetailsView, detail);
+			HoldingDetail value = EditorUtilities.smethod_1689(EditorUtilities.GetCurrentSection(this.DetailsView));
+			HoldingDetail detail = EditorUtilities.GetCurrentSection(this.DetailsView);
+			EditorUtilities.ClearPageView(this.DetailsView);
+			EditorUtilities.ShowPage(value, this.DetailsView, detail);
 		}
 
 		public void ApplyMode(EditMode editMode)
 		{
-			EditorUtilities.smethod_588(this.DetailsView, editMode);
+			EditorUtilities.ApplyEditMode(this.DetailsView, editMode);
 		}
 
 		/// <summary>
@@ -261,10 +261,10 @@ namespace ns27
 		{
 			this.DetailsView.SetSecondaryItems(null);
 			this.DetailsView.SetDisplayMode(EditMode.const_0);
-			HoldingDetail value = EditorUtilities.smethod_1689(EditorUtilities.smethod_2283(this.DetailsView));
-			HoldingDetail detail = EditorUtilities.smethod_2283(this.DetailsView);
-			EditorUtilities.smethod_1490(this.DetailsView);
-			EditorUtilities.smethod_2853(value, this.DetailsView, detail);
+			HoldingDetail value = EditorUtilities.smethod_1689(EditorUtilities.GetCurrentSection(this.DetailsView));
+			HoldingDetail detail = EditorUtilities.GetCurrentSection(this.DetailsView);
+			EditorUtilities.ClearPageView(this.DetailsView);
+			EditorUtilities.ShowPage(value, this.DetailsView, detail);
 		}
 
 		protected override void Dispose(bool disposing)

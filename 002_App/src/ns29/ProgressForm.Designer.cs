@@ -23,7 +23,7 @@ namespace ns29
 
 		public ProgressForm()
 		{
-			EditorUtilities.smethod_2195(this);
+			EditorUtilities.InitializeProgressForm(this);
 			this.StatusLabel.Text = null;
 		}
 
@@ -37,8 +37,8 @@ namespace ns29
 
 		void IProgress<Tuple<int, string>>.Report(Tuple<int, string> value)
 		{
-			EditorUtilities.smethod_216(this, value.Item2);
-			EditorUtilities.smethod_2997(value.Item1, this);
+			EditorUtilities.SetStatusText(this, value.Item2);
+			EditorUtilities.SetProgressValue(value.Item1, this);
 		}
 
 		protected override void Dispose(bool disposing)

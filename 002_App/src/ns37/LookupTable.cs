@@ -24,7 +24,7 @@ namespace ns37
 		/// </summary>
 		internal static bool smethod_1(string os)
 		{
-			return ns60.EditorUtilities.smethod_549(os);
+			return ns60.EditorUtilities.IsKnownOperatingSystem(os);
 		}
 
 		/// <summary>
@@ -32,7 +32,7 @@ namespace ns37
 		/// </summary>
 		internal static string smethod_4(string os)
 		{
-			long number = ns60.EditorUtilities.smethod_1404(os);
+			long number = ns60.EditorUtilities.ParseOperatingSystemNumber(os);
 			IList<string> fields = list_0.Find(entry => entry.int_0 == number).ilist_0;
 			return fields[fields.Count - 1];
 		}

@@ -65,7 +65,7 @@ namespace ns37
 
 		public ValueListForm()
 		{
-			EditorUtilities.smethod_2587(this);
+			EditorUtilities.InitializeValueListDialog(this);
 		}
 
 		public void DisplayValues(IList<decimal> values)
@@ -83,7 +83,7 @@ namespace ns37
 		internal void RefreshSaveState(object sender, EventArgs e)
 		{
 			// Re-evaluated on every input change, so Save is enabled only while this check passes.
-			saveButton.Enabled = EditorUtilities.smethod_113(this);
+			saveButton.Enabled = EditorUtilities.IsValueListValid(this);
 		}
 
 		internal void OnSavedListSelected(object sender, EventArgs e)

@@ -89,8 +89,8 @@ namespace ns39
             // selection.
             valueMenu.Items.Add("Units");
             ToolStripMenuItem decimalsItem = (ToolStripMenuItem)valueMenu.Items.Add("Decimals");
-            decimalsItem.DropDownItems.Add("Add Decimal Places", new Icon(EditorUtilities.smethod_712(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.AddDecimalPlaces;
-            decimalsItem.DropDownItems.Add("Subtract Decimal Places", new Icon(EditorUtilities.smethod_2608(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.SubtractDecimalPlaces;
+            decimalsItem.DropDownItems.Add("Add Decimal Places", new Icon(EditorUtilities.GetAddDecimalsIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.AddDecimalPlaces;
+            decimalsItem.DropDownItems.Add("Subtract Decimal Places", new Icon(EditorUtilities.GetSubtractDecimalsIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.SubtractDecimalPlaces;
             valueMenu.Items.Add(new ToolStripSeparator());
             ToolStripMenuItem favoritesItem = (ToolStripMenuItem)valueMenu.Items.Add("Favorites", new Icon(EditorUtilities.smethod_3056(), SystemInformation.SmallIconSize).ToBitmap());
             favoritesItem.DropDownItems.Add("Add to Favorites", new Icon(EditorUtilities.smethod_1132(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.AddToFavorites;
@@ -111,7 +111,7 @@ namespace ns39
             {
                 throw new ArgumentNullException();
             }
-            EditorUtilities.smethod_3267(this);
+            EditorUtilities.InitializeValueRow(this);
             TitleLabel.Text = EditorUtilities.smethod_1329(item);
             // Starts empty.
             EditLink.Text = null;
@@ -168,7 +168,7 @@ namespace ns39
             Record = record;
             if (isRelevant)
             {
-                baseValue = (ISeriesItem)EditorUtilities.smethod_1426(baseContext, holding);
+                baseValue = (ISeriesItem)EditorUtilities.GetComparisonValue(baseContext, holding);
             }
             UpdateValueDisplay(false);
         }
@@ -184,7 +184,7 @@ namespace ns39
 
         /// <summary>
         /// Commits a held edit. Whether the dialog's answer is stored for the record type is
-        /// decided by smethod_2028 on the form; if not stored, the user is asked again next time.
+        /// decided by IsRememberAnswerChecked on the form; if not stored, the user is asked again next time.
         /// The display is refreshed even with nothing pending.
         /// </summary>
         internal void CommitPendingChange(object sender, EventArgs e)
@@ -200,7 +200,7 @@ namespace ns39
                         using (Form6 form = new Form6())
                         {
                             confirmed = (form.ShowDialog() == DialogResult.Yes);
-                            if (EditorUtilities.smethod_2028(form))
+                            if (EditorUtilities.IsRememberAnswerChecked(form))
                             {
                                 confirmedChanges[Record.ushort_0] = confirmed;
                             }
@@ -246,7 +246,7 @@ namespace ns39
                     return;
                 }
                 IAxisValue nextUnit = (i == group.method_2().Count - 1) ? group.method_2()[0] : group.method_2()[i + 1];
-                EditorUtilities.smethod_993(this, nextUnit);
+                EditorUtilities.SetValueUnit(this, nextUnit);
             }
         }
 
@@ -312,30 +312,30 @@ namespace ns39
             public static EventHandler SharedItemClick;
             internal void CopyValue(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_2529(menuOwner);
+                EditorUtilities.CopyValue(menuOwner);
             }
 
             internal void PasteValue(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_2082(menuOwner);
+                EditorUtilities.PasteValue(menuOwner);
             }
 
             internal void UndoChanges(object sender, EventArgs e)
             {
                 DataModel model = menuOwner.context;
                 FlagEntryB record = menuOwner.Record;
-                EditorUtilities.smethod_2350(record, model);
+                EditorUtilities.UndoChanges(record, model);
                 menuOwner.UpdateValueDisplay(true);
             }
 
             internal void AddDecimalPlaces(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_2681(menuOwner);
+                EditorUtilities.AddDecimalPlace(menuOwner);
             }
 
             internal void SubtractDecimalPlaces(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_2948(menuOwner);
+                EditorUtilities.SubtractDecimalPlace(menuOwner);
             }
 
             internal void AddToFavorites(object sender, EventArgs e)
@@ -353,7 +353,7 @@ namespace ns39
                 // Must run first: every enable check below and every later click uses this owner.
                 menuOwner = ((sender as ContextMenuStrip).SourceControl.Parent as ValueFieldControl);
                 CalcResult selection = menuOwner.Selection;
-                (sender as ContextMenuStrip).Items[1].Enabled = EditorUtilities.smethod_2388(menuOwner);
+                (sender as ContextMenuStrip).Items[1].Enabled = EditorUtilities.CanPasteValue(menuOwner);
                 (sender as ContextMenuStrip).Items[3].Enabled = menuOwner.IsSelectable();
                 (sender as ContextMenuStrip).Items[5].Enabled = (selection.method_0() != Struct143.class878_0 && selection.method_0().imethod_1() != null);
                 // Rebuilt on each opening since the units depend on the field that was clicked. If
@@ -386,7 +386,7 @@ namespace ns39
 
             internal void OnUnitSelected(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_993(menuOwner, (sender as ToolStripMenuItem).Tag as IAxisValue);
+                EditorUtilities.SetValueUnit(menuOwner, (sender as ToolStripMenuItem).Tag as IAxisValue);
             }
 
             internal void OnMenuClosing(object sender, ToolStripDropDownClosingEventArgs e)

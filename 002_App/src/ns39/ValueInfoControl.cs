@@ -51,7 +51,7 @@ namespace ns39
 			{
 				throw new ArgumentNullException();
 			}
-			EditorUtilities.smethod_273(this);
+			EditorUtilities.InitializeCommandRow(this);
 			item = holding;
 			context = model;
 			columnInfo = info;
@@ -62,7 +62,7 @@ namespace ns39
 			// Cleared so the optional parts below add to an empty string rather than to designer
 			// text.
 			detailLabel.Text = null;
-			if (!string.IsNullOrEmpty(info.string_1) && EditorUtilities.smethod_549(info.string_1))
+			if (!string.IsNullOrEmpty(info.string_1) && EditorUtilities.IsKnownOperatingSystem(info.string_1))
 			{
 				Label label = titleLabel;
 				label.Text += " (RTT)";
@@ -79,7 +79,7 @@ namespace ns39
 				// field to the detail text.
 				// Where the reader doesn't know the controller's memory, the OS the tune file keeps.
 				System.Collections.Generic.Dictionary<InfoKey, object> found = EcuProtocolFactory.smethod_0(model.enum23_0).method_24().vmethod_0(model.class1015_0.ilist_0);
-				int num = (int)EditorUtilities.smethod_1404(found.ContainsKey(InfoKey.flag_5) ? (string)found[InfoKey.flag_5] : model.class1015_0.method_6());
+				int num = (int)EditorUtilities.ParseOperatingSystemNumber(found.ContainsKey(InfoKey.flag_5) ? (string)found[InfoKey.flag_5] : model.class1015_0.method_6());
 				foreach (LookupTable.LookupEntry entry in LookupTable.list_0)
 				{
 					if (entry.int_0 == num && LookupTable.smethod_2(entry.ilist_0[0]) == info.ushort_0)

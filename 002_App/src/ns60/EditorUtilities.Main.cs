@@ -383,7 +383,7 @@ namespace ns60
 			{
 				return;
 			}
-			smethod_2853(page, OpenPagesWindow(form).itemBrowser, null);
+			ShowPage(page, OpenPagesWindow(form).itemBrowser, null);
 			foreach (ToolStripItem item in form.MainToolbar.Items)
 			{
 				ToolStripButton button = item as ToolStripButton;
@@ -404,7 +404,7 @@ namespace ns60
 			{
 				if (child is App.Annotations.Form21)
 				{
-					smethod_2853(page, ((App.Annotations.Form21)child).itemBrowser, detail);
+					ShowPage(page, ((App.Annotations.Form21)child).itemBrowser, detail);
 				}
 			}
 		}

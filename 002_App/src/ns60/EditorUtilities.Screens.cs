@@ -68,7 +68,7 @@ namespace ns60
 			form.PerformLayout();
 		}
 
-		internal static void smethod_2326(Dialogs.Form6 form)
+		internal static void InitializeChangeConfirmation(Dialogs.Form6 form)
 		{
 			form.MessageLabel = NewLabel(12, 12, 336, 20);
 			form.DetailLabel = NewLabel(12, 36, 336, 40);
@@ -91,7 +91,7 @@ namespace ns60
 		/// <summary>
 		/// True when the user asked for the answer to be kept.
 		/// </summary>
-		internal static bool smethod_2028(Dialogs.Form6 form)
+		internal static bool IsRememberAnswerChecked(Dialogs.Form6 form)
 		{
 			return form.OptionCheckBox.Checked;
 		}
@@ -119,7 +119,7 @@ namespace ns60
 			return form.columnsTextBox.Text;
 		}
 
-		internal static void smethod_2587(ns37.ValueListForm form)
+		internal static void InitializeValueListDialog(ns37.ValueListForm form)
 		{
 			form.listLabel = NewLabel(12, 12, 336, 20);
 			form.savedListsBox = new ComboBox();
@@ -156,7 +156,7 @@ namespace ns60
 		/// True when the text holds at least one value and every space-separated entry reads as a
 		/// decimal in the UI culture (the culture DisplayValues writes them in).
 		/// </summary>
-		internal static bool smethod_113(ns37.ValueListForm form)
+		internal static bool IsValueListValid(ns37.ValueListForm form)
 		{
 			string[] parts = form.valuesBox.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length == 0)
@@ -307,7 +307,7 @@ namespace ns60
 			RunOnFormThread(form, action.ApplyStatusText);
 		}
 
-		internal static void smethod_2195(ns29.ProgressForm form)
+		internal static void InitializeProgressForm(ns29.ProgressForm form)
 		{
 			form.TitleLabel = NewLabel(12, 12, 356, 20);
 			form.DetailLabel = NewLabel(12, 34, 356, 20);
@@ -337,7 +337,7 @@ namespace ns60
 			form.ResumeLayout(false);
 		}
 
-		internal static void smethod_216(ns29.ProgressForm form, string text)
+		internal static void SetStatusText(ns29.ProgressForm form, string text)
 		{
 			ns29.ProgressForm.StatusTextUpdater updater = new ns29.ProgressForm.StatusTextUpdater();
 			updater.Text = text;
@@ -345,7 +345,7 @@ namespace ns60
 			RunOnFormThread(form, updater.Apply);
 		}
 
-		internal static void smethod_2997(int percent, ns29.ProgressForm form)
+		internal static void SetProgressValue(int percent, ns29.ProgressForm form)
 		{
 			ns29.ProgressForm.ProgressValueUpdater updater = new ns29.ProgressForm.ProgressValueUpdater();
 			updater.Percent = percent;

@@ -12,7 +12,7 @@ namespace ns60
 	/// </summary>
 	internal static partial class EditorUtilities
 	{
-		internal static void smethod_2408(ComboControls.ComboFieldControl control)
+		internal static void InitializeChoiceRow(ComboControls.ComboFieldControl control)
 		{
 			control.SuspendLayout();
 			control.TitleLabel = NewRowTitle(control, 110);
@@ -27,7 +27,7 @@ namespace ns60
 			control.ResumeLayout(false);
 		}
 
-		internal static void smethod_3267(ns39.ValueFieldControl control)
+		internal static void InitializeValueRow(ns39.ValueFieldControl control)
 		{
 			control.SuspendLayout();
 			control.TitleLabel = NewRowTitle(control, 110);
@@ -49,7 +49,7 @@ namespace ns60
 			control.ResumeLayout(false);
 		}
 
-		internal static void smethod_273(ns39.ValueInfoControl control)
+		internal static void InitializeCommandRow(ns39.ValueInfoControl control)
 		{
 			control.SuspendLayout();
 			control.titleLabel = NewRowTitle(control, 140);
@@ -118,7 +118,7 @@ namespace ns60
 		/// <summary>
 		/// Empties the view: its sections (and the tabs holding them) go, and it shows no page.
 		/// </summary>
-		internal static void smethod_1490(ns41.Control9 view)
+		internal static void ClearPageView(ns41.Control9 view)
 		{
 			view.SuspendLayout();
 			for (int i = view.Controls.Count - 1; i >= 0; i--)
@@ -156,7 +156,7 @@ namespace ns60
 		/// second view mode each section gets a tab. Categories none of whose items the tune
 		/// defines are left out.
 		/// </summary>
-		internal static void smethod_2604(ns41.Control9 view, App.Contracts.HoldingDetail page)
+		internal static void BuildPageSections(ns41.Control9 view, App.Contracts.HoldingDetail page)
 		{
 			List<List<ns2.Holding>> groups = new List<List<ns2.Holding>>();
 			Dictionary<string, List<ns2.Holding>> byCategory = new Dictionary<string, List<ns2.Holding>>();
@@ -269,7 +269,7 @@ namespace ns60
 		/// <summary>
 		/// The section last brought into view, else the first section shown, else the page.
 		/// </summary>
-		internal static App.Contracts.HoldingDetail smethod_2283(ns41.Control9 view)
+		internal static App.Contracts.HoldingDetail GetCurrentSection(ns41.Control9 view)
 		{
 			if (view.SelectedSection != null)
 			{
@@ -282,14 +282,14 @@ namespace ns60
 		/// Shows the page in place of what the view showed and brings the section of the
 		/// category into view (its tab, in the second view mode).
 		/// </summary>
-		internal static void smethod_2853(App.Contracts.HoldingDetail page, ns41.Control9 view, App.Contracts.HoldingDetail detail)
+		internal static void ShowPage(App.Contracts.HoldingDetail page, ns41.Control9 view, App.Contracts.HoldingDetail detail)
 		{
 			if (page == null)
 			{
 				return;
 			}
-			smethod_1490(view);
-			smethod_2604(view, page);
+			ClearPageView(view);
+			BuildPageSections(view, page);
 			if (detail == null)
 			{
 				return;
@@ -313,7 +313,7 @@ namespace ns60
 		/// <summary>
 		/// Gives the view the display mode; its rows take it through the view's queue.
 		/// </summary>
-		internal static void smethod_588(ns41.Control9 view, ns49.EditMode mode)
+		internal static void ApplyEditMode(ns41.Control9 view, ns49.EditMode mode)
 		{
 			view.SetDisplayMode(mode);
 			foreach (Panel panel in view.PanelsByKey.Values)
@@ -328,7 +328,7 @@ namespace ns60
 			}
 		}
 
-		internal static void smethod_771(ns27.HoldingExplorerForm form)
+		internal static void InitializeItemNavigator(ns27.HoldingExplorerForm form)
 		{
 			form.Components = new System.ComponentModel.Container();
 			form.SplitContainer = new SplitContainer();
@@ -439,7 +439,7 @@ namespace ns60
 			form.Opacity = settled ? 1.0 : 0.85;
 		}
 
-		internal static void smethod_641(ns2.SessionItemsForm form)
+		internal static void InitializeFavoritesForm(ns2.SessionItemsForm form)
 		{
 			form.panel = new Panel();
 			form.SuspendLayout();
@@ -455,7 +455,7 @@ namespace ns60
 		/// <summary>
 		/// Removes the favorites' rows, before they are built again.
 		/// </summary>
-		internal static void smethod_2415(ns2.SessionItemsForm form)
+		internal static void ClearFavoriteRows(ns2.SessionItemsForm form)
 		{
 			for (int i = form.panel.Controls.Count - 1; i >= 0; i--)
 			{
@@ -500,7 +500,7 @@ namespace ns60
 		/// <summary>
 		/// The setting's name in the comparison model.
 		/// </summary>
-		internal static string smethod_2905(ns15.DataModel model, int itemId)
+		internal static string GetComparisonChoiceText(ns15.DataModel model, int itemId)
 		{
 			return GetChoiceText(model, FindCard(model, itemId), false);
 		}
@@ -508,7 +508,7 @@ namespace ns60
 		/// <summary>
 		/// True when the setting differs from the tune as it was opened.
 		/// </summary>
-		internal static bool smethod_2032(ns15.DataModel model, ns62.CardInfo card)
+		internal static bool IsChoiceChanged(ns15.DataModel model, ns62.CardInfo card)
 		{
 			return GetChoiceText(model, card, false) != GetChoiceText(model, card, true);
 		}
@@ -518,7 +518,7 @@ namespace ns60
 		/// where it has none), the one standing is selected; in the comparison's mode the
 		/// comparison's setting is shown and can't be changed. With repaint the row is drawn anew.
 		/// </summary>
-		internal static void smethod_1370(ComboControls.ComboFieldControl control, bool fill, bool repaint)
+		internal static void UpdateChoiceDisplay(ComboControls.ComboFieldControl control, bool fill, bool repaint)
 		{
 			string shown = control.mode == ns49.EditMode.const_2 && control.isRelevant ? control.OriginalValue : GetChoiceText(control.context, control.Cell, false);
 			control.Updating = true;
@@ -544,7 +544,7 @@ namespace ns60
 			}
 		}
 
-		internal static void smethod_1646(ComboControls.ComboFieldControl control)
+		internal static void CopyChoice(ComboControls.ComboFieldControl control)
 		{
 			SetClipboardText(control.ValueComboBox.Text);
 		}
@@ -552,7 +552,7 @@ namespace ns60
 		/// <summary>
 		/// Takes the clipboard's name as the setting, where the choice offers it.
 		/// </summary>
-		internal static void smethod_2847(ComboControls.ComboFieldControl control)
+		internal static void PasteChoice(ComboControls.ComboFieldControl control)
 		{
 			string name = GetClipboardText();
 			if (name != null && control.ValueComboBox.Items.Contains(name))
@@ -564,7 +564,7 @@ namespace ns60
 		/// <summary>
 		/// True when the clipboard holds a name the choice offers.
 		/// </summary>
-		internal static bool smethod_1224(ComboControls.ComboFieldControl control)
+		internal static bool CanPasteChoice(ComboControls.ComboFieldControl control)
 		{
 			string name = GetClipboardText();
 			return name != null && control.Cell.list_0.Exists(choice => choice.Value == name);
@@ -573,7 +573,7 @@ namespace ns60
 		/// <summary>
 		/// Puts the setting back as the tune was opened.
 		/// </summary>
-		internal static void smethod_1155(ns62.CardInfo card, ns15.DataModel model)
+		internal static void UndoChanges(ns62.CardInfo card, ns15.DataModel model)
 		{
 			ns15.DataModel.smethod_1(model.class1015_0, card.uint_0, card.int_1, ns15.DataModel.smethod_0(model.class1015_1, card.uint_0, card.int_1));
 		}
@@ -614,27 +614,27 @@ namespace ns60
 		/// <summary>
 		/// The item's value in the comparison model.
 		/// </summary>
-		internal static object smethod_1426(ns15.DataModel model, ns2.Holding holding)
+		internal static object GetComparisonValue(ns15.DataModel model, ns2.Holding holding)
 		{
 			return model.method_1(FindFlagEntryB(model, holding.int_0), false);
 		}
 
-		internal static void smethod_993(ns39.ValueFieldControl control, ns11.IAxisValue unit)
+		internal static void SetValueUnit(ns39.ValueFieldControl control, ns11.IAxisValue unit)
 		{
 			control.SetSelectedItem(new ns3.CalcResult(unit, control.Selection.byte_0));
 		}
 
-		internal static void smethod_2681(ns39.ValueFieldControl control)
+		internal static void AddDecimalPlace(ns39.ValueFieldControl control)
 		{
 			control.SetSelectedItem(new ns3.CalcResult(control.Selection.method_0(), (byte)Math.Min(control.Selection.byte_0 + 1, 6)));
 		}
 
-		internal static void smethod_2948(ns39.ValueFieldControl control)
+		internal static void SubtractDecimalPlace(ns39.ValueFieldControl control)
 		{
 			control.SetSelectedItem(new ns3.CalcResult(control.Selection.method_0(), (byte)Math.Max(control.Selection.byte_0 - 1, 0)));
 		}
 
-		internal static void smethod_2529(ns39.ValueFieldControl control)
+		internal static void CopyValue(ns39.ValueFieldControl control)
 		{
 			SetClipboardText(control.ValueTextBox.Text);
 		}
@@ -642,9 +642,9 @@ namespace ns60
 		/// <summary>
 		/// Takes the clipboard's number as the value typed in (committed as a typed one is).
 		/// </summary>
-		internal static void smethod_2082(ns39.ValueFieldControl control)
+		internal static void PasteValue(ns39.ValueFieldControl control)
 		{
-			if (smethod_2388(control))
+			if (CanPasteValue(control))
 			{
 				control.ValueTextBox.Text = GetClipboardText().Trim();
 				control.CommitPendingChange(control, EventArgs.Empty);
@@ -654,7 +654,7 @@ namespace ns60
 		/// <summary>
 		/// True when the clipboard holds a number.
 		/// </summary>
-		internal static bool smethod_2388(ns39.ValueFieldControl control)
+		internal static bool CanPasteValue(ns39.ValueFieldControl control)
 		{
 			string text = GetClipboardText();
 			double value;
@@ -664,29 +664,24 @@ namespace ns60
 		/// <summary>
 		/// Puts the value back as the tune was opened.
 		/// </summary>
-		internal static void smethod_2350(ns34.FlagEntryB entry, ns15.DataModel model)
+		internal static void UndoChanges(ns34.FlagEntryB entry, ns15.DataModel model)
 		{
 			ns15.DataModel.smethod_1(model.class1015_0, entry.uint_0, entry.int_1, ns15.DataModel.smethod_0(model.class1015_1, entry.uint_0, entry.int_1));
 		}
 
-		internal static Icon smethod_712()
+		internal static Icon GetAddDecimalsIcon()
 		{
 			return BlankIcon();
 		}
 
-		internal static Icon smethod_2608()
+		internal static Icon GetSubtractDecimalsIcon()
 		{
 			return BlankIcon();
 		}
 
 		// ---- the grid row ----
 
-		internal static ns26.FlagEntryD smethod_2280(ns15.DataModel model, int itemId)
-		{
-			return FindFlagEntryD(model, itemId);
-		}
-
-		internal static IEnumerable<ns26.FlagEntryD.GridColumn> smethod_776(ns26.FlagEntryD entry)
+		internal static IEnumerable<ns26.FlagEntryD.GridColumn> GetGridColumns(ns26.FlagEntryD entry)
 		{
 			return entry.list_0;
 		}
@@ -705,7 +700,7 @@ namespace ns60
 		/// The grid's rows as they stand (or, without current, as the tune was opened): per
 		/// column the number shown, or the stored number of a named setting.
 		/// </summary>
-		internal static IList<ns26.FlagEntryD.GridRow> smethod_1205(ns15.DataModel model, ns26.FlagEntryD entry, bool current)
+		internal static IList<ns26.FlagEntryD.GridRow> GetGridRows(ns15.DataModel model, ns26.FlagEntryD entry, bool current)
 		{
 			List<ns26.FlagEntryD.GridRow> rows = new List<ns26.FlagEntryD.GridRow>();
 			Device device = current ? model.class1015_0 : model.class1015_1;
@@ -730,16 +725,16 @@ namespace ns60
 		/// <summary>
 		/// The grid's rows in the comparison model (as the tune was opened there when original).
 		/// </summary>
-		internal static IList<ns26.FlagEntryD.GridRow> smethod_2798(bool original, ns15.DataModel model, int itemId)
+		internal static IList<ns26.FlagEntryD.GridRow> GetComparisonGridRows(bool original, ns15.DataModel model, int itemId)
 		{
-			return smethod_1205(model, FindFlagEntryD(model, itemId), !original);
+			return GetGridRows(model, FindFlagEntryD(model, itemId), !original);
 		}
 
 		/// <summary>
 		/// Writes a cell of the grid into the tune (the row's column, from 0) and keeps it in the
 		/// row; what isn't a number is left.
 		/// </summary>
-		internal static void smethod_3085(ns26.FlagEntryD.GridRow row, ns26.FlagEntryD entry, int column, ns15.DataModel model, object value)
+		internal static void WriteGridCell(ns26.FlagEntryD.GridRow row, ns26.FlagEntryD entry, int column, ns15.DataModel model, object value)
 		{
 			double number;
 			if (column < 0 || column >= entry.list_0.Count || value == null || !double.TryParse(Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out number))
@@ -757,7 +752,7 @@ namespace ns60
 			row.object_0[column] = definition.dictionary_0 != null ? (object)stored : stored * definition.double_0;
 		}
 
-		internal static void smethod_1538(App.Validation.GridItemControl control)
+		internal static void InitializeGridRow(App.Validation.GridItemControl control)
 		{
 			control.grid = new C1.Win.C1FlexGrid.C1FlexGrid();
 			control.SuspendLayout();
@@ -778,7 +773,7 @@ namespace ns60
 		/// Fills the grid: a row per row of the item, its number, then its values (the
 		/// comparison's in the comparison's mode, where it has them).
 		/// </summary>
-		internal static void smethod_132(App.Validation.GridItemControl control)
+		internal static void FillGrid(App.Validation.GridItemControl control)
 		{
 			IList<ns26.FlagEntryD.GridRow> rows = control.mode == ns49.EditMode.const_2 && control.extraRows != null ? control.extraRows : control.rows;
 			control.isBusy = true;
@@ -799,7 +794,7 @@ namespace ns60
 		/// <summary>
 		/// Shows the cell's value as it now stands in the row.
 		/// </summary>
-		internal static void smethod_1904(App.Validation.GridItemControl control, int row, int column)
+		internal static void RefreshGridCell(App.Validation.GridItemControl control, int row, int column)
 		{
 			control.isBusy = true;
 			ns26.FlagEntryD.GridRow gridRow = (ns26.FlagEntryD.GridRow)control.grid.Rows[row].UserData;
@@ -812,7 +807,7 @@ namespace ns60
 		/// <summary>
 		/// The operating system's number written in the text (decimal); 0 when it isn't one.
 		/// </summary>
-		internal static long smethod_1404(string text)
+		internal static long ParseOperatingSystemNumber(string text)
 		{
 			long number;
 			return long.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out number) ? number : 0;
@@ -821,9 +816,9 @@ namespace ns60
 		/// <summary>
 		/// True when the lookup table knows the operating system.
 		/// </summary>
-		internal static bool smethod_549(string os)
+		internal static bool IsKnownOperatingSystem(string os)
 		{
-			long number = smethod_1404(os);
+			long number = ParseOperatingSystemNumber(os);
 			return ns37.LookupTable.list_0.Exists(entry => entry.int_0 == number);
 		}
 	}

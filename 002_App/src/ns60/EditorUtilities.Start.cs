@@ -12,18 +12,18 @@ namespace ns60
 		/// <summary>
 		/// The choice made beside the display mode on the first start.
 		/// </summary>
-		internal static bool smethod_1444(VehicleSettings settings)
+		internal static bool GetShareMode(VehicleSettings settings)
 		{
 			return settings.bool_0;
 		}
 
-		internal static void smethod_2135(ns11.Form3 form, DisplaySettings.DisplayMode mode)
+		internal static void SetDisplayModeChoice(ns11.Form3 form, DisplaySettings.DisplayMode mode)
 		{
 			form.ModeOneButton.Checked = mode == DisplaySettings.DisplayMode.const_1;
 			form.ModeTwoButton.Checked = mode == DisplaySettings.DisplayMode.const_2;
 		}
 
-		internal static void smethod_1996(ns11.Form3 form, bool value)
+		internal static void SetShareModeChoice(ns11.Form3 form, bool value)
 		{
 			form.ShareModeCheckBox.Checked = value;
 		}
@@ -31,7 +31,7 @@ namespace ns60
 		/// <summary>
 		/// The mode whose button is checked; const_0 while neither is.
 		/// </summary>
-		internal static DisplaySettings.DisplayMode smethod_2886(ns11.Form3 form)
+		internal static DisplaySettings.DisplayMode GetDisplayModeChoice(ns11.Form3 form)
 		{
 			if (form.ModeOneButton.Checked)
 			{
@@ -40,7 +40,7 @@ namespace ns60
 			return form.ModeTwoButton.Checked ? DisplaySettings.DisplayMode.const_2 : DisplaySettings.DisplayMode.const_0;
 		}
 
-		internal static bool smethod_178(ns11.Form3 form)
+		internal static bool GetShareModeChoice(ns11.Form3 form)
 		{
 			return form.ShareModeCheckBox.Checked;
 		}

@@ -37,7 +37,7 @@ namespace ns60
 		/// </summary>
 		internal static int GetOperatingSystemItemId(string os)
 		{
-			long number = smethod_1404(os);
+			long number = ParseOperatingSystemNumber(os);
 			return LookupTable.smethod_2(LookupTable.list_0.Find(entry => entry.int_0 == number).ilist_0[0]);
 		}
 

@@ -77,16 +77,16 @@ namespace App.Annotations
 		{
 			this.itemBrowser.SetSecondaryItems(source);
 			this.itemBrowser.SetDisplayMode(ns49.EditMode.const_1);
-			App.Contracts.HoldingDetail selected = ns60.EditorUtilities.smethod_2283(this.itemBrowser);
-			ns60.EditorUtilities.smethod_1490(this.itemBrowser);
+			App.Contracts.HoldingDetail selected = ns60.EditorUtilities.GetCurrentSection(this.itemBrowser);
+			ns60.EditorUtilities.ClearPageView(this.itemBrowser);
 			ns41.Control9 browser = this.itemBrowser;
 			App.Contracts.HoldingDetail detail = ns60.EditorUtilities.smethod_1689(selected);
-			ns60.EditorUtilities.smethod_2853(detail, browser, selected);
+			ns60.EditorUtilities.ShowPage(detail, browser, selected);
 		}
 
 		public void ApplyMode(ns49.EditMode mode)
 		{
-			ns60.EditorUtilities.smethod_588(this.itemBrowser, mode);
+			ns60.EditorUtilities.ApplyEditMode(this.itemBrowser, mode);
 		}
 
 		/// <summary>
@@ -97,11 +97,11 @@ namespace App.Annotations
 		{
 			this.itemBrowser.SetSecondaryItems(null);
 			this.itemBrowser.SetDisplayMode(ns49.EditMode.const_0);
-			App.Contracts.HoldingDetail selected = ns60.EditorUtilities.smethod_2283(this.itemBrowser);
-			ns60.EditorUtilities.smethod_1490(this.itemBrowser);
+			App.Contracts.HoldingDetail selected = ns60.EditorUtilities.GetCurrentSection(this.itemBrowser);
+			ns60.EditorUtilities.ClearPageView(this.itemBrowser);
 			ns41.Control9 browser = this.itemBrowser;
 			App.Contracts.HoldingDetail detail = ns60.EditorUtilities.smethod_1689(selected);
-			ns60.EditorUtilities.smethod_2853(detail, browser, selected);
+			ns60.EditorUtilities.ShowPage(detail, browser, selected);
 		}
 
 		protected override void Dispose(bool disposing)

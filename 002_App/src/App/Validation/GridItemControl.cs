@@ -44,17 +44,17 @@ namespace App.Validation
 			{
 				throw new ArgumentNullException();
 			}
-			EditorUtilities.smethod_1538(this);
+			EditorUtilities.InitializeGridRow(this);
 			grid.MouseEnter += grid_MouseEnter;
 			gridSettings = entry;
-			rows = EditorUtilities.smethod_1205(model, entry, true);
+			rows = EditorUtilities.GetGridRows(model, entry, true);
 			// Base rows are loaded only when a base project exists and the status matches in both;
 			// otherwise extraRows stays null.
 			if (isRelevant && HasMatchingStatus())
 			{
-				extraRows = EditorUtilities.smethod_2798(false, baseContext, item.int_0);
+				extraRows = EditorUtilities.GetComparisonGridRows(false, baseContext, item.int_0);
 			}
-			IEnumerable<FlagEntryD.GridColumn> enumerable = EditorUtilities.smethod_776(entry);
+			IEnumerable<FlagEntryD.GridColumn> enumerable = EditorUtilities.GetGridColumns(entry);
 			foreach (FlagEntryD.GridColumn gridColumn in enumerable)
 			{
 				Column column = grid.Cols.Add();
@@ -68,7 +68,7 @@ namespace App.Validation
 				// All columns become read-only when the entry's bool_1 is set.
 				column.AllowEditing = !entry.bool_1;
 			}
-			EditorUtilities.smethod_132(this);
+			EditorUtilities.FillGrid(this);
 		}
 
 		internal void OnGridSelection(object sender, RowColEventArgs e)
@@ -79,20 +79,20 @@ namespace App.Validation
 			{
 				FlagEntryD.GridRow gridRow = (FlagEntryD.GridRow)grid.Rows[e.Row].UserData;
 				// Subtracting 2 from the grid column gives the data column index.
-				EditorUtilities.smethod_3085(gridRow, gridSettings, e.Col - 2, context, grid[e.Row, e.Col]);
+				EditorUtilities.WriteGridCell(gridRow, gridSettings, e.Col - 2, context, grid[e.Row, e.Col]);
 				if (gridSettings.enum113_0 == FlagEntryD.GridRowState.const_7 || gridSettings.enum113_0 == FlagEntryD.GridRowState.const_8 || gridSettings.enum113_0 == FlagEntryD.GridRowState.const_9 || gridSettings.enum113_0 == FlagEntryD.GridRowState.const_16 || gridSettings.enum113_0 == FlagEntryD.GridRowState.const_15 || gridSettings.enum113_0 == FlagEntryD.GridRowState.const_11)
 				{
 					// For these row states the whole grid is rebuilt, so selection and scroll
 					// position are saved first and restored afterwards to keep the user's place.
 					CellRange selection = grid.Selection;
 					System.Drawing.Point scrollPosition = grid.ScrollPosition;
-					EditorUtilities.smethod_132(this);
+					EditorUtilities.FillGrid(this);
 					grid.Select(selection);
 					grid.ScrollPosition = scrollPosition;
 				}
 				else
 				{
-					EditorUtilities.smethod_1904(this, e.Row, e.Col);
+					EditorUtilities.RefreshGridCell(this, e.Row, e.Col);
 				}
 			}
 		}
@@ -101,7 +101,7 @@ namespace App.Validation
 		{
 			// Called from the constructor through the base class, so it uses only fields already
 			// set by the base constructor.
-			if (EditorUtilities.smethod_2280(context, item.int_0).enum113_0 != EditorUtilities.smethod_2280(baseContext, item.int_0).enum113_0)
+			if (EditorUtilities.FindFlagEntryD(context, item.int_0).enum113_0 != EditorUtilities.FindFlagEntryD(baseContext, item.int_0).enum113_0)
 			{
 				return false;
 			}
@@ -112,7 +112,7 @@ namespace App.Validation
 		{
 			base.ChangeMode(editMode);
 			// Redraws the grid so the new mode takes effect at once.
-			EditorUtilities.smethod_132(this);
+			EditorUtilities.FillGrid(this);
 		}
 
 		protected override void Dispose(bool disposing)
