@@ -14,12 +14,12 @@ internal sealed class Form44 : Form
 	public Form44()
 	{
 		this.InitializeComponent();
-		DisplaySettings display = EditorUtilities.smethod_2725();
+		DisplaySettings display = EditorUtilities.GetDisplaySettings();
 		VehicleSettings suite = EditorUtilities.smethod_47();
-		this.SuiteInfoCheckBox.Checked = (EditorUtilities.smethod_2667(display) & 1) != 0;
-		this.SecondActionCheckBox.Checked = (EditorUtilities.smethod_2667(display) & 2) != 0;
-		this.KeepRecentCheckBox.Checked = EditorUtilities.smethod_2521(display);
-		this.ReopenLastCheckBox.Checked = EditorUtilities.smethod_3020(display);
+		this.SuiteInfoCheckBox.Checked = (EditorUtilities.GetStartupFlags(display) & 1) != 0;
+		this.SecondActionCheckBox.Checked = (EditorUtilities.GetStartupFlags(display) & 2) != 0;
+		this.KeepRecentCheckBox.Checked = EditorUtilities.GetKeepRecentFiles(display);
+		this.ReopenLastCheckBox.Checked = EditorUtilities.GetReopenLastFile(display);
 		this.ShareModeCheckBox.Checked = EditorUtilities.GetShareMode(suite);
 		this.ReadFolderTextBox.Text = EditorUtilities.GetReadFolder(suite);
 	}
@@ -96,7 +96,7 @@ internal sealed class Form44 : Form
 	internal void OkButton_Click(object sender, EventArgs e)
 	{
 		// Bits other than the two start flags are kept as stored.
-		DisplaySettings display = EditorUtilities.smethod_2725();
+		DisplaySettings display = EditorUtilities.GetDisplaySettings();
 		display.int_0 = (display.int_0 & ~3) | (this.SuiteInfoCheckBox.Checked ? 1 : 0) | (this.SecondActionCheckBox.Checked ? 2 : 0);
 		display.bool_1 = this.KeepRecentCheckBox.Checked;
 		display.bool_2 = this.ReopenLastCheckBox.Checked;

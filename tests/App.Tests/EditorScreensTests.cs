@@ -226,7 +226,7 @@ namespace App.Tests
 					Assert.Equal(100, shown);
 					form.ModuleTree.SelectedNode = form.ModuleTree.Nodes[0].Nodes[0];
 					form.OnShowFileClick(null, System.EventArgs.Empty);
-					Assert.Equal(0, EditorUtilities.smethod_829(form));
+					Assert.Equal(0, EditorUtilities.GetSelectedVersionIndex(form));
 					form.OnExportTempCopyClick(null, System.EventArgs.Empty);
 				}
 				ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(File.ReadAllBytes(opened));
@@ -253,8 +253,8 @@ namespace App.Tests
 				settings.method_6(1);
 				settings.method_9(7);
 				ns3.DisplaySettings reread = ns3.DisplaySettings.smethod_0(ns3.DisplaySettings.string_0);
-				Assert.Equal(2, EditorUtilities.smethod_2946(reread));
-				Assert.Equal(1, EditorUtilities.smethod_1788(reread));
+				Assert.Equal(2, EditorUtilities.GetCalibrationDetailsTab(reread));
+				Assert.Equal(1, EditorUtilities.GetTuneHistoryTab(reread));
 				Assert.Equal(7, EditorUtilities.smethod_2852(reread));
 				Assert.Equal(new[] { 100 }, reread.list_1);
 			}
@@ -346,7 +346,7 @@ namespace App.Tests
 		public void FavoritesListARowForEachFavoriteTheTuneDefines()
 		{
 			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
-			System.Collections.Generic.List<int> favorites = EditorUtilities.smethod_2725().list_1;
+			System.Collections.Generic.List<int> favorites = EditorUtilities.GetDisplaySettings().list_1;
 			System.Collections.Generic.List<int> saved = new System.Collections.Generic.List<int>(favorites);
 			favorites.Clear();
 			favorites.AddRange(new[] { 201, 100, 999 });
@@ -372,7 +372,7 @@ namespace App.Tests
 		{
 			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
 			ns15.DataModel model = tune.ilist_0[0].class23_0;
-			ns2.Holding fans = EditorUtilities.smethod_2836(202);
+			ns2.Holding fans = EditorUtilities.FindItem(202);
 			using (App.Validation.GridItemControl row = new App.Validation.GridItemControl(fans, model, EditorUtilities.FindFlagEntryD(model, 202), ns49.EditMode.const_0, null))
 			{
 				Assert.Equal(6.0, row.grid[2, 2]);

@@ -35,7 +35,7 @@ namespace App.Tests
 					Assert.Equal(path, form.currentTunePath);
 					Assert.True(form.MenuItem7.Enabled);
 					Assert.Contains(Path.GetFileName(path), form.Text);
-					Assert.Equal(path, EditorUtilities.smethod_316(EditorUtilities.smethod_2725())[0]);
+					Assert.Equal(path, EditorUtilities.GetRecentFiles(EditorUtilities.GetDisplaySettings())[0]);
 					form.CloseTune(null, null);
 					Assert.Null(form.currentTune);
 					Assert.False(form.MenuItem7.Enabled);

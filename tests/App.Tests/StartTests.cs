@@ -35,7 +35,7 @@ namespace App.Tests
 				EditorUtilities.SetShareModeChoice(form, false);
 				form.ModeOneButton.Checked = true;
 				form.ShareModeCheckBox.Checked = true;
-				EditorUtilities.smethod_2725().method_14(EditorUtilities.GetDisplayModeChoice(form));
+				EditorUtilities.GetDisplaySettings().method_14(EditorUtilities.GetDisplayModeChoice(form));
 				EditorUtilities.smethod_47().method_0(EditorUtilities.GetShareModeChoice(form));
 			}
 			Assert.Equal(DisplaySettings.DisplayMode.const_1, DisplaySettings.smethod_0(this.displayPath).displayMode_0);
@@ -45,7 +45,7 @@ namespace App.Tests
 		[Fact]
 		public void SettingsDialogSavesAChangedSettingOnOk()
 		{
-			bool reopen = EditorUtilities.smethod_3020(EditorUtilities.smethod_2725());
+			bool reopen = EditorUtilities.GetReopenLastFile(EditorUtilities.GetDisplaySettings());
 			using (Form44 form = new Form44())
 			{
 				form.ReopenLastCheckBox.Checked = !reopen;

@@ -132,7 +132,7 @@ namespace App.Tests
 		private static T Open<T>(int id, System.Func<ns2.Holding, DataModel, ns45.DataSource, T> create, out DataModel model)
 		{
 			model = Open(MakeEcmTune()).ilist_0[0].class23_0;
-			return create(ns60.EditorUtilities.smethod_2836(id), model, EditorUtilities.FindTable(model, id));
+			return create(ns60.EditorUtilities.FindItem(id), model, EditorUtilities.FindTable(model, id));
 		}
 
 		[Fact]
@@ -226,12 +226,12 @@ namespace App.Tests
 		[Fact]
 		public void ItemListHoldsTheDatabasesItemsOnceWithTitleKindAndCategory()
 		{
-			ns2.Holding spark = EditorUtilities.smethod_2836(100);
+			ns2.Holding spark = EditorUtilities.FindItem(100);
 			Assert.Equal("Spark advance", spark.string_0);
 			Assert.Equal(ns2.Holding.ListItemKind.Table, spark.enum121_0);
 			Assert.Equal("Ignition/Spark", spark.class817_0.Name);
-			Assert.Equal(ns2.Holding.ListItemKind.Choice, EditorUtilities.smethod_2836(200).enum121_0);
-			Assert.Equal(ns2.Holding.ListItemKind.Command, EditorUtilities.smethod_2836(203).enum121_0);
+			Assert.Equal(ns2.Holding.ListItemKind.Choice, EditorUtilities.FindItem(200).enum121_0);
+			Assert.Equal(ns2.Holding.ListItemKind.Command, EditorUtilities.FindItem(203).enum121_0);
 			Assert.Single(App.Requests.PageNodeRegistry.pages.FindAll(h => h.int_0 == 100));
 		}
 

@@ -62,14 +62,14 @@ namespace ComboControls
         {
             comboMenu = new ContextMenuStrip();
             comboMenu.SuspendLayout();
-            comboMenu.Items.Add("Copy", new Icon(EditorUtilities.smethod_1449(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.CopyValue;
-            comboMenu.Items.Add("Paste", new Icon(EditorUtilities.smethod_2712(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.PasteValue;
+            comboMenu.Items.Add("Copy", new Icon(EditorUtilities.GetCopyIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.CopyValue;
+            comboMenu.Items.Add("Paste", new Icon(EditorUtilities.GetPasteIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.PasteValue;
             comboMenu.Items.Add(new ToolStripSeparator());
-            comboMenu.Items.Add("Undo Changes", new Icon(EditorUtilities.smethod_2100(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.UndoChanges;
+            comboMenu.Items.Add("Undo Changes", new Icon(EditorUtilities.GetUndoChangesIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.UndoChanges;
             comboMenu.Items.Add(new ToolStripSeparator());
-            ToolStripMenuItem favoritesItem = (ToolStripMenuItem)comboMenu.Items.Add("Favorites", new Icon(EditorUtilities.smethod_3056(), SystemInformation.SmallIconSize).ToBitmap());
-            favoritesItem.DropDownItems.Add("Add to Favorites", new Icon(EditorUtilities.smethod_1132(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.AddToFavorites;
-            favoritesItem.DropDownItems.Add("Remove from Favorites", new Icon(EditorUtilities.smethod_1496(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.RemoveFromFavorites;
+            ToolStripMenuItem favoritesItem = (ToolStripMenuItem)comboMenu.Items.Add("Favorites", new Icon(EditorUtilities.GetFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap());
+            favoritesItem.DropDownItems.Add("Add to Favorites", new Icon(EditorUtilities.GetAddToFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.AddToFavorites;
+            favoritesItem.DropDownItems.Add("Remove from Favorites", new Icon(EditorUtilities.GetRemoveFromFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += ComboMenuActions.Instance.RemoveFromFavorites;
             comboMenu.Opening += ComboMenuActions.Instance.OnMenuOpening;
             comboMenu.Closing += ComboMenuActions.Instance.OnMenuClosing;
             comboMenu.ResumeLayout(false);
@@ -87,22 +87,22 @@ namespace ComboControls
                 throw new ArgumentNullException();
             }
             EditorUtilities.InitializeChoiceRow(this);
-            TitleLabel.Text = EditorUtilities.smethod_1329(item);
+            TitleLabel.Text = EditorUtilities.GetItemCaption(item);
             TitleLabel.MouseEnter += delegate (object sender, EventArgs e)
             {
-                EditorUtilities.smethod_1530(this);
+                EditorUtilities.BeginHover(this);
             };
             TitleLabel.MouseLeave += delegate (object sender, EventArgs e)
             {
-                EditorUtilities.smethod_2589(this);
+                EditorUtilities.EndHover(this);
             };
             ValueComboBox.MouseEnter += delegate (object sender, EventArgs e)
             {
-                EditorUtilities.smethod_1530(this);
+                EditorUtilities.BeginHover(this);
             };
             ValueComboBox.MouseLeave += delegate (object sender, EventArgs e)
             {
-                EditorUtilities.smethod_2589(this);
+                EditorUtilities.EndHover(this);
             };
             // Only the title label carries the menu; OnMenuOpening uses its Parent as the owner.
             TitleLabel.ContextMenuStrip = comboMenu;
@@ -208,12 +208,12 @@ namespace ComboControls
 
             internal void AddToFavorites(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_3012(menuOwner);
+                EditorUtilities.AddToFavorites(menuOwner);
             }
 
             internal void RemoveFromFavorites(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_1376(menuOwner);
+                EditorUtilities.RemoveFromFavorites(menuOwner);
             }
 
             internal void OnMenuOpening(object sender, CancelEventArgs e)
@@ -222,13 +222,13 @@ namespace ComboControls
                 menuOwner = ((sender as ContextMenuStrip).SourceControl.Parent as ComboFieldControl);
                 (sender as ContextMenuStrip).Items[1].Enabled = EditorUtilities.CanPasteChoice(menuOwner);
                 (sender as ContextMenuStrip).Items[3].Enabled = menuOwner.IsSelectable();
-                ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems[0].Enabled = (!EditorUtilities.smethod_1732(menuOwner));
-                ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems[1].Enabled = EditorUtilities.smethod_1732(menuOwner);
+                ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems[0].Enabled = (!EditorUtilities.IsFavorite(menuOwner));
+                ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems[1].Enabled = EditorUtilities.IsFavorite(menuOwner);
             }
 
             internal void OnMenuClosing(object sender, ToolStripDropDownClosingEventArgs e)
             {
-                EditorUtilities.smethod_2589(menuOwner);
+                EditorUtilities.EndHover(menuOwner);
             }
         }
     }

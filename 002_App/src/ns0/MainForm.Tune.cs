@@ -101,14 +101,14 @@ namespace ns0
 			this.currentTunePath = path;
 			this.savedTuneImage = EditorUtilities.GetTuneContentImage(this.currentTune);
 			this.savedTuneFile = MainForm.WriteVersion(devices);
-			List<string> recent = EditorUtilities.smethod_316(EditorUtilities.smethod_2725());
+			List<string> recent = EditorUtilities.GetRecentFiles(EditorUtilities.GetDisplaySettings());
 			recent.RemoveAll(file => string.Equals(file, path, StringComparison.OrdinalIgnoreCase));
 			recent.Insert(0, path);
 			if (recent.Count > 10)
 			{
 				recent.RemoveRange(10, recent.Count - 10);
 			}
-			EditorUtilities.smethod_2725().method_0();
+			EditorUtilities.GetDisplaySettings().method_0();
 			EditorUtilities.SetTuneCommandsEnabled(this, true);
 			// The category pages and the engine calculators work on the engine controller.
 			this.MainToolbar.Visible = EditorUtilities.FindDevice(devices, ModuleKind.const_4) != null;

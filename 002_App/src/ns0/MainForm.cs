@@ -66,14 +66,14 @@ namespace ns0
 			// overwriting the stored one.
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 			{
-				DisplaySettings settings = ns60.EditorUtilities.smethod_2725();
+				DisplaySettings settings = ns60.EditorUtilities.GetDisplaySettings();
 				string key = "main";
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921(key, settings);
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds(key, settings);
 				// Saved bounds are only used when the size is non-empty and both the top-left and
 				// bottom-right corners pass the check. For example, location (100,50) with size
 				// (800,600) also tests (900,650), so a window that would lie partly off the
 				// checked area keeps its default placement.
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
 				{
 					base.Size = bounds.size_0;
 					base.Location = bounds.point_0;
@@ -93,24 +93,24 @@ namespace ns0
 			// Mode const_0 means no mode has been chosen yet. The dialog is shown with const_2
 			// preselected, and its choice is stored before the menu checks below read the mode
 			// again.
-			if (ns60.EditorUtilities.smethod_14(ns60.EditorUtilities.smethod_2725()) == DisplaySettings.DisplayMode.const_0)
+			if (ns60.EditorUtilities.GetDisplayMode(ns60.EditorUtilities.GetDisplaySettings()) == DisplaySettings.DisplayMode.const_0)
 			{
 				using (ns11.Form3 form = new ns11.Form3())
 				{
 					ns60.EditorUtilities.SetDisplayModeChoice(form, DisplaySettings.DisplayMode.const_2);
 					ns60.EditorUtilities.SetShareModeChoice(form, ns60.EditorUtilities.GetShareMode(ns60.EditorUtilities.smethod_47()));
 					form.ShowDialog(this);
-					ns60.EditorUtilities.smethod_2725().method_14(ns60.EditorUtilities.GetDisplayModeChoice(form));
+					ns60.EditorUtilities.GetDisplaySettings().method_14(ns60.EditorUtilities.GetDisplayModeChoice(form));
 					ns60.EditorUtilities.smethod_47().method_0(ns60.EditorUtilities.GetShareModeChoice(form));
 				}
 			}
 			// The mode is read again after the dialog above, so these checks reflect the choice
 			// that was just stored.
-			if (ns60.EditorUtilities.smethod_14(ns60.EditorUtilities.smethod_2725()) == DisplaySettings.DisplayMode.const_1)
+			if (ns60.EditorUtilities.GetDisplayMode(ns60.EditorUtilities.GetDisplaySettings()) == DisplaySettings.DisplayMode.const_1)
 			{
 				this.StartupModeOneMenuItem.Checked = true;
 			}
-			if (ns60.EditorUtilities.smethod_14(ns60.EditorUtilities.smethod_2725()) == DisplaySettings.DisplayMode.const_2)
+			if (ns60.EditorUtilities.GetDisplayMode(ns60.EditorUtilities.GetDisplaySettings()) == DisplaySettings.DisplayMode.const_2)
 			{
 				this.StartupModeTwoMenuItem.Checked = true;
 			}
@@ -136,12 +136,12 @@ namespace ns0
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 			{
 				// Bit 1 of the stored flags opens the suite info window on startup.
-				if ((ns60.EditorUtilities.smethod_2667(ns60.EditorUtilities.smethod_2725()) & 1) != 0)
+				if ((ns60.EditorUtilities.GetStartupFlags(ns60.EditorUtilities.GetDisplaySettings()) & 1) != 0)
 				{
 					this.ShowEldevoSuiteInfo(null, null);
 				}
 				// Bit 2 selects the second startup action.
-				if ((ns60.EditorUtilities.smethod_2667(ns60.EditorUtilities.smethod_2725()) & 2) != 0)
+				if ((ns60.EditorUtilities.GetStartupFlags(ns60.EditorUtilities.GetDisplaySettings()) & 2) != 0)
 				{
 					this.HandleEmptyClickThree(null, null);
 				}
@@ -155,9 +155,9 @@ namespace ns0
 			}
 			// The automatic reopen uses the first entry of the recent-files list, and only when
 			// both settings allow it and the list is not empty.
-			if (ns60.EditorUtilities.smethod_2521(ns60.EditorUtilities.smethod_2725()) && ns60.EditorUtilities.smethod_3020(ns60.EditorUtilities.smethod_2725()) && ns60.EditorUtilities.smethod_316(ns60.EditorUtilities.smethod_2725()).Count >= 1)
+			if (ns60.EditorUtilities.GetKeepRecentFiles(ns60.EditorUtilities.GetDisplaySettings()) && ns60.EditorUtilities.GetReopenLastFile(ns60.EditorUtilities.GetDisplaySettings()) && ns60.EditorUtilities.GetRecentFiles(ns60.EditorUtilities.GetDisplaySettings()).Count >= 1)
 			{
-				this.OpenTune(ns60.EditorUtilities.smethod_316(ns60.EditorUtilities.smethod_2725())[0], null);
+				this.OpenTune(ns60.EditorUtilities.GetRecentFiles(ns60.EditorUtilities.GetDisplaySettings())[0], null);
 			}
 		}
 
@@ -349,7 +349,7 @@ namespace ns0
 		internal void PopulateRecentFiles(object sender, EventArgs e)
 		{
 			this.RecentFilesMenuItem.DropDownItems.Clear();
-			foreach (string text in ns60.EditorUtilities.smethod_316(ns60.EditorUtilities.smethod_2725()))
+			foreach (string text in ns60.EditorUtilities.GetRecentFiles(ns60.EditorUtilities.GetDisplaySettings()))
 			{
 				ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(text);
 				toolStripMenuItem.Tag = text;
@@ -431,7 +431,7 @@ namespace ns0
 				this.CalibrationDetailsToolButton.Checked = true;
 				ns20.Form10 form = new ns20.Form10(this.currentTune.class3179_0);
 				form.MdiParent = this;
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("calibrationDetails", ns60.EditorUtilities.smethod_2725());
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("calibrationDetails", ns60.EditorUtilities.GetDisplaySettings());
 				// A non-empty saved size also turns on manual placement. Unlike the modal tool
 				// windows, the saved location is not checked here.
 				if (!bounds.size_0.IsEmpty)
@@ -449,7 +449,7 @@ namespace ns0
 					{
 						// When the window is minimized or maximized, RestoreBounds is stored
 						// instead, so the saved value is always the normal-state placement.
-						ns60.EditorUtilities.smethod_2725().method_1("calibrationDetails", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().method_1("calibrationDetails", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					// The checks are also cleared when the user closes the window directly.
 					this.CalibrationDetailsMenuItem.Checked = false;
@@ -483,7 +483,7 @@ namespace ns0
 				// OpenComparisonTune.
 				ns21.Form9 form = new ns21.Form9(this.deviceList, this.currentTune, new Action<string, string>(this.OpenComparisonTune));
 				form.MdiParent = this;
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("tuneHistory", ns60.EditorUtilities.smethod_2725());
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("tuneHistory", ns60.EditorUtilities.GetDisplaySettings());
 				if (!bounds.size_0.IsEmpty)
 				{
 					form.Size = bounds.size_0;
@@ -497,7 +497,7 @@ namespace ns0
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.smethod_2725().method_1("tuneHistory", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().method_1("tuneHistory", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					this.TuneHistoryMenuItem.Checked = false;
 					this.TuneHistoryToolButton.Checked = false;
@@ -518,8 +518,8 @@ namespace ns0
 			}
 			using (ns9.Form8 form = new ns9.Form8(model))
 			{
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("virtualVolumetricEfficiency", ns60.EditorUtilities.smethod_2725());
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("virtualVolumetricEfficiency", ns60.EditorUtilities.GetDisplaySettings());
+				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
 				{
 					form.Size = bounds.size_0;
 					form.StartPosition = FormStartPosition.Manual;
@@ -541,8 +541,8 @@ namespace ns0
 			}
 			using (ns32.Form13 form = new ns32.Form13(model))
 			{
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("virtualTorque", ns60.EditorUtilities.smethod_2725());
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("virtualTorque", ns60.EditorUtilities.GetDisplaySettings());
+				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
 				{
 					form.Size = bounds.size_0;
 					form.StartPosition = FormStartPosition.Manual;
@@ -557,8 +557,8 @@ namespace ns0
 		{
 			using (App.Notes.TableEditorForm form = new App.Notes.TableEditorForm(ns60.EditorUtilities.GetEngineModel(this.currentTune)))
 			{
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("speedDensity", ns60.EditorUtilities.smethod_2725());
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("speedDensity", ns60.EditorUtilities.GetDisplaySettings());
+				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
 				{
 					form.Size = bounds.size_0;
 					form.StartPosition = FormStartPosition.Manual;
@@ -573,8 +573,8 @@ namespace ns0
 		{
 			using (ns46.Form24 form = new ns46.Form24(ns60.EditorUtilities.GetEngineModel(this.currentTune)))
 			{
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("torqueInverse", ns60.EditorUtilities.smethod_2725());
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("torqueInverse", ns60.EditorUtilities.GetDisplaySettings());
+				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
 				{
 					form.Size = bounds.size_0;
 					form.StartPosition = FormStartPosition.Manual;
@@ -589,8 +589,8 @@ namespace ns0
 		{
 			using (ns34.Form25 form = new ns34.Form25(ns60.EditorUtilities.GetEngineModel(this.currentTune)))
 			{
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("effectiveArea", ns60.EditorUtilities.smethod_2725());
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.smethod_3251(bounds.point_0) && ns60.EditorUtilities.smethod_3251(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("effectiveArea", ns60.EditorUtilities.GetDisplaySettings());
+				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
 				{
 					form.Size = bounds.size_0;
 					form.StartPosition = FormStartPosition.Manual;
@@ -659,7 +659,7 @@ namespace ns0
 				}
 				ns25.Form14 form = new ns25.Form14(this.currentTune);
 				form.MdiParent = this;
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("userDefinedParameters", ns60.EditorUtilities.smethod_2725());
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("userDefinedParameters", ns60.EditorUtilities.GetDisplaySettings());
 				if (!bounds.size_0.IsEmpty)
 				{
 					form.Size = bounds.size_0;
@@ -673,7 +673,7 @@ namespace ns0
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.smethod_2725().method_1("userDefinedParameters", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().method_1("userDefinedParameters", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					this.CalibrationDetailsMenuItem.Checked = false;
 					this.CalibrationDetailsToolButton.Checked = false;
@@ -717,7 +717,7 @@ namespace ns0
 						return;
 					}
 				}
-				DisplaySettings.DisplayMode mode = ns60.EditorUtilities.smethod_14(ns60.EditorUtilities.smethod_2725());
+				DisplaySettings.DisplayMode mode = ns60.EditorUtilities.GetDisplayMode(ns60.EditorUtilities.GetDisplaySettings());
 				// Modes above const_2 are clamped to const_2 for the navigator.
 				if (mode > DisplaySettings.DisplayMode.const_2)
 				{
@@ -725,7 +725,7 @@ namespace ns0
 				}
 				ns27.HoldingExplorerForm form = new ns27.HoldingExplorerForm(this.currentTune, mode, ns60.EditorUtilities.GetComparisonMode(this), this.comparisonTune);
 				form.MdiParent = this;
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("navigator", ns60.EditorUtilities.smethod_2725());
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("navigator", ns60.EditorUtilities.GetDisplaySettings());
 				if (!bounds.size_0.IsEmpty)
 				{
 					form.Size = bounds.size_0;
@@ -739,7 +739,7 @@ namespace ns0
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.smethod_2725().method_1("navigator", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().method_1("navigator", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 				};
 				form.Show();
@@ -748,13 +748,13 @@ namespace ns0
 
 		internal void SelectStartupModeOne(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2725().method_14(DisplaySettings.DisplayMode.const_1);
+			ns60.EditorUtilities.GetDisplaySettings().method_14(DisplaySettings.DisplayMode.const_1);
 			ns60.EditorUtilities.UpdateStartupModeItems(this);
 		}
 
 		internal void SelectStartupModeTwo(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2725().method_14(DisplaySettings.DisplayMode.const_2);
+			ns60.EditorUtilities.GetDisplaySettings().method_14(DisplaySettings.DisplayMode.const_2);
 			ns60.EditorUtilities.UpdateStartupModeItems(this);
 		}
 
@@ -770,8 +770,8 @@ namespace ns0
 		{
 			// This flips the stored flag, then sets the menu check from the stored value so the
 			// two stay in agreement.
-			ns60.EditorUtilities.smethod_2725().method_15(!ns60.EditorUtilities.smethod_3173(ns60.EditorUtilities.smethod_2725()));
-			this.ToggleFlagMenuItem.Checked = ns60.EditorUtilities.smethod_3173(ns60.EditorUtilities.smethod_2725());
+			ns60.EditorUtilities.GetDisplaySettings().method_15(!ns60.EditorUtilities.smethod_3173(ns60.EditorUtilities.GetDisplaySettings()));
+			this.ToggleFlagMenuItem.Checked = ns60.EditorUtilities.smethod_3173(ns60.EditorUtilities.GetDisplaySettings());
 		}
 
 		internal void LoadComparisonFromDialog(object sender, EventArgs e)
@@ -836,7 +836,7 @@ namespace ns0
 		internal void PopulateComparisonRecent(object sender, EventArgs e)
 		{
 			this.ComparisonRecentMenuItem.DropDownItems.Clear();
-			foreach (string text in ns60.EditorUtilities.smethod_316(ns60.EditorUtilities.smethod_2725()))
+			foreach (string text in ns60.EditorUtilities.GetRecentFiles(ns60.EditorUtilities.GetDisplaySettings()))
 			{
 				ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(text);
 				toolStripMenuItem.Tag = text;
@@ -901,7 +901,7 @@ namespace ns0
 				}
 				ns35.NavigatorForm form = new ns35.NavigatorForm(this.currentTune, this.comparisonTune);
 				form.MdiParent = this;
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("comparisonLog", ns60.EditorUtilities.smethod_2725());
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("comparisonLog", ns60.EditorUtilities.GetDisplaySettings());
 				if (!bounds.size_0.IsEmpty)
 				{
 					form.Size = bounds.size_0;
@@ -915,7 +915,7 @@ namespace ns0
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.smethod_2725().method_1("comparisonLog", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().method_1("comparisonLog", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					this.CalibrationDetailsMenuItem.Checked = false;
 					this.CalibrationDetailsToolButton.Checked = false;
@@ -997,7 +997,7 @@ namespace ns0
 				this.UnitConversionToolButton.Checked = true;
 				ns38.UnitConverterForm form = new ns38.UnitConverterForm();
 				form.MdiParent = this;
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("unitConversion", ns60.EditorUtilities.smethod_2725());
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("unitConversion", ns60.EditorUtilities.GetDisplaySettings());
 				if (!bounds.size_0.IsEmpty)
 				{
 					form.Size = bounds.size_0;
@@ -1011,7 +1011,7 @@ namespace ns0
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.smethod_2725().method_1("unitConversion", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().method_1("unitConversion", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					this.UnitConversionMenuItem.Checked = false;
 					this.UnitConversionToolButton.Checked = false;
@@ -1135,7 +1135,7 @@ namespace ns0
 				this.EldevoSuiteInfoToolButton.Checked = true;
 				ns58.Form51 form = new ns58.Form51(ns6.AppSession.class1067_0, ns6.AppSession.class888_0, ns6.AppSession.string_1);
 				form.MdiParent = this;
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("eldevoSuiteInfo", ns60.EditorUtilities.smethod_2725());
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("eldevoSuiteInfo", ns60.EditorUtilities.GetDisplaySettings());
 				if (!bounds.size_0.IsEmpty)
 				{
 					form.Size = bounds.size_0;
@@ -1149,7 +1149,7 @@ namespace ns0
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.smethod_2725().method_1("eldevoSuiteInfo", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().method_1("eldevoSuiteInfo", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					this.EldevoSuiteInfoMenuItem.Checked = false;
 					this.EldevoSuiteInfoToolButton.Checked = false;
@@ -1226,7 +1226,7 @@ namespace ns0
 				}
 				ns2.SessionItemsForm form = new ns2.SessionItemsForm(this.currentTune, ns60.EditorUtilities.GetComparisonMode(this), this.comparisonTune);
 				form.MdiParent = this;
-				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.smethod_921("favorites", ns60.EditorUtilities.smethod_2725());
+				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("favorites", ns60.EditorUtilities.GetDisplaySettings());
 				if (!bounds.size_0.IsEmpty)
 				{
 					form.Size = bounds.size_0;
@@ -1240,7 +1240,7 @@ namespace ns0
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.smethod_2725().method_1("favorites", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().method_1("favorites", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 				};
 				form.Show();
@@ -1249,42 +1249,42 @@ namespace ns0
 
 		internal void OpenOperatingSystemPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Operating System", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.ParseCategory("Operating System", '/'), this);
 		}
 
 		internal void OpenEnginePage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Engine", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.ParseCategory("Engine", '/'), this);
 		}
 
 		internal void OpenEngineDiagnosticsPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Engine Diagnostics", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.ParseCategory("Engine Diagnostics", '/'), this);
 		}
 
 		internal void OpenTransmissionPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Transmission", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.ParseCategory("Transmission", '/'), this);
 		}
 
 		internal void OpenTransmissionDiagnosticsPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Transmission Diagnostics", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.ParseCategory("Transmission Diagnostics", '/'), this);
 		}
 
 		internal void OpenFuelSystemPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Fuel System", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.ParseCategory("Fuel System", '/'), this);
 		}
 
 		internal void OpenSystemPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("System", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.ParseCategory("System", '/'), this);
 		}
 
 		internal void OpenSpeedometerPage(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.smethod_3278("Speedometer", '/'), this);
+			ns60.EditorUtilities.ShowCategoryPage(ns60.EditorUtilities.ParseCategory("Speedometer", '/'), this);
 		}
 
 		/// <summary>
@@ -1293,7 +1293,7 @@ namespace ns0
 		/// </summary>
 		private bool ShowItem(int itemId)
 		{
-			ns2.Holding item = ns60.EditorUtilities.smethod_2836(itemId);
+			ns2.Holding item = ns60.EditorUtilities.FindItem(itemId);
 			if (item == null)
 			{
 				return false;
@@ -1353,7 +1353,7 @@ namespace ns0
 			{
 				// Items that are not tables are handed to a different display routine, and that
 				// path always reports success.
-				ns60.EditorUtilities.ShowItemOnCategoryPage(this, ns60.EditorUtilities.smethod_1689(item.class817_0), item.class817_0);
+				ns60.EditorUtilities.ShowItemOnCategoryPage(this, ns60.EditorUtilities.GetCategoryPage(item.class817_0), item.class817_0);
 			}
 			return true;
 		}
@@ -1667,7 +1667,7 @@ namespace ns0
 				Form form = sender as Form;
 				if (form != null && (Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.smethod_2725().method_1("virtualVolumetricEfficiency", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().method_1("virtualVolumetricEfficiency", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 				}
 			}
 
@@ -1676,7 +1676,7 @@ namespace ns0
 				Form form = sender as Form;
 				if (form != null && (Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.smethod_2725().method_1("virtualTorque", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().method_1("virtualTorque", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 				}
 			}
 
@@ -1685,7 +1685,7 @@ namespace ns0
 				Form form = sender as Form;
 				if (form != null && (Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.smethod_2725().method_1("speedDensity", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().method_1("speedDensity", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 				}
 			}
 
@@ -1694,7 +1694,7 @@ namespace ns0
 				Form form = sender as Form;
 				if (form != null && (Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.smethod_2725().method_1("torqueInverse", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().method_1("torqueInverse", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 				}
 			}
 
@@ -1703,7 +1703,7 @@ namespace ns0
 				Form form = sender as Form;
 				if (form != null && (Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.smethod_2725().method_1("effectiveArea", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().method_1("effectiveArea", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 				}
 			}
 
@@ -1746,7 +1746,7 @@ namespace ns0
 			{
 				if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.smethod_2725().method_1("parameterGroup", new DisplaySettings.WindowBounds(this.parameterGroupsForm.WindowState == FormWindowState.Normal ? this.parameterGroupsForm.Location : this.parameterGroupsForm.RestoreBounds.Location, this.parameterGroupsForm.WindowState == FormWindowState.Normal ? this.parameterGroupsForm.Size : this.parameterGroupsForm.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().method_1("parameterGroup", new DisplaySettings.WindowBounds(this.parameterGroupsForm.WindowState == FormWindowState.Normal ? this.parameterGroupsForm.Location : this.parameterGroupsForm.RestoreBounds.Location, this.parameterGroupsForm.WindowState == FormWindowState.Normal ? this.parameterGroupsForm.Size : this.parameterGroupsForm.RestoreBounds.Size));
 				}
 				// Before the toolbar checks are cleared, the main form is updated with state taken
 				// from the closing window.

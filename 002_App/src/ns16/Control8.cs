@@ -19,13 +19,13 @@ namespace ns16
 		static Control8()
 		{
 			Control8.itemMenu.SuspendLayout();
-			Control8.itemMenu.Items.Add("Copy", new Icon(ns60.EditorUtilities.smethod_1449(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.CopyItem;
+			Control8.itemMenu.Items.Add("Copy", new Icon(ns60.EditorUtilities.GetCopyIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.CopyItem;
 			Control8.itemMenu.Items.Add(new ToolStripSeparator());
-			Control8.itemMenu.Items.Add("Undo Changes", new Icon(ns60.EditorUtilities.smethod_2100(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.UndoChanges;
+			Control8.itemMenu.Items.Add("Undo Changes", new Icon(ns60.EditorUtilities.GetUndoChangesIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.UndoChanges;
 			Control8.itemMenu.Items.Add(new ToolStripSeparator());
-			ToolStripItem favorites = Control8.itemMenu.Items.Add("Favorites", new Icon(ns60.EditorUtilities.smethod_3056(), SystemInformation.SmallIconSize).ToBitmap());
-			((ToolStripMenuItem)favorites).DropDownItems.Add("Add to Favorites", new Icon(ns60.EditorUtilities.smethod_1132(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.AddFavorite;
-			((ToolStripMenuItem)favorites).DropDownItems.Add("Remove from Favorites", new Icon(ns60.EditorUtilities.smethod_1496(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.RemoveFavorite;
+			ToolStripItem favorites = Control8.itemMenu.Items.Add("Favorites", new Icon(ns60.EditorUtilities.GetFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap());
+			((ToolStripMenuItem)favorites).DropDownItems.Add("Add to Favorites", new Icon(ns60.EditorUtilities.GetAddToFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.AddFavorite;
+			((ToolStripMenuItem)favorites).DropDownItems.Add("Remove from Favorites", new Icon(ns60.EditorUtilities.GetRemoveFromFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += Control8.MenuHandlers.Instance.RemoveFavorite;
 			// Opening records which control the menu was opened on; the click handlers act only on
 			// that recorded control.
 			Control8.itemMenu.Opening += Control8.MenuHandlers.Instance.OnMenuOpening;
@@ -165,12 +165,12 @@ namespace ns16
 
 		private void OnTitleMouseEnter(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_1530(this);
+			ns60.EditorUtilities.BeginHover(this);
 		}
 
 		private void OnTitleMouseLeave(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.smethod_2589(this);
+			ns60.EditorUtilities.EndHover(this);
 		}
 
 		private void OnTitleMouseDown(object sender, MouseEventArgs e)
@@ -218,12 +218,12 @@ namespace ns16
 
 			internal void AddFavorite(object sender, EventArgs e)
 			{
-				ns60.EditorUtilities.smethod_3012(Control8.menuOwner);
+				ns60.EditorUtilities.AddToFavorites(Control8.menuOwner);
 			}
 
 			internal void RemoveFavorite(object sender, EventArgs e)
 			{
-				ns60.EditorUtilities.smethod_1376(Control8.menuOwner);
+				ns60.EditorUtilities.RemoveFromFavorites(Control8.menuOwner);
 			}
 
 			internal void OnMenuOpening(object sender, CancelEventArgs e)
@@ -233,8 +233,8 @@ namespace ns16
 				(sender as ContextMenuStrip).Items[2].Enabled = ((sender as ContextMenuStrip).SourceControl.Parent as Control8).IsSelectable();
 				ToolStripMenuItem toolStripMenuItem = (sender as ContextMenuStrip).Items[4] as ToolStripMenuItem;
 				// Exactly one of add/remove is enabled, depending on the current favorite state.
-				toolStripMenuItem.DropDownItems[0].Enabled = !ns60.EditorUtilities.smethod_1732(Control8.menuOwner);
-				toolStripMenuItem.DropDownItems[1].Enabled = ns60.EditorUtilities.smethod_1732(Control8.menuOwner);
+				toolStripMenuItem.DropDownItems[0].Enabled = !ns60.EditorUtilities.IsFavorite(Control8.menuOwner);
+				toolStripMenuItem.DropDownItems[1].Enabled = ns60.EditorUtilities.IsFavorite(Control8.menuOwner);
 			}
 
 			/// <summary>
@@ -242,7 +242,7 @@ namespace ns16
 			/// </summary>
 			internal void OnMenuClosing(object sender, ToolStripDropDownClosingEventArgs e)
 			{
-				ns60.EditorUtilities.smethod_2589(Control8.menuOwner);
+				ns60.EditorUtilities.EndHover(Control8.menuOwner);
 			}
 
 			public static readonly Control8.MenuHandlers Instance = new Control8.MenuHandlers();

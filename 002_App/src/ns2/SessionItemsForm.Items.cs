@@ -14,9 +14,9 @@ namespace ns2
 		{
 			EditorUtilities.ClearFavoriteRows(this);
 			int top = 0;
-			foreach (int id in EditorUtilities.smethod_2725().list_1)
+			foreach (int id in EditorUtilities.GetDisplaySettings().list_1)
 			{
-				Holding holding = EditorUtilities.smethod_2836(id);
+				Holding holding = EditorUtilities.FindItem(id);
 				if (holding == null)
 				{
 					continue;

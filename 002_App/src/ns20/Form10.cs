@@ -88,16 +88,16 @@ namespace ns20
 				throw new ArgumentNullException();
 			}
 			Vehicle = vehicle;
-			EditorUtilities.smethod_1118(this);
+			EditorUtilities.InitializeCalibrationDetails(this);
 			// The readout tab is removed before the saved tab index is restored, so that index
 			// counts only the tabs that remain.
 			Tabs.TabPages.Remove(ReadoutPage);
-			EditorUtilities.smethod_2558(this);
+			EditorUtilities.RefreshCalibrationDetails(this);
 			// The saved index is applied only when it is below TabCount; a larger stored value
 			// leaves the default tab selected.
-			if(Tabs.TabCount > EditorUtilities.smethod_2946(EditorUtilities.smethod_2725()))
+			if(Tabs.TabCount > EditorUtilities.GetCalibrationDetailsTab(EditorUtilities.GetDisplaySettings()))
 			{
-				Tabs.SelectedIndex = EditorUtilities.smethod_2946(EditorUtilities.smethod_2725());
+				Tabs.SelectedIndex = EditorUtilities.GetCalibrationDetailsTab(EditorUtilities.GetDisplaySettings());
 			}
 		}
 
@@ -119,7 +119,7 @@ namespace ns20
 		protected override void OnClosing(CancelEventArgs e)
 		{
 			// Stores the selected tab before closing so the next instance can reopen on it.
-			EditorUtilities.smethod_2725().method_5(Tabs.SelectedIndex);
+			EditorUtilities.GetDisplaySettings().method_5(Tabs.SelectedIndex);
 			base.OnClosing(e);
 		}
 
@@ -163,7 +163,7 @@ namespace ns20
 			// One block per device: hardware line, then VIN, serial and OS, each taken from the
 			// decoded info when its key is present, otherwise from the device's own value, and
 			// left out when both are missing or empty.
-			using (IEnumerator<Device> enumerator = EditorUtilities.smethod_28(this).ilist_0.GetEnumerator())
+			using (IEnumerator<Device> enumerator = EditorUtilities.GetShownTune(this).ilist_0.GetEnumerator())
 			{
 				while(enumerator.MoveNext())
 				{
@@ -222,10 +222,10 @@ namespace ns20
 				// An empty note removes the key instead of storing an empty string.
 				if(string.IsNullOrEmpty(NoteBox.Text))
 				{
-					EditorUtilities.smethod_28(this).dictionary_0.Remove(SettingKey.Note);
+					EditorUtilities.GetShownTune(this).dictionary_0.Remove(SettingKey.Note);
 					return;
 				}
-				EditorUtilities.smethod_28(this).dictionary_0[SettingKey.Note] = NoteBox.Text;
+				EditorUtilities.GetShownTune(this).dictionary_0[SettingKey.Note] = NoteBox.Text;
 			}
 		}
 
@@ -241,7 +241,7 @@ namespace ns20
 			ushort num = Enumerable.First<KeyValuePair<uint, ushort>>(codes).Value;
 			if(codes.Count > 1)
 			{
-				using (Form37 form = new Form37(codes, EditorUtilities.smethod_2852(EditorUtilities.smethod_2725())))
+				using (Form37 form = new Form37(codes, EditorUtilities.smethod_2852(EditorUtilities.GetDisplaySettings())))
 				{
 					// Cancelling, or a picker result of 0, keeps the current code, since 0 means
 					// no code.
@@ -251,7 +251,7 @@ namespace ns20
 					}
 					num = EditorUtilities.smethod_3188(form);
 					// Remembers the picked code as the preselection for the next picker.
-					EditorUtilities.smethod_2725().method_9(num);
+					EditorUtilities.GetDisplaySettings().method_9(num);
 				}
 			}
 			Vehicle.class3178_0.ushort_0 = num;
@@ -276,7 +276,7 @@ namespace ns20
 		public void ApplyMode(EditMode mode)
 		{
 			State = mode;
-			EditorUtilities.smethod_2558(this);
+			EditorUtilities.RefreshCalibrationDetails(this);
 		}
 
 		public void ClearModel()
@@ -287,7 +287,7 @@ namespace ns20
 			// A refresh is skipped when the previous mode was const_1.
 			if(previous != EditMode.const_1)
 			{
-				EditorUtilities.smethod_2558(this);
+				EditorUtilities.RefreshCalibrationDetails(this);
 			}
 		}
 

@@ -15,7 +15,7 @@ namespace ns20
 	{
 		public HoldingControl()
 		{
-			EditorUtilities.smethod_1218(this);
+			EditorUtilities.InitializeHoldingControl(this);
 		}
 
 		public HoldingControl(Holding holding) : this()

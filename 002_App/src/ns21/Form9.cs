@@ -34,12 +34,12 @@ namespace ns21
                 this.Archive = archive;
                 this.ModuleSource = moduleSource;
                 this.exportHandler = exportHandler;
-                EditorUtilities.smethod_105(this);
-                if (this.MainTabs.TabCount > EditorUtilities.smethod_1788(EditorUtilities.smethod_2725()))
+                EditorUtilities.InitializeTuneHistory(this);
+                if (this.MainTabs.TabCount > EditorUtilities.GetTuneHistoryTab(EditorUtilities.GetDisplaySettings()))
                 {
-                    this.MainTabs.SelectedIndex = EditorUtilities.smethod_1788(EditorUtilities.smethod_2725());
+                    this.MainTabs.SelectedIndex = EditorUtilities.GetTuneHistoryTab(EditorUtilities.GetDisplaySettings());
                 }
-                EditorUtilities.smethod_496(this);
+                EditorUtilities.RefreshTuneHistory(this);
                 return;
             }
             throw new ArgumentNullException();
@@ -57,7 +57,7 @@ namespace ns21
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
-            EditorUtilities.smethod_2725().method_6(this.MainTabs.SelectedIndex);
+            EditorUtilities.GetDisplaySettings().method_6(this.MainTabs.SelectedIndex);
             base.OnClosing(e);
         }
 
@@ -84,7 +84,7 @@ namespace ns21
 
         internal void OnShowFileClick(object sender, EventArgs e)
         {
-            EditorUtilities.smethod_2307(this);
+            EditorUtilities.ShowSelectedControllerVersion(this);
         }
 
         internal void OnCollapseModulesClick(object sender, EventArgs e)
@@ -125,18 +125,18 @@ namespace ns21
 
         internal void OnOpenTempCopyClick(object sender, EventArgs e)
         {
-            if (EditorUtilities.smethod_829(this) == -1)
+            if (EditorUtilities.GetSelectedVersionIndex(this) == -1)
             {
                 return;
             }
             string tempFileName = System.IO.Path.GetTempFileName();
             System.IO.FileInfo fileInfo = new System.IO.FileInfo(tempFileName);
             fileInfo.Attributes = System.IO.FileAttributes.Temporary;
-            DeviceList module = EditorUtilities.GetHistoryVersion(this.ModuleSource, EditorUtilities.smethod_829(this));
+            DeviceList module = EditorUtilities.GetHistoryVersion(this.ModuleSource, EditorUtilities.GetSelectedVersionIndex(this));
             ModuleExporter exporter = new ModuleExporter();
             if (exporter.method_3(module, tempFileName))
             {
-                Process.Start(Assembly.GetEntryAssembly().Location, QuoteArgument(tempFileName) + " " + QuoteArgument(this.FileTree.Nodes[this.FileTree.Nodes.Count - EditorUtilities.smethod_829(this) - 1].Text));
+                Process.Start(Assembly.GetEntryAssembly().Location, QuoteArgument(tempFileName) + " " + QuoteArgument(this.FileTree.Nodes[this.FileTree.Nodes.Count - EditorUtilities.GetSelectedVersionIndex(this) - 1].Text));
             }
         }
 
@@ -148,16 +148,16 @@ namespace ns21
 
         internal void OnExportTempCopyClick(object sender, EventArgs e)
         {
-            if (EditorUtilities.smethod_829(this) != -1 && this.exportHandler != null)
+            if (EditorUtilities.GetSelectedVersionIndex(this) != -1 && this.exportHandler != null)
             {
                 string tempFileName = System.IO.Path.GetTempFileName();
                 System.IO.FileInfo fileInfo = new System.IO.FileInfo(tempFileName);
                 fileInfo.Attributes = System.IO.FileAttributes.Temporary;
-                DeviceList module = EditorUtilities.GetHistoryVersion(this.ModuleSource, EditorUtilities.smethod_829(this));
+                DeviceList module = EditorUtilities.GetHistoryVersion(this.ModuleSource, EditorUtilities.GetSelectedVersionIndex(this));
                 ModuleExporter exporter = new ModuleExporter();
                 if (exporter.method_3(module, tempFileName))
                 {
-                    this.exportHandler(tempFileName, this.FileTree.Nodes[this.FileTree.Nodes.Count - EditorUtilities.smethod_829(this) - 1].Text);
+                    this.exportHandler(tempFileName, this.FileTree.Nodes[this.FileTree.Nodes.Count - EditorUtilities.GetSelectedVersionIndex(this) - 1].Text);
                 }
             }
         }

@@ -103,7 +103,7 @@ namespace ns25
 			using (OpenFileDialog openFileDialog = new OpenFileDialog())
 			{
 				openFileDialog.Filter = "TunerPro (*.xdf)|*.xdf";
-				openFileDialog.InitialDirectory = EditorUtilities.GetDefinitionFileFolder(EditorUtilities.smethod_2725());
+				openFileDialog.InitialDirectory = EditorUtilities.GetDefinitionFileFolder(EditorUtilities.GetDisplaySettings());
 				if (openFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					EditorUtilities.AddDefinitionFile(openFileDialog.FileName, true, this);
@@ -120,7 +120,7 @@ namespace ns25
 			{
 				this.recentFilesButton.DropDownItems.RemoveAt(i);
 			}
-			foreach (string current in EditorUtilities.GetRecentDefinitionFiles(EditorUtilities.smethod_2725()))
+			foreach (string current in EditorUtilities.GetRecentDefinitionFiles(EditorUtilities.GetDisplaySettings()))
 			{
 				ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(current);
 				toolStripMenuItem.Tag = current;

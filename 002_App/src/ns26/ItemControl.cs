@@ -94,7 +94,7 @@ namespace ns26
 		/// </summary>
 		protected ItemControl()
 		{
-			EditorUtilities.smethod_2173(this);
+			EditorUtilities.InitializeItemControlBase(this);
 			MouseEnter += ItemControl_MouseEnter;
 			MouseLeave += ItemControl_MouseLeave;
 		}
@@ -173,12 +173,12 @@ namespace ns26
 
 		private void ItemControl_MouseEnter(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_1530(this);
+			EditorUtilities.BeginHover(this);
 		}
 
 		private void ItemControl_MouseLeave(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_2589(this);
+			EditorUtilities.EndHover(this);
 		}
 
 		protected override void Dispose(bool disposing)

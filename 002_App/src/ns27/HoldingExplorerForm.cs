@@ -145,7 +145,7 @@ namespace ns27
 				}
 			}
 			// Expert mode starts checked only when the stored level is 2 or higher.
-			this.ExpertModeButton.Checked = ((int)EditorUtilities.smethod_14(EditorUtilities.smethod_2725()) >= 2);
+			this.ExpertModeButton.Checked = ((int)EditorUtilities.GetDisplayMode(EditorUtilities.GetDisplaySettings()) >= 2);
 		}
 
 		protected override CreateParams CreateParams
@@ -164,7 +164,7 @@ namespace ns27
 		{
 			// Persists the splitter position before the base handler runs, so it is saved even if
 			// a later handler cancels the close.
-			EditorUtilities.smethod_2725().method_7(this.SplitContainer.SplitterDistance);
+			EditorUtilities.GetDisplaySettings().method_7(this.SplitContainer.SplitterDistance);
 			base.OnClosing(e);
 		}
 
@@ -242,7 +242,7 @@ namespace ns27
 			this.DetailsView.SetDisplayMode(EditMode.const_1);
 			// Both values are read from the view before it is cleared, because clearing would lose
 			// the current selection.
-			HoldingDetail value = EditorUtilities.smethod_1689(EditorUtilities.GetCurrentSection(this.DetailsView));
+			HoldingDetail value = EditorUtilities.GetCategoryPage(EditorUtilities.GetCurrentSection(this.DetailsView));
 			HoldingDetail detail = EditorUtilities.GetCurrentSection(this.DetailsView);
 			EditorUtilities.ClearPageView(this.DetailsView);
 			EditorUtilities.ShowPage(value, this.DetailsView, detail);
@@ -261,7 +261,7 @@ namespace ns27
 		{
 			this.DetailsView.SetSecondaryItems(null);
 			this.DetailsView.SetDisplayMode(EditMode.const_0);
-			HoldingDetail value = EditorUtilities.smethod_1689(EditorUtilities.GetCurrentSection(this.DetailsView));
+			HoldingDetail value = EditorUtilities.GetCategoryPage(EditorUtilities.GetCurrentSection(this.DetailsView));
 			HoldingDetail detail = EditorUtilities.GetCurrentSection(this.DetailsView);
 			EditorUtilities.ClearPageView(this.DetailsView);
 			EditorUtilities.ShowPage(value, this.DetailsView, detail);

@@ -195,9 +195,9 @@ namespace ns3 {
             // Holding Shift while the window opens skips the saved size and position, and the
             // designer defaults are used.
             if ((ModifierKeys & Keys.Shift) == 0) {
-                DisplaySettings store = EditorUtilities.smethod_2725();
+                DisplaySettings store = EditorUtilities.GetDisplaySettings();
                 string text = "table_" + this.Table.int_0;
-                DisplaySettings.WindowBounds layout = EditorUtilities.smethod_921(text, store);
+                DisplaySettings.WindowBounds layout = EditorUtilities.GetWindowBounds(text, store);
                 if (!layout.size_0.IsEmpty) {
                     base.Size = layout.size_0;
                 }
@@ -209,7 +209,7 @@ namespace ns3 {
             // for highlight and 3 for compare. Item2 is the value from GetChartHeight. Item3 is 2
             // for Z rotation and 3 for X rotation. Item4 and Item5 are the two chart rotations.
             // Only modes 2 and 3 restore the chart state.
-            Tuple<int, int, int, int, int> tuple = EditorUtilities.smethod_2725().method_25(this.Table.int_0);
+            Tuple<int, int, int, int, int> tuple = EditorUtilities.GetDisplaySettings().method_25(this.Table.int_0);
             if (tuple.Item1 == 2 || tuple.Item1 == 3) {
                 if (tuple.Item1 == 2) {
                     this.ApplyViewHighlight(null, null);
@@ -250,7 +250,7 @@ namespace ns3 {
 
         protected override void OnClosing(CancelEventArgs e) {
             base.OnClosing(e);
-            DisplaySettings store = EditorUtilities.smethod_2725();
+            DisplaySettings store = EditorUtilities.GetDisplaySettings();
             string text = "table_" + this.Table.int_0;
             // When the window is maximized or minimized, RestoreBounds is saved instead of the
             // current bounds, so reopening restores the normal-size placement.
@@ -260,7 +260,7 @@ namespace ns3 {
             // "Show all" saves mode 1 with zeroed chart fields and returns early. The chart
             // rotation is not stored for this mode.
             if (this.ShowAllButton.Checked) {
-                EditorUtilities.smethod_2725().method_26(this.Table.int_0, 1, 0, 0, 0, 0);
+                EditorUtilities.GetDisplaySettings().method_26(this.Table.int_0, 1, 0, 0, 0, 0);
                 return;
             }
             int num = 2;
@@ -270,10 +270,10 @@ namespace ns3 {
             // Z rotation saves marker 2 without angles. Every other case saves marker 3 with both
             // rotation angles, matching what OnLoad restores.
             if (this.RotateZButton.Checked) {
-                EditorUtilities.smethod_2725().method_26(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 2, 0, 0);
+                EditorUtilities.GetDisplaySettings().method_26(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 2, 0, 0);
                 return;
             }
-            EditorUtilities.smethod_2725().method_26(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 3, this.TableView.c1Chart3D_0.ChartArea.View.RotationX, this.TableView.c1Chart3D_0.ChartArea.View.RotationZ);
+            EditorUtilities.GetDisplaySettings().method_26(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 3, this.TableView.c1Chart3D_0.ChartArea.View.RotationX, this.TableView.c1Chart3D_0.ChartArea.View.RotationZ);
         }
 
 
@@ -286,10 +286,10 @@ namespace ns3 {
             // the default removes the stored entry instead of writing a copy of the default.
             if (this.Table.int_0 < 50000) {
                 if (location.Equals(this.defaultLocation)) {
-                    EditorUtilities.smethod_2725().method_18(this.Table.int_0);
+                    EditorUtilities.GetDisplaySettings().method_18(this.Table.int_0);
                 }
                 else {
-                    EditorUtilities.smethod_2725().method_17(this.Table.int_0, location);
+                    EditorUtilities.GetDisplaySettings().method_17(this.Table.int_0, location);
                 }
             }
             if (flag) {
@@ -321,26 +321,26 @@ namespace ns3 {
 
 
         internal void AddTableToList(object sender, EventArgs e) {
-            IList<int> list = EditorUtilities.GetFavorites(EditorUtilities.smethod_2725());
+            IList<int> list = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings());
             // The list is changed and saved only when membership actually changes. Both buttons
             // are then set again from a fresh read of the stored list, so they always show what
             // was persisted.
             if (!list.Contains(this.Table.int_0)) {
                 list.Add(this.Table.int_0);
-                EditorUtilities.smethod_2725().method_27(list);
-                this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
-                this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
+                EditorUtilities.GetDisplaySettings().method_27(list);
+                this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
+                this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
             }
         }
 
 
         internal void RemoveTableFromList(object sender, EventArgs e) {
-            IList<int> list = EditorUtilities.GetFavorites(EditorUtilities.smethod_2725());
+            IList<int> list = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings());
             if (list.Contains(this.Table.int_0)) {
                 list.Remove(this.Table.int_0);
-                EditorUtilities.smethod_2725().method_27(list);
-                this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
-                this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.smethod_2725()).Contains(this.Table.int_0);
+                EditorUtilities.GetDisplaySettings().method_27(list);
+                this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
+                this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
             }
         }
 
@@ -740,10 +740,10 @@ namespace ns3 {
                 // Choosing the default row unit removes the stored override instead of saving the
                 // default. The grid is then rebuilt and refreshed.
                 if (unit.Equals(this.defaultRowAxis)) {
-                    EditorUtilities.smethod_2725().method_21(this.Table.int_0);
+                    EditorUtilities.GetDisplaySettings().method_21(this.Table.int_0);
                 }
                 else {
-                    EditorUtilities.smethod_2725().method_20(this.Table.int_0, unit);
+                    EditorUtilities.GetDisplaySettings().method_20(this.Table.int_0, unit);
                 }
                 this.method_0();
                 EditorUtilities.AutoSizeColumns(this.TableView);
@@ -757,10 +757,10 @@ namespace ns3 {
                 // Choosing the default column unit removes the stored override instead of saving
                 // the default.
                 if (unit.Equals(this.defaultColumnAxis)) {
-                    EditorUtilities.smethod_2725().method_24(this.Table.int_0);
+                    EditorUtilities.GetDisplaySettings().method_24(this.Table.int_0);
                 }
                 else {
-                    EditorUtilities.smethod_2725().method_23(this.Table.int_0, unit);
+                    EditorUtilities.GetDisplaySettings().method_23(this.Table.int_0, unit);
                 }
                 this.method_0();
                 EditorUtilities.AutoSizeColumns(this.TableView);

@@ -45,7 +45,7 @@ namespace ns32
 			double[] rpms = Rpms();
 			double[] sparks = Sparks();
 			currentUnits = new CalcResult(Struct147.class878_1, 1);
-			CalcResult shown = EditorUtilities.smethod_2725().calcResult_0 ?? currentUnits;
+			CalcResult shown = EditorUtilities.GetDisplaySettings().calcResult_0 ?? currentUnits;
 			ns11.IAxisValue loadUnit = EditorUtilities.GetUnitBySymbol(yAxisLabel.Text.Contains("kPa") ? "kPa" : "mg");
 			tablePanel.Controls.Clear();
 			tables.Clear();

@@ -238,11 +238,11 @@ namespace ns32
 			bool flag = units.method_0() != newUnits.method_0();
 			if (newUnits.__n64bee2ee77db68a2dda1ab0f(currentUnits))
 			{
-				EditorUtilities.ResetVirtualTorqueUnit(EditorUtilities.smethod_2725());
+				EditorUtilities.ResetVirtualTorqueUnit(EditorUtilities.GetDisplaySettings());
 			}
 			else
 			{
-				EditorUtilities.smethod_2725().method_13(newUnits);
+				EditorUtilities.GetDisplaySettings().method_13(newUnits);
 			}
 			if (flag)
 			{

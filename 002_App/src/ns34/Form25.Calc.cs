@@ -26,7 +26,7 @@ namespace ns34
 			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.int_1);
 			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(flow.string_0), 1);
 			CalcResult shown;
-			if (!EditorUtilities.smethod_2725().method_16(ReferenceIds.int_0, out shown))
+			if (!EditorUtilities.GetDisplaySettings().method_16(ReferenceIds.int_0, out shown))
 			{
 				shown = defaultResult;
 			}

@@ -180,11 +180,11 @@ namespace ns34
 			// removes the stored value instead of saving a copy of the default.
 			if (result.__n64bee2ee77db68a2dda1ab0f(defaultResult))
 			{
-				EditorUtilities.smethod_2725().method_18(ReferenceIds.int_0);
+				EditorUtilities.GetDisplaySettings().method_18(ReferenceIds.int_0);
 			}
 			else
 			{
-				EditorUtilities.smethod_2725().method_17(ReferenceIds.int_0, result);
+				EditorUtilities.GetDisplaySettings().method_17(ReferenceIds.int_0, result);
 			}
 			// A different axis rebuilds the table and discards pending edits. The warning is shown
 			// only when edits existed.

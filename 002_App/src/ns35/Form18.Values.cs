@@ -19,7 +19,7 @@ namespace ns35
 				this.undoButton.Enabled = true;
 			}
 			this.currentValues[index] = value;
-			ns60.EditorUtilities.smethod_821(this);
+			ns60.EditorUtilities.FillSeriesGrid(this);
 		}
 	}
 }

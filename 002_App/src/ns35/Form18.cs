@@ -181,7 +181,7 @@ namespace ns35
 
 		public Form18()
 		{
-			EditorUtilities.smethod_2474(this);
+			EditorUtilities.InitializeSeriesEditor(this);
 		}
 
 		public Form18(string title, string caption, double[] initialValues, double[] values, SeriesInfo series, IAxisValue axis, EditMode mode, double[] comparisonValues) : this()
@@ -206,14 +206,14 @@ namespace ns35
 			this.referenceValues = comparisonValues;
 			this.Text = title;
 			this.statusLabel.Text = axis.imethod_3();
-			EditorUtilities.smethod_821(this);
-			EditorUtilities.smethod_2976(this);
+			EditorUtilities.FillSeriesGrid(this);
+			EditorUtilities.UpdateSeriesGridEditing(this);
 		}
 
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			EditorUtilities.smethod_1937(this);
+			EditorUtilities.UpdateSeriesUndoState(this);
 			// Centers horizontally on the owner. This throws if the form is shown without an
 			// owner.
 			this.Left = this.Owner.Left + (this.Owner.ClientSize.Width - base.ClientSize.Width) / 2;
@@ -247,7 +247,7 @@ namespace ns35
 			}
 			this.undoStack.RemoveAt(this.undoStack.Count - 1);
 			this.undoButton.Enabled = this.undoStack.Count != 0;
-			EditorUtilities.smethod_1515(this);
+			EditorUtilities.RefreshSeriesEditor(this);
 		}
 
 		internal void OnPlannedFeatureOneClick(object sender, EventArgs e)
@@ -275,7 +275,7 @@ namespace ns35
 			this.smoothButton.Enabled = true;
 			this.resetButton.Enabled = true;
 			this.editMode = EditMode.const_1;
-			EditorUtilities.smethod_821(this);
+			EditorUtilities.FillSeriesGrid(this);
 		}
 
 		internal void OnDifferenceModeClicked(object sender, EventArgs e)
@@ -290,7 +290,7 @@ namespace ns35
 			this.smoothButton.Enabled = false;
 			this.resetButton.Enabled = false;
 			this.editMode = EditMode.const_2;
-			EditorUtilities.smethod_821(this);
+			EditorUtilities.FillSeriesGrid(this);
 		}
 
 		internal void OnPercentModeClicked(object sender, EventArgs e)
@@ -303,7 +303,7 @@ namespace ns35
 			this.smoothButton.Enabled = true;
 			this.resetButton.Enabled = true;
 			this.editMode = EditMode.const_3;
-			EditorUtilities.smethod_821(this);
+			EditorUtilities.FillSeriesGrid(this);
 		}
 
 		internal void OnUndoClicked(object sender, EventArgs e)
@@ -313,32 +313,32 @@ namespace ns35
 
 		internal void OnViewOneClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_3129(1, this);
+			EditorUtilities.ApplySeriesOperation(1, this);
 		}
 
 		internal void OnViewTwoClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_3129(2, this);
+			EditorUtilities.ApplySeriesOperation(2, this);
 		}
 
 		internal void OnViewThreeClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_3129(3, this);
+			EditorUtilities.ApplySeriesOperation(3, this);
 		}
 
 		internal void OnPreviousClicked(object sender, EventArgs e)
 		{
 			// pageIndex is a byte but the arithmetic is int, so index 0 minus 1 passes -1 on.
-			EditorUtilities.smethod_667(this, this.pageIndex - 1);
-			EditorUtilities.smethod_2414(this);
-			EditorUtilities.smethod_1937(this);
+			EditorUtilities.SetSeriesPage(this, this.pageIndex - 1);
+			EditorUtilities.SelectSeriesPage(this);
+			EditorUtilities.UpdateSeriesUndoState(this);
 		}
 
 		internal void OnNextClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_667(this, this.pageIndex + 1);
-			EditorUtilities.smethod_2414(this);
-			EditorUtilities.smethod_1937(this);
+			EditorUtilities.SetSeriesPage(this, this.pageIndex + 1);
+			EditorUtilities.SelectSeriesPage(this);
+			EditorUtilities.UpdateSeriesUndoState(this);
 		}
 
 		internal void OnCaptionPaint(object sender, PaintEventArgs e)
@@ -402,13 +402,13 @@ namespace ns35
 		internal void UndoAndRefresh(object sender, EventArgs e)
 		{
 			this.UndoLast();
-			EditorUtilities.smethod_1515(this);
+			EditorUtilities.RefreshSeriesEditor(this);
 		}
 
 		internal void OnResetClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.smethod_1590(this);
-			EditorUtilities.smethod_1515(this);
+			EditorUtilities.RevertSeriesValues(this);
+			EditorUtilities.RefreshSeriesEditor(this);
 		}
 
 		internal void OnSelectionChanged(object sender, EventArgs e)
@@ -437,7 +437,7 @@ namespace ns35
 			if (this.refreshPending)
 			{
 				this.refreshPending = false;
-				EditorUtilities.smethod_1515(this);
+				EditorUtilities.RefreshSeriesEditor(this);
 			}
 		}
 
@@ -457,7 +457,7 @@ namespace ns35
 				// whole drag is one undo step.
 				this.method_0(this.dragCell.Y, this.dragValue, true, double.NaN);
 				this.dragCell = new Point(-1, -1);
-				EditorUtilities.smethod_1515(this);
+				EditorUtilities.RefreshSeriesEditor(this);
 				this.grid.Update();
 			}
 		}

@@ -21,8 +21,8 @@ namespace ns35
 
 		public NoteHoldingControl(Holding holding) : base(holding)
 		{
-			EditorUtilities.smethod_275(this);
-			this.TitleLabel.Text = EditorUtilities.smethod_1329(this.Holding);
+			EditorUtilities.InitializeNoteHoldingControl(this);
+			this.TitleLabel.Text = EditorUtilities.GetItemCaption(this.Holding);
 			// Text is cleared after designer setup so no designer placeholder text shows.
 			this.DetailLink.Text = null;
 		}

@@ -19,8 +19,8 @@ namespace ns37
 
 		public SelectorHoldingControl(Holding holding) : base(holding)
 		{
-			EditorUtilities.smethod_714(this);
-			this.TitleLabel.Text = EditorUtilities.smethod_1329(this.Holding);
+			EditorUtilities.InitializeSelectorHoldingControl(this);
+			this.TitleLabel.Text = EditorUtilities.GetItemCaption(this.Holding);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -80,10 +80,10 @@ namespace ns39
             confirmedChanges = new Dictionary<ushort, bool>();
             valueMenu = new ContextMenuStrip();
             valueMenu.SuspendLayout();
-            valueMenu.Items.Add("Copy", new Icon(EditorUtilities.smethod_1449(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.CopyValue;
-            valueMenu.Items.Add("Paste", new Icon(EditorUtilities.smethod_2712(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.PasteValue;
+            valueMenu.Items.Add("Copy", new Icon(EditorUtilities.GetCopyIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.CopyValue;
+            valueMenu.Items.Add("Paste", new Icon(EditorUtilities.GetPasteIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.PasteValue;
             valueMenu.Items.Add(new ToolStripSeparator());
-            valueMenu.Items.Add("Undo Changes", new Icon(EditorUtilities.smethod_2100(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.UndoChanges;
+            valueMenu.Items.Add("Undo Changes", new Icon(EditorUtilities.GetUndoChangesIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.UndoChanges;
             valueMenu.Items.Add(new ToolStripSeparator());
             // Has no items here; OnMenuOpening fills it each time with the units of the current
             // selection.
@@ -92,9 +92,9 @@ namespace ns39
             decimalsItem.DropDownItems.Add("Add Decimal Places", new Icon(EditorUtilities.GetAddDecimalsIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.AddDecimalPlaces;
             decimalsItem.DropDownItems.Add("Subtract Decimal Places", new Icon(EditorUtilities.GetSubtractDecimalsIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.SubtractDecimalPlaces;
             valueMenu.Items.Add(new ToolStripSeparator());
-            ToolStripMenuItem favoritesItem = (ToolStripMenuItem)valueMenu.Items.Add("Favorites", new Icon(EditorUtilities.smethod_3056(), SystemInformation.SmallIconSize).ToBitmap());
-            favoritesItem.DropDownItems.Add("Add to Favorites", new Icon(EditorUtilities.smethod_1132(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.AddToFavorites;
-            favoritesItem.DropDownItems.Add("Remove from Favorites", new Icon(EditorUtilities.smethod_1496(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.RemoveFromFavorites;
+            ToolStripMenuItem favoritesItem = (ToolStripMenuItem)valueMenu.Items.Add("Favorites", new Icon(EditorUtilities.GetFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap());
+            favoritesItem.DropDownItems.Add("Add to Favorites", new Icon(EditorUtilities.GetAddToFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.AddToFavorites;
+            favoritesItem.DropDownItems.Add("Remove from Favorites", new Icon(EditorUtilities.GetRemoveFromFavoritesIcon(), SystemInformation.SmallIconSize).ToBitmap()).Click += TextMenuActions.Instance.RemoveFromFavorites;
             valueMenu.Opening += TextMenuActions.Instance.OnMenuOpening;
             valueMenu.Closing += TextMenuActions.Instance.OnMenuClosing;
             valueMenu.ResumeLayout(false);
@@ -112,32 +112,32 @@ namespace ns39
                 throw new ArgumentNullException();
             }
             EditorUtilities.InitializeValueRow(this);
-            TitleLabel.Text = EditorUtilities.smethod_1329(item);
+            TitleLabel.Text = EditorUtilities.GetItemCaption(item);
             // Starts empty.
             EditLink.Text = null;
             TitleLabel.MouseEnter += delegate (object sender, EventArgs e)
             {
-                EditorUtilities.smethod_1530(this);
+                EditorUtilities.BeginHover(this);
             };
             TitleLabel.MouseLeave += delegate (object sender, EventArgs e)
             {
-                EditorUtilities.smethod_2589(this);
+                EditorUtilities.EndHover(this);
             };
             ValueTextBox.MouseEnter += delegate (object sender, EventArgs e)
             {
-                EditorUtilities.smethod_1530(this);
+                EditorUtilities.BeginHover(this);
             };
             ValueTextBox.MouseLeave += delegate (object sender, EventArgs e)
             {
-                EditorUtilities.smethod_2589(this);
+                EditorUtilities.EndHover(this);
             };
             EditLink.MouseEnter += delegate (object sender, EventArgs e)
             {
-                EditorUtilities.smethod_1530(this);
+                EditorUtilities.BeginHover(this);
             };
             EditLink.MouseLeave += delegate (object sender, EventArgs e)
             {
-                EditorUtilities.smethod_2589(this);
+                EditorUtilities.EndHover(this);
             };
             // Only the title label carries the menu. OnMenuOpening takes SourceControl.Parent as
             // the owner, so the label must stay a direct child of this control.
@@ -261,11 +261,11 @@ namespace ns39
             {
                 if (Selection.__n64bee2ee77db68a2dda1ab0f(DefaultSelection))
                 {
-                    EditorUtilities.smethod_2725().method_18(item.int_0);
+                    EditorUtilities.GetDisplaySettings().method_18(item.int_0);
                 }
                 else
                 {
-                    EditorUtilities.smethod_2725().method_17(item.int_0, Selection);
+                    EditorUtilities.GetDisplaySettings().method_17(item.int_0, Selection);
                 }
             }
             UpdateValueDisplay(true);
@@ -340,12 +340,12 @@ namespace ns39
 
             internal void AddToFavorites(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_3012(menuOwner);
+                EditorUtilities.AddToFavorites(menuOwner);
             }
 
             internal void RemoveFromFavorites(object sender, EventArgs e)
             {
-                EditorUtilities.smethod_1376(menuOwner);
+                EditorUtilities.RemoveFromFavorites(menuOwner);
             }
 
             internal void OnMenuOpening(object sender, CancelEventArgs e)
@@ -380,8 +380,8 @@ namespace ns39
                     }
                 }
                 ((sender as ContextMenuStrip).Items[6] as ToolStripMenuItem).DropDownItems[1].Enabled = (selection.byte_0 > 0);
-                ((sender as ContextMenuStrip).Items[8] as ToolStripMenuItem).DropDownItems[0].Enabled = (!EditorUtilities.smethod_1732(menuOwner));
-                ((sender as ContextMenuStrip).Items[8] as ToolStripMenuItem).DropDownItems[1].Enabled = EditorUtilities.smethod_1732(menuOwner);
+                ((sender as ContextMenuStrip).Items[8] as ToolStripMenuItem).DropDownItems[0].Enabled = (!EditorUtilities.IsFavorite(menuOwner));
+                ((sender as ContextMenuStrip).Items[8] as ToolStripMenuItem).DropDownItems[1].Enabled = EditorUtilities.IsFavorite(menuOwner);
             }
 
             internal void OnUnitSelected(object sender, EventArgs e)
@@ -391,7 +391,7 @@ namespace ns39
 
             internal void OnMenuClosing(object sender, ToolStripDropDownClosingEventArgs e)
             {
-                EditorUtilities.smethod_2589(menuOwner);
+                EditorUtilities.EndHover(menuOwner);
             }
         }
     }

@@ -339,7 +339,7 @@ namespace ns60
 			form.segmentTree.SelectedNode = fileNode;
 			if (remember)
 			{
-				DisplaySettings settings = smethod_2725();
+				DisplaySettings settings = GetDisplaySettings();
 				settings.definitionFiles.Remove(path);
 				settings.definitionFiles.Insert(0, path);
 				settings.method_0();

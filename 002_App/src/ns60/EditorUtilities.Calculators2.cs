@@ -927,7 +927,7 @@ namespace ns60
 		/// </summary>
 		internal static void ShowVirtualVe(Form8 form)
 		{
-			DisplaySettings settings = smethod_2725();
+			DisplaySettings settings = GetDisplaySettings();
 			List<decimal> pressureAxis = settings.list_4.Count != 0 ? settings.list_4 : Enumerable.Range(1, 10).Select(i => (decimal)(i * 10)).ToList();
 			List<decimal> rpmAxis = settings.list_3.Count != 0 ? settings.list_3 : Enumerable.Range(1, 16).Select(i => (decimal)(i * 400)).ToList();
 			double[] pressures = pressureAxis.Select(v => (double)v).ToArray();

@@ -69,7 +69,7 @@ namespace ns60
 			form.MenuItem11.DropDownItems.AddRange(new ToolStripItem[] { form.StartupModeOneMenuItem, form.StartupModeTwoMenuItem });
 			form.MenuSeparator19 = new ToolStripSeparator();
 			form.ToggleFlagMenuItem = NewMenuItem("&Flag", form.ToggleFlag);
-			form.ToggleFlagMenuItem.Checked = smethod_3173(smethod_2725());
+			form.ToggleFlagMenuItem.Checked = smethod_3173(GetDisplaySettings());
 			form.MenuItem7 = NewMenuItem("&Tune", null);
 			form.MenuItem7.Enabled = false;
 			form.MenuItem7.DropDownItems.AddRange(new ToolStripItem[] { form.CalibrationDetailsMenuItem, form.TuneHistoryMenuItem, form.MenuSeparator3, form.MenuItem10, form.MenuItem46, form.MenuItem47, form.MenuSeparator4, form.MenuItem11, form.MenuSeparator19, form.ToggleFlagMenuItem });
@@ -339,7 +339,7 @@ namespace ns60
 		/// </summary>
 		internal static void UpdateStartupModeItems(ns0.MainForm form)
 		{
-			DisplaySettings.DisplayMode mode = smethod_14(smethod_2725());
+			DisplaySettings.DisplayMode mode = GetDisplayMode(GetDisplaySettings());
 			form.StartupModeOneMenuItem.Checked = mode == DisplaySettings.DisplayMode.const_1;
 			form.StartupModeTwoMenuItem.Checked = mode == DisplaySettings.DisplayMode.const_2;
 		}
@@ -357,9 +357,9 @@ namespace ns60
 					return (App.Annotations.Form21)child;
 				}
 			}
-			App.Annotations.Form21 pages = new App.Annotations.Form21(form.currentTune, smethod_14(smethod_2725()), GetComparisonMode(form), form.comparisonTune);
+			App.Annotations.Form21 pages = new App.Annotations.Form21(form.currentTune, GetDisplayMode(GetDisplaySettings()), GetComparisonMode(form), form.comparisonTune);
 			pages.MdiParent = form;
-			DisplaySettings.WindowBounds bounds = smethod_921("parameterGroup", smethod_2725());
+			DisplaySettings.WindowBounds bounds = GetWindowBounds("parameterGroup", GetDisplaySettings());
 			if (!bounds.size_0.IsEmpty)
 			{
 				pages.Size = bounds.size_0;
@@ -424,7 +424,7 @@ namespace ns60
 		{
 			if (mode != DisplaySettings.DisplayMode.const_0)
 			{
-				smethod_2725().method_14(mode);
+				GetDisplaySettings().method_14(mode);
 			}
 			UpdateStartupModeItems(form);
 		}

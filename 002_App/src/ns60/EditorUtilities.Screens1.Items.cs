@@ -400,9 +400,9 @@ namespace ns60
 			form.Text = "Navigator";
 			form.ClientSize = new Size(720, 480);
 			form.ShowIcon = false;
-			if (smethod_2725().int_3 > 0)
+			if (GetDisplaySettings().int_3 > 0)
 			{
-				form.SplitContainer.SplitterDistance = smethod_2725().int_3;
+				form.SplitContainer.SplitterDistance = GetDisplaySettings().int_3;
 			}
 			else
 			{

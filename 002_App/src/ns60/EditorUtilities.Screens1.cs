@@ -94,17 +94,17 @@ namespace ns60
 			return settings.ushort_0;
 		}
 
-		internal static int smethod_2946(ns3.DisplaySettings settings)
+		internal static int GetCalibrationDetailsTab(ns3.DisplaySettings settings)
 		{
 			return settings.int_1;
 		}
 
-		internal static int smethod_1788(ns3.DisplaySettings settings)
+		internal static int GetTuneHistoryTab(ns3.DisplaySettings settings)
 		{
 			return settings.int_2;
 		}
 
-		internal static void smethod_1218(ns20.HoldingControl control)
+		internal static void InitializeHoldingControl(ns20.HoldingControl control)
 		{
 			control.SuspendLayout();
 			control.Size = new Size(224, 26);
@@ -114,7 +114,7 @@ namespace ns60
 		/// <summary>
 		/// The title an item is shown under.
 		/// </summary>
-		internal static string smethod_1329(ns2.Holding holding)
+		internal static string GetItemCaption(ns2.Holding holding)
 		{
 			return holding.string_0;
 		}
@@ -128,7 +128,7 @@ namespace ns60
 			return label;
 		}
 
-		internal static void smethod_848(ns7.LabelHoldingControl control)
+		internal static void InitializeLabelHoldingControl(ns7.LabelHoldingControl control)
 		{
 			control.SuspendLayout();
 			control.TitleLabel = NewTitleLabel(control);
@@ -137,7 +137,7 @@ namespace ns60
 			control.ResumeLayout(false);
 		}
 
-		internal static void smethod_714(ns37.SelectorHoldingControl control)
+		internal static void InitializeSelectorHoldingControl(ns37.SelectorHoldingControl control)
 		{
 			control.SuspendLayout();
 			control.TitleLabel = NewTitleLabel(control);
@@ -150,7 +150,7 @@ namespace ns60
 			control.ResumeLayout(false);
 		}
 
-		internal static void smethod_275(ns35.NoteHoldingControl control)
+		internal static void InitializeNoteHoldingControl(ns35.NoteHoldingControl control)
 		{
 			control.SuspendLayout();
 			control.TitleLabel = NewTitleLabel(control);
@@ -170,7 +170,7 @@ namespace ns60
 			control.ResumeLayout(false);
 		}
 
-		internal static void smethod_1118(ns20.Form10 form)
+		internal static void InitializeCalibrationDetails(ns20.Form10 form)
 		{
 			form.Tabs = new TabControl();
 			form.GeneralPage = new TabPage("General");
@@ -240,7 +240,7 @@ namespace ns60
 		/// The tune the details show: the comparison while the difference to it is shown, the
 		/// window's own tune otherwise.
 		/// </summary>
-		internal static DeviceList smethod_28(ns20.Form10 form)
+		internal static DeviceList GetShownTune(ns20.Form10 form)
 		{
 			if ((form.State == ns49.EditMode.const_2 || form.State == ns49.EditMode.const_3) && form.PendingVehicle != null)
 			{
@@ -250,12 +250,12 @@ namespace ns60
 		}
 
 		/// <summary>
-		/// Fills the pages from the tune smethod_28 picks. The note can be edited only on the
+		/// Fills the pages from the tune GetShownTune picks. The note can be edited only on the
 		/// window's own tune.
 		/// </summary>
-		internal static void smethod_2558(ns20.Form10 form)
+		internal static void RefreshCalibrationDetails(ns20.Form10 form)
 		{
-			DeviceList devices = smethod_28(form);
+			DeviceList devices = GetShownTune(form);
 			form.Updating = true;
 			form.HeaderLabel.Text = devices.string_0;
 			form.SubtitleLabel.Text = devices == form.Vehicle ? "This tune" : "Comparison tune";
@@ -304,7 +304,7 @@ namespace ns60
 			return new Dictionary<uint, ushort>();
 		}
 
-		internal static void smethod_2173(ns26.ItemControl control)
+		internal static void InitializeItemControlBase(ns26.ItemControl control)
 		{
 			control.SuspendLayout();
 			control.Size = new Size(224, 24);
@@ -312,12 +312,12 @@ namespace ns60
 			control.ResumeLayout(false);
 		}
 
-		internal static void smethod_1530(ns26.ItemControl control)
+		internal static void BeginHover(ns26.ItemControl control)
 		{
 			control.OnHoverEnter();
 		}
 
-		internal static void smethod_2589(ns26.ItemControl control)
+		internal static void EndHover(ns26.ItemControl control)
 		{
 			control.OnHoverLeave();
 		}
@@ -425,32 +425,32 @@ namespace ns60
 			return blankIcon;
 		}
 
-		internal static Icon smethod_1449()
+		internal static Icon GetCopyIcon()
 		{
 			return BlankIcon();
 		}
 
-		internal static Icon smethod_2712()
+		internal static Icon GetPasteIcon()
 		{
 			return BlankIcon();
 		}
 
-		internal static Icon smethod_2100()
+		internal static Icon GetUndoChangesIcon()
 		{
 			return BlankIcon();
 		}
 
-		internal static Icon smethod_3056()
+		internal static Icon GetFavoritesIcon()
 		{
 			return BlankIcon();
 		}
 
-		internal static Icon smethod_1132()
+		internal static Icon GetAddToFavoritesIcon()
 		{
 			return BlankIcon();
 		}
 
-		internal static Icon smethod_1496()
+		internal static Icon GetRemoveFromFavoritesIcon()
 		{
 			return BlankIcon();
 		}
@@ -458,9 +458,9 @@ namespace ns60
 		/// <summary>
 		/// Adds the row's item to the favorites (kept in the settings store).
 		/// </summary>
-		internal static void smethod_3012(ns26.ItemControl control)
+		internal static void AddToFavorites(ns26.ItemControl control)
 		{
-			ns3.DisplaySettings settings = smethod_2725();
+			ns3.DisplaySettings settings = GetDisplaySettings();
 			if (!settings.list_1.Contains(control.item.int_0))
 			{
 				settings.list_1.Add(control.item.int_0);
@@ -468,9 +468,9 @@ namespace ns60
 			}
 		}
 
-		internal static void smethod_1376(ns26.ItemControl control)
+		internal static void RemoveFromFavorites(ns26.ItemControl control)
 		{
-			ns3.DisplaySettings settings = smethod_2725();
+			ns3.DisplaySettings settings = GetDisplaySettings();
 			if (settings.list_1.Remove(control.item.int_0))
 			{
 				settings.method_0();
@@ -480,9 +480,9 @@ namespace ns60
 		/// <summary>
 		/// True when the row's item is one of the favorites.
 		/// </summary>
-		internal static bool smethod_1732(ns26.ItemControl control)
+		internal static bool IsFavorite(ns26.ItemControl control)
 		{
-			return smethod_2725().list_1.Contains(control.item.int_0);
+			return GetDisplaySettings().list_1.Contains(control.item.int_0);
 		}
 
 		private static Label NewRowTitle(Control control, int width)
@@ -495,17 +495,9 @@ namespace ns60
 		}
 
 		/// <summary>
-		/// The caption a table row shows: the item's title.
-		/// </summary>
-		internal static string GetItemCaption(ns2.Holding holding)
-		{
-			return holding.string_0;
-		}
-
-		/// <summary>
 		/// The item with the id, or null when the editor knows none.
 		/// </summary>
-		internal static ns2.Holding smethod_2836(int itemId)
+		internal static ns2.Holding FindItem(int itemId)
 		{
 			foreach (ns2.Holding holding in App.Requests.PageNodeRegistry.pages)
 			{
@@ -701,7 +693,7 @@ namespace ns60
 			}
 		}
 
-		internal static void smethod_105(ns21.Form9 form)
+		internal static void InitializeTuneHistory(ns21.Form9 form)
 		{
 			form.components = new System.ComponentModel.Container();
 			form.MainStatusStrip = new StatusStrip();
@@ -853,7 +845,7 @@ namespace ns60
 		{
 			foreach (int id in ids)
 			{
-				ns2.Holding holding = smethod_2836(id);
+				ns2.Holding holding = FindItem(id);
 				if (holding == null)
 				{
 					continue;
@@ -869,7 +861,7 @@ namespace ns60
 		/// the tables that differ from the tune now. Controllers: each controller of the tune
 		/// with the versions in which it differs (tag: the version) and their tables.
 		/// </summary>
-		internal static void smethod_496(ns21.Form9 form)
+		internal static void RefreshTuneHistory(ns21.Form9 form)
 		{
 			ns36.LogEvent[] events = GetHistoryEvents(form.ModuleSource.timestampedList_0);
 			form.FileTree.BeginUpdate();
@@ -917,7 +909,7 @@ namespace ns60
 		/// The index in the tune's history of the version selected in the versions tree, or -1
 		/// when none is.
 		/// </summary>
-		internal static int smethod_829(ns21.Form9 form)
+		internal static int GetSelectedVersionIndex(ns21.Form9 form)
 		{
 			TreeNode node = form.FileTree.SelectedNode;
 			if (node == null)
@@ -934,7 +926,7 @@ namespace ns60
 		/// <summary>
 		/// Selects, in the versions tree, the version the controllers tree's selection lies in.
 		/// </summary>
-		internal static void smethod_2307(ns21.Form9 form)
+		internal static void ShowSelectedControllerVersion(ns21.Form9 form)
 		{
 			TreeNode node = form.ModuleTree.SelectedNode;
 			while (node != null && !(node.Tag is ns36.LogEvent))
@@ -1013,7 +1005,7 @@ namespace ns60
 		/// <summary>
 		/// The page a category is on: the category of the first part of its path.
 		/// </summary>
-		internal static App.Contracts.HoldingDetail smethod_1689(App.Contracts.HoldingDetail detail)
+		internal static App.Contracts.HoldingDetail GetCategoryPage(App.Contracts.HoldingDetail detail)
 		{
 			if (detail == null)
 			{
@@ -1026,7 +1018,7 @@ namespace ns60
 		/// <summary>
 		/// The category of a path written with the separator (e.g. "System").
 		/// </summary>
-		internal static App.Contracts.HoldingDetail smethod_3278(string path, char separator)
+		internal static App.Contracts.HoldingDetail ParseCategory(string path, char separator)
 		{
 			return new App.Contracts.HoldingDetail(string.Join("/", path.Split(new char[] { separator }, StringSplitOptions.RemoveEmptyEntries)));
 		}

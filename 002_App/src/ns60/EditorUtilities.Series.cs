@@ -20,7 +20,7 @@ namespace ns60
 	{
 		private const int SeriesPageColumns = 16;
 
-		internal static void smethod_2474(Form18 form)
+		internal static void InitializeSeriesEditor(Form18 form)
 		{
 			form.components = new System.ComponentModel.Container();
 			form.mainSplitter = new SplitContainer();
@@ -121,7 +121,7 @@ namespace ns60
 		/// <summary>
 		/// Fills the grid's row from the values in the form's mode, then redraws the chart.
 		/// </summary>
-		internal static void smethod_821(Form18 form)
+		internal static void FillSeriesGrid(Form18 form)
 		{
 			form.isLoading = true;
 			form.grid.BeginUpdate();
@@ -139,22 +139,22 @@ namespace ns60
 		/// <summary>
 		/// Lets the grid take edits only where the mode shows the values themselves.
 		/// </summary>
-		internal static void smethod_2976(Form18 form)
+		internal static void UpdateSeriesGridEditing(Form18 form)
 		{
 			form.grid.AllowEditing = form.editMode != EditMode.const_2 && form.editMode != EditMode.const_3;
 		}
 
-		internal static void smethod_1937(Form18 form)
+		internal static void UpdateSeriesUndoState(Form18 form)
 		{
 			form.undoButton.Enabled = form.undoStack.Count != 0;
 			form.chart.Invalidate();
 		}
 
-		internal static void smethod_1515(Form18 form)
+		internal static void RefreshSeriesEditor(Form18 form)
 		{
-			smethod_821(form);
-			smethod_2976(form);
-			smethod_1937(form);
+			FillSeriesGrid(form);
+			UpdateSeriesGridEditing(form);
+			UpdateSeriesUndoState(form);
 		}
 
 		/// <summary>
@@ -162,7 +162,7 @@ namespace ns60
 		/// value by the step in percent), 3 smooths each inner value to the mean of its
 		/// neighbours. One undo group holds the whole change.
 		/// </summary>
-		internal static void smethod_3129(int operation, Form18 form)
+		internal static void ApplySeriesOperation(int operation, Form18 form)
 		{
 			double step;
 			if (!double.TryParse(form.stepTextBox.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out step))
@@ -195,13 +195,13 @@ namespace ns60
 			{
 				form.undoStack.Add(Tuple.Create(DateTime.Now, group));
 			}
-			smethod_1515(form);
+			RefreshSeriesEditor(form);
 		}
 
 		/// <summary>
 		/// Turns to the page of columns; a page before the first or past the last is ignored.
 		/// </summary>
-		internal static void smethod_667(Form18 form, int page)
+		internal static void SetSeriesPage(Form18 form, int page)
 		{
 			if (page >= 0 && page * SeriesPageColumns < form.currentValues.Length)
 			{
@@ -212,7 +212,7 @@ namespace ns60
 		/// <summary>
 		/// Selects the page's columns.
 		/// </summary>
-		internal static void smethod_2414(Form18 form)
+		internal static void SelectSeriesPage(Form18 form)
 		{
 			int first = form.pageIndex * SeriesPageColumns;
 			form.grid.Select(0, first, 0, Math.Min(first + SeriesPageColumns, form.currentValues.Length) - 1);
@@ -221,7 +221,7 @@ namespace ns60
 		/// <summary>
 		/// Puts back the values the window opened with, as one undo group.
 		/// </summary>
-		internal static void smethod_1590(Form18 form)
+		internal static void RevertSeriesValues(Form18 form)
 		{
 			List<Form18.UndoEntry> group = new List<Form18.UndoEntry>();
 			for (int i = 0; i < form.currentValues.Length; i++)

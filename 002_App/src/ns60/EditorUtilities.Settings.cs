@@ -13,7 +13,7 @@ namespace ns60
 	{
 		private static DisplaySettings displaySettings;
 
-		internal static DisplaySettings smethod_2725()
+		internal static DisplaySettings GetDisplaySettings()
 		{
 			return displaySettings ?? (displaySettings = DisplaySettings.smethod_0(DisplaySettings.string_0));
 		}
@@ -21,7 +21,7 @@ namespace ns60
 		/// <summary>
 		/// Bounds never saved under the key come back empty, which callers take as "keep the default".
 		/// </summary>
-		internal static DisplaySettings.WindowBounds smethod_921(string key, DisplaySettings settings)
+		internal static DisplaySettings.WindowBounds GetWindowBounds(string key, DisplaySettings settings)
 		{
 			DisplaySettings.WindowBounds bounds;
 			return settings.dictionary_0.TryGetValue(key, out bounds) ? bounds : default(DisplaySettings.WindowBounds);
@@ -30,7 +30,7 @@ namespace ns60
 		/// <summary>
 		/// True when the point lies on one of the screens.
 		/// </summary>
-		internal static bool smethod_3251(Point point)
+		internal static bool IsOnScreen(Point point)
 		{
 			foreach (Screen screen in Screen.AllScreens)
 			{
@@ -42,17 +42,17 @@ namespace ns60
 			return false;
 		}
 
-		internal static DisplaySettings.DisplayMode smethod_14(DisplaySettings settings)
+		internal static DisplaySettings.DisplayMode GetDisplayMode(DisplaySettings settings)
 		{
 			return settings.displayMode_0;
 		}
 
-		internal static List<string> smethod_316(DisplaySettings settings)
+		internal static List<string> GetRecentFiles(DisplaySettings settings)
 		{
 			return settings.list_0;
 		}
 
-		internal static int smethod_2667(DisplaySettings settings)
+		internal static int GetStartupFlags(DisplaySettings settings)
 		{
 			return settings.int_0;
 		}
@@ -62,12 +62,12 @@ namespace ns60
 			return settings.bool_0;
 		}
 
-		internal static bool smethod_2521(DisplaySettings settings)
+		internal static bool GetKeepRecentFiles(DisplaySettings settings)
 		{
 			return settings.bool_1;
 		}
 
-		internal static bool smethod_3020(DisplaySettings settings)
+		internal static bool GetReopenLastFile(DisplaySettings settings)
 		{
 			return settings.bool_2;
 		}

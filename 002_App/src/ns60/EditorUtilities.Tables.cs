@@ -99,7 +99,7 @@ namespace ns60
 		/// </summary>
 		internal static void UpdateTableWindowButtons(Form15 form)
 		{
-			bool favorite = GetFavorites(smethod_2725()).Contains(form.Table.int_0);
+			bool favorite = GetFavorites(GetDisplaySettings()).Contains(form.Table.int_0);
 			form.AddToListButton.Enabled = !favorite;
 			form.RemoveFromListButton.Enabled = favorite;
 			bool comparison = form.ActiveModel != null;

@@ -17,9 +17,9 @@ namespace ns7
 
 		public LabelHoldingControl(Holding holding) : base(holding)
 		{
-			EditorUtilities.smethod_848(this);
+			EditorUtilities.InitializeLabelHoldingControl(this);
 			// Designer setup must run first, since TitleLabel is created there.
-			this.TitleLabel.Text = EditorUtilities.smethod_1329(this.Holding);
+			this.TitleLabel.Text = EditorUtilities.GetItemCaption(this.Holding);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -348,11 +348,11 @@ namespace ns9
                 {
                     if(TableControl.method_14().Contains("kPa"))
                     {
-                        EditorUtilities.smethod_2725().method_11(EditorUtilities.GetEnteredValues(form));
+                        EditorUtilities.GetDisplaySettings().method_11(EditorUtilities.GetEnteredValues(form));
                     }
                     else
                     {
-                        EditorUtilities.smethod_2725().method_12(EditorUtilities.GetEnteredValues(form));
+                        EditorUtilities.GetDisplaySettings().method_12(EditorUtilities.GetEnteredValues(form));
                     }
                     EditorUtilities.ShowVirtualVe(this);
                 }
@@ -392,7 +392,7 @@ namespace ns9
                 EditorUtilities.AddValueListPreset(presets, "", form);
                 if(form.ShowDialog(this) == DialogResult.OK)
                 {
-                    EditorUtilities.smethod_2725().method_10(EditorUtilities.GetEnteredValues(form));
+                    EditorUtilities.GetDisplaySettings().method_10(EditorUtilities.GetEnteredValues(form));
                     EditorUtilities.ShowVirtualVe(this);
                 }
             }

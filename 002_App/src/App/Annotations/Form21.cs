@@ -80,7 +80,7 @@ namespace App.Annotations
 			App.Contracts.HoldingDetail selected = ns60.EditorUtilities.GetCurrentSection(this.itemBrowser);
 			ns60.EditorUtilities.ClearPageView(this.itemBrowser);
 			ns41.Control9 browser = this.itemBrowser;
-			App.Contracts.HoldingDetail detail = ns60.EditorUtilities.smethod_1689(selected);
+			App.Contracts.HoldingDetail detail = ns60.EditorUtilities.GetCategoryPage(selected);
 			ns60.EditorUtilities.ShowPage(detail, browser, selected);
 		}
 
@@ -100,7 +100,7 @@ namespace App.Annotations
 			App.Contracts.HoldingDetail selected = ns60.EditorUtilities.GetCurrentSection(this.itemBrowser);
 			ns60.EditorUtilities.ClearPageView(this.itemBrowser);
 			ns41.Control9 browser = this.itemBrowser;
-			App.Contracts.HoldingDetail detail = ns60.EditorUtilities.smethod_1689(selected);
+			App.Contracts.HoldingDetail detail = ns60.EditorUtilities.GetCategoryPage(selected);
 			ns60.EditorUtilities.ShowPage(detail, browser, selected);
 		}
 

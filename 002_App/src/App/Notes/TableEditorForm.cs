@@ -150,7 +150,7 @@ namespace App.Notes
 			CalcResult calcResult;
 			// A saved frequency convention overrides the default one; it must be known before any
 			// frequency input is formatted below.
-			if (EditorUtilities.smethod_2725().method_16(ColumnKeys.int_2, out calcResult))
+			if (EditorUtilities.GetDisplaySettings().method_16(ColumnKeys.int_2, out calcResult))
 			{
 				this.frequencyConvention = (Convention<Frequency>)calcResult.method_0();
 			}
