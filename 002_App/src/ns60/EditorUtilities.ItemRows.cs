@@ -7,8 +7,7 @@ namespace ns60
 {
 	/// <summary>
 	/// The program's static helpers. This part holds the layouts of the item rows the category
-	/// pages, the navigator and the favorites show (kept apart from EditorUtilities.Screens1.cs
-	/// while the rows themselves wait on the item value model).
+	/// pages, the navigator and the favorites show.
 	/// </summary>
 	internal static partial class EditorUtilities
 	{
