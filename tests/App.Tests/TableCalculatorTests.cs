@@ -85,8 +85,8 @@ namespace App.Tests
 		[Fact]
 		public void EffectiveAreaFollowsFromTheEditedAirflowByTheCompressibleFlowEquation()
 		{
-			DataSource area = Table(ns34.ReferenceIds.int_0, 0x8000, "mm²", 0.1, new double[] { 0, 50, 100 }, "%", new double[] { 0 }, "");
-			DataSource flow = Table(ns34.ReferenceIds.int_1, 0x8100, "g/s", 0.01, new double[] { 0, 50, 100 }, "%", new double[] { 30, 60, 90 }, "kPa");
+			DataSource area = Table(ns34.ReferenceIds.EffectiveArea, 0x8000, "mm²", 0.1, new double[] { 0, 50, 100 }, "%", new double[] { 0 }, "");
+			DataSource flow = Table(ns34.ReferenceIds.Airflow, 0x8100, "g/s", 0.01, new double[] { 0, 50, 100 }, "%", new double[] { 30, 60, 90 }, "kPa");
 			ProjectModel project = MakeTune(Tuple.Create(area, new double[3, 1]), Tuple.Create(flow, new double[,] { { 1, 1, 1 }, { 20, 18, 10 }, { 60, 50, 30 } }));
 			DataModel model = project.ilist_0[0].class23_0;
 			using (ns34.Form25 form = new ns34.Form25(model))
@@ -359,7 +359,7 @@ namespace App.Tests
 				Assert.Equal(100.0, form.tables[1].c1FlexGrid_0[6, 2]);
 				form.tables[0].c1FlexGrid_0[6, 2] = "95";
 				Assert.True(form.commitButton.Enabled);
-				form.method_34(null, EventArgs.Empty);
+				form.OnCalculateClick(null, EventArgs.Empty);
 				Assert.False(form.saveButton.Enabled);
 				Assert.True((double)form.tables[0].c1FlexGrid_0[6, 2] > 90.0);
 			}

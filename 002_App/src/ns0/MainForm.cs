@@ -770,8 +770,8 @@ namespace ns0
 		{
 			// This flips the stored flag, then sets the menu check from the stored value so the
 			// two stay in agreement.
-			ns60.EditorUtilities.GetDisplaySettings().method_15(!ns60.EditorUtilities.smethod_3173(ns60.EditorUtilities.GetDisplaySettings()));
-			this.ToggleFlagMenuItem.Checked = ns60.EditorUtilities.smethod_3173(ns60.EditorUtilities.GetDisplaySettings());
+			ns60.EditorUtilities.GetDisplaySettings().method_15(!ns60.EditorUtilities.GetFlagSetting(ns60.EditorUtilities.GetDisplaySettings()));
+			this.ToggleFlagMenuItem.Checked = ns60.EditorUtilities.GetFlagSetting(ns60.EditorUtilities.GetDisplaySettings());
 		}
 
 		internal void LoadComparisonFromDialog(object sender, EventArgs e)

@@ -101,13 +101,13 @@ namespace ns10
 				this.secondComboBox.Items.Add(current4.ToString("N" + decimals2) + " " + (secondItems.gparam_0[0] as ISeriesItem).imethod_1());
 			}
 			this.secondComboBox.SelectedIndex = 0;
-			if (this.valueTable.class2541_3.class818_0 != null && this.valueTable.class2541_3.class818_0 != DefaultSource.class818_1)
+			if (this.valueTable.secondSelector.class818_0 != null && this.valueTable.secondSelector.class818_0 != DefaultSource.class818_1)
 			{
-				this.secondNameLabel.Text = this.valueTable.class2541_3.class818_0.string_0;
+				this.secondNameLabel.Text = this.valueTable.secondSelector.class818_0.string_0;
 			}
-			else if (!string.IsNullOrEmpty(this.valueTable.class2541_3.string_0))
+			else if (!string.IsNullOrEmpty(this.valueTable.secondSelector.string_0))
 			{
-				this.secondNameLabel.Text = this.valueTable.class2541_3.string_0;
+				this.secondNameLabel.Text = this.valueTable.secondSelector.string_0;
 			}
 			// Set last so that selection events raised while the lists are filled are ignored by
 			// the handlers below.
@@ -127,7 +127,7 @@ namespace ns10
 			}
 			EditorUtilities.ClearUndoHistory(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
-			base.TableView.class1012_0 = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			base.TableView.Table = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.int_0))
 			{
 				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0);
@@ -147,7 +147,7 @@ namespace ns10
 			}
 			EditorUtilities.ClearUndoHistory(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
-			base.TableView.class1012_0 = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			base.TableView.Table = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.int_0))
 			{
 				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0);
@@ -163,11 +163,11 @@ namespace ns10
 		protected override Calculation<object, object> ResolveGrid()
 		{
 			Calculation<object, object> result;
-			if (this.ActiveModel != null && base.TableView.enum8_0 == EditMode.const_2)
+			if (this.ActiveModel != null && base.TableView.editMode == EditMode.const_2)
 			{
 				result = this.CurrentGrid;
 			}
-			else if (this.ActiveModel != null && base.TableView.enum8_0 == EditMode.const_3)
+			else if (this.ActiveModel != null && base.TableView.editMode == EditMode.const_3)
 			{
 				Calculation<object, object> grid = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 				result = grid.vmethod_1(this.CurrentGrid, 1);
@@ -185,14 +185,14 @@ namespace ns10
 		/// </summary>
 		protected override Amount ComputeValueFunction(int row, int column, bool flag = false)
 		{
-			return this.valueTable.method_2(base.Model.class1015_0, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			return this.valueTable.GetSliceValue(base.Model.class1015_0, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 		}
 
 		protected override void WriteValue(int row, int column, ISeriesItem value, bool flag = false)
 		{
 			// Uses the same +1 shift as the read, so a written value lands on the cell it was read
 			// from.
-			this.valueTable.method_3(base.Model.class1015_0, row + 1, column + 1, value, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex, flag);
+			this.valueTable.SetSliceValue(base.Model.class1015_0, row + 1, column + 1, value, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex, flag);
 		}
 
 		/// <summary>
@@ -209,7 +209,7 @@ namespace ns10
 		/// </summary>
 		protected override Amount ComputeOffsetFunction(int row, int column)
 		{
-			return ((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0)).method_2(this.ActiveModel.class1015_0, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			return ((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0)).GetSliceValue(this.ActiveModel.class1015_0, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 		}
 
 		protected override void Dispose(bool disposing)

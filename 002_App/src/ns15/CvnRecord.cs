@@ -13,17 +13,17 @@ namespace ns15
 
 		private readonly long cvn;
 
-		internal string method_12()
+		internal string GetModule()
 		{
 			return this.module;
 		}
 
-		internal string method_4()
+		internal string GetCalibrationId()
 		{
 			return this.calibrationId;
 		}
 
-		internal long method_9()
+		internal long GetCvn()
 		{
 			return this.cvn;
 		}

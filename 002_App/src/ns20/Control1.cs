@@ -80,11 +80,11 @@ namespace ns20
                     {
                         this.InfoGrid.Rows.Add();
                     }
-                    this.InfoGrid[2, i + 1].Value = records[i].method_12();
-                    this.InfoGrid[3, i + 1].Value = records[i].method_4();
-                    if(records[i].method_9() != 0)
+                    this.InfoGrid[2, i + 1].Value = records[i].GetModule();
+                    this.InfoGrid[3, i + 1].Value = records[i].GetCalibrationId();
+                    if(records[i].GetCvn() != 0)
                     {
-                        this.InfoGrid[4, i + 1].Value = records[i].method_9().ToString(records[i].method_9() > 65535 ? "X8" : "X4");
+                        this.InfoGrid[4, i + 1].Value = records[i].GetCvn().ToString(records[i].GetCvn() > 65535 ? "X8" : "X4");
                     }
                 }
             }

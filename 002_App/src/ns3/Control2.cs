@@ -27,13 +27,13 @@ namespace ns3
 
 		internal readonly C1Chart3D c1Chart3D_0;
 
-		internal EditMode enum8_0;
+		internal EditMode editMode;
 
 		internal bool bool_0;
 
 		internal bool bool_1;
 
-		internal bool bool_2;
+		internal bool axesAreSeries;
 
 		internal readonly ICollection<int> icollection_0 = new List<int>();
 
@@ -42,9 +42,9 @@ namespace ns3
 		/// <summary>
 		/// The history: when, which cell (row, column of the table) and the value it held before.
 		/// </summary>
-		internal readonly List<Tuple<DateTime, int, int, object>> list_0 = new List<Tuple<DateTime, int, int, object>>();
+		internal readonly List<Tuple<DateTime, int, int, object>> history = new List<Tuple<DateTime, int, int, object>>();
 
-		internal byte byte_0 = 2;
+		internal byte decimals = 2;
 
 		private Class1012 table;
 
@@ -63,41 +63,41 @@ namespace ns3
 
 		internal Action action_1;
 
-		internal Action<C1FlexGrid, int, int, int, int> action_2;
+		internal Action<C1FlexGrid, int, int, int, int> cellsChangedHandler;
 
-		internal Action action_3;
+		internal Action beforeBlockWriteHandler;
 
-		internal Action action_4;
+		internal Action afterBlockWriteHandler;
 
-		internal Func<ViewAction, bool> func_0;
+		internal Func<ViewAction, bool> viewActionHandler;
 
-		internal Func<bool> func_1;
+		internal Func<bool> undoKeyHandler;
 
-		internal Action action_5;
+		internal Action revertHandler;
 
-		internal Func<int, int, double, double, Tuple<double, double>> func_2;
+		internal Func<int, int, double, double, Tuple<double, double>> cellValueResolver;
 
-		internal Action action_6;
+		internal Action editedHandler;
 
 		/// <summary>
 		/// Whether the table may be edited now (the owner's check, AttachEditHandlers).
 		/// </summary>
-		internal Func<bool> func_3;
+		internal Func<bool> canEdit;
 
 		/// <summary>
 		/// Whether the row axis and the column axis may be edited (SetAxesEditable).
 		/// </summary>
-		internal bool bool_3;
+		internal bool rowAxisEditable;
 
-		internal bool bool_4;
+		internal bool columnAxisEditable;
 
 		/// <summary>
 		/// The owner's handlers for a new selection in the grid (method_10) and for the grid
 		/// filled anew by method_22 (method_13).
 		/// </summary>
-		internal Action action_7;
+		internal Action selectionChangedHandler;
 
-		internal Action action_8;
+		internal Action valuesShownHandler;
 
 		public Control2()
 		{
@@ -107,7 +107,7 @@ namespace ns3
 			this.c1FlexGrid_0 = new C1FlexGrid();
 			this.c1FlexGrid_0.Dock = DockStyle.Fill;
 			this.c1FlexGrid_0.CellChanged += this.OnCellChanged;
-			this.c1FlexGrid_0.SelChange += (sender, e) => this.action_7?.Invoke();
+			this.c1FlexGrid_0.SelChange += (sender, e) => this.selectionChangedHandler?.Invoke();
 			base.Controls.Add(this.c1FlexGrid_0);
 			base.Controls.Add(this.c1Chart3D_0);
 		}
@@ -115,7 +115,7 @@ namespace ns3
 		/// <summary>
 		/// The table shown. Setting it fills the grid and starts a fresh history.
 		/// </summary>
-		internal Class1012 class1012_0
+		internal Class1012 Table
 		{
 			get
 			{
@@ -126,18 +126,18 @@ namespace ns3
 				this.table = value;
 				this.reference = value;
 				this.compareTable = null;
-				this.list_0.Clear();
+				this.history.Clear();
 				this.changed = new bool[value.gparam_0.GetLength(0), value.gparam_0.GetLength(1)];
-				this.method_1();
+				this.FillGrid();
 			}
 		}
 
 		/// <summary>
 		/// The unit and decimals the values are shown in.
 		/// </summary>
-		internal CalcResult method_0()
+		internal CalcResult GetDisplayFormat()
 		{
-			return new CalcResult(this.table?.iaxisValue_0, this.byte_0);
+			return new CalcResult(this.table?.iaxisValue_0, this.decimals);
 		}
 
 		/// <summary>
@@ -145,7 +145,7 @@ namespace ns3
 		/// (or, with a comparison, the compared values) in the chosen decimals, the changed ones
 		/// marked.
 		/// </summary>
-		internal void method_1()
+		internal void FillGrid()
 		{
 			Class1012 t = this.table;
 			this.filling = true;
@@ -167,8 +167,8 @@ namespace ns3
 				this.c1FlexGrid_0[i + 1, 0] = Control2.Number(t.class1013_0.gparam_0[i]);
 				for (int j = 0; j < columns; j++)
 				{
-					double value = this.method_15(i, j);
-					this.c1FlexGrid_0[i + 1, j + 1] = Math.Round(value, this.byte_0);
+					double value = this.GetShownValue(i, j);
+					this.c1FlexGrid_0[i + 1, j + 1] = Math.Round(value, this.decimals);
 					this.c1FlexGrid_0.SetCellStyle(i + 1, j + 1, this.changed != null && i < this.changed.GetLength(0) && j < this.changed.GetLength(1) && this.changed[i, j] ? changedStyle : null);
 				}
 			}
@@ -186,60 +186,60 @@ namespace ns3
 			this.action_1 = handler;
 		}
 
-		internal void method_4(Action<C1FlexGrid, int, int, int, int> handler)
+		internal void SetCellsChangedHandler(Action<C1FlexGrid, int, int, int, int> handler)
 		{
-			this.action_2 = handler;
+			this.cellsChangedHandler = handler;
 		}
 
-		internal void method_5(Action handler)
+		internal void SetBeforeBlockWriteHandler(Action handler)
 		{
-			this.action_3 = handler;
+			this.beforeBlockWriteHandler = handler;
 		}
 
-		internal void method_6(Action handler)
+		internal void SetAfterBlockWriteHandler(Action handler)
 		{
-			this.action_4 = handler;
+			this.afterBlockWriteHandler = handler;
 		}
 
-		internal void method_7(Func<ViewAction, bool> handler)
+		internal void SetViewActionHandler(Func<ViewAction, bool> handler)
 		{
-			this.func_0 = handler;
+			this.viewActionHandler = handler;
 		}
 
-		internal void method_8(Func<bool> handler)
+		internal void SetUndoKeyHandler(Func<bool> handler)
 		{
-			this.func_1 = handler;
+			this.undoKeyHandler = handler;
 		}
 
-		internal void method_9(Action handler)
+		internal void SetRevertHandler(Action handler)
 		{
-			this.action_5 = handler;
+			this.revertHandler = handler;
 		}
 
-		internal void method_10(Action handler)
+		internal void SetSelectionChangedHandler(Action handler)
 		{
-			this.action_7 = handler;
+			this.selectionChangedHandler = handler;
 		}
 
-		internal void method_11(Func<int, int, double, double, Tuple<double, double>> handler)
+		internal void SetCellValueResolver(Func<int, int, double, double, Tuple<double, double>> handler)
 		{
-			this.func_2 = handler;
+			this.cellValueResolver = handler;
 		}
 
-		internal void method_12(Action handler)
+		internal void SetEditedHandler(Action handler)
 		{
-			this.action_6 = handler;
+			this.editedHandler = handler;
 		}
 
-		internal void method_13(Action handler)
+		internal void SetValuesShownHandler(Action handler)
 		{
-			this.action_8 = handler;
+			this.valuesShownHandler = handler;
 		}
 
 		/// <summary>
 		/// The row axis' unit symbol (the header of the row axis), or "" for plain numbers.
 		/// </summary>
-		internal string method_14()
+		internal string GetRowAxisUnitSymbol()
 		{
 			object first = this.table.class1013_0.gparam_0.Length != 0 ? this.table.class1013_0.gparam_0[0] : null;
 			return first is Amount amount && amount.imethod_1() != null ? amount.imethod_1().imethod_3() : "";
@@ -249,17 +249,17 @@ namespace ns3
 		/// A cell's value in the shown unit; with a comparison in const_2 the difference to it and
 		/// in const_3 the difference in percent.
 		/// </summary>
-		internal double method_15(int row, int column)
+		internal double GetShownValue(int row, int column)
 		{
 			double value = this.Value(this.table.gparam_0[row, column]);
 			if (this.compareTable != null)
 			{
 				double other = this.Value(this.compareTable.gparam_0[row, column]);
-				if (this.enum8_0 == EditMode.const_2)
+				if (this.editMode == EditMode.const_2)
 				{
 					return value - other;
 				}
-				if (this.enum8_0 == EditMode.const_3)
+				if (this.editMode == EditMode.const_3)
 				{
 					return other == 0.0 ? 0.0 : (value - other) / other * 100.0;
 				}
@@ -270,7 +270,7 @@ namespace ns3
 		/// <summary>
 		/// The row axis' unit, when its values are amounts.
 		/// </summary>
-		internal IAxisValue method_18()
+		internal IAxisValue GetRowAxisUnit()
 		{
 			return this.table.class1013_0.gparam_0.Length != 0 && this.table.class1013_0.gparam_0[0] is Amount amount ? amount.imethod_1() : null;
 		}
@@ -278,7 +278,7 @@ namespace ns3
 		/// <summary>
 		/// The column axis' unit, when its values are amounts.
 		/// </summary>
-		internal IAxisValue method_20()
+		internal IAxisValue GetColumnAxisUnit()
 		{
 			return this.table.class1013_1.gparam_0.Length != 0 && this.table.class1013_1.gparam_0[0] is Amount amount ? amount.imethod_1() : null;
 		}
@@ -288,12 +288,12 @@ namespace ns3
 		/// given one's cells become the values edited, so what differs from the reference is marked
 		/// changed; mode is the comparison mode (an EditMode's number).
 		/// </summary>
-		internal void method_22(Class1012 values, int mode, bool markChanges, object arg3, object arg4, object arg5, object arg6)
+		internal void ShowValues(Class1012 values, int mode, bool markChanges, object arg3, object arg4, object arg5, object arg6)
 		{
 			Class1012 reference = this.reference ?? this.table;
 			this.table = values;
 			this.compareTable = null;
-			this.list_0.Clear();
+			this.history.Clear();
 			this.changed = new bool[values.gparam_0.GetLength(0), values.gparam_0.GetLength(1)];
 			if (markChanges && reference.vmethod_0(values))
 			{
@@ -305,32 +305,32 @@ namespace ns3
 					}
 				}
 			}
-			this.enum8_0 = (EditMode)mode == EditMode.const_3 ? EditMode.const_1 : (EditMode)mode;
-			this.method_1();
-			this.action_8?.Invoke();
+			this.editMode = (EditMode)mode == EditMode.const_3 ? EditMode.const_1 : (EditMode)mode;
+			this.FillGrid();
+			this.valuesShownHandler?.Invoke();
 		}
 
 		/// <summary>
 		/// Takes back the newest change in the history; the owner hears of the cell as of an edit.
 		/// </summary>
-		internal void method_23()
+		internal void UndoLastChange()
 		{
-			if (this.list_0.Count == 0)
+			if (this.history.Count == 0)
 			{
 				return;
 			}
-			Tuple<DateTime, int, int, object> last = this.list_0[this.list_0.Count - 1];
-			this.list_0.RemoveAt(this.list_0.Count - 1);
+			Tuple<DateTime, int, int, object> last = this.history[this.history.Count - 1];
+			this.history.RemoveAt(this.history.Count - 1);
 			this.table.gparam_0[last.Item2, last.Item3] = last.Item4;
-			this.changed[last.Item2, last.Item3] = this.list_0.Exists(c => c.Item2 == last.Item2 && c.Item3 == last.Item3);
-			this.method_1();
-			this.action_2?.Invoke(this.c1FlexGrid_0, last.Item3 + 1, last.Item2 + 1, last.Item3 + 1, last.Item2 + 1);
+			this.changed[last.Item2, last.Item3] = this.history.Exists(c => c.Item2 == last.Item2 && c.Item3 == last.Item3);
+			this.FillGrid();
+			this.cellsChangedHandler?.Invoke(this.c1FlexGrid_0, last.Item3 + 1, last.Item2 + 1, last.Item3 + 1, last.Item2 + 1);
 		}
 
 		/// <summary>
 		/// Which cells were changed since the table was set or the history cleared.
 		/// </summary>
-		internal bool[,] method_62()
+		internal bool[,] GetChangedCells()
 		{
 			return (bool[,])this.changed.Clone();
 		}
@@ -338,7 +338,7 @@ namespace ns3
 		/// <summary>
 		/// The table as it stands now (with the edits) in the given cell and axis types.
 		/// </summary>
-		internal Calculation<TValue, TAxis> method_63<TValue, TAxis>()
+		internal Calculation<TValue, TAxis> ToCalculation<TValue, TAxis>()
 		{
 			TAxis[] rows = Array.ConvertAll(this.table.class1013_0.gparam_0, v => (TAxis)Convert(v, typeof(TAxis)));
 			TAxis[] columns = Array.ConvertAll(this.table.class1013_1.gparam_0, v => (TAxis)Convert(v, typeof(TAxis)));
@@ -356,9 +356,9 @@ namespace ns3
 		/// <summary>
 		/// Starts a fresh history: the table as it stands becomes unchanged.
 		/// </summary>
-		internal void method_64()
+		internal void ClearHistory()
 		{
-			this.list_0.Clear();
+			this.history.Clear();
 			if (this.table != null)
 			{
 				this.changed = new bool[this.table.gparam_0.GetLength(0), this.table.gparam_0.GetLength(1)];
@@ -369,10 +369,10 @@ namespace ns3
 		/// Writes a value (in the shown unit) into a cell of the table, keeping the old one in the
 		/// history.
 		/// </summary>
-		internal void method_65(int row, int column, double value)
+		internal void SetCellValue(int row, int column, double value)
 		{
 			object old = this.table.gparam_0[row, column];
-			this.list_0.Add(new Tuple<DateTime, int, int, object>(DateTime.Now, row, column, old));
+			this.history.Add(new Tuple<DateTime, int, int, object>(DateTime.Now, row, column, old));
 			this.table.gparam_0[row, column] = this.WithValue(old, value);
 			this.changed[row, column] = true;
 		}
@@ -389,9 +389,9 @@ namespace ns3
 			}
 			int row = e.Row - 1;
 			int column = e.Col - 1;
-			if (this.func_3 != null && !this.func_3())
+			if (this.canEdit != null && !this.canEdit())
 			{
-				this.method_1();
+				this.FillGrid();
 				return;
 			}
 			object data = this.c1FlexGrid_0[e.Row, e.Col];
@@ -402,28 +402,28 @@ namespace ns3
 			}
 			else if (data == null || !double.TryParse(data.ToString(), NumberStyles.Float, CultureInfo.CurrentCulture, out value))
 			{
-				this.method_1();
+				this.FillGrid();
 				return;
 			}
-			if (Math.Abs(value - Math.Round(this.method_15(row, column), this.byte_0)) < 1E-12)
+			if (Math.Abs(value - Math.Round(this.GetShownValue(row, column), this.decimals)) < 1E-12)
 			{
 				return;
 			}
-			if (this.func_2 != null)
+			if (this.cellValueResolver != null)
 			{
-				value = this.func_2(column, row, value, this.Value(this.table.gparam_0[row, column])).Item1;
+				value = this.cellValueResolver(column, row, value, this.Value(this.table.gparam_0[row, column])).Item1;
 			}
-			this.method_65(row, column, value);
-			this.method_1();
-			this.action_2?.Invoke(this.c1FlexGrid_0, e.Col, e.Row, e.Col, e.Row);
-			this.action_6?.Invoke();
+			this.SetCellValue(row, column, value);
+			this.FillGrid();
+			this.cellsChangedHandler?.Invoke(this.c1FlexGrid_0, e.Col, e.Row, e.Col, e.Row);
+			this.editedHandler?.Invoke();
 		}
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			if (keyData == (Keys.Control | Keys.Z) && this.func_1 != null)
+			if (keyData == (Keys.Control | Keys.Z) && this.undoKeyHandler != null)
 			{
-				return this.func_1();
+				return this.undoKeyHandler();
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
 		}

@@ -22,7 +22,7 @@ namespace ns3 {
                 location = this.defaultLocation;
             }
             values.iaxisValue_0 = location.method_0();
-            this.TableView.byte_0 = location.byte_0;
+            this.TableView.decimals = location.byte_0;
             this.defaultRowAxis = AxisUnit(values.class1013_0.gparam_0);
             this.defaultColumnAxis = AxisUnit(values.class1013_1.gparam_0);
             DisplaySettings store = EditorUtilities.GetDisplaySettings();
@@ -32,9 +32,9 @@ namespace ns3 {
             if (store.dictionary_3.ContainsKey(this.Table.int_0)) {
                 ConvertAxis(values.class1013_1.gparam_0, store.dictionary_3[this.Table.int_0]);
             }
-            EditMode mode = this.TableView.enum8_0;
-            this.TableView.method_22(values, (int)mode, mode != EditMode.const_3, null, null, null, null);
-            this.TableView.enum8_0 = mode;
+            EditMode mode = this.TableView.editMode;
+            this.TableView.ShowValues(values, (int)mode, mode != EditMode.const_3, null, null, null, null);
+            this.TableView.editMode = mode;
             this.ShowHistoryButton.Enabled = false;
             this.ReduceButton.Enabled = location.byte_0 > 0;
         }
@@ -78,12 +78,12 @@ namespace ns3 {
         /// filled anew.
         /// </summary>
         internal void method_33(C1FlexGrid grid, int c1, int r1, int c2, int r2) {
-            if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_2) {
+            if (this.ActiveModel != null && this.TableView.editMode == EditMode.const_2) {
                 return;
             }
-            bool difference = this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_3;
-            Class1012 table = this.TableView.class1012_0;
-            bool[,] changed = this.TableView.method_62();
+            bool difference = this.ActiveModel != null && this.TableView.editMode == EditMode.const_3;
+            Class1012 table = this.TableView.Table;
+            bool[,] changed = this.TableView.GetChangedCells();
             for (int row = Math.Max(Math.Min(r1, r2), 1); row <= Math.Min(Math.Max(r1, r2), table.gparam_0.GetLength(0)); row++) {
                 for (int column = Math.Max(Math.Min(c1, c2), 1); column <= Math.Min(Math.Max(c1, c2), table.gparam_0.GetLength(1)); column++) {
                     object cell = table.gparam_0[row - 1, column - 1];
@@ -124,16 +124,16 @@ namespace ns3 {
         /// value in the comparison too.
         /// </summary>
         private string CellText() {
-            Class1012 table = this.TableView.class1012_0;
+            Class1012 table = this.TableView.Table;
             int row = this.TableView.c1FlexGrid_0.Row - 1;
             int column = this.TableView.c1FlexGrid_0.Col - 1;
-            string unit = this.TableView.method_0().method_0() == null ? "" : " " + this.TableView.method_0().method_0().imethod_3();
+            string unit = this.TableView.GetDisplayFormat().method_0() == null ? "" : " " + this.TableView.GetDisplayFormat().method_0().imethod_3();
             if (table == null || row < 0 || column < 0 || row >= table.gparam_0.GetLength(0) || column >= table.gparam_0.GetLength(1)) {
                 return unit.Trim();
             }
-            string text = string.Format("{0} / {1}: {2}{3}", table.class1013_0.gparam_0[row], table.class1013_1.gparam_0[column], Math.Round(this.TableView.method_15(row, column), this.TableView.byte_0), unit);
+            string text = string.Format("{0} / {1}: {2}{3}", table.class1013_0.gparam_0[row], table.class1013_1.gparam_0[column], Math.Round(this.TableView.GetShownValue(row, column), this.TableView.decimals), unit);
             if (this.ActiveModel != null && this.CurrentGrid != null && this.CurrentGrid.gparam_0[row, column] is Amount other) {
-                text += string.Format(" (comparison {0}{1})", Math.Round(other.imethod_2(this.TableView.method_0().method_0() ?? other.imethod_1()), this.TableView.byte_0), unit);
+                text += string.Format(" (comparison {0}{1})", Math.Round(other.imethod_2(this.TableView.GetDisplayFormat().method_0() ?? other.imethod_1()), this.TableView.decimals), unit);
             }
             return text;
         }

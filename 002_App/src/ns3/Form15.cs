@@ -137,7 +137,7 @@ namespace ns3 {
                 this.Table = table;
                 this.Model = model;
                 this.Context = context;
-                this.TableView.class1012_0 = EditorUtilities.BuildTableGrid(model, context, Table, true);
+                this.TableView.Table = EditorUtilities.BuildTableGrid(model, context, Table, true);
                 if (context.enum116_0 == ItemFormKind.const_4 || context.enum116_0 == ItemFormKind.const_5) {
                     this.TableView.icollection_0.Add(2);
                     this.TableView.icollection_1.Add(2);
@@ -146,11 +146,11 @@ namespace ns3 {
                 // A second view flag is set only when the second axis has more than one entry and
                 // the form kind is neither const_4 nor const_5, the same two kinds that add entry
                 // 2 to both collections above.
-                this.TableView.bool_1 = this.TableView.class1012_0.class1013_1.gparam_0.Length > 1 && context.enum116_0 != ItemFormKind.const_4 && context.enum116_0 != ItemFormKind.const_5;
+                this.TableView.bool_1 = this.TableView.Table.class1013_1.gparam_0.Length > 1 && context.enum116_0 != ItemFormKind.const_4 && context.enum116_0 != ItemFormKind.const_5;
                 // Set only when both axes have at least two entries and each starts with an
                 // ISeriesItem. ApplyViewHighlight and ApplyViewCompare read this flag to choose
                 // RotateX over RotateZ as their default.
-                this.TableView.bool_2 = this.TableView.class1012_0.class1013_0.gparam_0.Length >= 2 && this.TableView.class1012_0.class1013_0.gparam_0[0] is ISeriesItem && this.TableView.class1012_0.class1013_1.gparam_0.Length >= 2 && this.TableView.class1012_0.class1013_1.gparam_0[0] is ISeriesItem;
+                this.TableView.axesAreSeries = this.TableView.Table.class1013_0.gparam_0.Length >= 2 && this.TableView.Table.class1013_0.gparam_0[0] is ISeriesItem && this.TableView.Table.class1013_1.gparam_0.Length >= 2 && this.TableView.Table.class1013_1.gparam_0[0] is ISeriesItem;
                 // A comparison is kept only if the compare model holds this table and its grid
                 // passes the vmethod_0 check against this table's grid. Otherwise ActiveModel and
                 // CurrentGrid both stay null and the mode is reset to const_0, so every later
@@ -158,11 +158,11 @@ namespace ns3 {
                 if (compareModel != null && EditorUtilities.HasItem(compareModel, table.int_0)) {
                     this.ActiveModel = compareModel;
                     this.CurrentGrid = this.CreateModelGrid();
-                    this.TableView.enum8_0 = mode;
-                    if (!this.TableView.class1012_0.vmethod_0(this.CurrentGrid)) {
+                    this.TableView.editMode = mode;
+                    if (!this.TableView.Table.vmethod_0(this.CurrentGrid)) {
                         this.ActiveModel = null;
                         this.CurrentGrid = null;
-                        this.TableView.enum8_0 = EditMode.const_0;
+                        this.TableView.editMode = EditMode.const_0;
                     }
                 }
             }
@@ -178,20 +178,20 @@ namespace ns3 {
             this.method_0();
             EditorUtilities.UpdateTableWindowButtons(this);
             EditorUtilities.UpdateChartVisibility(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
-            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
             EditorUtilities.AttachEditHandlers(IsEditable, SelectValueUnit, TableView, SelectColumnUnit, SelectRowUnit);
             TableView.method_2(method_31);
             TableView.method_3(method_32);
-            TableView.method_4(method_33);
-            TableView.method_5(DisableAutoRefresh);
-            TableView.method_6(EnableAutoRefresh);
-            TableView.method_7(method_37);
-            TableView.method_8(UndoLastChange);
-            TableView.method_9(ClearHistory);
-            TableView.method_10(method_40);
-            TableView.method_11(ResolveCellValues);
-            TableView.method_12(EnableHistoryButton);
-            TableView.method_13(method_43);
+            TableView.SetCellsChangedHandler(method_33);
+            TableView.SetBeforeBlockWriteHandler(DisableAutoRefresh);
+            TableView.SetAfterBlockWriteHandler(EnableAutoRefresh);
+            TableView.SetViewActionHandler(method_37);
+            TableView.SetUndoKeyHandler(UndoLastChange);
+            TableView.SetRevertHandler(ClearHistory);
+            TableView.SetSelectionChangedHandler(method_40);
+            TableView.SetCellValueResolver(ResolveCellValues);
+            TableView.SetEditedHandler(EnableHistoryButton);
+            TableView.SetValuesShownHandler(method_43);
             // Holding Shift while the window opens skips the saved size and position, and the
             // designer defaults are used.
             if ((ModifierKeys & Keys.Shift) == 0) {
@@ -281,7 +281,7 @@ namespace ns3 {
             // The flag records whether the value unit changed. A unit change rebuilds the whole
             // grid through method_0, while a change in the index only calls SetDecimals with the
             // new byte_0.
-            bool flag = this.TableView.method_0().method_0() != location.method_0();
+            bool flag = this.TableView.GetDisplayFormat().method_0() != location.method_0();
             // Only tables numbered below 50000 have their location persisted. A location equal to
             // the default removes the stored entry instead of writing a copy of the default.
             if (this.Table.int_0 < 50000) {
@@ -353,7 +353,7 @@ namespace ns3 {
             this.CopyButton.Enabled = true;
             this.PasteButton.Enabled = true;
             this.ClearButton.Enabled = true;
-            this.TableView.enum8_0 = EditMode.const_1;
+            this.TableView.editMode = EditMode.const_1;
             this.method_0();
             CellRange selection = this.TableView.c1FlexGrid_0.Selection;
             // After a mode switch, a single selection at cell (1,1) is passed back to method_33,
@@ -363,7 +363,7 @@ namespace ns3 {
             }
             // Axis editing is allowed when that axis's own flag is set or when select mode
             // (const_3) is active.
-            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
         }
 
 
@@ -377,13 +377,13 @@ namespace ns3 {
             this.CopyButton.Enabled = false;
             this.PasteButton.Enabled = false;
             this.ClearButton.Enabled = false;
-            this.TableView.enum8_0 = EditMode.const_2;
+            this.TableView.editMode = EditMode.const_2;
             this.method_0();
             CellRange selection = this.TableView.c1FlexGrid_0.Selection;
             if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
                 this.method_33(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
             }
-            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
         }
 
 
@@ -395,13 +395,13 @@ namespace ns3 {
             this.CopyButton.Enabled = true;
             this.PasteButton.Enabled = true;
             this.ClearButton.Enabled = true;
-            this.TableView.enum8_0 = EditMode.const_3;
+            this.TableView.editMode = EditMode.const_3;
             this.method_0();
             CellRange selection = this.TableView.c1FlexGrid_0.Selection;
             if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
                 this.method_33(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
             }
-            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.class1012_0.class1013_0.bool_0 || this.TableView.enum8_0 == EditMode.const_3, this.TableView.class1012_0.class1013_1.bool_0 || this.TableView.enum8_0 == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
         }
 
 
@@ -437,14 +437,14 @@ namespace ns3 {
 
         internal void CycleToNextItem(object sender, MouseEventArgs e) {
             if (e.Button == MouseButtons.Left) {
-                ItemGroup group = EditorUtilities.FindUnitGroup(this.TableView.method_0().method_0());
+                ItemGroup group = EditorUtilities.FindUnitGroup(this.TableView.GetDisplayFormat().method_0());
                 // Cycling needs a group with at least two units, and only a left click cycles.
                 if (group != null && group.method_2().Count >= 2) {
                     int i;
                     // Searches the group for the unit now shown. If it is not found, the click
                     // does nothing. From the last entry, it wraps to the first: in a group of 3,
                     // index 2 moves to index 0.
-                    for (i = 0; i < group.method_2().Count && !group.method_2()[i].Equals(this.TableView.method_0().method_0()); i++) {
+                    for (i = 0; i < group.method_2().Count && !group.method_2()[i].Equals(this.TableView.GetDisplayFormat().method_0()); i++) {
                     }
                     if (i < group.method_2().Count) {
                         IAxisValue next = ((i == group.method_2().Count - 1) ? group.method_2()[0] : group.method_2()[i + 1]);
@@ -478,7 +478,7 @@ namespace ns3 {
                 // A rotation is required outside "show all". If none is chosen, X is used when
                 // both axes are series, otherwise Z.
                 if (!this.RotateXButton.Checked && !this.RotateZButton.Checked) {
-                    if (this.TableView.bool_2) {
+                    if (this.TableView.axesAreSeries) {
                         this.RotateXButton.Checked = true;
                     }
                     else {
@@ -497,7 +497,7 @@ namespace ns3 {
                 this.ShowCompareButton.Checked = true;
                 this.ShowRowsButton.Checked = true;
                 if (!this.RotateXButton.Checked && !this.RotateZButton.Checked) {
-                    if (this.TableView.bool_2) {
+                    if (this.TableView.axesAreSeries) {
                         this.RotateXButton.Checked = true;
                     }
                     else {
@@ -559,12 +559,12 @@ namespace ns3 {
         internal void StepToPreviousLocation(object sender, EventArgs e) {
             // The index moves by one from the current location. Range limits are left to
             // SetDecimals.
-            EditorUtilities.SetDecimals(this, (int)(this.TableView.method_0().byte_0 - 1));
+            EditorUtilities.SetDecimals(this, (int)(this.TableView.GetDisplayFormat().byte_0 - 1));
         }
 
 
         internal void StepToNextLocation(object sender, EventArgs e) {
-            EditorUtilities.SetDecimals(this, (int)(this.TableView.method_0().byte_0 + 1));
+            EditorUtilities.SetDecimals(this, (int)(this.TableView.GetDisplayFormat().byte_0 + 1));
         }
 
 
@@ -645,11 +645,11 @@ namespace ns3 {
                 // The window returns to values mode before the model is dropped, so the button and
                 // edit state are reset before the mode becomes const_0 and all mode buttons are
                 // disabled.
-                if (this.TableView.enum8_0 != EditMode.const_1) {
+                if (this.TableView.editMode != EditMode.const_1) {
                     this.SwitchToValuesMode(null, null);
                 }
                 this.ActiveModel = null;
-                this.TableView.enum8_0 = EditMode.const_0;
+                this.TableView.editMode = EditMode.const_0;
                 this.ValuesModeButton.Checked = false;
                 this.ValuesModeButton.Enabled = false;
                 this.ChangesModeButton.Checked = false;
@@ -673,18 +673,18 @@ namespace ns3 {
         private void WriteCellAmount(int x, int y, Amount amount) {
             // The amount is converted to the current value unit before it is written. The true
             // flag and the NaN argument are passed unchanged to WriteCellValue.
-            EditorUtilities.WriteCellValue(this.TableView, x, y, amount.imethod_2(this.TableView.method_0().method_0()), true, double.NaN);
+            EditorUtilities.WriteCellValue(this.TableView, x, y, amount.imethod_2(this.TableView.GetDisplayFormat().method_0()), true, double.NaN);
         }
 
 
         private bool UndoLastChange() {
             // In changes mode, undo returns false and leaves the history untouched.
-            if (this.TableView.enum8_0 == EditMode.const_2) {
+            if (this.TableView.editMode == EditMode.const_2) {
                 return false;
             }
-            this.TableView.method_23();
+            this.TableView.UndoLastChange();
             // The history button stays enabled only while history entries remain after the undo.
-            this.ShowHistoryButton.Enabled = this.TableView.list_0.Count != 0;
+            this.ShowHistoryButton.Enabled = this.TableView.history.Count != 0;
             return true;
         }
 
@@ -703,11 +703,11 @@ namespace ns3 {
             // In select mode (const_3), the value function at (x,y) replaces the reference, and
             // the offset function is added to the incoming value. Both are converted to the
             // current value unit. In other modes, both inputs are returned unchanged.
-            if (this.TableView.enum8_0 == EditMode.const_3) {
+            if (this.TableView.editMode == EditMode.const_3) {
                 Amount amount = this.ComputeValueFunction(x, y);
-                reference = amount.imethod_2(this.TableView.method_0().method_0());
+                reference = amount.imethod_2(this.TableView.GetDisplayFormat().method_0());
                 amount = this.ComputeOffsetFunction(x, y);
-                value = amount.imethod_2(this.TableView.method_0().method_0()) + value;
+                value = amount.imethod_2(this.TableView.GetDisplayFormat().method_0()) + value;
             }
             return new Tuple<double, double>(value, reference);
         }
@@ -726,7 +726,7 @@ namespace ns3 {
 
 
         private void SelectValueUnit(IAxisValue unit) {
-            if (unit != this.TableView.method_0().method_0()) {
+            if (unit != this.TableView.GetDisplayFormat().method_0()) {
                 // For a new unit, the index comes from defaultLocation.method_1 and is clamped to
                 // at least 0 before the cast to byte. For example, -1 becomes 0. A value above 255
                 // would still wrap when cast to byte.
@@ -736,7 +736,7 @@ namespace ns3 {
 
 
         private void SelectRowUnit(IAxisValue unit) {
-            if (unit != this.TableView.method_18()) {
+            if (unit != this.TableView.GetRowAxisUnit()) {
                 // Choosing the default row unit removes the stored override instead of saving the
                 // default. The grid is then rebuilt and refreshed.
                 if (unit.Equals(this.defaultRowAxis)) {
@@ -753,7 +753,7 @@ namespace ns3 {
 
 
         private void SelectColumnUnit(IAxisValue unit) {
-            if (unit != this.TableView.method_20()) {
+            if (unit != this.TableView.GetColumnAxisUnit()) {
                 // Choosing the default column unit removes the stored override instead of saving
                 // the default.
                 if (unit.Equals(this.defaultColumnAxis)) {
@@ -774,10 +774,10 @@ namespace ns3 {
             // Changes mode shows the compare grid itself, and select mode shows this table
             // combined with it through vmethod_1. Any other mode, or having no compare model,
             // shows this table alone.
-            if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_2) {
+            if (this.ActiveModel != null && this.TableView.editMode == EditMode.const_2) {
                 grid = this.CurrentGrid;
             }
-            else if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_3) {
+            else if (this.ActiveModel != null && this.TableView.editMode == EditMode.const_3) {
                 grid = EditorUtilities.BuildTableGrid(this.Model, this.Context, this.Table, false).vmethod_1(this.CurrentGrid, 1);
             }
             else {

@@ -103,7 +103,7 @@ namespace ns30
 			EditorUtilities.ClearUndoHistory(this.TableView);
 			this.ShowHistoryButton.Enabled = false;
 			// The table grid is reloaded for the breakpoint now selected.
-			this.TableView.class1012_0 = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.class1015_1, this.valueBox.SelectedIndex);
+			this.TableView.Table = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.class1015_1, this.valueBox.SelectedIndex);
 			// A slave comparison grid is built only when the active model holds the same table.
 			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, this.Table.int_0))
 			{
@@ -120,13 +120,13 @@ namespace ns30
 			Calculation<object, object> result;
 			// In one mode the other segment grid is shown as is; in another the own grid is
 			// combined with it; otherwise only the own grid is used.
-			if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_2)
+			if (this.ActiveModel != null && this.TableView.editMode == EditMode.const_2)
 			{
 				result = this.CurrentGrid;
 			}
 			else
 			{
-				if (this.ActiveModel != null && this.TableView.enum8_0 == EditMode.const_3)
+				if (this.ActiveModel != null && this.TableView.editMode == EditMode.const_3)
 				{
 					result = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.class1015_0, this.valueBox.SelectedIndex);
 					result = result.vmethod_1(this.CurrentGrid, 1);

@@ -38,13 +38,13 @@ namespace ns32
 		/// Builds the two torque tables of the chosen profile, at the two chosen spark advances,
 		/// over the load and rpm axes entered, in the chosen torque unit.
 		/// </summary>
-		private void method_0()
+		private void BuildTables()
 		{
 			ProfileOption profile = (ProfileOption)profileBox.SelectedItem;
 			double[] loads = Loads();
 			double[] rpms = Rpms();
 			double[] sparks = Sparks();
-			currentUnits = new CalcResult(Struct147.class878_1, 1);
+			currentUnits = new CalcResult(Struct147.NewtonMetres, 1);
 			CalcResult shown = EditorUtilities.GetDisplaySettings().calcResult_0 ?? currentUnits;
 			ns11.IAxisValue loadUnit = EditorUtilities.GetUnitBySymbol(yAxisLabel.Text.Contains("kPa") ? "kPa" : "mg");
 			tablePanel.Controls.Clear();
@@ -59,19 +59,19 @@ namespace ns32
 				{
 					for (int j = 0; j < rpms.Length; j++)
 					{
-						cells[i, j] = new Amount(torque[i, j], Struct147.class878_1);
+						cells[i, j] = new Amount(torque[i, j], Struct147.NewtonMetres);
 					}
 				}
 				Control2 table = new Control2();
-				table.class1012_0 = new Class1012(rows, columns, cells, shown.method_0());
+				table.Table = new Class1012(rows, columns, cells, shown.method_0());
 				EditorUtilities.SetDecimals(table, shown.byte_0);
 				EditorUtilities.AttachEditHandlers(new Func<bool>(CheckCalibration), new Action<ns11.IAxisValue>(ChangeAxisUnit), table, null, null);
-				table.method_5(new Action(RecalculateTables));
-				table.method_6(new Action(RecalculateTablesFully));
-				table.method_7(new Func<ViewAction, bool>(ApplyDisplayMode));
-				table.method_8(new Func<bool>(CommitPendingChanges));
-				table.method_9(new Action(RestoreDefaults));
-				table.method_12(new Action(EnableSaving));
+				table.SetBeforeBlockWriteHandler(new Action(RecalculateTables));
+				table.SetAfterBlockWriteHandler(new Action(RecalculateTablesFully));
+				table.SetViewActionHandler(new Func<ViewAction, bool>(ApplyDisplayMode));
+				table.SetUndoKeyHandler(new Func<bool>(CommitPendingChanges));
+				table.SetRevertHandler(new Action(RestoreDefaults));
+				table.SetEditedHandler(new Action(EnableSaving));
 				table.Enter += OnTableSelectionChanged;
 				table.c1FlexGrid_0.Enter += (sender, e) => OnTableSelectionChanged(table, e);
 				table.MouseClick += OnTableMouseClick;
@@ -88,7 +88,7 @@ namespace ns32
 		/// <summary>
 		/// The view tabs of every table.
 		/// </summary>
-		private void method_8(int tab)
+		private void ShowViewTab(int tab)
 		{
 			foreach (KeyValuePair<int, Control2> current in tables)
 			{
@@ -108,22 +108,22 @@ namespace ns32
 		/// Calculate: the coefficient tables are refitted to the edited torque tables and the
 		/// tables rebuilt from them.
 		/// </summary>
-		internal void method_34(object sender, EventArgs e)
+		internal void OnCalculateClick(object sender, EventArgs e)
 		{
 			double[][,] values = new double[tables.Count][,];
 			bool[][,] changed = new bool[tables.Count][,];
 			for (int t = 0; t < tables.Count; t++)
 			{
-				Calculation<Amount, Amount> table = tables[t].method_63<Amount, Amount>();
+				Calculation<Amount, Amount> table = tables[t].ToCalculation<Amount, Amount>();
 				values[t] = new double[table.gparam_0.GetLength(0), table.gparam_0.GetLength(1)];
 				for (int i = 0; i < table.gparam_0.GetLength(0); i++)
 				{
 					for (int j = 0; j < table.gparam_0.GetLength(1); j++)
 					{
-						values[t][i, j] = table.gparam_0[i, j].imethod_2(Struct147.class878_1);
+						values[t][i, j] = table.gparam_0[i, j].imethod_2(Struct147.NewtonMetres);
 					}
 				}
-				changed[t] = tables[t].method_62();
+				changed[t] = tables[t].GetChangedCells();
 			}
 			if (calibration.method_1((ProfileOption)profileBox.SelectedItem, Loads(), Rpms(), Sparks(), values, changed))
 			{

@@ -216,7 +216,7 @@ namespace ns32
 				{
 					// Answering Yes recalculates instead of closing; the form stays open so the
 					// user can see the result.
-					method_34(null, null);
+					OnCalculateClick(null, null);
 					e.Cancel = true;
 				}
 				else if (dialogResult == DialogResult.Cancel)
@@ -232,7 +232,7 @@ namespace ns32
 		internal void ApplyUnitChange(CalcResult newUnits)
 		{
 			// Table 0 is taken as representative of the units shown by all tables.
-			CalcResult units = tables[0].method_0();
+			CalcResult units = tables[0].GetDisplayFormat();
 			// Changing the axis quantity itself, not just its unit, invalidates the edits, so the
 			// tables are rebuilt instead of converted.
 			bool flag = units.method_0() != newUnits.method_0();
@@ -306,17 +306,17 @@ namespace ns32
 
 		internal void OnSetUnitOneClick(object sender, EventArgs e)
 		{
-			method_8(1);
+			ShowViewTab(1);
 		}
 
 		internal void OnSetUnitTwoClick(object sender, EventArgs e)
 		{
-			method_8(2);
+			ShowViewTab(2);
 		}
 
 		internal void OnSetUnitThreeClick(object sender, EventArgs e)
 		{
-			method_8(3);
+			ShowViewTab(3);
 		}
 
 		internal void OnTableMouseClick(object sender, MouseEventArgs e)
@@ -327,13 +327,13 @@ namespace ns32
 			}
 			// A left click cycles through the axis units in the group of the current one; the
 			// group needs at least two entries.
-			ItemGroup group = EditorUtilities.FindUnitGroup(tables[0].method_0().method_0());
+			ItemGroup group = EditorUtilities.FindUnitGroup(tables[0].GetDisplayFormat().method_0());
 			if (group != null && group.method_2().Count >= 2)
 			{
 				int num;
 				for (num = 0; num < group.method_2().Count; num++)
 				{
-					if (group.method_2()[num].Equals(tables[0].method_0().method_0()))
+					if (group.method_2()[num].Equals(tables[0].GetDisplayFormat().method_0()))
 					{
 						break;
 					}
@@ -351,12 +351,12 @@ namespace ns32
 		internal void OnPreviousSegmentClick(object sender, EventArgs e)
 		{
 			// The segment index is passed without a range check; bounds are left to the callee.
-			EditorUtilities.SetDecimals(tables[0].method_0().byte_0 - 1, this);
+			EditorUtilities.SetDecimals(tables[0].GetDisplayFormat().byte_0 - 1, this);
 		}
 
 		internal void OnNextSegmentClick(object sender, EventArgs e)
 		{
-			EditorUtilities.SetDecimals(tables[0].method_0().byte_0 + 1, this);
+			EditorUtilities.SetDecimals(tables[0].GetDisplayFormat().byte_0 + 1, this);
 		}
 
 		private void ApplyEnable(bool rows, bool columns)
@@ -420,7 +420,7 @@ namespace ns32
 			}
 			// A rebuild discards pending edits, so commit is disabled.
 			commitButton.Enabled = false;
-			method_0();
+			BuildTables();
 		}
 
 		internal void RefreshAxisOptions(object sender, EventArgs e)
@@ -558,26 +558,26 @@ namespace ns32
 			DateTime min = DateTime.MinValue;
 			foreach (KeyValuePair<int, Control2> current in tables)
 			{
-				if (current.Value.list_0.Count != 0 && current.Value.list_0[current.Value.list_0.Count - 1].Item1 > min)
+				if (current.Value.history.Count != 0 && current.Value.history[current.Value.history.Count - 1].Item1 > min)
 				{
-					min = current.Value.list_0[current.Value.list_0.Count - 1].Item1;
+					min = current.Value.history[current.Value.history.Count - 1].Item1;
 				}
 			}
 			bool flag = false;
 			foreach (KeyValuePair<int, Control2> current2 in tables)
 			{
-				if (current2.Value.list_0.Count != 0)
+				if (current2.Value.history.Count != 0)
 				{
 					// Every table whose last change falls within the Control2 time window of the
 					// newest one is committed together, so edits made as one action are applied as
 					// one.
-					if (current2.Value.list_0[current2.Value.list_0.Count - 1].Item1.Ticks >= min.Ticks - Control2.timeSpan_0.Ticks)
+					if (current2.Value.history[current2.Value.history.Count - 1].Item1.Ticks >= min.Ticks - Control2.timeSpan_0.Ticks)
 					{
-						current2.Value.method_23();
+						current2.Value.UndoLastChange();
 					}
 					// Tables can still hold older changes after committing, which keeps the
 					// buttons enabled.
-					if (current2.Value.list_0.Count > 0)
+					if (current2.Value.history.Count > 0)
 					{
 						flag = true;
 					}
@@ -602,7 +602,7 @@ namespace ns32
 			// then the tables are rebuilt.
 			calibration.method_3();
 
-			method_0();
+			BuildTables();
 		}
 
 		private void EnableSaving()
@@ -619,7 +619,7 @@ namespace ns32
 
 		private void ChangeAxisUnit(IAxisValue axis)
 		{
-			if (axis == tables[0].method_0().method_0())
+			if (axis == tables[0].GetDisplayFormat().method_0())
 			{
 				return;
 			}

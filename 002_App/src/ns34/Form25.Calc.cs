@@ -23,14 +23,14 @@ namespace ns34
 		/// </summary>
 		private void method_0()
 		{
-			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.int_1);
+			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow);
 			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(flow.string_0), 1);
 			CalcResult shown;
-			if (!EditorUtilities.GetDisplaySettings().method_16(ReferenceIds.int_0, out shown))
+			if (!EditorUtilities.GetDisplaySettings().method_16(ReferenceIds.EffectiveArea, out shown))
 			{
 				shown = defaultResult;
 			}
-			tableEditor.class1012_0 = EditorUtilities.ReadGridTable(dataModel, flow, shown.method_0());
+			tableEditor.Table = EditorUtilities.ReadGridTable(dataModel, flow, shown.method_0());
 			EditorUtilities.SetDecimals(tableEditor, shown.byte_0);
 		}
 
@@ -41,16 +41,16 @@ namespace ns34
 		/// </summary>
 		internal void method_25(object sender, EventArgs e)
 		{
-			DataSource area = EditorUtilities.FindTable(dataModel, ReferenceIds.int_0);
-			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.int_1);
-			EditorUtilities.WriteGridTable(dataModel, flow, tableEditor.method_63<Amount, Amount>());
+			DataSource area = EditorUtilities.FindTable(dataModel, ReferenceIds.EffectiveArea);
+			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow);
+			EditorUtilities.WriteGridTable(dataModel, flow, tableEditor.ToCalculation<Amount, Amount>());
 			double[,] flows = EditorUtilities.ReadTableValues(dataModel, flow);
 			double[,] gramsPerSecond = new double[flows.GetLength(0), flows.GetLength(1)];
 			for (int i = 0; i < flows.GetLength(0); i++)
 			{
 				for (int j = 0; j < flows.GetLength(1); j++)
 				{
-					gramsPerSecond[i, j] = new Amount(flows[i, j], EditorUtilities.GetUnitBySymbol(flow.string_0)).imethod_2(ns63.Struct148.class878_1);
+					gramsPerSecond[i, j] = new Amount(flows[i, j], EditorUtilities.GetUnitBySymbol(flow.string_0)).imethod_2(ns63.Struct148.GramsPerSecond);
 				}
 			}
 			// Columns in a pressure unit are the manifold pressure, divided by the upstream
@@ -84,15 +84,15 @@ namespace ns34
 		/// </summary>
 		private void method_26(C1FlexGrid grid, int c1, int r1, int c2, int r2)
 		{
-			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.int_1);
-			Calculation<Amount, Amount> table = tableEditor.method_63<Amount, Amount>();
+			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow);
+			Calculation<Amount, Amount> table = tableEditor.ToCalculation<Amount, Amount>();
 			int row = r1 - 1;
 			double[,] gramsPerSecond = new double[1, flow.int_2];
 			double[] ratios = new double[flow.int_2];
 			bool pressure = EditorUtilities.FindUnitGroup(EditorUtilities.GetUnitBySymbol(flow.string_2)) == Frequency.Group;
 			for (int j = 0; j < flow.int_2; j++)
 			{
-				gramsPerSecond[0, j] = table.gparam_0[row, j].imethod_2(ns63.Struct148.class878_1);
+				gramsPerSecond[0, j] = table.gparam_0[row, j].imethod_2(ns63.Struct148.GramsPerSecond);
 				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.GetUnitBySymbol(flow.string_2)).imethod_2(Frequency.class878_1) / UpstreamPressure : flow.double_3[j];
 			}
 			double mm2 = EditorUtilities.CalculateRowEffectiveAreas(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature)[0];

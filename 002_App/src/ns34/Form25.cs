@@ -109,7 +109,7 @@ namespace ns34
 			Cursor current = Cursor.Current;
 			Cursor.Current = Cursors.WaitCursor;
 			dataModel = model;
-			tableEditor.bool_2 = true;
+			tableEditor.axesAreSeries = true;
 			method_0();
 			EditorUtilities.UpdateUnitStatus(this);
 			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
@@ -117,13 +117,13 @@ namespace ns34
 			EditorUtilities.AttachEditHandlers(new Func<bool>(IsSelectionAvailable), new Action<IAxisValue>(SelectAxis), tableEditor, null, null);
 			// The editor calls back into this form for grid events, expand/collapse, display mode,
 			// recalculation, revert and change marking.
-			tableEditor.method_4(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_26));
-			tableEditor.method_5(new Action(ExpandAll));
-			tableEditor.method_6(new Action(CollapseAll));
-			tableEditor.method_7(new Func<ViewAction, bool>(SetDisplayMode));
-			tableEditor.method_8(new Func<bool>(Recalculate));
-			tableEditor.method_9(new Action(RevertChanges));
-			tableEditor.method_12(new Action(MarkChanged));
+			tableEditor.SetCellsChangedHandler(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_26));
+			tableEditor.SetBeforeBlockWriteHandler(new Action(ExpandAll));
+			tableEditor.SetAfterBlockWriteHandler(new Action(CollapseAll));
+			tableEditor.SetViewActionHandler(new Func<ViewAction, bool>(SetDisplayMode));
+			tableEditor.SetUndoKeyHandler(new Func<bool>(Recalculate));
+			tableEditor.SetRevertHandler(new Action(RevertChanges));
+			tableEditor.SetEditedHandler(new Action(MarkChanged));
 			Cursor.Current = current;
 		}
 
@@ -175,16 +175,16 @@ namespace ns34
 		{
 			// Must be read before storing, since it compares the editor's current axis with the
 			// requested one.
-			bool unitChanged = tableEditor.method_0().method_0() != result.method_0();
+			bool unitChanged = tableEditor.GetDisplayFormat().method_0() != result.method_0();
 			// Only the first fixed data set records the unit. A result equal to defaultResult
 			// removes the stored value instead of saving a copy of the default.
 			if (result.__n64bee2ee77db68a2dda1ab0f(defaultResult))
 			{
-				EditorUtilities.GetDisplaySettings().method_18(ReferenceIds.int_0);
+				EditorUtilities.GetDisplaySettings().method_18(ReferenceIds.EffectiveArea);
 			}
 			else
 			{
-				EditorUtilities.GetDisplaySettings().method_17(ReferenceIds.int_0, result);
+				EditorUtilities.GetDisplaySettings().method_17(ReferenceIds.EffectiveArea, result);
 			}
 			// A different axis rebuilds the table and discards pending edits. The warning is shown
 			// only when edits existed.
@@ -266,12 +266,12 @@ namespace ns34
 			{
 				return;
 			}
-			ItemGroup group = EditorUtilities.FindUnitGroup(tableEditor.method_0().method_0());
+			ItemGroup group = EditorUtilities.FindUnitGroup(tableEditor.GetDisplayFormat().method_0());
 			if (group != null && group.method_2().Count >= 2)
 			{
 				for (int i = 0; i < group.method_2().Count; i++)
 				{
-					if (group.method_2()[i].Equals(tableEditor.method_0().method_0()))
+					if (group.method_2()[i].Equals(tableEditor.GetDisplayFormat().method_0()))
 					{
 						IAxisValue selectedTable;
 						if (i == group.method_2().Count - 1)
@@ -385,13 +385,13 @@ namespace ns34
 		{
 			// byte_0 - 1 is an int and would be -1 at unit 0. This relies on previousUnitButton
 			// being disabled there.
-			EditorUtilities.SetDecimals(tableEditor.method_0().byte_0 - 1, this);
+			EditorUtilities.SetDecimals(tableEditor.GetDisplayFormat().byte_0 - 1, this);
 		}
 
 		internal void OnNextUnitClick(object sender, EventArgs e)
 		{
 			// No upper limit is checked here.
-			EditorUtilities.SetDecimals(tableEditor.method_0().byte_0 + 1, this);
+			EditorUtilities.SetDecimals(tableEditor.GetDisplayFormat().byte_0 + 1, this);
 		}
 
 		internal void OnSelectBothClick(object sender, EventArgs e)
@@ -445,9 +445,9 @@ namespace ns34
 		/// </summary>
 		private bool Recalculate()
 		{
-			tableEditor.method_23();
-			calculateButton.Enabled = tableEditor.list_0.Count != 0;
-			applyButton.Enabled = tableEditor.list_0.Count != 0;
+			tableEditor.UndoLastChange();
+			calculateButton.Enabled = tableEditor.history.Count != 0;
+			applyButton.Enabled = tableEditor.history.Count != 0;
 			return true;
 		}
 
@@ -458,8 +458,8 @@ namespace ns34
 		{
 			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
-			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.int_0));
-			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.int_1));
+			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.EffectiveArea));
+			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow));
 			method_0();
 		}
 
@@ -475,9 +475,9 @@ namespace ns34
 		/// </summary>
 		private bool IsSelectionAvailable()
 		{
-			if (!EditorUtilities.HasTable(ReferenceIds.int_0, dataModel))
+			if (!EditorUtilities.HasTable(ReferenceIds.EffectiveArea, dataModel))
 			{
-				return EditorUtilities.HasTable(ReferenceIds.int_1, dataModel);
+				return EditorUtilities.HasTable(ReferenceIds.Airflow, dataModel);
 			}
 			return true;
 		}
@@ -488,7 +488,7 @@ namespace ns34
 		/// </summary>
 		private void SelectAxis(IAxisValue axis)
 		{
-			if (axis != tableEditor.method_0().method_0())
+			if (axis != tableEditor.GetDisplayFormat().method_0())
 			{
 				ApplyUnit(new CalcResult(axis, (byte)Math.Max(defaultResult.method_1(axis), 0)));
 			}

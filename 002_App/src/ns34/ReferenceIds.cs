@@ -6,8 +6,8 @@ namespace ns34
 	/// </summary>
 	internal static class ReferenceIds
 	{
-		internal const int int_0 = 2300;
+		internal const int EffectiveArea = 2300;
 
-		internal const int int_1 = 2301;
+		internal const int Airflow = 2301;
 	}
 }

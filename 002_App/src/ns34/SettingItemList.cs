@@ -19,12 +19,12 @@ namespace ns34
 		{
 			foreach (ItemPair pair in project.ilist_0)
 			{
-				this.method_0(pair.class23_0, devices);
-				this.method_0(pair.class23_1, devices);
+				this.AddDifferingSegments(pair.class23_0, devices);
+				this.AddDifferingSegments(pair.class23_1, devices);
 			}
 		}
 
-		private void method_0(DataModel model, DeviceList devices)
+		private void AddDifferingSegments(DataModel model, DeviceList devices)
 		{
 			if (model == null)
 			{

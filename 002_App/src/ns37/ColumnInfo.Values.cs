@@ -13,6 +13,6 @@ namespace ns37
 		/// <summary>
 		/// The operating system the command is for, or empty.
 		/// </summary>
-		internal string string_1 = string.Empty;
+		internal string OperatingSystem = string.Empty;
 	}
 }

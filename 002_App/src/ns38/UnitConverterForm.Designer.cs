@@ -109,26 +109,26 @@ namespace ns38
 
 		internal void OnValue9KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<Struct148> measurement = new Measurement<Struct148>(((TextBox)sender).Text, Struct148.class878_2);
-			this.ValueBox9.Text = this.method_0(measurement.imethod_4(Struct148.class878_1), 7);
+			Measurement<Struct148> measurement = new Measurement<Struct148>(((TextBox)sender).Text, Struct148.PoundsPerHour);
+			this.ValueBox9.Text = this.method_0(measurement.imethod_4(Struct148.GramsPerSecond), 7);
 		}
 
 		internal void OnValue10KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<Struct148> measurement = new Measurement<Struct148>(((TextBox)sender).Text, Struct148.class878_1);
-			this.ValueBox10.Text = this.method_0(measurement.imethod_4(Struct148.class878_2), 7);
+			Measurement<Struct148> measurement = new Measurement<Struct148>(((TextBox)sender).Text, Struct148.GramsPerSecond);
+			this.ValueBox10.Text = this.method_0(measurement.imethod_4(Struct148.PoundsPerHour), 7);
 		}
 
 		internal void OnValue7KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<Struct147> measurement = new Measurement<Struct147>(((TextBox)sender).Text, Struct147.class878_2);
-			this.ValueBox7.Text = this.method_0(measurement.imethod_4(Struct147.class878_1), 7);
+			Measurement<Struct147> measurement = new Measurement<Struct147>(((TextBox)sender).Text, Struct147.PoundFeet);
+			this.ValueBox7.Text = this.method_0(measurement.imethod_4(Struct147.NewtonMetres), 7);
 		}
 
 		internal void OnValue8KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<Struct147> measurement = new Measurement<Struct147>(((TextBox)sender).Text, Struct147.class878_1);
-			this.ValueBox8.Text = this.method_0(measurement.imethod_4(Struct147.class878_2), 7);
+			Measurement<Struct147> measurement = new Measurement<Struct147>(((TextBox)sender).Text, Struct147.NewtonMetres);
+			this.ValueBox8.Text = this.method_0(measurement.imethod_4(Struct147.PoundFeet), 7);
 		}
 
 		internal void OnValue5KeyDown(object sender, KeyEventArgs e)
@@ -145,23 +145,23 @@ namespace ns38
 
 		internal void OnValue4KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.class878_4);
-			this.ValueBox4.Text = this.method_0(measurement.imethod_4(Struct142.class878_5), 7);
-			this.ValueBox3.Text = this.method_0(measurement.imethod_4(Struct142.class878_3), 7);
+			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.Fahrenheit);
+			this.ValueBox4.Text = this.method_0(measurement.imethod_4(Struct142.Kelvin), 7);
+			this.ValueBox3.Text = this.method_0(measurement.imethod_4(Struct142.Celsius), 7);
 		}
 
 		internal void OnValue2KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.class878_5);
-			this.ValueBox2.Text = this.method_0(measurement.imethod_4(Struct142.class878_4), 7);
-			this.ValueBox3.Text = this.method_0(measurement.imethod_4(Struct142.class878_3), 7);
+			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.Kelvin);
+			this.ValueBox2.Text = this.method_0(measurement.imethod_4(Struct142.Fahrenheit), 7);
+			this.ValueBox3.Text = this.method_0(measurement.imethod_4(Struct142.Celsius), 7);
 		}
 
 		internal void OnValue3KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.class878_3);
-			this.ValueBox2.Text = this.method_0(measurement.imethod_4(Struct142.class878_4), 7);
-			this.ValueBox4.Text = this.method_0(measurement.imethod_4(Struct142.class878_5), 7);
+			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.Celsius);
+			this.ValueBox2.Text = this.method_0(measurement.imethod_4(Struct142.Fahrenheit), 7);
+			this.ValueBox4.Text = this.method_0(measurement.imethod_4(Struct142.Kelvin), 7);
 		}
 
 		internal void OnValue1KeyDown(object sender, KeyEventArgs e)

@@ -62,15 +62,15 @@ namespace ns39
 			// Cleared so the optional parts below add to an empty string rather than to designer
 			// text.
 			detailLabel.Text = null;
-			if (!string.IsNullOrEmpty(info.string_1) && EditorUtilities.IsKnownOperatingSystem(info.string_1))
+			if (!string.IsNullOrEmpty(info.OperatingSystem) && EditorUtilities.IsKnownOperatingSystem(info.OperatingSystem))
 			{
 				Label label = titleLabel;
 				label.Text += " (RTT)";
 			}
-			if (!string.IsNullOrEmpty(info.string_1))
+			if (!string.IsNullOrEmpty(info.OperatingSystem))
 			{
 				Label label2 = detailLabel;
-				label2.Text = label2.Text + "OS: " + info.string_1;
+				label2.Text = label2.Text + "OS: " + info.OperatingSystem;
 			}
 			if (model.enum23_0 == ItemKind.const_39)
 			{

@@ -49,7 +49,7 @@ namespace ns45
                     }
                     throw new InvalidOperationException("Read failed: " + controller.GetKind());
                 }
-                Device device = new Device(controller.GetKind(), controller.method_1(), string.IsNullOrEmpty(this.Vin) ? controller.string_0 : this.Vin, controller.string_1, controller.string_2);
+                Device device = new Device(controller.GetKind(), controller.GetRole(), string.IsNullOrEmpty(this.Vin) ? controller.string_0 : this.Vin, controller.string_1, controller.string_2);
                 foreach (ModuleEntry segment in segments)
                 {
                     device.ilist_0.Add(segment);

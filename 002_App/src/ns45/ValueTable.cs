@@ -9,22 +9,22 @@ namespace ns45
 	/// </summary>
 	internal sealed class ValueTable : CoefficientSource
 	{
-		internal Class2541 class2541_3 = new Class2541();
+		internal Class2541 secondSelector = new Class2541();
 
 		/// <summary>
 		/// The index of the slice for the two selectors' indexes.
 		/// </summary>
 		private int SliceIndex(int first, int second)
 		{
-			return first * this.class2541_3.double_0.Length + second;
+			return first * this.secondSelector.double_0.Length + second;
 		}
 
-		internal Amount method_2(Device device, int x, int y, int first, int second)
+		internal Amount GetSliceValue(Device device, int x, int y, int first, int second)
 		{
 			return this.method_2(device, x, y, this.SliceIndex(first, second));
 		}
 
-		internal void method_3(Device device, int x, int y, ISeriesItem value, int first, int second, bool quiet)
+		internal void SetSliceValue(Device device, int x, int y, ISeriesItem value, int first, int second, bool quiet)
 		{
 			this.method_3(device, x, y, value, this.SliceIndex(first, second), quiet);
 		}

@@ -22,7 +22,7 @@ namespace ns46
 			{
 				shown = defaultResult;
 			}
-			tableEditor.class1012_0 = EditorUtilities.ReadGridTable(dataModel, torque, shown.method_0());
+			tableEditor.Table = EditorUtilities.ReadGridTable(dataModel, torque, shown.method_0());
 			EditorUtilities.SetDecimals(tableEditor, shown.byte_0);
 			unitLabel.Text = torque.string_1 + " by " + torque.string_2;
 		}
@@ -52,7 +52,7 @@ namespace ns46
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
 			DataSource torque = EditorUtilities.FindTable(dataModel, entry.int_0);
 			DataSource inverse = EditorUtilities.FindTable(dataModel, entry.int_1);
-			EditorUtilities.WriteGridTable(dataModel, torque, tableEditor.method_63<Amount, Amount>());
+			EditorUtilities.WriteGridTable(dataModel, torque, tableEditor.ToCalculation<Amount, Amount>());
 			double[,] values = EditorUtilities.ReadTableValues(dataModel, torque);
 			// The inverse's torque axis may be in another torque unit than the table's values.
 			double[] torques = new double[inverse.double_3.Length];
@@ -74,15 +74,15 @@ namespace ns46
 		/// </summary>
 		private void method_27(C1FlexGrid grid, int c1, int r1, int c2, int r2)
 		{
-			double[,] values = new double[tableEditor.class1012_0.gparam_0.GetLength(0), tableEditor.class1012_0.gparam_0.GetLength(1)];
+			double[,] values = new double[tableEditor.Table.gparam_0.GetLength(0), tableEditor.Table.gparam_0.GetLength(1)];
 			for (int i = 0; i < values.GetLength(0); i++)
 			{
 				for (int j = 0; j < values.GetLength(1); j++)
 				{
-					values[i, j] = tableEditor.method_15(i, j);
+					values[i, j] = tableEditor.GetShownValue(i, j);
 				}
 			}
-			statusLabel.Text = EditorUtilities.IsTorqueRising(values) ? tableEditor.method_0().method_0().imethod_3() : "Torque falls along a row: the inverse takes the first crossing";
+			statusLabel.Text = EditorUtilities.IsTorqueRising(values) ? tableEditor.GetDisplayFormat().method_0().imethod_3() : "Torque falls along a row: the inverse takes the first crossing";
 		}
 	}
 }

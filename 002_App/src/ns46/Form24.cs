@@ -117,7 +117,7 @@ namespace ns46
 			Cursor current = Cursor.Current;
 			Cursor.Current = Cursors.WaitCursor;
 			dataModel = model;
-			tableEditor.bool_2 = true;
+			tableEditor.axesAreSeries = true;
 			// The combo box is filled in the same order as this list so the two stay
 			// index-aligned.
 			selectionEntries = EditorUtilities.FindTorqueInversePairs(model);
@@ -137,13 +137,13 @@ namespace ns46
 			// The editor calls back into this form for grid events, expand/collapse, display mode,
 			// recalculation, revert and change marking. The form keeps its button states through
 			// these callbacks.
-			tableEditor.method_4(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_27));
-			tableEditor.method_5(new Action(ExpandAll));
-			tableEditor.method_6(new Action(CollapseAll));
-			tableEditor.method_7(new Func<ViewAction, bool>(SetDisplayMode));
-			tableEditor.method_8(new Func<bool>(Recalculate));
-			tableEditor.method_9(new Action(RevertChanges));
-			tableEditor.method_12(new Action(MarkChanged));
+			tableEditor.SetCellsChangedHandler(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_27));
+			tableEditor.SetBeforeBlockWriteHandler(new Action(ExpandAll));
+			tableEditor.SetAfterBlockWriteHandler(new Action(CollapseAll));
+			tableEditor.SetViewActionHandler(new Func<ViewAction, bool>(SetDisplayMode));
+			tableEditor.SetUndoKeyHandler(new Func<bool>(Recalculate));
+			tableEditor.SetRevertHandler(new Action(RevertChanges));
+			tableEditor.SetEditedHandler(new Action(MarkChanged));
 			Cursor.Current = current;
 		}
 
@@ -196,7 +196,7 @@ namespace ns46
 		{
 			// This must be read before anything is stored, because it compares the editor's
 			// current axis with the requested one.
-			bool unitChanged = tableEditor.method_0().method_0() != result.method_0();
+			bool unitChanged = tableEditor.GetDisplayFormat().method_0() != result.method_0();
 			foreach (SelectionEntry entry in selectionEntries)
 			{
 				// The same unit setting is recorded for the first data set of every pair. A result
@@ -291,12 +291,12 @@ namespace ns46
 			{
 				return;
 			}
-			ItemGroup group = EditorUtilities.FindUnitGroup(tableEditor.method_0().method_0());
+			ItemGroup group = EditorUtilities.FindUnitGroup(tableEditor.GetDisplayFormat().method_0());
 			if (group != null && group.method_2().Count >= 2)
 			{
 				for (int i = 0; i < group.method_2().Count; i++)
 				{
-					if (group.method_2()[i].Equals(tableEditor.method_0().method_0()))
+					if (group.method_2()[i].Equals(tableEditor.GetDisplayFormat().method_0()))
 					{
 						IAxisValue selectedTable;
 						if (i == group.method_2().Count - 1)
@@ -410,13 +410,13 @@ namespace ns46
 		{
 			// byte_0 - 1 is evaluated as an int, so at unit 0 it would be -1. This relies on
 			// previousUnitButton being disabled at 0.
-			EditorUtilities.SetDecimals(this, tableEditor.method_0().byte_0 - 1);
+			EditorUtilities.SetDecimals(this, tableEditor.GetDisplayFormat().byte_0 - 1);
 		}
 
 		internal void OnNextUnitClick(object sender, EventArgs e)
 		{
 			// No upper limit is checked here.
-			EditorUtilities.SetDecimals(this, tableEditor.method_0().byte_0 + 1);
+			EditorUtilities.SetDecimals(this, tableEditor.GetDisplayFormat().byte_0 + 1);
 		}
 
 		internal void OnSelectBothClick(object sender, EventArgs e)
@@ -471,11 +471,11 @@ namespace ns46
 
 		private bool Recalculate()
 		{
-			tableEditor.method_23();
+			tableEditor.UndoLastChange();
 			// Both buttons stay enabled only if the editor's list_0 still holds items after
 			// method_23. Always returns true to the editor.
-			calculateButton.Enabled = tableEditor.list_0.Count != 0;
-			applyButton.Enabled = tableEditor.list_0.Count != 0;
+			calculateButton.Enabled = tableEditor.history.Count != 0;
+			applyButton.Enabled = tableEditor.history.Count != 0;
 			return true;
 		}
 
@@ -519,7 +519,7 @@ namespace ns46
 		/// </summary>
 		private void SelectAxis(IAxisValue axis)
 		{
-			if (axis != tableEditor.method_0().method_0())
+			if (axis != tableEditor.GetDisplayFormat().method_0())
 			{
 				ApplyUnit(new CalcResult(axis, (byte)Math.Max(defaultResult.method_1(axis), 0)));
 			}

@@ -74,7 +74,7 @@ namespace ns49
 					}
 					if (source is ValueTable table)
 					{
-						WriteSelector(writer, table.class2541_3);
+						WriteSelector(writer, table.secondSelector);
 					}
 				}
 				writer.Write((ushort)items.ilist_3.Count);
@@ -99,7 +99,7 @@ namespace ns49
 				foreach (ColumnInfo column in items.ilist_4)
 				{
 					WriteCommon(writer, column.int_0, column.ushort_0, column.bool_0, column.Title, column.Category);
-					writer.Write(column.string_1);
+					writer.Write(column.OperatingSystem);
 				}
 			}
 		}
@@ -212,7 +212,7 @@ namespace ns49
 						}
 						if (source is ValueTable table)
 						{
-							table.class2541_3 = ReadSelector(reader);
+							table.secondSelector = ReadSelector(reader);
 						}
 						record.ilist_2.Add(source);
 					}
@@ -251,7 +251,7 @@ namespace ns49
 					{
 						ColumnInfo column = new ColumnInfo();
 						ReadCommon(reader, out column.int_0, out column.ushort_0, out column.bool_0, out column.Title, out column.Category);
-						column.string_1 = reader.ReadString();
+						column.OperatingSystem = reader.ReadString();
 						record.ilist_4.Add(column);
 					}
 					if (stream.Position != stream.Length)

@@ -208,7 +208,7 @@ namespace ns52
                 31030,
                 31020
             };
-            ModuleDescriptor module = this.selectedControllers.method_6(ModuleKind.const_4);
+            ModuleDescriptor module = this.selectedControllers.FindByRole(ModuleKind.const_4);
             bool flag = module != null && list.Contains(EditorUtilities.ParseOsNumber(module));
             // The model prompt is shown only for a version that satisfies method_0 or ends in
             // "SCT!". Choosing a non-empty name replaces both the version and the option name.

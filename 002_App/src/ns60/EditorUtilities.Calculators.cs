@@ -60,11 +60,11 @@ namespace ns60
 			// Temperature: degrees Fahrenheit, degrees Celsius and kelvin.
 			form.ValueLabel3 = NewCaption("Temperature", 12, 40);
 			form.ValueBox2 = NewBox(100, 40, form.OnValue4KeyDown);
-			form.ValueLabel4 = NewCaption(Struct142.class878_4.imethod_3(), 194, 40);
+			form.ValueLabel4 = NewCaption(Struct142.Fahrenheit.imethod_3(), 194, 40);
 			form.ValueBox3 = NewBox(240, 40, form.OnValue3KeyDown);
-			form.ValueLabel5 = NewCaption(Struct142.class878_3.imethod_3(), 334, 40);
+			form.ValueLabel5 = NewCaption(Struct142.Celsius.imethod_3(), 334, 40);
 			form.ValueBox4 = NewBox(380, 40, form.OnValue2KeyDown);
-			form.ValueLabel6 = NewCaption(Struct142.class878_5.imethod_3(), 474, 40);
+			form.ValueLabel6 = NewCaption(Struct142.Kelvin.imethod_3(), 474, 40);
 			// Pressure: kilopascals and psi.
 			form.ValueLabel7 = NewCaption("Pressure", 12, 68);
 			form.ValueBox5 = NewBox(100, 68, form.OnValue6KeyDown);
@@ -74,15 +74,15 @@ namespace ns60
 			// Torque: newton metres and pound-feet.
 			form.ValueLabel10 = NewCaption("Torque", 12, 96);
 			form.ValueBox7 = NewBox(100, 96, form.OnValue8KeyDown);
-			form.ValueLabel11 = NewCaption(Struct147.class878_1.imethod_3(), 194, 96);
+			form.ValueLabel11 = NewCaption(Struct147.NewtonMetres.imethod_3(), 194, 96);
 			form.ValueBox8 = NewBox(240, 96, form.OnValue7KeyDown);
-			form.ValueLabel12 = NewCaption(Struct147.class878_2.imethod_3(), 334, 96);
+			form.ValueLabel12 = NewCaption(Struct147.PoundFeet.imethod_3(), 334, 96);
 			// Mass flow: grams per second and pounds per hour.
 			form.ValueLabel13 = NewCaption("Mass flow", 12, 124);
 			form.ValueBox9 = NewBox(100, 124, form.OnValue10KeyDown);
-			form.ValueLabel14 = NewCaption(Struct148.class878_1.imethod_3(), 194, 124);
+			form.ValueLabel14 = NewCaption(Struct148.GramsPerSecond.imethod_3(), 194, 124);
 			form.ValueBox10 = NewBox(240, 124, form.OnValue9KeyDown);
-			form.ValueLabel15 = NewCaption(Struct148.class878_2.imethod_3(), 334, 124);
+			form.ValueLabel15 = NewCaption(Struct148.PoundsPerHour.imethod_3(), 334, 124);
 			// Any two units of one quantity.
 			form.ValueLabel16 = NewCaption("Quantity", 12, 160);
 			form.SourceCombo = new ComboBox();

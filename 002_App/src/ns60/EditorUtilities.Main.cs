@@ -69,7 +69,7 @@ namespace ns60
 			form.MenuItem11.DropDownItems.AddRange(new ToolStripItem[] { form.StartupModeOneMenuItem, form.StartupModeTwoMenuItem });
 			form.MenuSeparator19 = new ToolStripSeparator();
 			form.ToggleFlagMenuItem = NewMenuItem("&Flag", form.ToggleFlag);
-			form.ToggleFlagMenuItem.Checked = smethod_3173(GetDisplaySettings());
+			form.ToggleFlagMenuItem.Checked = GetFlagSetting(GetDisplaySettings());
 			form.MenuItem7 = NewMenuItem("&Tune", null);
 			form.MenuItem7.Enabled = false;
 			form.MenuItem7.DropDownItems.AddRange(new ToolStripItem[] { form.CalibrationDetailsMenuItem, form.TuneHistoryMenuItem, form.MenuSeparator3, form.MenuItem10, form.MenuItem46, form.MenuItem47, form.MenuSeparator4, form.MenuItem11, form.MenuSeparator19, form.ToggleFlagMenuItem });

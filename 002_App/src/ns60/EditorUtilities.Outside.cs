@@ -347,7 +347,7 @@ namespace ns60
 		/// </summary>
 		internal static void MoveEngineControllerFirst(ModuleSet controllers)
 		{
-			ModuleDescriptor primary = controllers.method_6(ns15.ModuleKind.const_4);
+			ModuleDescriptor primary = controllers.FindByRole(ns15.ModuleKind.const_4);
 			if (primary != null && controllers.IndexOf(primary) > 0)
 			{
 				controllers.Remove(primary);

@@ -57,7 +57,7 @@ namespace ns60
 			return settings.int_0;
 		}
 
-		internal static bool smethod_3173(DisplaySettings settings)
+		internal static bool GetFlagSetting(DisplaySettings settings)
 		{
 			return settings.bool_0;
 		}

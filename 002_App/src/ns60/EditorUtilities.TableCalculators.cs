@@ -38,8 +38,8 @@ namespace ns60
 		/// </summary>
 		internal static void SetAxesEditable(Control2 control, bool rows, bool columns)
 		{
-			control.bool_3 = rows;
-			control.bool_4 = columns;
+			control.rowAxisEditable = rows;
+			control.columnAxisEditable = columns;
 		}
 
 		/// <summary>
@@ -49,7 +49,7 @@ namespace ns60
 		/// </summary>
 		internal static void AttachEditHandlers(Func<bool> editable, Action<IAxisValue> selectUnit, Control2 control, Action<IAxisValue> selectColumnUnit, Action<IAxisValue> selectRowUnit)
 		{
-			control.func_3 = editable;
+			control.canEdit = editable;
 			if (selectUnit == null)
 			{
 				return;
@@ -58,7 +58,7 @@ namespace ns60
 			menu.Opening += (sender, e) =>
 			{
 				menu.Items.Clear();
-				ItemGroup group = FindUnitGroup(control.method_0().method_0());
+				ItemGroup group = FindUnitGroup(control.GetDisplayFormat().method_0());
 				if (group == null)
 				{
 					e.Cancel = true;
@@ -68,7 +68,7 @@ namespace ns60
 				{
 					IAxisValue chosen = unit;
 					ToolStripMenuItem item = new ToolStripMenuItem(unit.imethod_2() + " (" + unit.imethod_3() + ")");
-					item.Checked = unit == control.method_0().method_0();
+					item.Checked = unit == control.GetDisplayFormat().method_0();
 					item.Click += (s, a) => selectUnit(chosen);
 					menu.Items.Add(item);
 				}
@@ -81,7 +81,7 @@ namespace ns60
 		/// </summary>
 		internal static void RedrawChart(Control2 control)
 		{
-			Class1012 table = control.class1012_0;
+			Class1012 table = control.Table;
 			if (table == null)
 			{
 				return;
@@ -96,7 +96,7 @@ namespace ns60
 				x[i] = AxisNumber(table.class1013_0.gparam_0[i]);
 				for (int j = 0; j < columns; j++)
 				{
-					z[i, j] = control.method_15(i, j);
+					z[i, j] = control.GetShownValue(i, j);
 				}
 			}
 			for (int j = 0; j < columns; j++)
@@ -117,7 +117,7 @@ namespace ns60
 		/// </summary>
 		internal static void ClearUndoHistory(Control2 control)
 		{
-			control.method_64();
+			control.ClearHistory();
 		}
 
 		/// <summary>
@@ -127,8 +127,8 @@ namespace ns60
 		private static int[] SelectedCells(Control2 control)
 		{
 			CellRange range = control.c1FlexGrid_0.Selection;
-			int rows = control.class1012_0.gparam_0.GetLength(0);
-			int columns = control.class1012_0.gparam_0.GetLength(1);
+			int rows = control.Table.gparam_0.GetLength(0);
+			int columns = control.Table.gparam_0.GetLength(1);
 			int r1 = Math.Max(Math.Min(range.r1, range.r2), 1) - 1;
 			int r2 = Math.Min(Math.Max(range.r1, range.r2), rows) - 1;
 			int c1 = Math.Max(Math.Min(range.c1, range.c2), 1) - 1;
@@ -146,30 +146,30 @@ namespace ns60
 		/// </summary>
 		private static void WriteBlock(Control2 control, int[] cells, double[,] values)
 		{
-			if (control.func_3 != null && !control.func_3())
+			if (control.canEdit != null && !control.canEdit())
 			{
 				return;
 			}
-			control.action_3?.Invoke();
+			control.beforeBlockWriteHandler?.Invoke();
 			bool any = false;
 			for (int i = cells[0]; i <= cells[2]; i++)
 			{
 				for (int j = cells[1]; j <= cells[3]; j++)
 				{
 					double value = values[i - cells[0], j - cells[1]];
-					if (Math.Abs(value - control.method_15(i, j)) > 1E-09)
+					if (Math.Abs(value - control.GetShownValue(i, j)) > 1E-09)
 					{
-						control.method_65(i, j, value);
+						control.SetCellValue(i, j, value);
 						any = true;
 					}
 				}
 			}
-			control.method_1();
-			control.action_4?.Invoke();
+			control.FillGrid();
+			control.afterBlockWriteHandler?.Invoke();
 			if (any)
 			{
-				control.action_2?.Invoke(control.c1FlexGrid_0, cells[1] + 1, cells[0] + 1, cells[3] + 1, cells[2] + 1);
-				control.action_6?.Invoke();
+				control.cellsChangedHandler?.Invoke(control.c1FlexGrid_0, cells[1] + 1, cells[0] + 1, cells[3] + 1, cells[2] + 1);
+				control.editedHandler?.Invoke();
 				RedrawChart(control);
 			}
 		}
@@ -183,7 +183,7 @@ namespace ns60
 		{
 			int[] cells = SelectedCells(control);
 			double[,] block = Block(control, cells);
-			FillBlock(block, control.class1012_0, cells, rows, columns);
+			FillBlock(block, control.Table, cells, rows, columns);
 			WriteBlock(control, cells, block);
 		}
 
@@ -280,7 +280,7 @@ namespace ns60
 			{
 				for (int j = 0; j < block.GetLength(1); j++)
 				{
-					block[i, j] = control.method_15(cells[0] + i, cells[1] + j);
+					block[i, j] = control.GetShownValue(cells[0] + i, cells[1] + j);
 				}
 			}
 			return block;
@@ -291,8 +291,8 @@ namespace ns60
 		/// </summary>
 		internal static void SetDecimals(Control2 control, byte decimals)
 		{
-			control.byte_0 = decimals;
-			control.method_1();
+			control.decimals = decimals;
+			control.FillGrid();
 		}
 
 		/// <summary>
@@ -308,7 +308,7 @@ namespace ns60
 		/// </summary>
 		internal static bool ShowCurrentCell(Control2 control, ViewAction action)
 		{
-			if (action != ViewAction.const_0 || control.class1012_0 == null)
+			if (action != ViewAction.const_0 || control.Table == null)
 			{
 				return false;
 			}
@@ -725,12 +725,12 @@ namespace ns60
 		/// </summary>
 		internal static void SetDecimals(ns46.Form24 form, int decimals)
 		{
-			form.ApplyUnit(new CalcResult(form.tableEditor.method_0().method_0(), (byte)decimals));
+			form.ApplyUnit(new CalcResult(form.tableEditor.GetDisplayFormat().method_0(), (byte)decimals));
 		}
 
 		internal static void SetDecimals(int decimals, ns34.Form25 form)
 		{
-			form.ApplyUnit(new CalcResult(form.tableEditor.method_0().method_0(), (byte)decimals));
+			form.ApplyUnit(new CalcResult(form.tableEditor.GetDisplayFormat().method_0(), (byte)decimals));
 		}
 
 		internal static void ShowTorqueInverseHelp(ns46.Form24 form)
@@ -744,14 +744,14 @@ namespace ns60
 		/// </summary>
 		internal static void UpdateUnitStatus(ns46.Form24 form)
 		{
-			form.previousUnitButton.Enabled = form.tableEditor.method_0().byte_0 > 0;
-			form.statusLabel.Text = form.tableEditor.method_0().method_0().imethod_3();
+			form.previousUnitButton.Enabled = form.tableEditor.GetDisplayFormat().byte_0 > 0;
+			form.statusLabel.Text = form.tableEditor.GetDisplayFormat().method_0().imethod_3();
 		}
 
 		internal static void UpdateUnitStatus(ns34.Form25 form)
 		{
-			form.previousUnitButton.Enabled = form.tableEditor.method_0().byte_0 > 0;
-			form.statusLabel.Text = form.tableEditor.method_0().method_0().imethod_3();
+			form.previousUnitButton.Enabled = form.tableEditor.GetDisplayFormat().byte_0 > 0;
+			form.statusLabel.Text = form.tableEditor.GetDisplayFormat().method_0().imethod_3();
 		}
 
 		/// <summary>
@@ -945,7 +945,7 @@ namespace ns60
 			}
 			object[] rows = pressures.Select(p => (object)new Amount(p, Frequency.class878_1)).ToArray();
 			object[] columns = rpms.Select(r => (object)new Amount(r, GetUnitBySymbol("rpm"))).ToArray();
-			form.TableControl.class1012_0 = new Class1012(rows, columns, cells, percent);
+			form.TableControl.Table = new Class1012(rows, columns, cells, percent);
 			form.StatusLabel.Text = ConfigurationNameFormatter.smethod_0(kind);
 			AutoSizeColumns(form.TableControl);
 			RedrawChart(form.TableControl);
@@ -1193,7 +1193,7 @@ namespace ns60
 				};
 				box.Leave += (sender, e) => form.RecalculateTable();
 			}
-			form.ConventionLabel.Text = form.TableGrid.class1012_0.class1013_0.gparam_0.Length != 0 ? ((Amount)form.TableGrid.class1012_0.class1013_0.gparam_0[0]).imethod_1().imethod_3() : "";
+			form.ConventionLabel.Text = form.TableGrid.Table.class1013_0.gparam_0.Length != 0 ? ((Amount)form.TableGrid.Table.class1013_0.gparam_0[0]).imethod_1().imethod_3() : "";
 		}
 
 		internal static void ShowTab(App.Notes.TableEditorForm form, int tab)
@@ -1472,14 +1472,14 @@ namespace ns60
 		/// </summary>
 		internal static void UpdateUnitStatus(ns32.Form13 form)
 		{
-			CalcResult units = form.tables[0].method_0();
+			CalcResult units = form.tables[0].GetDisplayFormat();
 			form.unitLabel.Text = units.method_0().imethod_3();
 			form.previousUnitButton.Enabled = units.byte_0 > 0;
 		}
 
 		internal static void SetDecimals(int decimals, ns32.Form13 form)
 		{
-			form.ApplyUnitChange(new CalcResult(form.tables[0].method_0().method_0(), (byte)Math.Max(decimals, 0)));
+			form.ApplyUnitChange(new CalcResult(form.tables[0].GetDisplayFormat().method_0(), (byte)Math.Max(decimals, 0)));
 		}
 
 		/// <summary>
@@ -1544,7 +1544,7 @@ namespace ns60
 			form.viewButton2 = NewToolButton("Export", form.OnFutureFeatureTwoClick);
 			form.viewButton3 = NewToolButton("Print", form.OnFutureFeatureThreeClick);
 			form.viewSeparator1 = new ToolStripSeparator();
-			form.commitButton = NewToolButton("Calculate", form.method_34);
+			form.commitButton = NewToolButton("Calculate", form.OnCalculateClick);
 			form.commitButton.Enabled = false;
 			form.viewSeparator2 = new ToolStripSeparator();
 			form.viewButton4 = NewToolButton("Grid", form.OnSetUnitOneClick);

@@ -106,11 +106,11 @@ namespace ns60
 			form.ValuesModeButton.Enabled = comparison;
 			form.ChangesModeButton.Enabled = comparison;
 			form.SelectModeButton.Enabled = comparison;
-			form.ValuesModeButton.Checked = comparison && form.TableView.enum8_0 == ns49.EditMode.const_1;
-			form.ChangesModeButton.Checked = comparison && form.TableView.enum8_0 == ns49.EditMode.const_2;
-			form.SelectModeButton.Checked = comparison && form.TableView.enum8_0 == ns49.EditMode.const_3;
+			form.ValuesModeButton.Checked = comparison && form.TableView.editMode == ns49.EditMode.const_1;
+			form.ChangesModeButton.Checked = comparison && form.TableView.editMode == ns49.EditMode.const_2;
+			form.SelectModeButton.Checked = comparison && form.TableView.editMode == ns49.EditMode.const_3;
 			form.ShowCompareButton.Enabled = comparison;
-			form.ShowHistoryButton.Enabled = form.TableView.list_0.Count != 0;
+			form.ShowHistoryButton.Enabled = form.TableView.history.Count != 0;
 		}
 
 		/// <summary>
@@ -206,7 +206,7 @@ namespace ns60
 			{
 				return;
 			}
-			form.ApplyLocation(new CalcResult(form.TableView.method_0().method_0(), (byte)decimals));
+			form.ApplyLocation(new CalcResult(form.TableView.GetDisplayFormat().method_0(), (byte)decimals));
 		}
 
 		/// <summary>
@@ -223,12 +223,12 @@ namespace ns60
 		/// </summary>
 		internal static void WriteCellValue(Control2 control, int x, int y, double value, bool notify, double reference)
 		{
-			control.method_65(y, x, value);
-			control.method_1();
+			control.SetCellValue(y, x, value);
+			control.FillGrid();
 			if (notify)
 			{
-				control.action_2?.Invoke(control.c1FlexGrid_0, x + 1, y + 1, x + 1, y + 1);
-				control.action_6?.Invoke();
+				control.cellsChangedHandler?.Invoke(control.c1FlexGrid_0, x + 1, y + 1, x + 1, y + 1);
+				control.editedHandler?.Invoke();
 			}
 		}
 
@@ -251,7 +251,7 @@ namespace ns60
 					List<string> line = new List<string>();
 					for (int j = column; j <= Math.Max(range.c1, range.c2) - 1; j++)
 					{
-						line.Add(Math.Round(control.method_15(i, j), control.byte_0).ToString(CultureInfo.CurrentCulture));
+						line.Add(Math.Round(control.GetShownValue(i, j), control.decimals).ToString(CultureInfo.CurrentCulture));
 					}
 					text.AppendLine(string.Join("\t", line));
 				}
@@ -278,7 +278,7 @@ namespace ns60
 			}
 			else if (operation == 3)
 			{
-				control.action_5?.Invoke();
+				control.revertHandler?.Invoke();
 			}
 		}
 
@@ -289,8 +289,8 @@ namespace ns60
 		private static void PasteText(Control2 control, int row, int column, string text)
 		{
 			string[] lines = text.Replace("\r", "").Split('\n');
-			int rows = control.class1012_0.gparam_0.GetLength(0);
-			int columns = control.class1012_0.gparam_0.GetLength(1);
+			int rows = control.Table.gparam_0.GetLength(0);
+			int columns = control.Table.gparam_0.GetLength(1);
 			int lastRow = row;
 			int lastColumn = column;
 			for (int i = 0; i < lines.Length && row + i < rows; i++)
@@ -301,15 +301,15 @@ namespace ns60
 					double value;
 					if (double.TryParse(numbers[j], NumberStyles.Float, CultureInfo.CurrentCulture, out value))
 					{
-						control.method_65(row + i, column + j, value);
+						control.SetCellValue(row + i, column + j, value);
 						lastRow = Math.Max(lastRow, row + i);
 						lastColumn = Math.Max(lastColumn, column + j);
 					}
 				}
 			}
-			control.method_1();
-			control.action_2?.Invoke(control.c1FlexGrid_0, column + 1, row + 1, lastColumn + 1, lastRow + 1);
-			control.action_6?.Invoke();
+			control.FillGrid();
+			control.cellsChangedHandler?.Invoke(control.c1FlexGrid_0, column + 1, row + 1, lastColumn + 1, lastRow + 1);
+			control.editedHandler?.Invoke();
 		}
 			/// <summary>
 		/// The values of a selector as amounts in its unit.
@@ -332,7 +332,7 @@ namespace ns60
 
 		internal static ItemList<object> GetSecondSliceItems(ValueTable source, Device device)
 		{
-			return SelectorItems(source.class2541_3);
+			return SelectorItems(source.secondSelector);
 		}
 
 		/// <summary>
@@ -362,7 +362,7 @@ namespace ns60
 
 		internal static Calculation<object, object> BuildSliceGrid(ValueTable source, Device device, int first, int second)
 		{
-			DataSource slice = source.method_4(Math.Max(first, 0) * source.class2541_3.double_0.Length + Math.Max(second, 0));
+			DataSource slice = source.method_4(Math.Max(first, 0) * source.secondSelector.double_0.Length + Math.Max(second, 0));
 			return SliceGrid(slice, device);
 		}
 

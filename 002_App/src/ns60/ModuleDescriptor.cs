@@ -87,7 +87,7 @@ namespace ns60
 			return this.itemKind;
 		}
 
-		internal ModuleKind method_1()
+		internal ModuleKind GetRole()
 		{
 			return this.role;
 		}

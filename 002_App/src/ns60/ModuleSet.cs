@@ -25,11 +25,11 @@ namespace ns60
 		/// <summary>
 		/// The first controller in the role, or null.
 		/// </summary>
-		internal ModuleDescriptor method_6(ns15.ModuleKind role)
+		internal ModuleDescriptor FindByRole(ns15.ModuleKind role)
 		{
 			foreach (ModuleDescriptor descriptor in this)
 			{
-				if (descriptor.method_1() == role)
+				if (descriptor.GetRole() == role)
 				{
 					return descriptor;
 				}
@@ -42,7 +42,7 @@ namespace ns60
 		/// </summary>
 		internal ModuleDescriptor GetPrimary()
 		{
-			ModuleDescriptor ecm = this.method_6(ns15.ModuleKind.const_4);
+			ModuleDescriptor ecm = this.FindByRole(ns15.ModuleKind.const_4);
 			return ecm ?? (this.Count > 0 ? this[0] : null);
 		}
 	}

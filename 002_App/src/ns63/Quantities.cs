@@ -9,13 +9,13 @@ namespace ns63
 	/// </summary>
 	internal readonly struct Struct142
 	{
-		internal static readonly Convention<Struct142> class878_3 = new Convention<Struct142>("Degrees Celsius", "°C", 1.0, 0.0);
+		internal static readonly Convention<Struct142> Celsius = new Convention<Struct142>("Degrees Celsius", "°C", 1.0, 0.0);
 
-		internal static readonly Convention<Struct142> class878_4 = new Convention<Struct142>("Degrees Fahrenheit", "°F", 5.0 / 9.0, -160.0 / 9.0);
+		internal static readonly Convention<Struct142> Fahrenheit = new Convention<Struct142>("Degrees Fahrenheit", "°F", 5.0 / 9.0, -160.0 / 9.0);
 
-		internal static readonly Convention<Struct142> class878_5 = new Convention<Struct142>("Kelvin", "K", 1.0, -273.15);
+		internal static readonly Convention<Struct142> Kelvin = new Convention<Struct142>("Kelvin", "K", 1.0, -273.15);
 
-		internal static readonly ItemGroup Group = new ItemGroup("Temperature", class878_3, class878_4, class878_5);
+		internal static readonly ItemGroup Group = new ItemGroup("Temperature", Celsius, Fahrenheit, Kelvin);
 	}
 
 	/// <summary>
@@ -23,11 +23,11 @@ namespace ns63
 	/// </summary>
 	internal readonly struct Struct147
 	{
-		internal static readonly Convention<Struct147> class878_1 = new Convention<Struct147>("Newton metres", "N·m", 1.0, 0.0);
+		internal static readonly Convention<Struct147> NewtonMetres = new Convention<Struct147>("Newton metres", "N·m", 1.0, 0.0);
 
-		internal static readonly Convention<Struct147> class878_2 = new Convention<Struct147>("Pound-feet", "lb·ft", 1.3558179483314, 0.0);
+		internal static readonly Convention<Struct147> PoundFeet = new Convention<Struct147>("Pound-feet", "lb·ft", 1.3558179483314, 0.0);
 
-		internal static readonly ItemGroup Group = new ItemGroup("Torque", class878_1, class878_2);
+		internal static readonly ItemGroup Group = new ItemGroup("Torque", NewtonMetres, PoundFeet);
 	}
 
 	/// <summary>
@@ -35,10 +35,10 @@ namespace ns63
 	/// </summary>
 	internal readonly struct Struct148
 	{
-		internal static readonly Convention<Struct148> class878_1 = new Convention<Struct148>("Grams per second", "g/s", 1.0, 0.0);
+		internal static readonly Convention<Struct148> GramsPerSecond = new Convention<Struct148>("Grams per second", "g/s", 1.0, 0.0);
 
-		internal static readonly Convention<Struct148> class878_2 = new Convention<Struct148>("Pounds per hour", "lb/h", 453.59237 / 3600.0, 0.0);
+		internal static readonly Convention<Struct148> PoundsPerHour = new Convention<Struct148>("Pounds per hour", "lb/h", 453.59237 / 3600.0, 0.0);
 
-		internal static readonly ItemGroup Group = new ItemGroup("Mass flow", class878_1, class878_2);
+		internal static readonly ItemGroup Group = new ItemGroup("Mass flow", GramsPerSecond, PoundsPerHour);
 	}
 }

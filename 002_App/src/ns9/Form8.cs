@@ -25,7 +25,7 @@ namespace ns9
             var cursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             Project = project;
-            TableControl.bool_2 = true;
+            TableControl.axesAreSeries = true;
             foreach (ConfigurationKind kind in new Class34(project).ilist_0)
             {
                 ConfigurationBox.Items.Add(ConfigurationNameFormatter.smethod_0(kind));
@@ -38,13 +38,13 @@ namespace ns9
             EditorUtilities.AttachEditHandlers(new Func<bool>(QueryProjectState), null, TableControl, null, null);
             TableControl.method_2(EditLoadAxis);
             TableControl.method_3(EditRpmAxis);
-            TableControl.method_4(method_29);
-            TableControl.method_5(ResetValues);
-            TableControl.method_6(ResetAllValues);
-            TableControl.method_7(ApplyDisplayMode);
-            TableControl.method_8(RefreshChangeState);
-            TableControl.method_9(CommitChanges);
-            TableControl.method_12(MarkModified);
+            TableControl.SetCellsChangedHandler(method_29);
+            TableControl.SetBeforeBlockWriteHandler(ResetValues);
+            TableControl.SetAfterBlockWriteHandler(ResetAllValues);
+            TableControl.SetViewActionHandler(ApplyDisplayMode);
+            TableControl.SetUndoKeyHandler(RefreshChangeState);
+            TableControl.SetRevertHandler(CommitChanges);
+            TableControl.SetEditedHandler(MarkModified);
             Cursor.Current = cursor;
             return;
         }
@@ -211,13 +211,13 @@ namespace ns9
 
         internal void OnPreviousPageClick(object sender, EventArgs e)
         {
-            EditorUtilities.SetDecimals(TableControl.method_0().byte_0 - 1, this);
+            EditorUtilities.SetDecimals(TableControl.GetDisplayFormat().byte_0 - 1, this);
             return;
         }
 
         internal void OnNextPageClick(object sender, EventArgs e)
         {
-            EditorUtilities.SetDecimals(TableControl.method_0().byte_0 + 1, this);
+            EditorUtilities.SetDecimals(TableControl.GetDisplayFormat().byte_0 + 1, this);
             return;
         }
 
@@ -279,8 +279,8 @@ namespace ns9
 
         internal void OnRecalculateClick(object sender, EventArgs e)
         {
-            Calculation<double, int> values = TableControl.method_63<double, int>();
-            bool[,] changedCells = TableControl.method_62();
+            Calculation<double, int> values = TableControl.ToCalculation<double, int>();
+            bool[,] changedCells = TableControl.GetChangedCells();
             if(new CoefficientTableCalculator(Project).method_0(ConfigurationNameFormatter.smethod_1(ConfigurationBox.SelectedItem.ToString()), values, changedCells))
             {
                 EditorUtilities.ClearUndoHistory(TableControl);
@@ -294,7 +294,7 @@ namespace ns9
             var form = new ValueListForm();
             using(form)
             {
-                if(TableControl.method_14().Contains("kPa"))
+                if(TableControl.GetRowAxisUnitSymbol().Contains("kPa"))
                 {
                     EditorUtilities.SetAxisValuesUnit(form, "kPa");
                     var presets = new List<decimal>();
@@ -338,7 +338,7 @@ namespace ns9
                     EditorUtilities.AddValueListPreset(presets, "", form);
                 }
                 var current = new List<decimal>();
-                for(var row = 1; row <= TableControl.class1012_0.class1013_0.gparam_0.Length; row++)
+                for(var row = 1; row <= TableControl.Table.class1013_0.gparam_0.Length; row++)
                 {
                     var cellValue = (decimal)EditorUtilities.GetCellNumber(TableControl, row, 0);
                     current.Add(cellValue);
@@ -346,7 +346,7 @@ namespace ns9
                 form.DisplayValues(current);
                 if(form.ShowDialog(this) == DialogResult.OK)
                 {
-                    if(TableControl.method_14().Contains("kPa"))
+                    if(TableControl.GetRowAxisUnitSymbol().Contains("kPa"))
                     {
                         EditorUtilities.GetDisplaySettings().method_11(EditorUtilities.GetEnteredValues(form));
                     }
@@ -366,7 +366,7 @@ namespace ns9
             {
                 EditorUtilities.SetAxisValuesUnit(form, "rpm");
                 var current = new List<decimal>();
-                for(var i = 1; i <= TableControl.class1012_0.class1013_1.gparam_0.Length; i++)
+                for(var i = 1; i <= TableControl.Table.class1013_1.gparam_0.Length; i++)
                 {
                     var cellValue = (decimal)EditorUtilities.GetCellNumber(TableControl, 0, i);
                     current.Add(cellValue);
@@ -417,9 +417,9 @@ namespace ns9
 
         private bool RefreshChangeState()
         {
-            TableControl.method_23();
-            SaveButton.Enabled = TableControl.list_0.Count != 0;
-            ApplyChangesButton.Enabled = TableControl.list_0.Count != 0;
+            TableControl.UndoLastChange();
+            SaveButton.Enabled = TableControl.history.Count != 0;
+            ApplyChangesButton.Enabled = TableControl.history.Count != 0;
             return true;
         }
 

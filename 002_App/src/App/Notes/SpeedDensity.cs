@@ -115,7 +115,7 @@ namespace App.Notes
 				for (int i = 0; i < rows.Length; i++)
 				{
 					double value = EditorUtilities.Interpolate(table.double_2, ve, pressures[i]);
-					cells[i, j] = new Amount(smethod_1(value, multiplier.imethod_4(Percentage.class878_0), displacement.imethod_4(Duration.class878_4), table.double_3[j], pressures[i]), Struct148.class878_1);
+					cells[i, j] = new Amount(smethod_1(value, multiplier.imethod_4(Percentage.class878_0), displacement.imethod_4(Duration.class878_4), table.double_3[j], pressures[i]), Struct148.GramsPerSecond);
 				}
 			}
 			return new Calculation<Amount, Amount>(rows, columns, cells);
@@ -139,7 +139,7 @@ namespace App.Notes
 				double[] flows = new double[pressures.Length];
 				for (int i = 0; i < pressures.Length; i++)
 				{
-					flows[i] = airflow.gparam_0[i, j].imethod_2(Struct148.class878_1);
+					flows[i] = airflow.gparam_0[i, j].imethod_2(Struct148.GramsPerSecond);
 				}
 				for (int b = 0; b < table.int_1; b++)
 				{

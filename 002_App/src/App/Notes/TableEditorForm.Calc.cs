@@ -8,10 +8,10 @@ namespace App.Notes
 		/// After an edit: the status shows the airflow's unit and how many cells differ from the
 		/// tune.
 		/// </summary>
-		private void method_25(C1FlexGrid grid, int c1, int r1, int c2, int r2)
+		private void ShowChangedCount(C1FlexGrid grid, int c1, int r1, int c2, int r2)
 		{
 			int count = 0;
-			foreach (bool changed in this.TableGrid.method_62())
+			foreach (bool changed in this.TableGrid.GetChangedCells())
 			{
 				count += changed ? 1 : 0;
 			}

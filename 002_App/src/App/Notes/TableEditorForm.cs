@@ -139,7 +139,7 @@ namespace App.Notes
 			Cursor current = Cursor.Current;
 			Cursor.Current = Cursors.WaitCursor;
 			this.model = model;
-			this.TableGrid.bool_2 = true;
+			this.TableGrid.axesAreSeries = true;
 			this.options = EditorUtilities.GetSpeedDensityScenarios(model);
 			foreach (ScenarioOption option in this.options)
 			{
@@ -186,13 +186,13 @@ namespace App.Notes
 			EditorUtilities.SetAxesEditable(this.TableGrid, true, true);
 			// The grid callbacks are wired last so none fires against a half-initialized form.
 			EditorUtilities.AttachEditHandlers(() => this.HasStoredTable(), null, this.TableGrid, null, null);
-			this.TableGrid.method_4(new Action<C1FlexGrid, int, int, int, int>(this.method_25));
-			this.TableGrid.method_5(new Action(this.ClearTable));
-			this.TableGrid.method_6(new Action(this.RestoreTable));
-			this.TableGrid.method_7((ViewAction mode) => this.SetGridState(mode));
-			this.TableGrid.method_8(() => this.RefreshChangeState());
-			this.TableGrid.method_9(new Action(this.ResetStoredTable));
-			this.TableGrid.method_12(new Action(this.MarkChanged));
+			this.TableGrid.SetCellsChangedHandler(new Action<C1FlexGrid, int, int, int, int>(this.ShowChangedCount));
+			this.TableGrid.SetBeforeBlockWriteHandler(new Action(this.ClearTable));
+			this.TableGrid.SetAfterBlockWriteHandler(new Action(this.RestoreTable));
+			this.TableGrid.SetViewActionHandler((ViewAction mode) => this.SetGridState(mode));
+			this.TableGrid.SetUndoKeyHandler(() => this.RefreshChangeState());
+			this.TableGrid.SetRevertHandler(new Action(this.ResetStoredTable));
+			this.TableGrid.SetEditedHandler(new Action(this.MarkChanged));
 			Cursor.Current = current;
 		}
 
@@ -275,9 +275,9 @@ namespace App.Notes
 					adjusted.class1013_0.gparam_0[i] = adjusted.class1013_0.gparam_0[i].method_0(this.frequencyConvention);
 				}
 			}
-			this.TableGrid.class1012_0 = baseline.method_1();
+			this.TableGrid.Table = baseline.method_1();
 			// The adjusted table is shown with 3 as the second argument.
-			this.TableGrid.method_22(adjusted.method_1(), 3, true, null, null, null, null);
+			this.TableGrid.ShowValues(adjusted.method_1(), 3, true, null, null, null, null);
 			this.StatusLabel.Text = adjusted.gparam_0[0, 0].imethod_1().imethod_3();
 			// A fresh computation counts as unchanged, so Save turns off.
 			this.SaveButton.Enabled = false;
@@ -415,12 +415,12 @@ namespace App.Notes
 		{
 			// The page index is a byte, so stepping below zero or above 255 wraps around as an int
 			// passed on.
-			EditorUtilities.SetDecimals(this.TableGrid.method_0().byte_0 - 1, this);
+			EditorUtilities.SetDecimals(this.TableGrid.GetDisplayFormat().byte_0 - 1, this);
 		}
 
 		internal void OnNextPageClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.SetDecimals(this.TableGrid.method_0().byte_0 + 1, this);
+			EditorUtilities.SetDecimals(this.TableGrid.GetDisplayFormat().byte_0 + 1, this);
 		}
 
 		internal void OnExpandAllClicked(object sender, EventArgs e)
@@ -478,8 +478,8 @@ namespace App.Notes
 				MessageBox.Show("Failed to calculate. Check your inputs.");
 				return;
 			}
-			Calculation<Amount, Amount> calculation = this.TableGrid.method_63<Amount, Amount>();
-			bool[,] array = this.TableGrid.method_62();
+			Calculation<Amount, Amount> calculation = this.TableGrid.ToCalculation<Amount, Amount>();
+			bool[,] array = this.TableGrid.GetChangedCells();
 			Calculator.smethod_0(this.model, this.options[this.OptionSelector.SelectedIndex], this.EnabledBox.Checked, percentage, rate, duration, calculation, array);
 			EditorUtilities.ClearUndoHistory(this.TableGrid);
 			this.CalculateButton.Enabled = false;
@@ -509,10 +509,10 @@ namespace App.Notes
 		/// </summary>
 		private bool RefreshChangeState()
 		{
-			this.TableGrid.method_23();
+			this.TableGrid.UndoLastChange();
 			this.CalculateButton.Enabled =
-			(this.TableGrid.list_0.Count != 0);
-			this.SaveButton.Enabled = (this.TableGrid.list_0.Count != 0);
+			(this.TableGrid.history.Count != 0);
+			this.SaveButton.Enabled = (this.TableGrid.history.Count != 0);
 			return true;
 		}
 
