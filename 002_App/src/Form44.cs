@@ -97,10 +97,10 @@ internal sealed class Form44 : Form
 	{
 		// Bits other than the two start flags are kept as stored.
 		DisplaySettings display = EditorUtilities.GetDisplaySettings();
-		display.int_0 = (display.int_0 & ~3) | (this.SuiteInfoCheckBox.Checked ? 1 : 0) | (this.SecondActionCheckBox.Checked ? 2 : 0);
-		display.bool_1 = this.KeepRecentCheckBox.Checked;
-		display.bool_2 = this.ReopenLastCheckBox.Checked;
-		display.method_0();
+		display.startupFlags = (display.startupFlags & ~3) | (this.SuiteInfoCheckBox.Checked ? 1 : 0) | (this.SecondActionCheckBox.Checked ? 2 : 0);
+		display.keepRecentFiles = this.KeepRecentCheckBox.Checked;
+		display.reopenLastFile = this.ReopenLastCheckBox.Checked;
+		display.Save();
 		VehicleSettings suite = EditorUtilities.smethod_47();
 		suite.string_1 = this.ReadFolderTextBox.Text;
 		suite.method_0(this.ShareModeCheckBox.Checked);

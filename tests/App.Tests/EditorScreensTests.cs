@@ -243,25 +243,25 @@ namespace App.Tests
 		[Fact]
 		public void TabsPickedCodeAndFavoritesSurviveTheSettingsFile()
 		{
-			string saved = ns3.DisplaySettings.string_0;
-			ns3.DisplaySettings.string_0 = Path.GetTempFileName();
+			string saved = ns3.DisplaySettings.filePath;
+			ns3.DisplaySettings.filePath = Path.GetTempFileName();
 			try
 			{
-				ns3.DisplaySettings settings = ns3.DisplaySettings.smethod_0(ns3.DisplaySettings.string_0);
-				settings.list_1.Add(100);
-				settings.method_5(2);
-				settings.method_6(1);
+				ns3.DisplaySettings settings = ns3.DisplaySettings.Load(ns3.DisplaySettings.filePath);
+				settings.favorites.Add(100);
+				settings.SetCalibrationDetailsTab(2);
+				settings.SetTuneHistoryTab(1);
 				settings.method_9(7);
-				ns3.DisplaySettings reread = ns3.DisplaySettings.smethod_0(ns3.DisplaySettings.string_0);
+				ns3.DisplaySettings reread = ns3.DisplaySettings.Load(ns3.DisplaySettings.filePath);
 				Assert.Equal(2, EditorUtilities.GetCalibrationDetailsTab(reread));
 				Assert.Equal(1, EditorUtilities.GetTuneHistoryTab(reread));
 				Assert.Equal(7, EditorUtilities.smethod_2852(reread));
-				Assert.Equal(new[] { 100 }, reread.list_1);
+				Assert.Equal(new[] { 100 }, reread.favorites);
 			}
 			finally
 			{
-				File.Delete(ns3.DisplaySettings.string_0);
-				ns3.DisplaySettings.string_0 = saved;
+				File.Delete(ns3.DisplaySettings.filePath);
+				ns3.DisplaySettings.filePath = saved;
 			}
 		}
 		[Fact]
@@ -346,7 +346,7 @@ namespace App.Tests
 		public void FavoritesListARowForEachFavoriteTheTuneDefines()
 		{
 			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
-			System.Collections.Generic.List<int> favorites = EditorUtilities.GetDisplaySettings().list_1;
+			System.Collections.Generic.List<int> favorites = EditorUtilities.GetDisplaySettings().favorites;
 			System.Collections.Generic.List<int> saved = new System.Collections.Generic.List<int>(favorites);
 			favorites.Clear();
 			favorites.AddRange(new[] { 201, 100, 999 });

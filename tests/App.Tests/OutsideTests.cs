@@ -36,7 +36,7 @@ namespace App.Tests
 				form.ControllerView.Items[0].Selected = true;
 				form.OnRegisterClick(form.RegisterButton, EventArgs.Empty);
 				Assert.StartsWith("License not found", form.MessageLabel.Text);
-				Assert.False(ns60.EditorUtilities.smethod_847(tune, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1));
+				Assert.False(ns60.EditorUtilities.smethod_847(tune, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder));
 				form.Hide();
 			}
 		}

@@ -21,7 +21,7 @@ namespace App.Tests
 			string folder = Path.Combine(Path.GetTempPath(), "start-tests-" + Guid.NewGuid().ToString("N"));
 			this.displayPath = Path.Combine(folder, "Settings.txt");
 			this.suitePath = Path.Combine(folder, "Suite.txt");
-			DisplaySettings.string_0 = this.displayPath;
+			DisplaySettings.filePath = this.displayPath;
 			ns29.VehicleSettings.string_0 = this.suitePath;
 		}
 
@@ -35,10 +35,10 @@ namespace App.Tests
 				EditorUtilities.SetShareModeChoice(form, false);
 				form.ModeOneButton.Checked = true;
 				form.ShareModeCheckBox.Checked = true;
-				EditorUtilities.GetDisplaySettings().method_14(EditorUtilities.GetDisplayModeChoice(form));
+				EditorUtilities.GetDisplaySettings().SetDisplayMode(EditorUtilities.GetDisplayModeChoice(form));
 				EditorUtilities.smethod_47().method_0(EditorUtilities.GetShareModeChoice(form));
 			}
-			Assert.Equal(DisplaySettings.DisplayMode.const_1, DisplaySettings.smethod_0(this.displayPath).displayMode_0);
+			Assert.Equal(DisplaySettings.DisplayMode.const_1, DisplaySettings.Load(this.displayPath).displayMode_0);
 			Assert.True(ns29.VehicleSettings.smethod_0(this.suitePath).bool_0);
 		}
 
@@ -52,9 +52,9 @@ namespace App.Tests
 				form.SuiteInfoCheckBox.Checked = true;
 				form.OkButton_Click(form.OkButton, EventArgs.Empty);
 			}
-			DisplaySettings stored = DisplaySettings.smethod_0(this.displayPath);
-			Assert.Equal(!reopen, stored.bool_2);
-			Assert.Equal(1, stored.int_0 & 1);
+			DisplaySettings stored = DisplaySettings.Load(this.displayPath);
+			Assert.Equal(!reopen, stored.reopenLastFile);
+			Assert.Equal(1, stored.startupFlags & 1);
 		}
 
 		[Fact]

@@ -200,17 +200,17 @@ namespace App.Tests
 		[Fact]
 		public void CoefficientFitIsExactForAQuadraticAndNeedsAChangeAndThreeRows()
 		{
-			double[] c = ns9.CoefficientTableCalculator.smethod_0(new double[] { 20, 40, 60, 80 }, new double[] { 25.2, 38.8, 50.8, 61.2 });
+			double[] c = ns9.CoefficientTableCalculator.FitQuadratic(new double[] { 20, 40, 60, 80 }, new double[] { 25.2, 38.8, 50.8, 61.2 });
 			Assert.Equal(10.0, c[0], 6);
 			Assert.Equal(0.8, c[1], 6);
 			Assert.Equal(-0.002, c[2], 6);
 			DataModel model = MakeVeTune().ilist_0[0].class23_0;
 			ns9.CoefficientTableCalculator calculator = new ns9.CoefficientTableCalculator(model);
 			ns3.Calculation<double, int> table = new ns3.Calculation<double, int>(new[] { 20, 40, 60 }, new[] { 800, 1600 }, new double[3, 2]);
-			Assert.False(calculator.method_0(ns9.ConfigurationKind.const_0, table, new bool[3, 2]));
-			Assert.False(calculator.method_0(ns9.ConfigurationKind.const_1, table, new bool[,] { { true, false }, { false, false }, { false, false } }));
+			Assert.False(calculator.WriteCoefficients(ns9.ConfigurationKind.const_0, table, new bool[3, 2]));
+			Assert.False(calculator.WriteCoefficients(ns9.ConfigurationKind.const_1, table, new bool[,] { { true, false }, { false, false }, { false, false } }));
 			ns3.Calculation<double, int> twoRows = new ns3.Calculation<double, int>(new[] { 20, 40 }, new[] { 800 }, new double[2, 1]);
-			Assert.False(calculator.method_0(ns9.ConfigurationKind.const_0, twoRows, new bool[,] { { true }, { true } }));
+			Assert.False(calculator.WriteCoefficients(ns9.ConfigurationKind.const_0, twoRows, new bool[,] { { true }, { true } }));
 		}
 		private static ProjectModel MakeSpeedDensityTune()
 		{

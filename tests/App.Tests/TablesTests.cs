@@ -38,16 +38,16 @@ namespace App.Tests
 
 		private static T WithSettingsFile<T>(System.Func<T> run)
 		{
-			string saved = ns3.DisplaySettings.string_0;
-			ns3.DisplaySettings.string_0 = Path.GetTempFileName();
+			string saved = ns3.DisplaySettings.filePath;
+			ns3.DisplaySettings.filePath = Path.GetTempFileName();
 			try
 			{
 				return run();
 			}
 			finally
 			{
-				File.Delete(ns3.DisplaySettings.string_0);
-				ns3.DisplaySettings.string_0 = saved;
+				File.Delete(ns3.DisplaySettings.filePath);
+				ns3.DisplaySettings.filePath = saved;
 			}
 		}
 

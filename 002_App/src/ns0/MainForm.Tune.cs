@@ -108,7 +108,7 @@ namespace ns0
 			{
 				recent.RemoveRange(10, recent.Count - 10);
 			}
-			EditorUtilities.GetDisplaySettings().method_0();
+			EditorUtilities.GetDisplaySettings().Save();
 			EditorUtilities.SetTuneCommandsEnabled(this, true);
 			// The category pages and the engine calculators work on the engine controller.
 			this.MainToolbar.Visible = EditorUtilities.FindDevice(devices, ModuleKind.const_4) != null;

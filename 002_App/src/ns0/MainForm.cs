@@ -73,10 +73,10 @@ namespace ns0
 				// bottom-right corners pass the check. For example, location (100,50) with size
 				// (800,600) also tests (900,650), so a window that would lie partly off the
 				// checked area keeps its default placement.
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				if (!bounds.size.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.location) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.location.X + bounds.size.Width, bounds.location.Y + bounds.size.Height)))
 				{
-					base.Size = bounds.size_0;
-					base.Location = bounds.point_0;
+					base.Size = bounds.size;
+					base.Location = bounds.location;
 				}
 				// The maximized state is restored even when the saved bounds were rejected. In
 				// that case the form maximizes from its default bounds.
@@ -100,7 +100,7 @@ namespace ns0
 					ns60.EditorUtilities.SetDisplayModeChoice(form, DisplaySettings.DisplayMode.const_2);
 					ns60.EditorUtilities.SetShareModeChoice(form, ns60.EditorUtilities.GetShareMode(ns60.EditorUtilities.smethod_47()));
 					form.ShowDialog(this);
-					ns60.EditorUtilities.GetDisplaySettings().method_14(ns60.EditorUtilities.GetDisplayModeChoice(form));
+					ns60.EditorUtilities.GetDisplaySettings().SetDisplayMode(ns60.EditorUtilities.GetDisplayModeChoice(form));
 					ns60.EditorUtilities.smethod_47().method_0(ns60.EditorUtilities.GetShareModeChoice(form));
 				}
 			}
@@ -233,7 +233,7 @@ namespace ns0
 			// When the first check fails, the dialog gives the user a chance to resolve it. The
 			// same check then runs again below, and the export only goes on if that second check
 			// passes.
-			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1))
+			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder))
 			{
 				using (ns9.Form1 form = new ns9.Form1(this.currentTunePath, this.currentTune.class3179_0, false, true))
 				{
@@ -242,7 +242,7 @@ namespace ns0
 			}
 			// This is the re-check after the dialog. If it still fails, the export is abandoned
 			// quietly, because the dialog has already told the user.
-			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1))
+			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder))
 			{
 				Cursor.Current = current;
 				return;
@@ -327,14 +327,14 @@ namespace ns0
 				Cursor.Current = current;
 				return;
 			}
-			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1))
+			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder))
 			{
 				using (ns9.Form1 form = new ns9.Form1(this.currentTunePath, this.currentTune.class3179_0, true, true))
 				{
 					form.ShowDialog(this);
 				}
 			}
-			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1))
+			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder))
 			{
 				Cursor.Current = current;
 				return;
@@ -434,14 +434,14 @@ namespace ns0
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("calibrationDetails", ns60.EditorUtilities.GetDisplaySettings());
 				// A non-empty saved size also turns on manual placement. Unlike the modal tool
 				// windows, the saved location is not checked here.
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 				}
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += delegate(object closingSender, FormClosingEventArgs closingArgs)
 				{
@@ -449,7 +449,7 @@ namespace ns0
 					{
 						// When the window is minimized or maximized, RestoreBounds is stored
 						// instead, so the saved value is always the normal-state placement.
-						ns60.EditorUtilities.GetDisplaySettings().method_1("calibrationDetails", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("calibrationDetails", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					// The checks are also cleared when the user closes the window directly.
 					this.CalibrationDetailsMenuItem.Checked = false;
@@ -484,20 +484,20 @@ namespace ns0
 				ns21.Form9 form = new ns21.Form9(this.deviceList, this.currentTune, new Action<string, string>(this.OpenComparisonTune));
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("tuneHistory", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 				}
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += delegate(object closingSender, FormClosingEventArgs closingArgs)
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.GetDisplaySettings().method_1("tuneHistory", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("tuneHistory", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					this.TuneHistoryMenuItem.Checked = false;
 					this.TuneHistoryToolButton.Checked = false;
@@ -519,11 +519,11 @@ namespace ns0
 			using (ns9.Form8 form = new ns9.Form8(model))
 			{
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("virtualVolumetricEfficiency", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				if (!bounds.size.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.location) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.location.X + bounds.size.Width, bounds.location.Y + bounds.size.Height)))
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				// The cached handler reads the bounds from the sender, so the same delegate can
 				// serve every instance of this window.
@@ -542,11 +542,11 @@ namespace ns0
 			using (ns32.Form13 form = new ns32.Form13(model))
 			{
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("virtualTorque", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				if (!bounds.size.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.location) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.location.X + bounds.size.Width, bounds.location.Y + bounds.size.Height)))
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += HandlerCache.virtualTorqueClosingHandler ?? (HandlerCache.virtualTorqueClosingHandler = new FormClosingEventHandler(HandlerCache.instance.SaveVirtualTorqueBounds));
 				form.ShowDialog(this);
@@ -558,11 +558,11 @@ namespace ns0
 			using (App.Notes.TableEditorForm form = new App.Notes.TableEditorForm(ns60.EditorUtilities.GetEngineModel(this.currentTune)))
 			{
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("speedDensity", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				if (!bounds.size.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.location) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.location.X + bounds.size.Width, bounds.location.Y + bounds.size.Height)))
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += HandlerCache.speedDensityClosingHandler ?? (HandlerCache.speedDensityClosingHandler = new FormClosingEventHandler(HandlerCache.instance.SaveSpeedDensityBounds));
 				form.ShowDialog(this);
@@ -574,11 +574,11 @@ namespace ns0
 			using (ns46.Form24 form = new ns46.Form24(ns60.EditorUtilities.GetEngineModel(this.currentTune)))
 			{
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("torqueInverse", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				if (!bounds.size.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.location) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.location.X + bounds.size.Width, bounds.location.Y + bounds.size.Height)))
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += HandlerCache.torqueInverseClosingHandler ?? (HandlerCache.torqueInverseClosingHandler = new FormClosingEventHandler(HandlerCache.instance.SaveTorqueInverseBounds));
 				form.ShowDialog(this);
@@ -590,11 +590,11 @@ namespace ns0
 			using (ns34.Form25 form = new ns34.Form25(ns60.EditorUtilities.GetEngineModel(this.currentTune)))
 			{
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("effectiveArea", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.point_0) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.point_0.X + bounds.size_0.Width, bounds.point_0.Y + bounds.size_0.Height)))
+				if (!bounds.size.IsEmpty && ns60.EditorUtilities.IsOnScreen(bounds.location) && ns60.EditorUtilities.IsOnScreen(new Point(bounds.location.X + bounds.size.Width, bounds.location.Y + bounds.size.Height)))
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += HandlerCache.effectiveAreaClosingHandler ?? (HandlerCache.effectiveAreaClosingHandler = new FormClosingEventHandler(HandlerCache.instance.SaveEffectiveAreaBounds));
 				form.ShowDialog(this);
@@ -660,20 +660,20 @@ namespace ns0
 				ns25.Form14 form = new ns25.Form14(this.currentTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("userDefinedParameters", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 				}
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += delegate(object closingSender, FormClosingEventArgs closingArgs)
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.GetDisplaySettings().method_1("userDefinedParameters", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("userDefinedParameters", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					this.CalibrationDetailsMenuItem.Checked = false;
 					this.CalibrationDetailsToolButton.Checked = false;
@@ -726,20 +726,20 @@ namespace ns0
 				ns27.HoldingExplorerForm form = new ns27.HoldingExplorerForm(this.currentTune, mode, ns60.EditorUtilities.GetComparisonMode(this), this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("navigator", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 				}
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += delegate(object closingSender, FormClosingEventArgs closingArgs)
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.GetDisplaySettings().method_1("navigator", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("navigator", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 				};
 				form.Show();
@@ -748,13 +748,13 @@ namespace ns0
 
 		internal void SelectStartupModeOne(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.GetDisplaySettings().method_14(DisplaySettings.DisplayMode.const_1);
+			ns60.EditorUtilities.GetDisplaySettings().SetDisplayMode(DisplaySettings.DisplayMode.const_1);
 			ns60.EditorUtilities.UpdateStartupModeItems(this);
 		}
 
 		internal void SelectStartupModeTwo(object sender, EventArgs e)
 		{
-			ns60.EditorUtilities.GetDisplaySettings().method_14(DisplaySettings.DisplayMode.const_2);
+			ns60.EditorUtilities.GetDisplaySettings().SetDisplayMode(DisplaySettings.DisplayMode.const_2);
 			ns60.EditorUtilities.UpdateStartupModeItems(this);
 		}
 
@@ -902,20 +902,20 @@ namespace ns0
 				ns35.NavigatorForm form = new ns35.NavigatorForm(this.currentTune, this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("comparisonLog", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 				}
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += delegate(object closingSender, FormClosingEventArgs closingArgs)
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.GetDisplaySettings().method_1("comparisonLog", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("comparisonLog", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					this.CalibrationDetailsMenuItem.Checked = false;
 					this.CalibrationDetailsToolButton.Checked = false;
@@ -952,12 +952,12 @@ namespace ns0
 			// be read after it closes.
 			MainForm.ExportResult result = new MainForm.ExportResult();
 			ns29.ControllerList controllers = new ns29.ControllerList(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()));
-			ns50.ArchiveWriter archive = new ns50.ArchiveWriter(ns6.AppSession.string_1);
+			ns50.ArchiveWriter archive = new ns50.ArchiveWriter(ns6.AppSession.DataFolder);
 			Func<IList<int>, bool> filter = MainForm.HandlerCache.selectionFilter ?? (MainForm.HandlerCache.selectionFilter = new Func<IList<int>, bool>(MainForm.HandlerCache.instance.AcceptSelection));
 			result.selectedFilePath = null;
 			MainForm.SelectionRelay relay = new MainForm.SelectionRelay();
 			relay.exportResult = result;
-			relay.dialog = new ns52.Form41(ns6.AppSession.class1067_0, ns6.AppSession.class888_0, controllers, archive, filter);
+			relay.dialog = new ns52.Form41(ns6.AppSession.VehicleConnection, ns6.AppSession.ConverterHost, controllers, archive, filter);
 			using (relay.dialog)
 			{
 				// Choosing a file stores its path and closes the dialog. Closing it any other way
@@ -998,20 +998,20 @@ namespace ns0
 				ns38.UnitConverterForm form = new ns38.UnitConverterForm();
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("unitConversion", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 				}
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += delegate(object closingSender, FormClosingEventArgs closingArgs)
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.GetDisplaySettings().method_1("unitConversion", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("unitConversion", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					this.UnitConversionMenuItem.Checked = false;
 					this.UnitConversionToolButton.Checked = false;
@@ -1103,7 +1103,7 @@ namespace ns0
 
 		internal void ShowVehicleInfo(object sender, EventArgs e)
 		{
-			using (ns35.Form35 form = new ns35.Form35(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns60.EditorUtilities.GetFirstSeenTimes(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.string_1)))
+			using (ns35.Form35 form = new ns35.Form35(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns60.EditorUtilities.GetFirstSeenTimes(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder)))
 			{
 				form.ShowDialog(this);
 			}
@@ -1111,7 +1111,7 @@ namespace ns0
 
 		internal void ShowSuiteOptions(object sender, EventArgs e)
 		{
-			using (ns55.LicenseResyncForm form = new ns55.LicenseResyncForm(ns6.AppSession.class1067_0, ns6.AppSession.class888_0, ns6.AppSession.string_1))
+			using (ns55.LicenseResyncForm form = new ns55.LicenseResyncForm(ns6.AppSession.VehicleConnection, ns6.AppSession.ConverterHost, ns6.AppSession.DataFolder))
 			{
 				form.ShowDialog(this);
 			}
@@ -1133,23 +1133,23 @@ namespace ns0
 				}
 				this.EldevoSuiteInfoMenuItem.Checked = true;
 				this.EldevoSuiteInfoToolButton.Checked = true;
-				ns58.Form51 form = new ns58.Form51(ns6.AppSession.class1067_0, ns6.AppSession.class888_0, ns6.AppSession.string_1);
+				ns58.Form51 form = new ns58.Form51(ns6.AppSession.VehicleConnection, ns6.AppSession.ConverterHost, ns6.AppSession.DataFolder);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("eldevoSuiteInfo", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 				}
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += delegate(object closingSender, FormClosingEventArgs closingArgs)
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.GetDisplaySettings().method_1("eldevoSuiteInfo", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("eldevoSuiteInfo", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 					this.EldevoSuiteInfoMenuItem.Checked = false;
 					this.EldevoSuiteInfoToolButton.Checked = false;
@@ -1176,7 +1176,7 @@ namespace ns0
 				{
 					ns60.EditorUtilities.smethod_3059(form, ns60.EditorUtilities.smethod_47());
 					bool changed = false;
-					ns50.ArchiveWriter archive = new ns50.ArchiveWriter(ns6.AppSession.string_1);
+					ns50.ArchiveWriter archive = new ns50.ArchiveWriter(ns6.AppSession.DataFolder);
 					foreach (ns27.ControllerEntry entry in form)
 					{
 						// Only keys not already in the archive get a timestamp. Existing entries
@@ -1198,7 +1198,7 @@ namespace ns0
 
 		internal void ShowLogin(object sender, EventArgs e)
 		{
-			using (ns55.Form48 form = new ns55.Form48(ns6.AppSession.class1067_0))
+			using (ns55.Form48 form = new ns55.Form48(ns6.AppSession.VehicleConnection))
 			{
 				form.ShowDialog(this);
 			}
@@ -1227,20 +1227,20 @@ namespace ns0
 				ns2.SessionItemsForm form = new ns2.SessionItemsForm(this.currentTune, ns60.EditorUtilities.GetComparisonMode(this), this.comparisonTune);
 				form.MdiParent = this;
 				DisplaySettings.WindowBounds bounds = ns60.EditorUtilities.GetWindowBounds("favorites", ns60.EditorUtilities.GetDisplaySettings());
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
-					form.Size = bounds.size_0;
+					form.Size = bounds.size;
 				}
-				if (!bounds.size_0.IsEmpty)
+				if (!bounds.size.IsEmpty)
 				{
 					form.StartPosition = FormStartPosition.Manual;
-					form.Location = bounds.point_0;
+					form.Location = bounds.location;
 				}
 				form.FormClosing += delegate(object closingSender, FormClosingEventArgs closingArgs)
 				{
 					if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 					{
-						ns60.EditorUtilities.GetDisplaySettings().method_1("favorites", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+						ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("favorites", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 					}
 				};
 				form.Show();
@@ -1667,7 +1667,7 @@ namespace ns0
 				Form form = sender as Form;
 				if (form != null && (Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.GetDisplaySettings().method_1("virtualVolumetricEfficiency", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("virtualVolumetricEfficiency", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 				}
 			}
 
@@ -1676,7 +1676,7 @@ namespace ns0
 				Form form = sender as Form;
 				if (form != null && (Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.GetDisplaySettings().method_1("virtualTorque", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("virtualTorque", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 				}
 			}
 
@@ -1685,7 +1685,7 @@ namespace ns0
 				Form form = sender as Form;
 				if (form != null && (Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.GetDisplaySettings().method_1("speedDensity", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("speedDensity", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 				}
 			}
 
@@ -1694,7 +1694,7 @@ namespace ns0
 				Form form = sender as Form;
 				if (form != null && (Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.GetDisplaySettings().method_1("torqueInverse", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("torqueInverse", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 				}
 			}
 
@@ -1703,7 +1703,7 @@ namespace ns0
 				Form form = sender as Form;
 				if (form != null && (Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.GetDisplaySettings().method_1("effectiveArea", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("effectiveArea", new DisplaySettings.WindowBounds(form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location, form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size));
 				}
 			}
 
@@ -1746,7 +1746,7 @@ namespace ns0
 			{
 				if ((Control.ModifierKeys & Keys.Shift) == Keys.None)
 				{
-					ns60.EditorUtilities.GetDisplaySettings().method_1("parameterGroup", new DisplaySettings.WindowBounds(this.parameterGroupsForm.WindowState == FormWindowState.Normal ? this.parameterGroupsForm.Location : this.parameterGroupsForm.RestoreBounds.Location, this.parameterGroupsForm.WindowState == FormWindowState.Normal ? this.parameterGroupsForm.Size : this.parameterGroupsForm.RestoreBounds.Size));
+					ns60.EditorUtilities.GetDisplaySettings().SetWindowBounds("parameterGroup", new DisplaySettings.WindowBounds(this.parameterGroupsForm.WindowState == FormWindowState.Normal ? this.parameterGroupsForm.Location : this.parameterGroupsForm.RestoreBounds.Location, this.parameterGroupsForm.WindowState == FormWindowState.Normal ? this.parameterGroupsForm.Size : this.parameterGroupsForm.RestoreBounds.Size));
 				}
 				// Before the toolbar checks are cleared, the main form is updated with state taken
 				// from the closing window.

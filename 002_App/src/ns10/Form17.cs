@@ -56,7 +56,7 @@ namespace ns10
 			// unit.
 			ItemList<object> items = EditorUtilities.GetFirstSliceItems(this.valueTable, model.class1015_0);
 			List<double> list = new List<double>();
-			foreach (object current in items.gparam_0)
+			foreach (object current in items.items)
 			{
 				ISeriesItem item = current as ISeriesItem;
 				if (item == null)
@@ -70,7 +70,7 @@ namespace ns10
 			int decimals = EditorUtilities.GetNeededDecimals(list, 20);
 			foreach (double current2 in list)
 			{
-				this.firstComboBox.Items.Add(current2.ToString("N" + decimals) + " " + (items.gparam_0[0] as ISeriesItem).imethod_1());
+				this.firstComboBox.Items.Add(current2.ToString("N" + decimals) + " " + (items.items[0] as ISeriesItem).imethod_1());
 			}
 			// Index 0 is picked without a check, so an empty axis list would throw here.
 			this.firstComboBox.SelectedIndex = 0;
@@ -86,7 +86,7 @@ namespace ns10
 			}
 			ItemList<object> secondItems = EditorUtilities.GetSecondSliceItems(this.valueTable, model.class1015_0);
 			List<double> list2 = new List<double>();
-			foreach (object current3 in secondItems.gparam_0)
+			foreach (object current3 in secondItems.items)
 			{
 				ISeriesItem item = current3 as ISeriesItem;
 				if (item == null)
@@ -98,7 +98,7 @@ namespace ns10
 			int decimals2 = EditorUtilities.GetNeededDecimals(list2, 20);
 			foreach (double current4 in list2)
 			{
-				this.secondComboBox.Items.Add(current4.ToString("N" + decimals2) + " " + (secondItems.gparam_0[0] as ISeriesItem).imethod_1());
+				this.secondComboBox.Items.Add(current4.ToString("N" + decimals2) + " " + (secondItems.items[0] as ISeriesItem).imethod_1());
 			}
 			this.secondComboBox.SelectedIndex = 0;
 			if (this.valueTable.secondSelector.class818_0 != null && this.valueTable.secondSelector.class818_0 != DefaultSource.class818_1)

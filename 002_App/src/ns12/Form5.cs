@@ -11,7 +11,7 @@ namespace ns12
 	/// </summary>
 	internal sealed class Form5 : Form4
 	{
-		public Form5(DeviceList tune, string path, ExportMode.FileFormat targetFormat, ConvertOptions options) : base(tune, path, targetFormat, options, ns6.AppSession.class888_0)
+		public Form5(DeviceList tune, string path, ExportMode.FileFormat targetFormat, ConvertOptions options) : base(tune, path, targetFormat, options, ns6.AppSession.ConverterHost)
 		{
 		}
 	}

@@ -12,7 +12,7 @@ namespace ns15
 		/// <summary>
 		/// The address in the given number format, then the text.
 		/// </summary>
-		internal string method_3(string format, System.IFormatProvider provider)
+		internal string Format(string format, System.IFormatProvider provider)
 		{
 			return this.address.ToString(format, provider) + " " + this.text;
 		}

@@ -85,7 +85,7 @@ namespace ns15
 			if (EditorUtilities.GetEnteredVin(this).Length >= 17)
 			{
 				SoftwareVersion @class = new SoftwareVersion(EditorUtilities.GetEnteredVin(this));
-				this.LicenseCombo.Text = EditorUtilities.GetEnteredVin(this) + " - " + @class.method_3();
+				this.LicenseCombo.Text = EditorUtilities.GetEnteredVin(this) + " - " + @class.GetDescription();
 			}
 			else
 			{

@@ -14,7 +14,7 @@ namespace ns2
 		{
 			EditorUtilities.ClearFavoriteRows(this);
 			int top = 0;
-			foreach (int id in EditorUtilities.GetDisplaySettings().list_1)
+			foreach (int id in EditorUtilities.GetDisplaySettings().favorites)
 			{
 				Holding holding = EditorUtilities.FindItem(id);
 				if (holding == null)

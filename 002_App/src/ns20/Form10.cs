@@ -119,7 +119,7 @@ namespace ns20
 		protected override void OnClosing(CancelEventArgs e)
 		{
 			// Stores the selected tab before closing so the next instance can reopen on it.
-			EditorUtilities.GetDisplaySettings().method_5(Tabs.SelectedIndex);
+			EditorUtilities.GetDisplaySettings().SetCalibrationDetailsTab(Tabs.SelectedIndex);
 			base.OnClosing(e);
 		}
 

@@ -57,7 +57,7 @@ namespace ns21
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
-            EditorUtilities.GetDisplaySettings().method_6(this.MainTabs.SelectedIndex);
+            EditorUtilities.GetDisplaySettings().SetTuneHistoryTab(this.MainTabs.SelectedIndex);
             base.OnClosing(e);
         }
 

@@ -164,7 +164,7 @@ namespace ns25
 					foreach (PropertyEntry current in ((IList<PropertyEntry>)dictionary[InfoKey.flag_12]))
 					{
 						// Each note entry becomes one line in the notes box.
-						this.notesBox.Text += current.method_3("X6", null) + Environment.NewLine;
+						this.notesBox.Text += current.Format("X6", null) + Environment.NewLine;
 					}
 				}
 			}

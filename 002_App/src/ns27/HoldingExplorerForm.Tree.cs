@@ -17,7 +17,7 @@ namespace ns27
 		/// whose title holds the filter text are listed; out of expert mode, only items listed
 		/// under a set key, and when key buttons are checked, only items under those keys.
 		/// </summary>
-		private void method_0()
+		private void PopulateTree()
 		{
 			ToolStripButton[] keyButtons = this.KeyButtons();
 			for (int key = 0; key < keyButtons.Length; key++)
@@ -75,7 +75,7 @@ namespace ns27
 		/// <summary>
 		/// The item action of the details view's rows: the row's item shows in the name box.
 		/// </summary>
-		private void method_7(Holding holding, DataModel model)
+		private void ShowItemName(Holding holding, DataModel model)
 		{
 			this.NameBox.Text = holding.string_0;
 		}

@@ -97,7 +97,7 @@ namespace ns27
 			DetailsView.SetSecondaryItems(secondaryModel);
 			DetailsView.SetViewMode(displayMode);
 			DetailsView.SetDisplayMode(editMode);
-			DetailsView.SetItemAction(new Action<Holding, DataModel>(method_7));
+			DetailsView.SetItemAction(new Action<Holding, DataModel>(ShowItemName));
 			// Collects the distinct ushort keys of every entry whose flag is set, across all five
 			// entry lists of every record in every pair; a key appearing many times is stored
 			// once, and an empty model leaves the list empty.
@@ -164,7 +164,7 @@ namespace ns27
 		{
 			// Persists the splitter position before the base handler runs, so it is saved even if
 			// a later handler cancels the close.
-			EditorUtilities.GetDisplaySettings().method_7(this.SplitContainer.SplitterDistance);
+			EditorUtilities.GetDisplaySettings().SetNavigatorSplitterDistance(this.SplitContainer.SplitterDistance);
 			base.OnClosing(e);
 		}
 
@@ -172,13 +172,13 @@ namespace ns27
 		{
 			// The tree is filled on first show rather than in the constructor, after the window
 			// handle and layout exist.
-			this.method_0();
+			this.PopulateTree();
 			base.OnShown(e);
 		}
 
 		internal void OnReloadRequested(object sender, EventArgs e)
 		{
-			this.method_0();
+			this.PopulateTree();
 		}
 
 		internal void SelectFilterText(object sender, EventArgs e)
@@ -190,7 +190,7 @@ namespace ns27
 
 		internal void OnRefreshRequested(object sender, EventArgs e)
 		{
-			this.method_0();
+			this.PopulateTree();
 		}
 
 		internal void OnNodeSelected(object sender, TreeViewEventArgs e)

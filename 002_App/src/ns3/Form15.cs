@@ -198,18 +198,18 @@ namespace ns3 {
                 DisplaySettings store = EditorUtilities.GetDisplaySettings();
                 string text = "table_" + this.Table.int_0;
                 DisplaySettings.WindowBounds layout = EditorUtilities.GetWindowBounds(text, store);
-                if (!layout.size_0.IsEmpty) {
-                    base.Size = layout.size_0;
+                if (!layout.size.IsEmpty) {
+                    base.Size = layout.size;
                 }
-                if (!layout.size_0.IsEmpty) {
-                    base.Location = layout.point_0;
+                if (!layout.size.IsEmpty) {
+                    base.Location = layout.location;
                 }
             }
             // The persisted view tuple is laid out as OnClosing writes it. Item1 is 1 for all, 2
             // for highlight and 3 for compare. Item2 is the value from GetChartHeight. Item3 is 2
             // for Z rotation and 3 for X rotation. Item4 and Item5 are the two chart rotations.
             // Only modes 2 and 3 restore the chart state.
-            Tuple<int, int, int, int, int> tuple = EditorUtilities.GetDisplaySettings().method_25(this.Table.int_0);
+            Tuple<int, int, int, int, int> tuple = EditorUtilities.GetDisplaySettings().GetTableView(this.Table.int_0);
             if (tuple.Item1 == 2 || tuple.Item1 == 3) {
                 if (tuple.Item1 == 2) {
                     this.ApplyViewHighlight(null, null);
@@ -256,11 +256,11 @@ namespace ns3 {
             // current bounds, so reopening restores the normal-size placement.
             Point location = ((base.WindowState == FormWindowState.Normal) ? this.Location : this.RestoreBounds.Location);
             Size size = ((base.WindowState == FormWindowState.Normal) ? this.Size : this.RestoreBounds.Size);
-            store.method_1(text, new DisplaySettings.WindowBounds(location, size));
+            store.SetWindowBounds(text, new DisplaySettings.WindowBounds(location, size));
             // "Show all" saves mode 1 with zeroed chart fields and returns early. The chart
             // rotation is not stored for this mode.
             if (this.ShowAllButton.Checked) {
-                EditorUtilities.GetDisplaySettings().method_26(this.Table.int_0, 1, 0, 0, 0, 0);
+                EditorUtilities.GetDisplaySettings().SetTableView(this.Table.int_0, 1, 0, 0, 0, 0);
                 return;
             }
             int num = 2;
@@ -270,10 +270,10 @@ namespace ns3 {
             // Z rotation saves marker 2 without angles. Every other case saves marker 3 with both
             // rotation angles, matching what OnLoad restores.
             if (this.RotateZButton.Checked) {
-                EditorUtilities.GetDisplaySettings().method_26(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 2, 0, 0);
+                EditorUtilities.GetDisplaySettings().SetTableView(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 2, 0, 0);
                 return;
             }
-            EditorUtilities.GetDisplaySettings().method_26(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 3, this.TableView.c1Chart3D_0.ChartArea.View.RotationX, this.TableView.c1Chart3D_0.ChartArea.View.RotationZ);
+            EditorUtilities.GetDisplaySettings().SetTableView(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 3, this.TableView.c1Chart3D_0.ChartArea.View.RotationX, this.TableView.c1Chart3D_0.ChartArea.View.RotationZ);
         }
 
 
@@ -286,10 +286,10 @@ namespace ns3 {
             // the default removes the stored entry instead of writing a copy of the default.
             if (this.Table.int_0 < 50000) {
                 if (location.Equals(this.defaultLocation)) {
-                    EditorUtilities.GetDisplaySettings().method_18(this.Table.int_0);
+                    EditorUtilities.GetDisplaySettings().RemoveTableUnit(this.Table.int_0);
                 }
                 else {
-                    EditorUtilities.GetDisplaySettings().method_17(this.Table.int_0, location);
+                    EditorUtilities.GetDisplaySettings().SetTableUnit(this.Table.int_0, location);
                 }
             }
             if (flag) {
@@ -327,7 +327,7 @@ namespace ns3 {
             // was persisted.
             if (!list.Contains(this.Table.int_0)) {
                 list.Add(this.Table.int_0);
-                EditorUtilities.GetDisplaySettings().method_27(list);
+                EditorUtilities.GetDisplaySettings().SetFavorites(list);
                 this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
                 this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
             }
@@ -338,7 +338,7 @@ namespace ns3 {
             IList<int> list = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings());
             if (list.Contains(this.Table.int_0)) {
                 list.Remove(this.Table.int_0);
-                EditorUtilities.GetDisplaySettings().method_27(list);
+                EditorUtilities.GetDisplaySettings().SetFavorites(list);
                 this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
                 this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
             }
@@ -740,10 +740,10 @@ namespace ns3 {
                 // Choosing the default row unit removes the stored override instead of saving the
                 // default. The grid is then rebuilt and refreshed.
                 if (unit.Equals(this.defaultRowAxis)) {
-                    EditorUtilities.GetDisplaySettings().method_21(this.Table.int_0);
+                    EditorUtilities.GetDisplaySettings().RemoveRowAxisUnit(this.Table.int_0);
                 }
                 else {
-                    EditorUtilities.GetDisplaySettings().method_20(this.Table.int_0, unit);
+                    EditorUtilities.GetDisplaySettings().SetRowAxisUnit(this.Table.int_0, unit);
                 }
                 this.method_0();
                 EditorUtilities.AutoSizeColumns(this.TableView);
@@ -757,10 +757,10 @@ namespace ns3 {
                 // Choosing the default column unit removes the stored override instead of saving
                 // the default.
                 if (unit.Equals(this.defaultColumnAxis)) {
-                    EditorUtilities.GetDisplaySettings().method_24(this.Table.int_0);
+                    EditorUtilities.GetDisplaySettings().RemoveColumnAxisUnit(this.Table.int_0);
                 }
                 else {
-                    EditorUtilities.GetDisplaySettings().method_23(this.Table.int_0, unit);
+                    EditorUtilities.GetDisplaySettings().SetColumnAxisUnit(this.Table.int_0, unit);
                 }
                 this.method_0();
                 EditorUtilities.AutoSizeColumns(this.TableView);

@@ -53,7 +53,7 @@ namespace ns30
 			}
 			ItemList<object> items = EditorUtilities.GetSliceItems(coefficientSource, model.class1015_0);
 			List<double> list = new List<double>();
-			foreach (object current in items.gparam_0)
+			foreach (object current in items.items)
 			{
 				ISeriesItem item = current as ISeriesItem;
 				if (item == null)
@@ -71,7 +71,7 @@ namespace ns30
 			{
 				// Every entry takes its unit from the first item, assuming all breakpoints use the
 				// same unit.
-				this.valueBox.Items.Add(current2.ToString("N" + num) + " " + (items.gparam_0[0] as ISeriesItem).imethod_1());
+				this.valueBox.Items.Add(current2.ToString("N" + num) + " " + (items.items[0] as ISeriesItem).imethod_1());
 			}
 			this.valueBox.SelectedIndex = 0;
 			// A named source other than the default takes priority; otherwise the plain string is

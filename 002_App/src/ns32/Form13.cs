@@ -242,7 +242,7 @@ namespace ns32
 			}
 			else
 			{
-				EditorUtilities.GetDisplaySettings().method_13(newUnits);
+				EditorUtilities.GetDisplaySettings().SetTorqueUnit(newUnits);
 			}
 			if (flag)
 			{

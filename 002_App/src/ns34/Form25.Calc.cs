@@ -26,7 +26,7 @@ namespace ns34
 			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow);
 			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(flow.string_0), 1);
 			CalcResult shown;
-			if (!EditorUtilities.GetDisplaySettings().method_16(ReferenceIds.EffectiveArea, out shown))
+			if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(ReferenceIds.EffectiveArea, out shown))
 			{
 				shown = defaultResult;
 			}

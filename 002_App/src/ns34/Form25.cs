@@ -180,11 +180,11 @@ namespace ns34
 			// removes the stored value instead of saving a copy of the default.
 			if (result.__n64bee2ee77db68a2dda1ab0f(defaultResult))
 			{
-				EditorUtilities.GetDisplaySettings().method_18(ReferenceIds.EffectiveArea);
+				EditorUtilities.GetDisplaySettings().RemoveTableUnit(ReferenceIds.EffectiveArea);
 			}
 			else
 			{
-				EditorUtilities.GetDisplaySettings().method_17(ReferenceIds.EffectiveArea, result);
+				EditorUtilities.GetDisplaySettings().SetTableUnit(ReferenceIds.EffectiveArea, result);
 			}
 			// A different axis rebuilds the table and discards pending edits. The warning is shown
 			// only when edits existed.

@@ -10,7 +10,7 @@ namespace ns35
 		/// undo stack as a group of its own; previous is the value recorded (NaN: the value
 		/// before the write).
 		/// </summary>
-		internal void method_0(int index, double value, bool record, double previous)
+		internal void WriteValue(int index, double value, bool record, double previous)
 		{
 			if (record)
 			{

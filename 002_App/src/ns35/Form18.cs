@@ -243,7 +243,7 @@ namespace ns35
 			}
 			foreach (UndoEntry current in this.undoStack[this.undoStack.Count - 1].Item2)
 			{
-				this.method_0(current.Row, current.Value, false, double.NaN);
+				this.WriteValue(current.Row, current.Value, false, double.NaN);
 			}
 			this.undoStack.RemoveAt(this.undoStack.Count - 1);
 			this.undoButton.Enabled = this.undoStack.Count != 0;
@@ -455,7 +455,7 @@ namespace ns35
 				this.isDragging = false;
 				// The dragged value is committed once, on release, with the record flag set, so a
 				// whole drag is one undo step.
-				this.method_0(this.dragCell.Y, this.dragValue, true, double.NaN);
+				this.WriteValue(this.dragCell.Y, this.dragValue, true, double.NaN);
 				this.dragCell = new Point(-1, -1);
 				EditorUtilities.RefreshSeriesEditor(this);
 				this.grid.Update();

@@ -7,7 +7,7 @@ namespace ns37
 	/// </summary>
 	internal sealed partial class ColumnInfo
 	{
-		internal int int_0;
+		internal int ItemId;
 
 		internal ushort ushort_0;
 

@@ -261,11 +261,11 @@ namespace ns39
             {
                 if (Selection.__n64bee2ee77db68a2dda1ab0f(DefaultSelection))
                 {
-                    EditorUtilities.GetDisplaySettings().method_18(item.int_0);
+                    EditorUtilities.GetDisplaySettings().RemoveTableUnit(item.int_0);
                 }
                 else
                 {
-                    EditorUtilities.GetDisplaySettings().method_17(item.int_0, Selection);
+                    EditorUtilities.GetDisplaySettings().SetTableUnit(item.int_0, Selection);
                 }
             }
             UpdateValueDisplay(true);

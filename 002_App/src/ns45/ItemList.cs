@@ -5,11 +5,11 @@ namespace ns45
 	/// </summary>
 	internal sealed class ItemList<T>
 	{
-		internal readonly T[] gparam_0;
+		internal readonly T[] items;
 
 		public ItemList(T[] items)
 		{
-			this.gparam_0 = items;
+			this.items = items;
 		}
 	}
 }

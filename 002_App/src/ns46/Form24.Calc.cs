@@ -18,7 +18,7 @@ namespace ns46
 			DataSource torque = EditorUtilities.FindTable(dataModel, entry.int_0);
 			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(torque.string_0), 1);
 			CalcResult shown;
-			if (!EditorUtilities.GetDisplaySettings().method_16(entry.int_0, out shown))
+			if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(entry.int_0, out shown))
 			{
 				shown = defaultResult;
 			}

@@ -204,11 +204,11 @@ namespace ns46
 				// the default.
 				if (result.__n64bee2ee77db68a2dda1ab0f(defaultResult))
 				{
-					EditorUtilities.GetDisplaySettings().method_18(entry.int_0);
+					EditorUtilities.GetDisplaySettings().RemoveTableUnit(entry.int_0);
 				}
 				else
 				{
-					EditorUtilities.GetDisplaySettings().method_17(entry.int_0, result);
+					EditorUtilities.GetDisplaySettings().SetTableUnit(entry.int_0, result);
 				}
 			}
 			// Switching to another axis rebuilds the table and discards pending edits. The warning

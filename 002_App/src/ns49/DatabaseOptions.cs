@@ -98,7 +98,7 @@ namespace ns49
 				writer.Write((ushort)items.ilist_4.Count);
 				foreach (ColumnInfo column in items.ilist_4)
 				{
-					WriteCommon(writer, column.int_0, column.ushort_0, column.bool_0, column.Title, column.Category);
+					WriteCommon(writer, column.ItemId, column.ushort_0, column.bool_0, column.Title, column.Category);
 					writer.Write(column.OperatingSystem);
 				}
 			}
@@ -250,7 +250,7 @@ namespace ns49
 					for (int i = 0; i < count; i++)
 					{
 						ColumnInfo column = new ColumnInfo();
-						ReadCommon(reader, out column.int_0, out column.ushort_0, out column.bool_0, out column.Title, out column.Category);
+						ReadCommon(reader, out column.ItemId, out column.ushort_0, out column.bool_0, out column.Title, out column.Category);
 						column.OperatingSystem = reader.ReadString();
 						record.ilist_4.Add(column);
 					}

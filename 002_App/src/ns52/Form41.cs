@@ -196,7 +196,7 @@ namespace ns52
         protected override void RefreshControllers()
         {
             SessionLauncher launcher = new SessionLauncher(this.mADL, this.hyper);
-            launcher.method_6(this.selectedControllers, null);
+            launcher.LogControllers(this.selectedControllers, null);
             ModelOption option = new ModelOption(this.selectedControllers);
             SoftwareVersion version = new SoftwareVersion(EditorUtilities.GetVehicleVin(this.selectedControllers));
             // Module identifiers in this list skip the model prompt even when the version
@@ -213,7 +213,7 @@ namespace ns52
             // The model prompt is shown only for a version that satisfies method_0 or ends in
             // "SCT!". Choosing a non-empty name replaces both the version and the option name.
             // Cancelling, or an empty name, keeps the values that were read.
-            if (version.method_0() || version.ToString().EndsWith("SCT!"))
+            if (version.IsMalformed() || version.ToString().EndsWith("SCT!"))
             {
                 if (!flag)
                 {
@@ -239,7 +239,7 @@ namespace ns52
             // The chosen or read option is merged into the stored model list before the base
             // refresh runs. The status label shows the possibly replaced version.
             EditorUtilities.smethod_47().method_1(ModelListBuilder.smethod_0(EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47()), option));
-            this.statusLabel.Text = version.method_3();
+            this.statusLabel.Text = version.GetDescription();
             base.RefreshControllers();
         }
 

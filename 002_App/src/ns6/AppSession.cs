@@ -13,7 +13,7 @@ namespace ns6
 		/// <summary>
 		/// The folder the program keeps its own data in (archive of controllers read, reports).
 		/// </summary>
-		internal static string string_1 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Editor");
+		internal static string DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Editor");
 
 		/// <summary>
 		/// The licences the session holds: none (no interface in this build holds any, and nothing
@@ -24,7 +24,7 @@ namespace ns6
 		/// <summary>
 		/// The converter host exports go through (here its stand-in, stubs/Outside).
 		/// </summary>
-		internal static IConverterHost class888_0 = new Stubs.ConverterHost();
+		internal static IConverterHost ConverterHost = new Stubs.ConverterHost();
 
 		/// <summary>
 		/// The licence web service (here its stand-in, stubs/Outside, which refuses every request).
@@ -34,6 +34,6 @@ namespace ns6
 		/// <summary>
 		/// The link to the vehicle interface (here over its stand-in, stubs/Outside).
 		/// </summary>
-		internal static ConnectionWrapper class1067_0 = new ConnectionWrapper(new Stubs.VehicleInterface());
+		internal static ConnectionWrapper VehicleConnection = new ConnectionWrapper(new Stubs.VehicleInterface());
 	}
 }

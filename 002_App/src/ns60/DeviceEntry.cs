@@ -24,7 +24,7 @@ namespace ns60
 			this.string_0 = vin;
 			this.string_1 = serial;
 			this.string_2 = operatingSystem;
-			this.bool_0 = !new SoftwareVersion(vin).method_0() && !string.IsNullOrEmpty(operatingSystem);
+			this.bool_0 = !new SoftwareVersion(vin).IsMalformed() && !string.IsNullOrEmpty(operatingSystem);
 		}
 	}
 }

@@ -342,7 +342,7 @@ namespace ns60
 				DisplaySettings settings = GetDisplaySettings();
 				settings.definitionFiles.Remove(path);
 				settings.definitionFiles.Insert(0, path);
-				settings.method_0();
+				settings.Save();
 			}
 			UpdateDefinitionMenus(form);
 		}

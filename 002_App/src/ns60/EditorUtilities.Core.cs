@@ -109,7 +109,7 @@ namespace ns60
 				}
 				foreach (ColumnInfo column in record.ilist_4)
 				{
-					if (column.int_0 == id)
+					if (column.ItemId == id)
 					{
 						return true;
 					}

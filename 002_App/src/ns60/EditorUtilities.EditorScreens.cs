@@ -96,12 +96,12 @@ namespace ns60
 
 		internal static int GetCalibrationDetailsTab(ns3.DisplaySettings settings)
 		{
-			return settings.int_1;
+			return settings.calibrationDetailsTab;
 		}
 
 		internal static int GetTuneHistoryTab(ns3.DisplaySettings settings)
 		{
-			return settings.int_2;
+			return settings.tuneHistoryTab;
 		}
 
 		internal static void InitializeHoldingControl(ns20.HoldingControl control)
@@ -378,7 +378,7 @@ namespace ns60
 			{
 				foreach (ns37.ColumnInfo column in record.ilist_4)
 				{
-					if (column.int_0 == itemId)
+					if (column.ItemId == itemId)
 					{
 						return column;
 					}
@@ -461,19 +461,19 @@ namespace ns60
 		internal static void AddToFavorites(ns26.ItemControl control)
 		{
 			ns3.DisplaySettings settings = GetDisplaySettings();
-			if (!settings.list_1.Contains(control.item.int_0))
+			if (!settings.favorites.Contains(control.item.int_0))
 			{
-				settings.list_1.Add(control.item.int_0);
-				settings.method_0();
+				settings.favorites.Add(control.item.int_0);
+				settings.Save();
 			}
 		}
 
 		internal static void RemoveFromFavorites(ns26.ItemControl control)
 		{
 			ns3.DisplaySettings settings = GetDisplaySettings();
-			if (settings.list_1.Remove(control.item.int_0))
+			if (settings.favorites.Remove(control.item.int_0))
 			{
-				settings.method_0();
+				settings.Save();
 			}
 		}
 
@@ -482,7 +482,7 @@ namespace ns60
 		/// </summary>
 		internal static bool IsFavorite(ns26.ItemControl control)
 		{
-			return GetDisplaySettings().list_1.Contains(control.item.int_0);
+			return GetDisplaySettings().favorites.Contains(control.item.int_0);
 		}
 
 		private static Label NewRowTitle(Control control, int width)
@@ -989,7 +989,7 @@ namespace ns60
 				}
 				foreach (ns37.ColumnInfo entry in record.ilist_4)
 				{
-					if (entry.int_0 == itemId)
+					if (entry.ItemId == itemId)
 					{
 						key = entry.ushort_0;
 						set = entry.bool_0;

@@ -399,9 +399,9 @@ namespace ns60
 			form.Text = "Navigator";
 			form.ClientSize = new Size(720, 480);
 			form.ShowIcon = false;
-			if (GetDisplaySettings().int_3 > 0)
+			if (GetDisplaySettings().navigatorSplitterDistance > 0)
 			{
-				form.SplitContainer.SplitterDistance = GetDisplaySettings().int_3;
+				form.SplitContainer.SplitterDistance = GetDisplaySettings().navigatorSplitterDistance;
 			}
 			else
 			{

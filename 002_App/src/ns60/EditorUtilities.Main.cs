@@ -360,11 +360,11 @@ namespace ns60
 			App.Annotations.Form21 pages = new App.Annotations.Form21(form.currentTune, GetDisplayMode(GetDisplaySettings()), GetComparisonMode(form), form.comparisonTune);
 			pages.MdiParent = form;
 			DisplaySettings.WindowBounds bounds = GetWindowBounds("parameterGroup", GetDisplaySettings());
-			if (!bounds.size_0.IsEmpty)
+			if (!bounds.size.IsEmpty)
 			{
-				pages.Size = bounds.size_0;
+				pages.Size = bounds.size;
 				pages.StartPosition = FormStartPosition.Manual;
-				pages.Location = bounds.point_0;
+				pages.Location = bounds.location;
 			}
 			ns0.MainForm.ParameterGroupsClosing closing = new ns0.MainForm.ParameterGroupsClosing();
 			closing.parameterGroupsForm = pages;
@@ -424,7 +424,7 @@ namespace ns60
 		{
 			if (mode != DisplaySettings.DisplayMode.const_0)
 			{
-				GetDisplaySettings().method_14(mode);
+				GetDisplaySettings().SetDisplayMode(mode);
 			}
 			UpdateStartupModeItems(form);
 		}

@@ -327,7 +327,7 @@ namespace ns60
 		{
 			foreach (ModuleDescriptor controller in controllers)
 			{
-				if (!new SoftwareVersion(controller.string_0).method_0())
+				if (!new SoftwareVersion(controller.string_0).IsMalformed())
 				{
 					return controller.string_0;
 				}
@@ -817,12 +817,12 @@ namespace ns60
 		/// </summary>
 		internal static bool IsMalformedVin(SoftwareVersion version)
 		{
-			return version.method_0();
+			return version.IsMalformed();
 		}
 
 		internal static bool HasValidCheckDigit(SoftwareVersion version)
 		{
-			return version.method_4();
+			return version.HasValidCheckDigit();
 		}
 
 		internal static void InitializeChangeVinForm(App.Markers.Form12 form)
@@ -868,7 +868,7 @@ namespace ns60
 		/// </summary>
 		internal static string CalibrationFolder()
 		{
-			return System.IO.Path.Combine(ns6.AppSession.string_1, "Calibrations");
+			return System.IO.Path.Combine(ns6.AppSession.DataFolder, "Calibrations");
 		}
 
 		/// <summary>

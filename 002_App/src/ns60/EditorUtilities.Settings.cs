@@ -15,7 +15,7 @@ namespace ns60
 
 		internal static DisplaySettings GetDisplaySettings()
 		{
-			return displaySettings ?? (displaySettings = DisplaySettings.smethod_0(DisplaySettings.string_0));
+			return displaySettings ?? (displaySettings = DisplaySettings.Load(DisplaySettings.filePath));
 		}
 
 		/// <summary>
@@ -24,7 +24,7 @@ namespace ns60
 		internal static DisplaySettings.WindowBounds GetWindowBounds(string key, DisplaySettings settings)
 		{
 			DisplaySettings.WindowBounds bounds;
-			return settings.dictionary_0.TryGetValue(key, out bounds) ? bounds : default(DisplaySettings.WindowBounds);
+			return settings.windowPlacements.TryGetValue(key, out bounds) ? bounds : default(DisplaySettings.WindowBounds);
 		}
 
 		/// <summary>
@@ -49,12 +49,12 @@ namespace ns60
 
 		internal static List<string> GetRecentFiles(DisplaySettings settings)
 		{
-			return settings.list_0;
+			return settings.recentFiles;
 		}
 
 		internal static int GetStartupFlags(DisplaySettings settings)
 		{
-			return settings.int_0;
+			return settings.startupFlags;
 		}
 
 		internal static bool GetFlagSetting(DisplaySettings settings)
@@ -64,12 +64,12 @@ namespace ns60
 
 		internal static bool GetKeepRecentFiles(DisplaySettings settings)
 		{
-			return settings.bool_1;
+			return settings.keepRecentFiles;
 		}
 
 		internal static bool GetReopenLastFile(DisplaySettings settings)
 		{
-			return settings.bool_2;
+			return settings.reopenLastFile;
 		}
 	}
 }

@@ -899,7 +899,7 @@ namespace ns60
 			double[] breakpoints = null;
 			for (int k = 0; k < 3; k++)
 			{
-				DataSource table = FindTable(model, Class34.int_0[(int)kind][k]);
+				DataSource table = FindTable(model, Class34.coefficientTableIds[(int)kind][k]);
 				breakpoints = table.double_2;
 				coefficients[k] = new double[table.int_1];
 				for (int b = 0; b < table.int_1; b++)
@@ -928,11 +928,11 @@ namespace ns60
 		internal static void ShowVirtualVe(Form8 form)
 		{
 			DisplaySettings settings = GetDisplaySettings();
-			List<decimal> pressureAxis = settings.list_4.Count != 0 ? settings.list_4 : Enumerable.Range(1, 10).Select(i => (decimal)(i * 10)).ToList();
-			List<decimal> rpmAxis = settings.list_3.Count != 0 ? settings.list_3 : Enumerable.Range(1, 16).Select(i => (decimal)(i * 400)).ToList();
+			List<decimal> pressureAxis = settings.vePressureAxis.Count != 0 ? settings.vePressureAxis : Enumerable.Range(1, 10).Select(i => (decimal)(i * 10)).ToList();
+			List<decimal> rpmAxis = settings.veRpmAxis.Count != 0 ? settings.veRpmAxis : Enumerable.Range(1, 16).Select(i => (decimal)(i * 400)).ToList();
 			double[] pressures = pressureAxis.Select(v => (double)v).ToArray();
 			double[] rpms = rpmAxis.Select(v => (double)v).ToArray();
-			ConfigurationKind kind = ConfigurationNameFormatter.smethod_1(form.ConfigurationBox.SelectedItem.ToString());
+			ConfigurationKind kind = ConfigurationNameFormatter.Parse(form.ConfigurationBox.SelectedItem.ToString());
 			double[,] ve = CalculateVirtualVe(form.Project, kind, pressures, rpms);
 			IAxisValue percent = GetUnitBySymbol("%");
 			object[,] cells = new object[pressures.Length, rpms.Length];
@@ -946,7 +946,7 @@ namespace ns60
 			object[] rows = pressures.Select(p => (object)new Amount(p, Frequency.class878_1)).ToArray();
 			object[] columns = rpms.Select(r => (object)new Amount(r, GetUnitBySymbol("rpm"))).ToArray();
 			form.TableControl.Table = new Class1012(rows, columns, cells, percent);
-			form.StatusLabel.Text = ConfigurationNameFormatter.smethod_0(kind);
+			form.StatusLabel.Text = ConfigurationNameFormatter.GetName(kind);
 			AutoSizeColumns(form.TableControl);
 			RedrawChart(form.TableControl);
 		}
@@ -982,7 +982,7 @@ namespace ns60
 		/// </summary>
 		internal static bool HasVirtualVeTables(DataModel model)
 		{
-			return new Class34(model).ilist_0.Count != 0;
+			return new Class34(model).configurations.Count != 0;
 		}
 
 		/// <summary>
@@ -990,9 +990,9 @@ namespace ns60
 		/// </summary>
 		internal static void UndoVirtualVeChanges(DataModel model)
 		{
-			foreach (ConfigurationKind kind in new Class34(model).ilist_0)
+			foreach (ConfigurationKind kind in new Class34(model).configurations)
 			{
-				foreach (int id in Class34.int_0[(int)kind])
+				foreach (int id in Class34.coefficientTableIds[(int)kind])
 				{
 					UndoTableChanges(model, FindTable(model, id));
 				}
@@ -1488,7 +1488,7 @@ namespace ns60
 		internal static void ResetVirtualTorqueUnit(DisplaySettings settings)
 		{
 			settings.calcResult_0 = null;
-			settings.method_0();
+			settings.Save();
 		}
 
 		/// <summary>

@@ -118,7 +118,7 @@ namespace ns60
 		/// </summary>
 		internal static IList<int> GetFavorites(DisplaySettings settings)
 		{
-			return new List<int>(settings.list_1);
+			return new List<int>(settings.favorites);
 		}
 
 		/// <summary>

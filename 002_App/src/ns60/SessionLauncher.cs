@@ -19,7 +19,7 @@ namespace ns60
 			this.host = host;
 		}
 
-		internal void method_6(ModuleSet controllers, string note)
+		internal void LogControllers(ModuleSet controllers, string note)
 		{
 			if (this.host == null)
 			{

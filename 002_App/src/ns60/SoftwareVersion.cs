@@ -19,7 +19,7 @@ namespace ns60
 		/// True when the VIN is not a complete one (17 characters, letters and digits without I,
 		/// O and Q), so the user should be asked for it.
 		/// </summary>
-		internal bool method_0()
+		internal bool IsMalformed()
 		{
 			if (this.vin.Length != 17)
 			{
@@ -39,7 +39,7 @@ namespace ns60
 		/// True when the VIN carries no check digit (made outside North America: its first
 		/// character is not 1 to 5).
 		/// </summary>
-		internal bool method_1()
+		internal bool LacksCheckDigit()
 		{
 			return this.vin.Length == 0 || this.vin[0] < '1' || this.vin[0] > '5';
 		}
@@ -48,9 +48,9 @@ namespace ns60
 		/// True when the ninth character is the VIN's check digit: the characters' values (letters
 		/// by the standard table) times their position weights, modulo 11, 10 written X.
 		/// </summary>
-		internal bool method_4()
+		internal bool HasValidCheckDigit()
 		{
-			if (this.method_0())
+			if (this.IsMalformed())
 			{
 				return false;
 			}
@@ -69,9 +69,9 @@ namespace ns60
 		}
 
 		/// <summary>The model year, or 0 when the VIN doesn't tell.</summary>
-		internal int method_2()
+		internal int GetModelYear()
 		{
-			if (this.method_0())
+			if (this.IsMalformed())
 			{
 				return 0;
 			}
@@ -80,9 +80,9 @@ namespace ns60
 		}
 
 		/// <summary>A short description for the user.</summary>
-		internal string method_3()
+		internal string GetDescription()
 		{
-			int year = this.method_2();
+			int year = this.GetModelYear();
 			return year == 0 ? "Unknown vehicle" : "Model year " + year;
 		}
 

@@ -222,7 +222,7 @@ namespace ns61
 		protected override void SaveState()
 		{
 			SessionLauncher session = new SessionLauncher(this.mADL, this.hyper);
-			session.method_6(this.selectedControllers, null);
+			session.LogControllers(this.selectedControllers, null);
 			ModelOption next = new ModelOption(this.selectedControllers);
 			EditorUtilities.smethod_47().method_1(ModelListBuilder.smethod_0(EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47()), next));
 			base.SaveState();

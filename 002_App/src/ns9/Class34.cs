@@ -14,21 +14,21 @@ namespace ns9
 		/// The coefficient tables of each configuration (by ConfigurationKind): VE = c0 + c1 p +
 		/// c2 p², p the manifold pressure in kPa, each c a table over rpm (one column).
 		/// </summary>
-		internal static readonly int[][] int_0 = new int[][]
+		internal static readonly int[][] coefficientTableIds = new int[][]
 		{
 			new int[] { 2400, 2401, 2402 },
 			new int[] { 2410, 2411, 2412 }
 		};
 
-		internal readonly IList<ConfigurationKind> ilist_0 = new List<ConfigurationKind>();
+		internal readonly IList<ConfigurationKind> configurations = new List<ConfigurationKind>();
 
 		public Class34(DataModel model)
 		{
-			for (int kind = 0; kind < int_0.Length; kind++)
+			for (int kind = 0; kind < coefficientTableIds.Length; kind++)
 			{
-				if (EditorUtilities.HasTable(int_0[kind][0], model) && EditorUtilities.HasTable(int_0[kind][1], model) && EditorUtilities.HasTable(int_0[kind][2], model))
+				if (EditorUtilities.HasTable(coefficientTableIds[kind][0], model) && EditorUtilities.HasTable(coefficientTableIds[kind][1], model) && EditorUtilities.HasTable(coefficientTableIds[kind][2], model))
 				{
-					this.ilist_0.Add((ConfigurationKind)kind);
+					this.configurations.Add((ConfigurationKind)kind);
 				}
 			}
 		}
@@ -51,12 +51,12 @@ namespace ns9
 	{
 		private static readonly string[] names = { "All cylinders", "Cylinders deactivated" };
 
-		internal static string smethod_0(ConfigurationKind kind)
+		internal static string GetName(ConfigurationKind kind)
 		{
 			return names[(int)kind];
 		}
 
-		internal static ConfigurationKind smethod_1(string name)
+		internal static ConfigurationKind Parse(string name)
 		{
 			return (ConfigurationKind)System.Array.IndexOf(names, name);
 		}

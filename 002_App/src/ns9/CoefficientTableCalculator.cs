@@ -26,18 +26,18 @@ namespace ns9
 		/// False when nothing was written: no cell changed, the model lacks the configuration's
 		/// tables, or the table has fewer than three rows to fit.
 		/// </summary>
-		internal bool method_0(ConfigurationKind kind, Calculation<double, int> values, bool[,] changed)
+		internal bool WriteCoefficients(ConfigurationKind kind, Calculation<double, int> values, bool[,] changed)
 		{
 			int rows = values.gparam_0.GetLength(0);
 			int columns = values.gparam_0.GetLength(1);
-			if (rows < 3 || (int)kind < 0 || !new Class34(this.model).ilist_0.Contains(kind))
+			if (rows < 3 || (int)kind < 0 || !new Class34(this.model).configurations.Contains(kind))
 			{
 				return false;
 			}
 			DataSource[] tables = new DataSource[3];
 			for (int k = 0; k < 3; k++)
 			{
-				tables[k] = EditorUtilities.FindTable(this.model, Class34.int_0[(int)kind][k]);
+				tables[k] = EditorUtilities.FindTable(this.model, Class34.coefficientTableIds[(int)kind][k]);
 			}
 			double[] rpms = Array.ConvertAll(values.class1013_1.gparam_0, v => (double)v);
 			double[] pressures = Array.ConvertAll(values.class1013_0.gparam_0, v => (double)v);
@@ -61,7 +61,7 @@ namespace ns9
 					}
 					column[i] = EditorUtilities.Interpolate(rpms, row, breakpoints[b]);
 				}
-				double[] c = smethod_0(pressures, column);
+				double[] c = FitQuadratic(pressures, column);
 				for (int k = 0; k < 3; k++)
 				{
 					tables[k].method_1(this.model.class1015_0, b, 0, c[k]);
@@ -98,7 +98,7 @@ namespace ns9
 		/// The least-squares quadratic through the points: c0, c1, c2 of c0 + c1 x + c2 x²
 		/// (normal equations solved by Cramer's rule).
 		/// </summary>
-		internal static double[] smethod_0(double[] x, double[] y)
+		internal static double[] FitQuadratic(double[] x, double[] y)
 		{
 			double[] s = new double[5];
 			double[] t = new double[3];

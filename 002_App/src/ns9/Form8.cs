@@ -26,9 +26,9 @@ namespace ns9
             Cursor.Current = Cursors.WaitCursor;
             Project = project;
             TableControl.axesAreSeries = true;
-            foreach (ConfigurationKind kind in new Class34(project).ilist_0)
+            foreach (ConfigurationKind kind in new Class34(project).configurations)
             {
-                ConfigurationBox.Items.Add(ConfigurationNameFormatter.smethod_0(kind));
+                ConfigurationBox.Items.Add(ConfigurationNameFormatter.GetName(kind));
             }
             ConfigurationBox.SelectedIndex = 0;
             EditorUtilities.ShowVirtualVe(this);
@@ -281,7 +281,7 @@ namespace ns9
         {
             Calculation<double, int> values = TableControl.ToCalculation<double, int>();
             bool[,] changedCells = TableControl.GetChangedCells();
-            if(new CoefficientTableCalculator(Project).method_0(ConfigurationNameFormatter.smethod_1(ConfigurationBox.SelectedItem.ToString()), values, changedCells))
+            if(new CoefficientTableCalculator(Project).WriteCoefficients(ConfigurationNameFormatter.Parse(ConfigurationBox.SelectedItem.ToString()), values, changedCells))
             {
                 EditorUtilities.ClearUndoHistory(TableControl);
                 SaveButton.Enabled = false;
@@ -348,11 +348,11 @@ namespace ns9
                 {
                     if(TableControl.GetRowAxisUnitSymbol().Contains("kPa"))
                     {
-                        EditorUtilities.GetDisplaySettings().method_11(EditorUtilities.GetEnteredValues(form));
+                        EditorUtilities.GetDisplaySettings().SetVePressureAxis(EditorUtilities.GetEnteredValues(form));
                     }
                     else
                     {
-                        EditorUtilities.GetDisplaySettings().method_12(EditorUtilities.GetEnteredValues(form));
+                        EditorUtilities.GetDisplaySettings().SetVeRatioAxis(EditorUtilities.GetEnteredValues(form));
                     }
                     EditorUtilities.ShowVirtualVe(this);
                 }
@@ -392,7 +392,7 @@ namespace ns9
                 EditorUtilities.AddValueListPreset(presets, "", form);
                 if(form.ShowDialog(this) == DialogResult.OK)
                 {
-                    EditorUtilities.GetDisplaySettings().method_10(EditorUtilities.GetEnteredValues(form));
+                    EditorUtilities.GetDisplaySettings().SetVeRpmAxis(EditorUtilities.GetEnteredValues(form));
                     EditorUtilities.ShowVirtualVe(this);
                 }
             }

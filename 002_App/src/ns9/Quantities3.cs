@@ -8,9 +8,9 @@ namespace ns9
 	/// </summary>
 	internal readonly struct Percentage
 	{
-		internal static readonly Convention<Percentage> class878_0 = new Convention<Percentage>("Fraction", "", 1.0, 0.0);
+		internal static readonly Convention<Percentage> Fraction = new Convention<Percentage>("Fraction", "", 1.0, 0.0);
 
-		internal static readonly Convention<Percentage> class878_1 = new Convention<Percentage>("Percent", "%", 0.01, 0.0);
+		internal static readonly Convention<Percentage> Percent = new Convention<Percentage>("Percent", "%", 0.01, 0.0);
 	}
 
 	/// <summary>
@@ -19,6 +19,6 @@ namespace ns9
 	/// </summary>
 	internal readonly struct Duration
 	{
-		internal static readonly Convention<Duration> class878_4 = new Convention<Duration>("Litres", "L", 1.0, 0.0);
+		internal static readonly Convention<Duration> Litres = new Convention<Duration>("Litres", "L", 1.0, 0.0);
 	}
 }

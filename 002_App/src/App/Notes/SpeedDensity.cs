@@ -115,7 +115,7 @@ namespace App.Notes
 				for (int i = 0; i < rows.Length; i++)
 				{
 					double value = EditorUtilities.Interpolate(table.double_2, ve, pressures[i]);
-					cells[i, j] = new Amount(smethod_1(value, multiplier.imethod_4(Percentage.class878_0), displacement.imethod_4(Duration.class878_4), table.double_3[j], pressures[i]), Struct148.GramsPerSecond);
+					cells[i, j] = new Amount(smethod_1(value, multiplier.imethod_4(Percentage.Fraction), displacement.imethod_4(Duration.Litres), table.double_3[j], pressures[i]), Struct148.GramsPerSecond);
 				}
 			}
 			return new Calculation<Amount, Amount>(rows, columns, cells);
@@ -131,8 +131,8 @@ namespace App.Notes
 		{
 			DataSource table = EditorUtilities.FindTable(model, option.int_0);
 			double[] pressures = Array.ConvertAll(airflow.class1013_0.gparam_0, a => a.imethod_2(Frequency.class878_1));
-			double share = multiplier.imethod_4(Percentage.class878_0);
-			double litres = displacement.imethod_4(Duration.class878_4);
+			double share = multiplier.imethod_4(Percentage.Fraction);
+			double litres = displacement.imethod_4(Duration.Litres);
 			double[,] ve = EditorUtilities.ReadTableValues(model, table);
 			for (int j = 0; j < table.int_2; j++)
 			{

@@ -150,7 +150,7 @@ namespace App.Notes
 			CalcResult calcResult;
 			// A saved frequency convention overrides the default one; it must be known before any
 			// frequency input is formatted below.
-			if (EditorUtilities.GetDisplaySettings().method_16(ColumnKeys.int_2, out calcResult))
+			if (EditorUtilities.GetDisplaySettings().TryGetTableUnit(ColumnKeys.int_2, out calcResult))
 			{
 				this.frequencyConvention = (Convention<Frequency>)calcResult.method_0();
 			}
@@ -162,8 +162,8 @@ namespace App.Notes
 			Amount storedPercentage = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.int_1), null, false);
 			// The stored value is taken as a plain fraction and shown in the other percentage unit
 			// in the box.
-			Amount percentage = new Amount(storedPercentage.imethod_0(), Percentage.class878_0);
-			this.PercentageBox.Text = percentage.imethod_2(Percentage.class878_1).ToString(CultureInfo.CurrentCulture);
+			Amount percentage = new Amount(storedPercentage.imethod_0(), Percentage.Fraction);
+			this.PercentageBox.Text = percentage.imethod_2(Percentage.Percent).ToString(CultureInfo.CurrentCulture);
 			// Fixed defaults of 5 or 15 for the two known conventions; any other convention gets 5
 			// in the default convention converted across.
 			if (this.frequencyConvention == Frequency.class878_3)
@@ -252,8 +252,8 @@ namespace App.Notes
 			{
 				frequency = new Measurement<Frequency>(double.Parse(this.FrequencyBox.Text), this.frequencyConvention);
 				value = new Measurement<Frequency>(double.Parse(this.ValueBox.Text), this.frequencyConvention);
-				percentage = new Measurement<Percentage>(double.Parse(this.PercentageBox.Text), Percentage.class878_1);
-				duration = new Measurement<Duration>(double.Parse(this.DurationBox.Text), Duration.class878_4);
+				percentage = new Measurement<Percentage>(double.Parse(this.PercentageBox.Text), Percentage.Percent);
+				duration = new Measurement<Duration>(double.Parse(this.DurationBox.Text), Duration.Litres);
 				rate = new Measurement<Frequency>(double.Parse(this.RateBox.Text), this.frequencyConvention);
 			}
 			catch
@@ -469,8 +469,8 @@ namespace App.Notes
 			Measurement<Duration> duration;
 			try
 			{
-				percentage = new Measurement<Percentage>(double.Parse(this.PercentageBox.Text), Percentage.class878_1);
-				duration = new Measurement<Duration>(double.Parse(this.DurationBox.Text), Duration.class878_4);
+				percentage = new Measurement<Percentage>(double.Parse(this.PercentageBox.Text), Percentage.Percent);
+				duration = new Measurement<Duration>(double.Parse(this.DurationBox.Text), Duration.Litres);
 				rate = new Measurement<Frequency>(double.Parse(this.RateBox.Text), this.frequencyConvention);
 			}
 			catch

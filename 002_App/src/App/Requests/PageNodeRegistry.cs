@@ -52,7 +52,7 @@ namespace App.Requests
 				}
 				foreach (ColumnInfo column in record.ilist_4)
 				{
-					Add(items, seen, column.int_0, column.Title, Holding.ListItemKind.Command, column.Category);
+					Add(items, seen, column.ItemId, column.Title, Holding.ListItemKind.Command, column.Category);
 				}
 			}
 			return items;
