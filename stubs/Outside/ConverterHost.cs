@@ -43,11 +43,11 @@ namespace Stubs
 				MemoryStream bytes = new MemoryStream();
 				foreach (ModuleEntry entry in device.ilist_0)
 				{
-					bytes.Write(entry.byte_0, 0, entry.byte_0.Length);
+					bytes.Write(entry.data, 0, entry.data.Length);
 				}
 				fields[(ResponseKey)(1797512700 + i)] = bytes.ToArray();
 				fields[(ResponseKey)(1599724900 + i)] = Path.GetFileNameWithoutExtension(name) + (i == 0 ? string.Empty : " " + i) + ".bin";
-				fields[(ResponseKey)(1614281400 + i)] = device.ilist_0.Count == 0 ? 0 : (int)device.ilist_0[0].uint_0;
+				fields[(ResponseKey)(1614281400 + i)] = device.ilist_0.Count == 0 ? 0 : (int)device.ilist_0[0].address;
 				progress.Report(Tuple.Create((i + 1) * 100 / outcome.gparam_0.ilist_0.Count, "Converting"));
 			}
 			return Task.FromResult(new DownloadResult(ResultStatus.const_1, fields));

@@ -75,7 +75,7 @@ namespace Stubs
 					{
 						return null;
 					}
-					copy.Add(new ModuleEntry(held.Value[i].uint_0, (byte[])held.Value[i].byte_0.Clone()));
+					copy.Add(new ModuleEntry(held.Value[i].address, (byte[])held.Value[i].data.Clone()));
 					progress((i + 1) * 100 / held.Value.Count);
 				}
 				return copy;
@@ -98,7 +98,7 @@ namespace Stubs
 					{
 						return false;
 					}
-					written.Add(new ModuleEntry(segments[i].uint_0, (byte[])segments[i].byte_0.Clone()));
+					written.Add(new ModuleEntry(segments[i].address, (byte[])segments[i].data.Clone()));
 				}
 				progress.Process(new ProgressInfo(ProgressInfo.ProgressKind.Committing, 100, "Committing"));
 				held.Value.Clear();

@@ -57,14 +57,14 @@ namespace App.Tests
 				Assert.Equal(new double[] { 800, 1600, 2400, 3200 }, spark.double_2);
 				Assert.Equal("kPa", spark.string_2);
 				// Row 1, column 2 is byte 0x10 + 6 = 0x16 of the segment: 22 * 0.5 - 10.
-				Assert.Equal(1.0, spark.method_0(model.class1015_0, 1, 2));
-				spark.method_1(model.class1015_0, 1, 2, 12.5);
+				Assert.Equal(1.0, spark.method_0(model.device, 1, 2));
+				spark.method_1(model.device, 1, 2, 12.5);
 				Assert.True(new ModuleExporter().method_3(project.class3179_0, path));
 
 				ProjectModel reopened = new ProjectModel(Open(path), ShippedDatabase());
 				DataModel again = reopened.ilist_0[0].class23_0;
-				Assert.Equal(12.5, EditorUtilities.FindTable(again, 100).method_0(again.class1015_0, 1, 2));
-				Assert.Equal(1.0, EditorUtilities.FindTable(again, 100).method_0(again.class1015_0, 1, 1) + 0.5);
+				Assert.Equal(12.5, EditorUtilities.FindTable(again, 100).method_0(again.device, 1, 2));
+				Assert.Equal(1.0, EditorUtilities.FindTable(again, 100).method_0(again.device, 1, 1) + 0.5);
 				Assert.True(EditorUtilities.HasItem(again, 101));
 				Assert.False(EditorUtilities.HasItem(again, 999));
 			}
@@ -85,7 +85,7 @@ namespace App.Tests
 				earlierBytes = stream.ToArray();
 			}
 			DeviceList tune = MakeTune();
-			tune.ilist_0[0].ilist_0[0].byte_0[5] = 0xEE;
+			tune.ilist_0[0].ilist_0[0].data[5] = 0xEE;
 			System.DateTime when = new System.DateTime(2020, 5, 17, 10, 30, 0, System.DateTimeKind.Utc);
 			tune.timestampedList_0.Add(new LogEvent(1, when, Class889.class889_0, "saved", earlierBytes));
 			string path = Path.GetTempFileName();
@@ -100,8 +100,8 @@ namespace App.Tests
 				Assert.Equal(when, events[0].GetTimestamp());
 				Assert.Equal("saved", events[0].GetMessage());
 				Assert.Equal(tune.timestampedList_0.GetCreatedUtc(), reopened.timestampedList_0.GetCreatedUtc());
-				Assert.Equal(0xEE, reopened.ilist_0[0].ilist_0[0].byte_0[5]);
-				Assert.Equal(5, EditorUtilities.GetHistoryVersion(reopened, 0).ilist_0[0].ilist_0[0].byte_0[5]);
+				Assert.Equal(0xEE, reopened.ilist_0[0].ilist_0[0].data[5]);
+				Assert.Equal(5, EditorUtilities.GetHistoryVersion(reopened, 0).ilist_0[0].ilist_0[0].data[5]);
 			}
 			finally
 			{

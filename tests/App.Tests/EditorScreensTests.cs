@@ -48,7 +48,7 @@ namespace App.Tests
 				Assert.Equal("0x00000000", row.valueLabel.Text);
 				Assert.Equal("1 bytes", row.unitLabel.Text);
 			}
-			Assert.Equal(new byte[] { 9, 2, 3, 4 }, tune.class3179_0.ilist_0[0].ilist_0[0].byte_0);
+			Assert.Equal(new byte[] { 9, 2, 3, 4 }, tune.class3179_0.ilist_0[0].ilist_0[0].data);
 		}
 
 		[Fact]
@@ -62,7 +62,7 @@ namespace App.Tests
 				form.Close();
 				Assert.Equal(DialogResult.Cancel, form.DialogResult);
 			}
-			Assert.Equal(1, tune.class3179_0.ilist_0[0].ilist_0[0].byte_0[0]);
+			Assert.Equal(1, tune.class3179_0.ilist_0[0].ilist_0[0].data[0]);
 		}
 
 		[Fact]
@@ -168,7 +168,7 @@ namespace App.Tests
 		{
 			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
 			DeviceList other = MakeEcmTune();
-			other.ilist_0[0].ilist_0[0].byte_0[0x16] = 50;
+			other.ilist_0[0].ilist_0[0].data[0x16] = 50;
 			ProjectModel comparison = new ProjectModel(other, ShippedDatabase());
 			using (ns35.NavigatorForm form = new ns35.NavigatorForm(tune, comparison))
 			{
@@ -182,7 +182,7 @@ namespace App.Tests
 				form.nodeTree.SelectedNode = node;
 				form.OnSelectedNodeClicked(null, System.EventArgs.Empty);
 				ns15.DataModel model = tune.ilist_0[0].class23_0;
-				Assert.Equal(50 * 0.5 - 10, EditorUtilities.FindTable(model, 100).method_0(model.class1015_0, 1, 2));
+				Assert.Equal(50 * 0.5 - 10, EditorUtilities.FindTable(model, 100).method_0(model.device, 1, 2));
 				form.OnRefreshClicked(null, System.EventArgs.Empty);
 				Assert.Empty(form.nodeTree.Nodes);
 			}
@@ -200,7 +200,7 @@ namespace App.Tests
 		public void TuneHistoryListsTheVersionsChangedTableAndOpensTheVersionAsComparison()
 		{
 			DeviceList earlier = MakeEcmTune();
-			earlier.ilist_0[0].ilist_0[0].byte_0[0x16] = 50;
+			earlier.ilist_0[0].ilist_0[0].data[0x16] = 50;
 			byte[] earlierBytes;
 			using (MemoryStream stream = new MemoryStream())
 			{
@@ -230,7 +230,7 @@ namespace App.Tests
 					form.OnExportTempCopyClick(null, System.EventArgs.Empty);
 				}
 				ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(File.ReadAllBytes(opened));
-				Assert.Equal(50, outcome.gparam_0.ilist_0[0].ilist_0[0].byte_0[0x16]);
+				Assert.Equal(50, outcome.gparam_0.ilist_0[0].ilist_0[0].data[0x16]);
 			}
 			finally
 			{
@@ -272,10 +272,10 @@ namespace App.Tests
 			ns45.DataSource spark = EditorUtilities.FindTable(model, 100);
 			bool present;
 			Assert.False(model.CanSelect(spark, out present));
-			spark.method_1(model.class1015_0, 1, 2, 12.5);
+			spark.method_1(model.device, 1, 2, 12.5);
 			Assert.True(model.CanSelect(spark, out present));
 			EditorUtilities.UndoChanges(model, spark);
-			Assert.Equal(1.0, spark.method_0(model.class1015_0, 1, 2));
+			Assert.Equal(1.0, spark.method_0(model.device, 1, 2));
 			Assert.False(model.CanSelect(spark, out present));
 			Assert.True(present);
 		}
@@ -338,7 +338,7 @@ namespace App.Tests
 				ComboControls.ComboFieldControl transmission = Assert.Single(FindAll<ComboControls.ComboFieldControl>(form.itemBrowser));
 				Assert.Equal("Automatic", transmission.ValueComboBox.SelectedItem);
 				transmission.ValueComboBox.SelectedItem = "Manual";
-				Assert.Equal(0, tune.ilist_0[0].class23_0.class1015_0.ilist_0[0].byte_0[1]);
+				Assert.Equal(0, tune.ilist_0[0].class23_0.device.ilist_0[0].data[1]);
 			}
 		}
 
@@ -377,7 +377,7 @@ namespace App.Tests
 			{
 				Assert.Equal(6.0, row.grid[2, 2]);
 				row.grid[2, 3] = "90";
-				Assert.Equal(90, model.class1015_0.ilist_0[0].byte_0[7]);
+				Assert.Equal(90, model.device.ilist_0[0].data[7]);
 			}
 		}
 	}

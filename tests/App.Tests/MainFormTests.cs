@@ -56,17 +56,17 @@ namespace App.Tests
 				using (MainForm form = new MainForm(new[] { path }))
 				{
 					form.OpenTune(path, null);
-					form.currentTune.class3179_0.ilist_0[0].ilist_0[0].byte_0[5] = 1;
+					form.currentTune.class3179_0.ilist_0[0].ilist_0[0].data[5] = 1;
 					form.SaveTune(null, null);
 					form.SaveTune(null, null);
-					form.currentTune.class3179_0.ilist_0[0].ilist_0[0].byte_0[5] = 2;
+					form.currentTune.class3179_0.ilist_0[0].ilist_0[0].data[5] = 2;
 					form.SaveTune(null, null);
 					form.CloseTune(null, null);
 				}
 				DeviceList saved = new ModuleExporter().method_1(File.ReadAllBytes(path)).gparam_0;
 				Assert.Equal(2, EditorUtilities.GetHistoryEvents(saved.timestampedList_0).Length);
-				Assert.Equal(0, EditorUtilities.GetHistoryVersion(saved, 0).ilist_0[0].ilist_0[0].byte_0[5]);
-				Assert.Equal(1, EditorUtilities.GetHistoryVersion(saved, 1).ilist_0[0].ilist_0[0].byte_0[5]);
+				Assert.Equal(0, EditorUtilities.GetHistoryVersion(saved, 0).ilist_0[0].ilist_0[0].data[5]);
+				Assert.Equal(1, EditorUtilities.GetHistoryVersion(saved, 1).ilist_0[0].ilist_0[0].data[5]);
 			}
 			finally
 			{

@@ -220,7 +220,7 @@ namespace App.Tests
 				Assert.Equal("Close", form.abortButton.Text);
 				form.Hide();
 			}
-			Assert.Equal(0x80, device.Controllers[0].Value[0].byte_0[0]);
+			Assert.Equal(0x80, device.Controllers[0].Value[0].data[0]);
 		}
 
 		[Fact]

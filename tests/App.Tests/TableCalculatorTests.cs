@@ -33,7 +33,7 @@ namespace App.Tests
 				record.ilist_2.Add(table.Item1);
 			}
 			ProjectModel project = new ProjectModel(tune);
-			project.ilist_0[0].class23_0.ilist_0.Add(record);
+			project.ilist_0[0].class23_0.records.Add(record);
 			return project;
 		}
 
@@ -61,12 +61,12 @@ namespace App.Tests
 				form.method_26(null, EventArgs.Empty);
 				Assert.False(form.applyButton.Enabled);
 			}
-			Assert.Equal(120.0, torque.method_0(model.class1015_0, 1, 2), 6);
+			Assert.Equal(120.0, torque.method_0(model.device, 1, 2), 6);
 			// Row 1000: 50 N·m lies between 40 (10 g/s) and 80 (20 g/s); 100 between 80 and 120.
-			Assert.Equal(12.5, inverse.method_0(model.class1015_0, 0, 1), 6);
-			Assert.Equal(25.0, inverse.method_0(model.class1015_0, 0, 2), 6);
+			Assert.Equal(12.5, inverse.method_0(model.device, 0, 1), 6);
+			Assert.Equal(25.0, inverse.method_0(model.device, 0, 2), 6);
 			// Row 2000 after the edit: 100 N·m lies between 50 (10 g/s) and 120 (20 g/s).
-			Assert.Equal(17.14, inverse.method_0(model.class1015_0, 1, 2), 6);
+			Assert.Equal(17.14, inverse.method_0(model.device, 1, 2), 6);
 		}
 
 		[Fact]
@@ -97,11 +97,11 @@ namespace App.Tests
 				Assert.StartsWith("Effective area", form.statusLabel.Text);
 				form.method_25(null, EventArgs.Empty);
 			}
-			Assert.Equal(70.0, flow.method_0(model.class1015_0, 2, 0), 6);
+			Assert.Equal(70.0, flow.method_0(model.device, 2, 0), 6);
 			double[] ratios = { 30 / 101.325, 60 / 101.325, 90 / 101.325 };
 			double expected = EditorUtilities.CalculateRowEffectiveAreas(new double[,] { { 70, 50, 30 } }, ratios, 101.325, 288.15)[0];
-			Assert.Equal(Math.Round(expected, 1), area.method_0(model.class1015_0, 2, 0), 6);
-			Assert.True(area.method_0(model.class1015_0, 2, 0) > area.method_0(model.class1015_0, 1, 0));
+			Assert.Equal(Math.Round(expected, 1), area.method_0(model.device, 2, 0), 6);
+			Assert.True(area.method_0(model.device, 2, 0) > area.method_0(model.device, 1, 0));
 		}
 
 		[Fact]
@@ -132,7 +132,7 @@ namespace App.Tests
 		public void SlaveDataIsAddedToEachMasterAndPairsUpWhenTheSavedTuneIsOpenedAgain()
 		{
 			ProjectModel project = MakeTune();
-			project.class3179_0.ilist_0[0].ilist_0[0].byte_0[7] = 0x5A;
+			project.class3179_0.ilist_0[0].ilist_0[0].data[7] = 0x5A;
 			Assert.True(new ns19.SlaveDataWriter().method_0(project));
 			Assert.Null(project.ilist_0[0].class23_1);
 			string path = System.IO.Path.GetTempFileName();
@@ -142,8 +142,8 @@ namespace App.Tests
 				ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(System.IO.File.ReadAllBytes(path));
 				ProjectModel reopened = new ProjectModel(outcome.gparam_0);
 				Assert.Single(reopened.ilist_0);
-				Assert.Equal("0 Slave", reopened.ilist_0[0].class23_1.string_0);
-				Assert.Equal(0x5A, reopened.ilist_0[0].class23_1.class1015_0.ilist_0[0].byte_0[7]);
+				Assert.Equal("0 Slave", reopened.ilist_0[0].class23_1.name);
+				Assert.Equal(0x5A, reopened.ilist_0[0].class23_1.device.ilist_0[0].data[7]);
 				Assert.False(new ns19.SlaveDataWriter().method_0(reopened));
 			}
 			finally
@@ -193,8 +193,8 @@ namespace App.Tests
 				Assert.True((double)form.TableControl.c1FlexGrid_0[5, 2] > 45.0);
 			}
 			DataSource c0 = EditorUtilities.FindTable(model, 2400);
-			Assert.NotEqual(10.0, c0.method_0(model.class1015_0, 0, 0), 6);
-			Assert.Equal(10.0, c0.method_0(model.class1015_0, 1, 0), 6);
+			Assert.NotEqual(10.0, c0.method_0(model.device, 0, 0), 6);
+			Assert.Equal(10.0, c0.method_0(model.device, 1, 0), 6);
 		}
 
 		[Fact]
@@ -254,11 +254,11 @@ namespace App.Tests
 				Assert.Single(AnsweringMessages(form.RecalculateTable));
 				Assert.Equal(shownBefore, form.TableGrid.c1FlexGrid_0[1, 1]);
 			}
-			Assert.True(ve.method_0(model.class1015_0, 1, 0) > 70);
-			Assert.Equal(40.0, ve.method_0(model.class1015_0, 0, 0), 6);
-			Assert.Equal(90.0, ve.method_0(model.class1015_0, 2, 0), 6);
-			Assert.Equal(80.0, ve.method_0(model.class1015_0, 1, 1), 6);
-			Assert.Equal(ve.method_0(model.class1015_0, 1, 0), EditorUtilities.FindTable(model, 2511).method_0(model.class1015_0, 1, 0), 6);
+			Assert.True(ve.method_0(model.device, 1, 0) > 70);
+			Assert.Equal(40.0, ve.method_0(model.device, 0, 0), 6);
+			Assert.Equal(90.0, ve.method_0(model.device, 2, 0), 6);
+			Assert.Equal(80.0, ve.method_0(model.device, 1, 1), 6);
+			Assert.Equal(ve.method_0(model.device, 1, 0), EditorUtilities.FindTable(model, 2511).method_0(model.device, 1, 0), 6);
 		}
 
 		[Fact]
@@ -322,14 +322,14 @@ namespace App.Tests
 				form.ThirdValueBox.Text = "abc";
 				Assert.Equal("ERR", form.MultiplierBox.Text);
 				Assert.EndsWith("Input Error", Assert.Single(AnsweringMessages(() => form.ApplyScale(null, EventArgs.Empty))));
-				Assert.Equal(20.0, EditorUtilities.FindTable(model, 2610).method_0(model.class1015_0, 0, 1), 6);
+				Assert.Equal(20.0, EditorUtilities.FindTable(model, 2610).method_0(model.device, 0, 1), 6);
 				form.ThirdValueBox.Text = "400";
 				form.MapCheck.Checked = true;
 				Assert.Single(AnsweringMessages(() => form.ApplyScale(null, EventArgs.Empty)));
 				Assert.Equal(36.0.ToString("N2"), form.FirstValueBox.Text);
 			}
-			Assert.Equal(30.0, EditorUtilities.FindTable(model, 2610).method_0(model.class1015_0, 0, 1), 6);
-			Assert.Equal(Math.Round(8 / 1.5, 3), EditorUtilities.FindTable(model, 2620).method_0(model.class1015_0, 0, 1), 6);
+			Assert.Equal(30.0, EditorUtilities.FindTable(model, 2610).method_0(model.device, 0, 1), 6);
+			Assert.Equal(Math.Round(8 / 1.5, 3), EditorUtilities.FindTable(model, 2620).method_0(model.device, 0, 1), 6);
 		}
 
 		[Fact]
@@ -363,8 +363,8 @@ namespace App.Tests
 				Assert.False(form.saveButton.Enabled);
 				Assert.True((double)form.tables[0].c1FlexGrid_0[6, 2] > 90.0);
 			}
-			Assert.NotEqual(10.0, c0.method_0(model.class1015_0, 0, 0), 6);
-			Assert.Equal(1.5, c1.method_0(model.class1015_0, 1, 0), 6);
+			Assert.NotEqual(10.0, c0.method_0(model.device, 0, 0), 6);
+			Assert.Equal(1.5, c1.method_0(model.device, 1, 0), 6);
 		}
 
 		[Fact]
@@ -380,7 +380,7 @@ namespace App.Tests
 					torque.Add(12 + 1.4 * load + 0.02 * load * spark);
 				}
 			}
-			double[] c = ns32.CalibrationModel.smethod_0(basis, torque);
+			double[] c = ns32.CalibrationModel.FitLeastSquares(basis, torque);
 			Assert.Equal(12.0, c[0], 6);
 			Assert.Equal(1.4, c[1], 6);
 			Assert.Equal(0.02, c[2], 6);

@@ -67,10 +67,10 @@ namespace App.Tests
 					Assert.Equal(40.0, grid[0, 2]);
 					Assert.Equal(1.0, grid[2, 3]);
 					grid[2, 3] = "12.5";
-					Assert.Equal(12.5, spark.method_0(model.class1015_0, 1, 2));
+					Assert.Equal(12.5, spark.method_0(model.device, 1, 2));
 					Assert.True(form.ShowHistoryButton.Enabled);
 					form.OnUndoClicked(null, System.EventArgs.Empty);
-					Assert.Equal(1.0, spark.method_0(model.class1015_0, 1, 2));
+					Assert.Equal(1.0, spark.method_0(model.device, 1, 2));
 					Assert.Equal(1.0, grid[2, 3]);
 					form.Close();
 				}
@@ -85,7 +85,7 @@ namespace App.Tests
 			{
 				DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
 				DeviceList other = MakeEcmTune();
-				other.ilist_0[0].ilist_0[0].byte_0[0x16] = 50;
+				other.ilist_0[0].ilist_0[0].data[0x16] = 50;
 				using (ns3.Form15 form = OpenTable(model, null))
 				{
 					form.Show();
@@ -99,7 +99,7 @@ namespace App.Tests
 					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[2, 2]);
 					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[1, 1]);
 					form.TableView.c1FlexGrid_0[2, 3] = "1";
-					Assert.Equal(16.0, EditorUtilities.FindTable(model, 100).method_0(model.class1015_0, 1, 2));
+					Assert.Equal(16.0, EditorUtilities.FindTable(model, 100).method_0(model.device, 1, 2));
 					Assert.Equal(1.0, form.TableView.c1FlexGrid_0[2, 3]);
 					form.ClearModel();
 					Assert.Equal(16.0, form.TableView.c1FlexGrid_0[2, 3]);
@@ -149,8 +149,8 @@ namespace App.Tests
 					form.valueBox.SelectedIndex = 1;
 					Assert.Equal(101.0, form.TableView.c1FlexGrid_0[1, 2]);
 					form.TableView.c1FlexGrid_0[1, 2] = "7";
-					Assert.Equal(7, model.class1015_0.ilist_0[0].byte_0[0x65]);
-					Assert.Equal(0x61, model.class1015_0.ilist_0[0].byte_0[0x61]);
+					Assert.Equal(7, model.device.ilist_0[0].data[0x65]);
+					Assert.Equal(0x61, model.device.ilist_0[0].data[0x61]);
 					form.Close();
 				}
 				return 0;
@@ -164,14 +164,14 @@ namespace App.Tests
 			{
 				DataModel model;
 				DeviceList other = MakeEcmTune();
-				other.ilist_0[0].ilist_0[0].byte_0[0x60] = 50;
+				other.ilist_0[0].ilist_0[0].data[0x60] = 50;
 				using (ns30.Form16 form = Open(103, (item, m, source) => new ns30.Form16(item, m, source, ns49.EditMode.const_0, null), out model))
 				{
 					form.Show();
 					form.LoadModel(Open(other));
 					form.ApplyMode(ns49.EditMode.const_3);
 					form.TableView.c1FlexGrid_0[1, 1] = "1";
-					Assert.Equal(51, model.class1015_0.ilist_0[0].byte_0[0x60]);
+					Assert.Equal(51, model.device.ilist_0[0].data[0x60]);
 					form.Close();
 				}
 				return 0;
@@ -203,8 +203,8 @@ namespace App.Tests
 			WithSettingsFile(() =>
 			{
 				DeviceList other = MakeEcmTune();
-				other.ilist_0[0].ilist_0[0].byte_0[0x60] = 50;
-				other.ilist_0[0].ilist_0[0].byte_0[0x70] = 60;
+				other.ilist_0[0].ilist_0[0].data[0x60] = 50;
+				other.ilist_0[0].ilist_0[0].data[0x70] = 60;
 				DataModel comparison = Open(other).ilist_0[0].class23_0;
 				DataModel model;
 				using (ns30.Form16 form = Open(103, (item, m, source) => new ns30.Form16(item, m, source, ns49.EditMode.const_2, comparison), out model))
@@ -263,12 +263,12 @@ namespace App.Tests
 		{
 			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
 			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
-			Assert.Equal(5150.0, model.method_1(limit, false).imethod_0());
-			model.method_2(limit, new ns3.Amount(5234.0, EditorUtilities.GetUnitBySymbol("rpm")), true);
-			Assert.Equal(5230.0, model.method_1(limit, false).imethod_0());
-			Assert.True(model.method_3(limit));
+			Assert.Equal(5150.0, model.GetValue(limit, false).imethod_0());
+			model.SetValue(limit, new ns3.Amount(5234.0, EditorUtilities.GetUnitBySymbol("rpm")), true);
+			Assert.Equal(5230.0, model.GetValue(limit, false).imethod_0());
+			Assert.True(model.IsValueChanged(limit));
 			EditorUtilities.UndoChanges(limit, model);
-			Assert.False(model.method_3(limit));
+			Assert.False(model.IsValueChanged(limit));
 		}
 
 		[Fact]
@@ -276,15 +276,15 @@ namespace App.Tests
 		{
 			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
 			ns45.DataSource spark = EditorUtilities.FindTable(model, 100);
-			spark.method_1(model.class1015_0, 1, 2, 999);
-			spark.method_1(model.class1015_0, 1, 3, -999);
-			Assert.Equal(117.5, spark.method_0(model.class1015_0, 1, 2));
-			Assert.Equal(-10.0, spark.method_0(model.class1015_0, 1, 3));
+			spark.method_1(model.device, 1, 2, 999);
+			spark.method_1(model.device, 1, 3, -999);
+			Assert.Equal(117.5, spark.method_0(model.device, 1, 2));
+			Assert.Equal(-10.0, spark.method_0(model.device, 1, 3));
 			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
-			model.method_2(limit, new ns3.Amount(1e9, EditorUtilities.GetUnitBySymbol("rpm")), true);
-			Assert.Equal(655350.0, model.method_1(limit, false).imethod_0());
-			model.method_2(limit, new ns3.Amount(-1e9, EditorUtilities.GetUnitBySymbol("rpm")), true);
-			Assert.Equal(0.0, model.method_1(limit, false).imethod_0());
+			model.SetValue(limit, new ns3.Amount(1e9, EditorUtilities.GetUnitBySymbol("rpm")), true);
+			Assert.Equal(655350.0, model.GetValue(limit, false).imethod_0());
+			model.SetValue(limit, new ns3.Amount(-1e9, EditorUtilities.GetUnitBySymbol("rpm")), true);
+			Assert.Equal(0.0, model.GetValue(limit, false).imethod_0());
 		}
 
 		[Fact]
@@ -292,9 +292,9 @@ namespace App.Tests
 		{
 			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
 			ns62.CardInfo transmission = EditorUtilities.FindCard(model, 200);
-			model.method_0(transmission, "Sequential");
+			model.SetChoice(transmission, "Sequential");
 			Assert.Equal("Automatic", EditorUtilities.GetChoiceText(model, transmission, false));
-			model.method_0(transmission, "Manual");
+			model.SetChoice(transmission, "Manual");
 			Assert.Equal("Manual", EditorUtilities.GetChoiceText(model, transmission, false));
 			Assert.True(EditorUtilities.IsChoiceChanged(model, transmission));
 		}

@@ -42,19 +42,19 @@ namespace App.Tests
 				Assert.Equal("SN42", ecm.method_4());
 				Assert.Equal("12345678", ecm.method_6());
 				Assert.Equal(ItemKind.const_39, ecm.method_0());
-				Assert.Equal(0x8000u, ecm.ilist_0[1].uint_0);
-				Assert.Equal(new byte[] { 0xFF, 0xFE }, ecm.ilist_0[1].byte_0);
+				Assert.Equal(0x8000u, ecm.ilist_0[1].address);
+				Assert.Equal(new byte[] { 0xFF, 0xFE }, ecm.ilist_0[1].data);
 				Assert.Equal(7, project.class3179_0.class3178_0.ushort_0);
 				Assert.Equal(new uint[] { 0x1234 }, project.class3179_0.class3178_0.ilist_0);
 				Assert.Equal("first note", project.class3179_0.dictionary_0[SettingKey.Note]);
 				Assert.Equal("99", project.class3179_0.dictionary_0[(SettingKey)3]);
 				Assert.Equal("test 1.0", project.class3179_0.string_0);
 
-				project.ilist_0[0].class23_0.class1015_0.ilist_0[0].byte_0[3] = 0xAB;
+				project.ilist_0[0].class23_0.device.ilist_0[0].data[3] = 0xAB;
 				Assert.True(new ModuleExporter().method_3(project.class3179_0, path));
 
 				DeviceList reopened = Open(path);
-				Assert.Equal(new byte[] { 1, 2, 3, 0xAB, 5, 6, 7, 8 }, reopened.ilist_0[0].ilist_0[0].byte_0);
+				Assert.Equal(new byte[] { 1, 2, 3, 0xAB, 5, 6, 7, 8 }, reopened.ilist_0[0].ilist_0[0].data);
 			}
 			finally
 			{

@@ -152,7 +152,7 @@ namespace ComboControls
             if (!Updating && ValueComboBox.SelectedIndex != LastIndex)
             {
                 LastIndex = ValueComboBox.SelectedIndex;
-                context.method_0(Cell, ValueComboBox.SelectedItem.ToString());
+                context.SetChoice(Cell, ValueComboBox.SelectedItem.ToString());
                 Refresh();
             }
         }

@@ -54,7 +54,7 @@ namespace ns10
 			// Each axis entry must be an ISeriesItem, otherwise the constructor throws. The unit
 			// text of the first entry labels every line, so all entries are taken to share one
 			// unit.
-			ItemList<object> items = EditorUtilities.GetFirstSliceItems(this.valueTable, model.class1015_0);
+			ItemList<object> items = EditorUtilities.GetFirstSliceItems(this.valueTable, model.device);
 			List<double> list = new List<double>();
 			foreach (object current in items.items)
 			{
@@ -84,7 +84,7 @@ namespace ns10
 			{
 				this.firstNameLabel.Text = this.valueTable.class2541_2.string_0;
 			}
-			ItemList<object> secondItems = EditorUtilities.GetSecondSliceItems(this.valueTable, model.class1015_0);
+			ItemList<object> secondItems = EditorUtilities.GetSecondSliceItems(this.valueTable, model.device);
 			List<double> list2 = new List<double>();
 			foreach (object current3 in secondItems.items)
 			{
@@ -127,11 +127,11 @@ namespace ns10
 			}
 			EditorUtilities.ClearUndoHistory(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
-			base.TableView.Table = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			base.TableView.Table = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.originalDevice, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.int_0))
 			{
 				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0);
-				this.CurrentGrid = EditorUtilities.BuildSliceGrid((ValueTable)activeSource, this.ActiveModel.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+				this.CurrentGrid = EditorUtilities.BuildSliceGrid((ValueTable)activeSource, this.ActiveModel.device, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			}
 			base.method_0();
 		}
@@ -147,11 +147,11 @@ namespace ns10
 			}
 			EditorUtilities.ClearUndoHistory(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
-			base.TableView.Table = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			base.TableView.Table = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.originalDevice, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.int_0))
 			{
 				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0);
-				this.CurrentGrid = EditorUtilities.BuildSliceGrid((ValueTable)activeSource, this.ActiveModel.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+				this.CurrentGrid = EditorUtilities.BuildSliceGrid((ValueTable)activeSource, this.ActiveModel.device, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			}
 			base.method_0();
 		}
@@ -169,12 +169,12 @@ namespace ns10
 			}
 			else if (this.ActiveModel != null && base.TableView.editMode == EditMode.const_3)
 			{
-				Calculation<object, object> grid = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+				Calculation<object, object> grid = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.device, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 				result = grid.vmethod_1(this.CurrentGrid, 1);
 			}
 			else
 			{
-				result = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.class1015_0, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+				result = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.device, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			}
 			return result;
 		}
@@ -185,14 +185,14 @@ namespace ns10
 		/// </summary>
 		protected override Amount ComputeValueFunction(int row, int column, bool flag = false)
 		{
-			return this.valueTable.GetSliceValue(base.Model.class1015_0, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			return this.valueTable.GetSliceValue(base.Model.device, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 		}
 
 		protected override void WriteValue(int row, int column, ISeriesItem value, bool flag = false)
 		{
 			// Uses the same +1 shift as the read, so a written value lands on the cell it was read
 			// from.
-			this.valueTable.SetSliceValue(base.Model.class1015_0, row + 1, column + 1, value, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex, flag);
+			this.valueTable.SetSliceValue(base.Model.device, row + 1, column + 1, value, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex, flag);
 		}
 
 		/// <summary>
@@ -201,7 +201,7 @@ namespace ns10
 		/// </summary>
 		protected override Calculation<object, object> CreateModelGrid()
 		{
-			return EditorUtilities.BuildSliceGrid((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0), this.ActiveModel.class1015_0, this.firstComboBox == null ? 0 : this.firstComboBox.SelectedIndex, this.secondComboBox == null ? 0 : this.secondComboBox.SelectedIndex);
+			return EditorUtilities.BuildSliceGrid((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0), this.ActiveModel.device, this.firstComboBox == null ? 0 : this.firstComboBox.SelectedIndex, this.secondComboBox == null ? 0 : this.secondComboBox.SelectedIndex);
 		}
 
 		/// <summary>
@@ -209,7 +209,7 @@ namespace ns10
 		/// </summary>
 		protected override Amount ComputeOffsetFunction(int row, int column)
 		{
-			return ((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0)).GetSliceValue(this.ActiveModel.class1015_0, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			return ((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0)).GetSliceValue(this.ActiveModel.device, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 		}
 
 		protected override void Dispose(bool disposing)

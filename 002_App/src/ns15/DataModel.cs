@@ -12,49 +12,49 @@ namespace ns15
 	{
 		internal readonly ItemKind enum23_0;
 
-		internal readonly Device class1015_0;
+		internal readonly Device device;
 
-		internal readonly Device class1015_1;
+		internal readonly Device originalDevice;
 
 		/// <summary>
 		/// The item database's entries for this controller: the definitions of its items.
 		/// </summary>
-		internal readonly IList<EditorRecord> ilist_0 = new List<EditorRecord>();
+		internal readonly IList<EditorRecord> records = new List<EditorRecord>();
 
 		/// <summary>
 		/// The name shown in its windows' titles.
 		/// </summary>
-		internal readonly string string_0;
+		internal readonly string name;
 
 		public DataModel(Device device, string name)
 		{
 			this.enum23_0 = device.method_0();
-			this.class1015_0 = device;
-			this.class1015_1 = new Device(device);
-			this.string_0 = name;
+			this.device = device;
+			this.originalDevice = new Device(device);
+			this.name = name;
 		}
 
 		/// <summary>
 		/// The unsigned number of size bytes (most significant first) at the address of the
 		/// device's memory.
 		/// </summary>
-		internal static uint smethod_0(Device device, uint address, int size)
+		internal static uint ReadNumber(Device device, uint address, int size)
 		{
 			ModuleEntry entry = FindEntry(device, address, size);
 			uint number = 0;
 			for (int i = 0; i < size; i++)
 			{
-				number = (number << 8) | entry.byte_0[address - entry.uint_0 + i];
+				number = (number << 8) | entry.data[address - entry.address + i];
 			}
 			return number;
 		}
 
-		internal static void smethod_1(Device device, uint address, int size, uint number)
+		internal static void WriteNumber(Device device, uint address, int size, uint number)
 		{
 			ModuleEntry entry = FindEntry(device, address, size);
 			for (int i = size - 1; i >= 0; i--)
 			{
-				entry.byte_0[address - entry.uint_0 + i] = (byte)number;
+				entry.data[address - entry.address + i] = (byte)number;
 				number >>= 8;
 			}
 		}
@@ -63,7 +63,7 @@ namespace ns15
 		{
 			foreach (ModuleEntry entry in device.ilist_0)
 			{
-				if (address >= entry.uint_0 && address + (uint)size <= entry.uint_0 + (uint)entry.byte_0.Length)
+				if (address >= entry.address && address + (uint)size <= entry.address + (uint)entry.data.Length)
 				{
 					return entry;
 				}
@@ -74,13 +74,13 @@ namespace ns15
 		/// <summary>
 		/// Sets the choice to the setting of the name; a name it doesn't offer changes nothing.
 		/// </summary>
-		internal void method_0(ns62.CardInfo card, string name)
+		internal void SetChoice(ns62.CardInfo card, string name)
 		{
 			foreach (KeyValuePair<uint, string> choice in card.list_0)
 			{
 				if (choice.Value == name)
 				{
-					smethod_1(this.class1015_0, card.uint_0, card.int_1, choice.Key);
+					WriteNumber(this.device, card.uint_0, card.int_1, choice.Key);
 					return;
 				}
 			}
@@ -89,9 +89,9 @@ namespace ns15
 		/// <summary>
 		/// The value as it stands (or as the tune was opened), in its unit.
 		/// </summary>
-		internal ns3.Amount method_1(ns34.FlagEntryB entry, bool original)
+		internal ns3.Amount GetValue(ns34.FlagEntryB entry, bool original)
 		{
-			uint stored = smethod_0(original ? this.class1015_1 : this.class1015_0, entry.uint_0, entry.int_1);
+			uint stored = ReadNumber(original ? this.originalDevice : this.device, entry.uint_0, entry.int_1);
 			return new ns3.Amount(stored * entry.double_0 + entry.double_1, EditorUtilities.GetUnitBySymbol(entry.string_0));
 		}
 
@@ -99,29 +99,29 @@ namespace ns15
 		/// Stores the value (converted into the entry's unit) as the nearest number its bytes
 		/// hold; quiet is for windows that write several values at once.
 		/// </summary>
-		internal void method_2(ns34.FlagEntryB entry, ns3.ISeriesItem value, bool quiet)
+		internal void SetValue(ns34.FlagEntryB entry, ns3.ISeriesItem value, bool quiet)
 		{
 			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(entry.string_0));
-			smethod_1(this.class1015_0, entry.uint_0, entry.int_1, (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * entry.int_1) - 1, System.Math.Round((number - entry.double_1) / entry.double_0))));
+			WriteNumber(this.device, entry.uint_0, entry.int_1, (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * entry.int_1) - 1, System.Math.Round((number - entry.double_1) / entry.double_0))));
 		}
 
 		/// <summary>
 		/// True when the value differs from the tune as it was opened (so there is a change to
 		/// undo).
 		/// </summary>
-		internal bool method_3(ns34.FlagEntryB entry)
+		internal bool IsValueChanged(ns34.FlagEntryB entry)
 		{
-			return smethod_0(this.class1015_0, entry.uint_0, entry.int_1) != smethod_0(this.class1015_1, entry.uint_0, entry.int_1);
+			return ReadNumber(this.device, entry.uint_0, entry.int_1) != ReadNumber(this.originalDevice, entry.uint_0, entry.int_1);
 		}
 
 		/// <summary>
 		/// Writes the value into the table's cell at column x, row y, converted into the table's
 		/// unit; quiet is for windows that write several cells at once.
 		/// </summary>
-		internal void method_7(ns45.DataSource source, int x, int y, ns3.ISeriesItem value, bool quiet)
+		internal void SetCell(ns45.DataSource source, int x, int y, ns3.ISeriesItem value, bool quiet)
 		{
 			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(source.string_0));
-			source.method_1(this.class1015_0, y, x, number);
+			source.method_1(this.device, y, x, number);
 		}
 
 		/// <summary>
@@ -137,7 +137,7 @@ namespace ns15
 				{
 					for (int column = 0; column < source.int_2; column++)
 					{
-						if (source.method_0(this.class1015_0, row, column) != source.method_0(this.class1015_1, row, column))
+						if (source.method_0(this.device, row, column) != source.method_0(this.originalDevice, row, column))
 						{
 							return true;
 						}

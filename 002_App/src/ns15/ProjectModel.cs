@@ -50,9 +50,9 @@ namespace ns15
 		{
 			foreach (ItemPair pair in this.ilist_0)
 			{
-				foreach (EditorRecord record in database.FindByName(pair.class23_0.class1015_0.method_6()))
+				foreach (EditorRecord record in database.FindByName(pair.class23_0.device.method_6()))
 				{
-					pair.class23_0.ilist_0.Add(record);
+					pair.class23_0.records.Add(record);
 				}
 			}
 		}

@@ -195,12 +195,12 @@ namespace ns16
 
 		private double Read(int id)
 		{
-			return EditorUtilities.FindTable(this.model, id).method_0(this.model.class1015_0, 0, 0);
+			return EditorUtilities.FindTable(this.model, id).method_0(this.model.device, 0, 0);
 		}
 
 		private void Write(int id, double value)
 		{
-			EditorUtilities.FindTable(this.model, id).method_1(this.model.class1015_0, 0, 0, value);
+			EditorUtilities.FindTable(this.model, id).method_1(this.model.device, 0, 0, value);
 		}
 	}
 }

@@ -37,7 +37,7 @@ namespace ns19
 					continue;
 				}
 				slaves.Add(tune.class3179_0.ilist_0.Count.ToString());
-				tune.class3179_0.ilist_0.Add(new Device(pair.class23_0.class1015_0));
+				tune.class3179_0.ilist_0.Add(new Device(pair.class23_0.device));
 				added++;
 			}
 			if (added == 0)

@@ -47,9 +47,9 @@ namespace ns20
             {
                 this.InfoGrid[0, 3].Value = "Operating System";
                 this.InfoGrid[1, 3].Value = info[InfoKey.flag_5];
-                if(LookupTable.smethod_1((string)info[InfoKey.flag_5]))
+                if(LookupTable.IsKnown((string)info[InfoKey.flag_5]))
                 {
-                    this.InfoGrid[1, 3].Value = LookupTable.smethod_4((string)info[InfoKey.flag_5]) + " -> " + info[InfoKey.flag_5];
+                    this.InfoGrid[1, 3].Value = LookupTable.GetDisplayText((string)info[InfoKey.flag_5]) + " -> " + info[InfoKey.flag_5];
                     var osIndex = EditorUtilities.GetOperatingSystemItemId((string)info[InfoKey.flag_5]);
                     this.InfoGrid[1, 4].Value = EditorUtilities.FindItem(osIndex).string_0;
                     if(EditorUtilities.IsKnownOperatingSystem((string)info[InfoKey.flag_5]))

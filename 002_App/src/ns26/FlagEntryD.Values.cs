@@ -38,21 +38,21 @@ namespace ns26
 		/// </summary>
 		internal sealed class GridColumn
 		{
-			internal string string_0 = string.Empty;
+			internal string Caption = string.Empty;
 
-			internal int int_0 = 60;
+			internal int Width = 60;
 
-			internal int int_1 = 1;
+			internal int ByteCount = 1;
 
-			internal double double_0 = 1.0;
+			internal double Scale = 1.0;
 
-			internal Dictionary<uint, string> dictionary_0;
+			internal Dictionary<uint, string> SettingNames;
 
-			internal Type type_0
+			internal Type DataType
 			{
 				get
 				{
-					return this.dictionary_0 != null ? typeof(uint) : typeof(double);
+					return this.SettingNames != null ? typeof(uint) : typeof(double);
 				}
 			}
 		}
@@ -63,9 +63,9 @@ namespace ns26
 		/// </summary>
 		internal sealed class GridRow
 		{
-			internal int int_0;
+			internal int Index;
 
-			internal object[] object_0;
+			internal object[] Values;
 		}
 
 		/// <summary>
@@ -81,14 +81,14 @@ namespace ns26
 		/// how many there are (int_1), whether they are shown only (bool_1) and how they depend
 		/// on each other (enum113_0).
 		/// </summary>
-		internal uint uint_0;
+		internal uint Address;
 
-		internal int int_1;
+		internal int RowCount;
 
-		internal bool bool_1;
+		internal bool IsReadOnly;
 
-		internal GridRowState enum113_0;
+		internal GridRowState RowState;
 
-		internal readonly List<GridColumn> list_0 = new List<GridColumn>();
+		internal readonly List<GridColumn> Columns = new List<GridColumn>();
 	}
 }

@@ -7,10 +7,10 @@ namespace ns26
 	/// </summary>
 	internal sealed partial class FlagEntryD
 	{
-		internal int int_0;
+		internal int Id;
 
-		internal ushort ushort_0;
+		internal ushort Key;
 
-		internal bool bool_0;
+		internal bool IsKeySet;
 	}
 }

@@ -103,7 +103,7 @@ namespace ns27
 			// once, and an empty model leaves the list empty.
 			foreach (ItemPair pair in primaryModel.ilist_0)
 			{
-				foreach (EditorRecord record in pair.class23_0.ilist_0)
+				foreach (EditorRecord record in pair.class23_0.records)
 				{
 					foreach (CardInfo card in record.ilist_0)
 					{
@@ -130,9 +130,9 @@ namespace ns27
 					}
 					foreach (FlagEntryD entry in record.ilist_3)
 					{
-						if (entry.bool_0 && !this.enabledKeys.Contains((int)entry.ushort_0))
+						if (entry.IsKeySet && !this.enabledKeys.Contains((int)entry.Key))
 						{
-							this.enabledKeys.Add((int)entry.ushort_0);
+							this.enabledKeys.Add((int)entry.Key);
 						}
 					}
 					foreach (ColumnInfo column in record.ilist_4)

@@ -169,7 +169,7 @@ namespace ns3 {
             else {
                 throw new ArgumentNullException();
             }
-            this.Text = $"[{model.string_0}] {table.int_0} - {table.string_0}";
+            this.Text = $"[{model.name}] {table.int_0} - {table.string_0}";
         }
 
 
@@ -793,7 +793,7 @@ namespace ns3 {
 
 
         protected virtual void WriteValue(int x, int y, ISeriesItem item, bool flag = false) {
-            this.Model.method_7(this.Context, x, y, item, flag);
+            this.Model.SetCell(this.Context, x, y, item, flag);
         }
 
 

@@ -51,7 +51,7 @@ namespace ns30
 			{
 				throw new ArgumentOutOfRangeException();
 			}
-			ItemList<object> items = EditorUtilities.GetSliceItems(coefficientSource, model.class1015_0);
+			ItemList<object> items = EditorUtilities.GetSliceItems(coefficientSource, model.device);
 			List<double> list = new List<double>();
 			foreach (object current in items.items)
 			{
@@ -103,12 +103,12 @@ namespace ns30
 			EditorUtilities.ClearUndoHistory(this.TableView);
 			this.ShowHistoryButton.Enabled = false;
 			// The table grid is reloaded for the breakpoint now selected.
-			this.TableView.Table = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.class1015_1, this.valueBox.SelectedIndex);
+			this.TableView.Table = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.originalDevice, this.valueBox.SelectedIndex);
 			// A slave comparison grid is built only when the active model holds the same table.
 			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, this.Table.int_0))
 			{
 				DataSource source = EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0);
-				this.CurrentGrid = EditorUtilities.BuildSliceGrid((CoefficientSource)source, this.ActiveModel.class1015_0, this.valueBox.SelectedIndex);
+				this.CurrentGrid = EditorUtilities.BuildSliceGrid((CoefficientSource)source, this.ActiveModel.device, this.valueBox.SelectedIndex);
 			}
 			method_0();
 		}
@@ -128,12 +128,12 @@ namespace ns30
 			{
 				if (this.ActiveModel != null && this.TableView.editMode == EditMode.const_3)
 				{
-					result = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.class1015_0, this.valueBox.SelectedIndex);
+					result = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.device, this.valueBox.SelectedIndex);
 					result = result.vmethod_1(this.CurrentGrid, 1);
 				}
 				else
 				{
-					result = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.class1015_0, this.valueBox.SelectedIndex);
+					result = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.device, this.valueBox.SelectedIndex);
 				}
 			}
 			return result;
@@ -147,7 +147,7 @@ namespace ns30
 		protected override Amount ComputeValueFunction(int row, int column, bool useDefault = false)
 		{
 			// Table indexes start at zero while the source expects one based row and column.
-			return this.coefficientSource.method_2(this.Model.class1015_0, row + 1, column + 1, this.valueBox.SelectedIndex);
+			return this.coefficientSource.method_2(this.Model.device, row + 1, column + 1, this.valueBox.SelectedIndex);
 		}
 
 		/// <summary>Overridden in inherited class. Called to save a coefficient.</summary>
@@ -157,14 +157,14 @@ namespace ns30
 		/// <param name="suppressEvents">True to suppress value changed events.</param>
 		protected override void WriteValue(int row, int column, ISeriesItem value, bool suppressEvents = false)
 		{
-			this.coefficientSource.method_3(this.Model.class1015_0, row + 1, column + 1, value, this.valueBox.SelectedIndex, suppressEvents);
+			this.coefficientSource.method_3(this.Model.device, row + 1, column + 1, value, this.valueBox.SelectedIndex, suppressEvents);
 		}
 
 		/// <summary>Overridden in inherited class. Called to create the original values of the slave segment table.</summary>
 		/// <returns>The original values; the first value's when Form15's constructor asks, before the list is made.</returns>
 		protected override Calculation<object, object> CreateModelGrid()
 		{
-			return EditorUtilities.BuildSliceGrid(((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0)), this.ActiveModel.class1015_0, this.valueBox == null ? 0 : this.valueBox.SelectedIndex);
+			return EditorUtilities.BuildSliceGrid(((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0)), this.ActiveModel.device, this.valueBox == null ? 0 : this.valueBox.SelectedIndex);
 		}
 
 		/// <summary>Overridden in inherited class. Called to get the value of a coefficient of the slave segment table.</summary>
@@ -174,7 +174,7 @@ namespace ns30
 		protected override Amount ComputeOffsetFunction(int row, int column)
 		{
 			// As in ComputeValueFunction, the source expects one based row and column.
-			return ((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0)).method_2(this.ActiveModel.class1015_0, row + 1, column + 1, this.valueBox.SelectedIndex);
+			return ((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0)).method_2(this.ActiveModel.device, row + 1, column + 1, this.valueBox.SelectedIndex);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -12,19 +12,19 @@ namespace ns32
 	/// </summary>
 	internal sealed class ProfileOption
 	{
-		internal readonly string string_0;
+		internal readonly string name;
 
-		internal readonly int[] int_0;
+		internal readonly int[] tableIds;
 
 		public ProfileOption(string name, int[] tables)
 		{
-			this.string_0 = name;
-			this.int_0 = tables;
+			this.name = name;
+			this.tableIds = tables;
 		}
 
 		public override string ToString()
 		{
-			return this.string_0;
+			return this.name;
 		}
 	}
 
@@ -40,11 +40,11 @@ namespace ns32
 
 		internal readonly DataModel dataModel_0;
 
-		internal readonly IList<ProfileOption> ilist_0 = new List<ProfileOption>();
+		internal readonly IList<ProfileOption> profiles = new List<ProfileOption>();
 
-		internal readonly IList<double> ilist_1 = new List<double> { 10.0, 15.0, 20.0, 25.0 };
+		internal readonly IList<double> firstSparkAdvances = new List<double> { 10.0, 15.0, 20.0, 25.0 };
 
-		internal readonly IList<double> ilist_2 = new List<double> { 30.0, 35.0, 40.0, 45.0 };
+		internal readonly IList<double> secondSparkAdvances = new List<double> { 30.0, 35.0, 40.0, 45.0 };
 
 		public CalibrationModel(DataModel model)
 		{
@@ -54,7 +54,7 @@ namespace ns32
 				int[] tables = { 2700 + i * 10, 2701 + i * 10, 2702 + i * 10 };
 				if (EditorUtilities.HasTable(tables[0], model) && EditorUtilities.HasTable(tables[1], model) && EditorUtilities.HasTable(tables[2], model))
 				{
-					this.ilist_0.Add(new ProfileOption(names[i], tables));
+					this.profiles.Add(new ProfileOption(names[i], tables));
 				}
 			}
 		}
@@ -62,18 +62,18 @@ namespace ns32
 		/// <summary>
 		/// The torque of the profile at each load (rows) and rpm (columns) at the spark advance.
 		/// </summary>
-		internal double[,] method_0(ProfileOption profile, double[] loads, double[] rpms, double spark)
+		internal double[,] CalculateTorque(ProfileOption profile, double[] loads, double[] rpms, double spark)
 		{
 			double[][] c = new double[3][];
 			double[] breakpoints = null;
 			for (int k = 0; k < 3; k++)
 			{
-				DataSource table = EditorUtilities.FindTable(this.dataModel_0, profile.int_0[k]);
+				DataSource table = EditorUtilities.FindTable(this.dataModel_0, profile.tableIds[k]);
 				breakpoints = table.double_2;
 				c[k] = new double[table.int_1];
 				for (int b = 0; b < table.int_1; b++)
 				{
-					c[k][b] = table.method_0(this.dataModel_0.class1015_0, b, 0);
+					c[k][b] = table.method_0(this.dataModel_0.device, b, 0);
 				}
 			}
 			double[,] torque = new double[loads.Length, rpms.Length];
@@ -96,12 +96,12 @@ namespace ns32
 		/// over every cell of the tables at that rpm (between the columns by straight lines).
 		/// tables: the torque [load, rpm] at each spark advance. False when nothing was refitted.
 		/// </summary>
-		internal bool method_1(ProfileOption profile, double[] loads, double[] rpms, double[] sparks, double[][,] tables, bool[][,] changed)
+		internal bool RefitCoefficients(ProfileOption profile, double[] loads, double[] rpms, double[] sparks, double[][,] tables, bool[][,] changed)
 		{
 			DataSource[] sources = new DataSource[3];
 			for (int k = 0; k < 3; k++)
 			{
-				sources[k] = EditorUtilities.FindTable(this.dataModel_0, profile.int_0[k]);
+				sources[k] = EditorUtilities.FindTable(this.dataModel_0, profile.tableIds[k]);
 			}
 			double[] breakpoints = sources[0].double_2;
 			bool written = false;
@@ -139,10 +139,10 @@ namespace ns32
 						values.Add(EditorUtilities.Interpolate(rpms, row, breakpoints[b]));
 					}
 				}
-				double[] c = smethod_0(rows, values);
+				double[] c = FitLeastSquares(rows, values);
 				for (int k = 0; k < 3; k++)
 				{
-					sources[k].method_1(this.dataModel_0.class1015_0, b, 0, c[k]);
+					sources[k].method_1(this.dataModel_0.device, b, 0, c[k]);
 				}
 				written = true;
 			}
@@ -153,7 +153,7 @@ namespace ns32
 		/// The least-squares coefficients of three basis values (normal equations by Cramer's
 		/// rule).
 		/// </summary>
-		internal static double[] smethod_0(IList<double[]> basis, IList<double> values)
+		internal static double[] FitLeastSquares(IList<double[]> basis, IList<double> values)
 		{
 			double[,] a = new double[3, 3];
 			double[] t = new double[3];
@@ -190,19 +190,19 @@ namespace ns32
 		/// <summary>
 		/// True when the profiles can be edited: the tune has at least one.
 		/// </summary>
-		internal bool method_2()
+		internal bool HasProfiles()
 		{
-			return this.ilist_0.Count != 0;
+			return this.profiles.Count != 0;
 		}
 
 		/// <summary>
 		/// Puts every profile's coefficient tables back as the tune was opened.
 		/// </summary>
-		internal void method_3()
+		internal void RevertProfiles()
 		{
-			foreach (ProfileOption profile in this.ilist_0)
+			foreach (ProfileOption profile in this.profiles)
 			{
-				foreach (int id in profile.int_0)
+				foreach (int id in profile.tableIds)
 				{
 					EditorUtilities.UndoTableChanges(this.dataModel_0, EditorUtilities.FindTable(this.dataModel_0, id));
 				}

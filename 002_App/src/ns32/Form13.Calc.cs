@@ -31,7 +31,7 @@ namespace ns32
 
 		private double[] Sparks()
 		{
-			return new double[] { calibration.ilist_1[firstStepBox.SelectedIndex], calibration.ilist_2[secondStepBox.SelectedIndex] };
+			return new double[] { calibration.firstSparkAdvances[firstStepBox.SelectedIndex], calibration.secondSparkAdvances[secondStepBox.SelectedIndex] };
 		}
 
 		/// <summary>
@@ -51,7 +51,7 @@ namespace ns32
 			tables.Clear();
 			for (int t = 0; t < sparks.Length; t++)
 			{
-				double[,] torque = calibration.method_0(profile, loads, rpms, sparks[t]);
+				double[,] torque = calibration.CalculateTorque(profile, loads, rpms, sparks[t]);
 				object[] rows = Array.ConvertAll(loads, l => (object)new Amount(l, loadUnit));
 				object[] columns = Array.ConvertAll(rpms, r => (object)new Amount(r, EditorUtilities.GetUnitBySymbol("rpm")));
 				object[,] cells = new object[loads.Length, rpms.Length];
@@ -82,7 +82,7 @@ namespace ns32
 				tables[t] = table;
 			}
 			selectedTable = tables[0];
-			statusLabel.Text = profile.string_0 + ", spark " + sparks[0].ToString("N1") + " / " + sparks[1].ToString("N1");
+			statusLabel.Text = profile.name + ", spark " + sparks[0].ToString("N1") + " / " + sparks[1].ToString("N1");
 		}
 
 		/// <summary>
@@ -125,7 +125,7 @@ namespace ns32
 				}
 				changed[t] = tables[t].GetChangedCells();
 			}
-			if (calibration.method_1((ProfileOption)profileBox.SelectedItem, Loads(), Rpms(), Sparks(), values, changed))
+			if (calibration.RefitCoefficients((ProfileOption)profileBox.SelectedItem, Loads(), Rpms(), Sparks(), values, changed))
 			{
 				ResetTables();
 				saveButton.Enabled = false;

@@ -158,7 +158,7 @@ namespace ns32
 			// While loading is true RefreshAxisOptions returns at once, so the SelectedIndex
 			// assignments below do not rebuild the tables before every list is filled.
 			loading = true;
-			foreach (ProfileOption current2 in calibration.ilist_0)
+			foreach (ProfileOption current2 in calibration.profiles)
 			{
 				profileBox.Items.Add(current2);
 			}
@@ -167,14 +167,14 @@ namespace ns32
 			profileBox.SelectedIndex = 0;
 			// This call returns immediately because loading is still true.
 			RefreshAxisOptions(null, null);
-			foreach (double current3 in calibration.ilist_1)
+			foreach (double current3 in calibration.firstSparkAdvances)
 			{
 				// Values are shown with one decimal and padded to four characters so the entries
 				// line up in the list.
 				firstStepBox.Items.Add(current3.ToString("N1").PadLeft(4));
 			}
 			firstStepBox.SelectedIndex = 0;
-			foreach (double current4 in calibration.ilist_2)
+			foreach (double current4 in calibration.secondSparkAdvances)
 			{
 				secondStepBox.Items.Add(current4.ToString("N1").PadLeft(4));
 			}
@@ -600,7 +600,7 @@ namespace ns32
 
 			// Defaults are restored in the calibration model after the table edits are cleared,
 			// then the tables are rebuilt.
-			calibration.method_3();
+			calibration.RevertProfiles();
 
 			BuildTables();
 		}
@@ -614,7 +614,7 @@ namespace ns32
 
 		private bool CheckCalibration()
 		{
-			return calibration.method_2();
+			return calibration.HasProfiles();
 		}
 
 		private void ChangeAxisUnit(IAxisValue axis)

@@ -59,7 +59,7 @@ namespace ns34
 			bool pressure = EditorUtilities.FindUnitGroup(EditorUtilities.GetUnitBySymbol(flow.string_2)) == Frequency.Group;
 			for (int j = 0; j < ratios.Length; j++)
 			{
-				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.GetUnitBySymbol(flow.string_2)).imethod_2(Frequency.class878_1) / UpstreamPressure : flow.double_3[j];
+				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.GetUnitBySymbol(flow.string_2)).imethod_2(Frequency.Kilopascals) / UpstreamPressure : flow.double_3[j];
 			}
 			double[] areas = EditorUtilities.CalculateRowEffectiveAreas(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature);
 			double[,] values = new double[area.int_1, area.int_2];
@@ -93,7 +93,7 @@ namespace ns34
 			for (int j = 0; j < flow.int_2; j++)
 			{
 				gramsPerSecond[0, j] = table.gparam_0[row, j].imethod_2(ns63.Struct148.GramsPerSecond);
-				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.GetUnitBySymbol(flow.string_2)).imethod_2(Frequency.class878_1) / UpstreamPressure : flow.double_3[j];
+				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.GetUnitBySymbol(flow.string_2)).imethod_2(Frequency.Kilopascals) / UpstreamPressure : flow.double_3[j];
 			}
 			double mm2 = EditorUtilities.CalculateRowEffectiveAreas(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature)[0];
 			statusLabel.Text = "Effective area " + Math.Round(mm2, 1) + " " + Area.class878_1.imethod_3();

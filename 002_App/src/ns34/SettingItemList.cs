@@ -43,16 +43,16 @@ namespace ns34
 			{
 				return;
 			}
-			foreach (ModuleEntry entry in model.class1015_0.ilist_0)
+			foreach (ModuleEntry entry in model.device.ilist_0)
 			{
 				foreach (ModuleEntry source in other.ilist_0)
 				{
-					if (source.uint_0 == entry.uint_0 && source.byte_0.Length == entry.byte_0.Length)
+					if (source.address == entry.address && source.data.Length == entry.data.Length)
 					{
 						int count = 0;
-						for (int i = 0; i < entry.byte_0.Length; i++)
+						for (int i = 0; i < entry.data.Length; i++)
 						{
-							if (entry.byte_0[i] != source.byte_0[i])
+							if (entry.data[i] != source.data[i])
 							{
 								count++;
 							}

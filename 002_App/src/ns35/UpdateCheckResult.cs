@@ -57,7 +57,7 @@ namespace ns35
 		/// Reads the answer's "name, tab, value" lines: status (a ResultStatus number), version and
 		/// url. An answer without a status line counts as one the service could not give.
 		/// </summary>
-		internal static UpdateCheckResult smethod_0(string answer)
+		internal static UpdateCheckResult Parse(string answer)
 		{
 			UpdateCheckResult result = new UpdateCheckResult(HttpStatusCode.OK);
 			result.status = ResultStatus.const_3;

@@ -43,7 +43,7 @@ namespace ns35
 					using (HttpWebResponse response = (HttpWebResponse)await request.GetResponseAsync())
 					using (StreamReader reader = new StreamReader(response.GetResponseStream()))
 					{
-						return UpdateCheckResult.smethod_0(await reader.ReadToEndAsync());
+						return UpdateCheckResult.Parse(await reader.ReadToEndAsync());
 					}
 				}
 				catch (WebException ex)

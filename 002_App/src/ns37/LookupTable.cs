@@ -12,17 +12,17 @@ namespace ns37
 	{
 		internal sealed class LookupEntry
 		{
-			internal readonly int int_0;
+			internal readonly int operatingSystemNumber;
 
-			internal readonly IList<string> ilist_0;
+			internal readonly IList<string> fields;
 		}
 
-		internal static readonly List<LookupEntry> list_0 = new List<LookupEntry>();
+		internal static readonly List<LookupEntry> entries = new List<LookupEntry>();
 
 		/// <summary>
 		/// True when the table knows the operating system.
 		/// </summary>
-		internal static bool smethod_1(string os)
+		internal static bool IsKnown(string os)
 		{
 			return ns60.EditorUtilities.IsKnownOperatingSystem(os);
 		}
@@ -30,17 +30,17 @@ namespace ns37
 		/// <summary>
 		/// The text shown with the operating system: the last field of its first entry.
 		/// </summary>
-		internal static string smethod_4(string os)
+		internal static string GetDisplayText(string os)
 		{
 			long number = ns60.EditorUtilities.ParseOperatingSystemNumber(os);
-			IList<string> fields = list_0.Find(entry => entry.int_0 == number).ilist_0;
+			IList<string> fields = entries.Find(entry => entry.operatingSystemNumber == number).fields;
 			return fields[fields.Count - 1];
 		}
 
 		/// <summary>
 		/// A command key written as a number (decimal, or hex after "0x"); 0 when it isn't one.
 		/// </summary>
-		internal static ushort smethod_2(string text)
+		internal static ushort ParseCommandKey(string text)
 		{
 			ushort key;
 			if (text.StartsWith("0x"))

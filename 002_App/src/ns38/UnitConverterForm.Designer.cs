@@ -110,70 +110,70 @@ namespace ns38
 		internal void OnValue9KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct148> measurement = new Measurement<Struct148>(((TextBox)sender).Text, Struct148.PoundsPerHour);
-			this.ValueBox9.Text = this.method_0(measurement.imethod_4(Struct148.GramsPerSecond), 7);
+			this.ValueBox9.Text = this.FormatRounded(measurement.imethod_4(Struct148.GramsPerSecond), 7);
 		}
 
 		internal void OnValue10KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct148> measurement = new Measurement<Struct148>(((TextBox)sender).Text, Struct148.GramsPerSecond);
-			this.ValueBox10.Text = this.method_0(measurement.imethod_4(Struct148.PoundsPerHour), 7);
+			this.ValueBox10.Text = this.FormatRounded(measurement.imethod_4(Struct148.PoundsPerHour), 7);
 		}
 
 		internal void OnValue7KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct147> measurement = new Measurement<Struct147>(((TextBox)sender).Text, Struct147.PoundFeet);
-			this.ValueBox7.Text = this.method_0(measurement.imethod_4(Struct147.NewtonMetres), 7);
+			this.ValueBox7.Text = this.FormatRounded(measurement.imethod_4(Struct147.NewtonMetres), 7);
 		}
 
 		internal void OnValue8KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct147> measurement = new Measurement<Struct147>(((TextBox)sender).Text, Struct147.NewtonMetres);
-			this.ValueBox8.Text = this.method_0(measurement.imethod_4(Struct147.PoundFeet), 7);
+			this.ValueBox8.Text = this.FormatRounded(measurement.imethod_4(Struct147.PoundFeet), 7);
 		}
 
 		internal void OnValue5KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<Frequency> measurement = new Measurement<Frequency>(((TextBox)sender).Text, Frequency.class878_4);
-			this.ValueBox5.Text = this.method_0(measurement.imethod_4(Frequency.class878_1), 7);
+			Measurement<Frequency> measurement = new Measurement<Frequency>(((TextBox)sender).Text, Frequency.Psi);
+			this.ValueBox5.Text = this.FormatRounded(measurement.imethod_4(Frequency.Kilopascals), 7);
 		}
 
 		internal void OnValue6KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<Frequency> measurement = new Measurement<Frequency>(((TextBox)sender).Text, Frequency.class878_1);
-			this.ValueBox6.Text = this.method_0(measurement.imethod_4(Frequency.class878_4), 7);
+			Measurement<Frequency> measurement = new Measurement<Frequency>(((TextBox)sender).Text, Frequency.Kilopascals);
+			this.ValueBox6.Text = this.FormatRounded(measurement.imethod_4(Frequency.Psi), 7);
 		}
 
 		internal void OnValue4KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.Fahrenheit);
-			this.ValueBox4.Text = this.method_0(measurement.imethod_4(Struct142.Kelvin), 7);
-			this.ValueBox3.Text = this.method_0(measurement.imethod_4(Struct142.Celsius), 7);
+			this.ValueBox4.Text = this.FormatRounded(measurement.imethod_4(Struct142.Kelvin), 7);
+			this.ValueBox3.Text = this.FormatRounded(measurement.imethod_4(Struct142.Celsius), 7);
 		}
 
 		internal void OnValue2KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.Kelvin);
-			this.ValueBox2.Text = this.method_0(measurement.imethod_4(Struct142.Fahrenheit), 7);
-			this.ValueBox3.Text = this.method_0(measurement.imethod_4(Struct142.Celsius), 7);
+			this.ValueBox2.Text = this.FormatRounded(measurement.imethod_4(Struct142.Fahrenheit), 7);
+			this.ValueBox3.Text = this.FormatRounded(measurement.imethod_4(Struct142.Celsius), 7);
 		}
 
 		internal void OnValue3KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.Celsius);
-			this.ValueBox2.Text = this.method_0(measurement.imethod_4(Struct142.Fahrenheit), 7);
-			this.ValueBox4.Text = this.method_0(measurement.imethod_4(Struct142.Kelvin), 7);
+			this.ValueBox2.Text = this.FormatRounded(measurement.imethod_4(Struct142.Fahrenheit), 7);
+			this.ValueBox4.Text = this.FormatRounded(measurement.imethod_4(Struct142.Kelvin), 7);
 		}
 
 		internal void OnValue1KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<EngineType> measurement = new Measurement<EngineType>(((TextBox)sender).Text, EngineType.class878_5);
-			this.ValueBox1.Text = this.method_0(measurement.imethod_4(EngineType.class878_1), 7);
+			Measurement<EngineType> measurement = new Measurement<EngineType>(((TextBox)sender).Text, EngineType.CubicInches);
+			this.ValueBox1.Text = this.FormatRounded(measurement.imethod_4(EngineType.Litres), 7);
 		}
 
 		internal void OnValue0KeyDown(object sender, KeyEventArgs e)
 		{
-			Measurement<EngineType> measurement = new Measurement<EngineType>(((TextBox)sender).Text, EngineType.class878_1);
-			this.ValueBox0.Text = this.method_0(measurement.imethod_4(EngineType.class878_5), 7);
+			Measurement<EngineType> measurement = new Measurement<EngineType>(((TextBox)sender).Text, EngineType.Litres);
+			this.ValueBox0.Text = this.FormatRounded(measurement.imethod_4(EngineType.CubicInches), 7);
 		}
 
 		internal void RefreshSourceItems(object sender, EventArgs e)
@@ -197,17 +197,17 @@ namespace ns38
 
 		internal void OnFirstComboChanged(object sender, EventArgs e)
 		{
-			this.method_15(null, null);
+			this.ConvertEntry(null, null);
 		}
 
 		internal void OnSecondComboChanged(object sender, EventArgs e)
 		{
-			this.method_15(null, null);
+			this.ConvertEntry(null, null);
 		}
 
 		internal void OnModeChanged(object sender, EventArgs e)
 		{
-			this.method_17(null, null);
+			this.UpdateReadOnlyBoxes(null, null);
 		}
 
 		protected override void Dispose(bool disposing)

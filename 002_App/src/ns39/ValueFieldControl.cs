@@ -208,7 +208,7 @@ namespace ns39
                     }
                     if (confirmed)
                     {
-                        context.method_2(Record, pendingValue, true);
+                        context.SetValue(Record, pendingValue, true);
                         Refresh();
                     }
                     // Cleared whether or not the edit was committed, so a declined edit is not
@@ -273,7 +273,7 @@ namespace ns39
 
         protected override bool IsSelectable()
         {
-            return context.method_3(Record);
+            return context.IsValueChanged(Record);
         }
 
         protected override bool IsActive()

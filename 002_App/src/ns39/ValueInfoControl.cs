@@ -78,14 +78,14 @@ namespace ns39
 				// entries; the first entry whose number and first field both match adds its last
 				// field to the detail text.
 				// Where the reader doesn't know the controller's memory, the OS the tune file keeps.
-				System.Collections.Generic.Dictionary<InfoKey, object> found = EcuProtocolFactory.smethod_0(model.enum23_0).method_24().vmethod_0(model.class1015_0.ilist_0);
-				int num = (int)EditorUtilities.ParseOperatingSystemNumber(found.ContainsKey(InfoKey.flag_5) ? (string)found[InfoKey.flag_5] : model.class1015_0.method_6());
-				foreach (LookupTable.LookupEntry entry in LookupTable.list_0)
+				System.Collections.Generic.Dictionary<InfoKey, object> found = EcuProtocolFactory.smethod_0(model.enum23_0).method_24().vmethod_0(model.device.ilist_0);
+				int num = (int)EditorUtilities.ParseOperatingSystemNumber(found.ContainsKey(InfoKey.flag_5) ? (string)found[InfoKey.flag_5] : model.device.method_6());
+				foreach (LookupTable.LookupEntry entry in LookupTable.entries)
 				{
-					if (entry.int_0 == num && LookupTable.smethod_2(entry.ilist_0[0]) == info.ushort_0)
+					if (entry.operatingSystemNumber == num && LookupTable.ParseCommandKey(entry.fields[0]) == info.ushort_0)
 					{
 						Label label3 = detailLabel;
-						label3.Text = label3.Text + entry.ilist_0[entry.ilist_0.Count - 1];
+						label3.Text = label3.Text + entry.fields[entry.fields.Count - 1];
 						break;
 					}
 				}

@@ -64,7 +64,7 @@ namespace ns45
 		{
 			foreach (ModuleEntry entry in device.ilist_0)
 			{
-				if (address >= entry.uint_0 && address + (uint)size <= entry.uint_0 + (uint)entry.byte_0.Length)
+				if (address >= entry.address && address + (uint)size <= entry.address + (uint)entry.data.Length)
 				{
 					return entry;
 				}
@@ -79,11 +79,11 @@ namespace ns45
 		{
 			uint address = this.uint_0 + (uint)((row * this.int_2 + column) * this.int_3);
 			ModuleEntry entry = FindEntry(device, address, this.int_3);
-			int start = (int)(address - entry.uint_0);
+			int start = (int)(address - entry.address);
 			uint stored = 0;
 			for (int i = 0; i < this.int_3; i++)
 			{
-				stored = (stored << 8) | entry.byte_0[start + i];
+				stored = (stored << 8) | entry.data[start + i];
 			}
 			return stored * this.double_0 + this.double_1;
 		}
@@ -95,11 +95,11 @@ namespace ns45
 		{
 			uint address = this.uint_0 + (uint)((row * this.int_2 + column) * this.int_3);
 			ModuleEntry entry = FindEntry(device, address, this.int_3);
-			int start = (int)(address - entry.uint_0);
+			int start = (int)(address - entry.address);
 			uint stored = (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * this.int_3) - 1, System.Math.Round((value - this.double_1) / this.double_0)));
 			for (int i = this.int_3 - 1; i >= 0; i--)
 			{
-				entry.byte_0[start + i] = (byte)stored;
+				entry.data[start + i] = (byte)stored;
 				stored >>= 8;
 			}
 		}

@@ -80,19 +80,19 @@ namespace ns49
 				writer.Write((ushort)items.ilist_3.Count);
 				foreach (FlagEntryD entry in items.ilist_3)
 				{
-					WriteCommon(writer, entry.int_0, entry.ushort_0, entry.bool_0, entry.Title, entry.Category);
-					writer.Write(entry.uint_0);
-					writer.Write(entry.int_1);
-					writer.Write(entry.bool_1);
-					writer.Write((byte)entry.enum113_0);
-					writer.Write((ushort)entry.list_0.Count);
-					foreach (FlagEntryD.GridColumn column in entry.list_0)
+					WriteCommon(writer, entry.Id, entry.Key, entry.IsKeySet, entry.Title, entry.Category);
+					writer.Write(entry.Address);
+					writer.Write(entry.RowCount);
+					writer.Write(entry.IsReadOnly);
+					writer.Write((byte)entry.RowState);
+					writer.Write((ushort)entry.Columns.Count);
+					foreach (FlagEntryD.GridColumn column in entry.Columns)
 					{
-						writer.Write(column.string_0);
-						writer.Write(column.int_0);
-						writer.Write((byte)column.int_1);
-						writer.Write(column.double_0);
-						WriteNames(writer, column.dictionary_0 == null ? new List<KeyValuePair<uint, string>>() : new List<KeyValuePair<uint, string>>(column.dictionary_0));
+						writer.Write(column.Caption);
+						writer.Write(column.Width);
+						writer.Write((byte)column.ByteCount);
+						writer.Write(column.Scale);
+						WriteNames(writer, column.SettingNames == null ? new List<KeyValuePair<uint, string>>() : new List<KeyValuePair<uint, string>>(column.SettingNames));
 					}
 				}
 				writer.Write((ushort)items.ilist_4.Count);
@@ -220,29 +220,29 @@ namespace ns49
 					for (int i = 0; i < count; i++)
 					{
 						FlagEntryD entry = new FlagEntryD();
-						ReadCommon(reader, out entry.int_0, out entry.ushort_0, out entry.bool_0, out entry.Title, out entry.Category);
-						entry.uint_0 = reader.ReadUInt32();
-						entry.int_1 = reader.ReadInt32();
-						entry.bool_1 = reader.ReadBoolean();
-						entry.enum113_0 = (FlagEntryD.GridRowState)reader.ReadByte();
+						ReadCommon(reader, out entry.Id, out entry.Key, out entry.IsKeySet, out entry.Title, out entry.Category);
+						entry.Address = reader.ReadUInt32();
+						entry.RowCount = reader.ReadInt32();
+						entry.IsReadOnly = reader.ReadBoolean();
+						entry.RowState = (FlagEntryD.GridRowState)reader.ReadByte();
 						int columns = reader.ReadUInt16();
 						for (int j = 0; j < columns; j++)
 						{
 							FlagEntryD.GridColumn column = new FlagEntryD.GridColumn();
-							column.string_0 = reader.ReadString();
-							column.int_0 = reader.ReadInt32();
-							column.int_1 = reader.ReadByte();
-							column.double_0 = reader.ReadDouble();
+							column.Caption = reader.ReadString();
+							column.Width = reader.ReadInt32();
+							column.ByteCount = reader.ReadByte();
+							column.Scale = reader.ReadDouble();
 							List<KeyValuePair<uint, string>> names = ReadNames(reader);
 							if (names.Count != 0)
 							{
-								column.dictionary_0 = new Dictionary<uint, string>();
+								column.SettingNames = new Dictionary<uint, string>();
 								foreach (KeyValuePair<uint, string> name in names)
 								{
-									column.dictionary_0[name.Key] = name.Value;
+									column.SettingNames[name.Key] = name.Value;
 								}
 							}
-							entry.list_0.Add(column);
+							entry.Columns.Add(column);
 						}
 						record.ilist_3.Add(entry);
 					}

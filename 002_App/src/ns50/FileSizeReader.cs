@@ -23,7 +23,7 @@ namespace ns50
 			long end = 0;
 			foreach (ModuleEntry segment in segments)
 			{
-				end = System.Math.Max(end, (long)segment.uint_0 + segment.byte_0.Length);
+				end = System.Math.Max(end, (long)segment.address + segment.data.Length);
 			}
 			return new FileSizeReader(end);
 		}

@@ -238,7 +238,7 @@ namespace ns52
             }
             // The chosen or read option is merged into the stored model list before the base
             // refresh runs. The status label shows the possibly replaced version.
-            EditorUtilities.smethod_47().method_1(ModelListBuilder.smethod_0(EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47()), option));
+            EditorUtilities.smethod_47().method_1(ModelListBuilder.WithVehicle(EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47()), option));
             this.statusLabel.Text = version.GetDescription();
             base.RefreshControllers();
         }
@@ -247,7 +247,7 @@ namespace ns52
         {
             // When all three conditions match, the protocol is swapped for the const_39 protocol
             // before the base handling sees it.
-            if (module.protocol.GetKind() == ns8.ModuleKind.flag_1 && module.triggerMethod.ecuRequest == 16 && EditorUtilities.GetVehicleFamily(new SoftwareVersion(module.method_0())).string_0 == "GM_V8_97_98")
+            if (module.protocol.GetKind() == ns8.ModuleKind.flag_1 && module.triggerMethod.ecuRequest == 16 && EditorUtilities.GetVehicleFamily(new SoftwareVersion(module.method_0())).name == "GM_V8_97_98")
             {
                 protocol = EcuProtocolFactory.smethod_0(ItemKind.const_39);
             }

@@ -37,7 +37,7 @@ namespace ns60
 		{
 			foreach (ModuleEntry entry in source.ilist_0)
 			{
-				this.ilist_0.Add(new ModuleEntry(entry.uint_0, (byte[])entry.byte_0.Clone()));
+				this.ilist_0.Add(new ModuleEntry(entry.address, (byte[])entry.data.Clone()));
 			}
 		}
 

@@ -54,9 +54,9 @@ namespace ns60
 			// Displacement: cubic inches and litres.
 			form.ValueLabel0 = NewCaption("Displacement", 12, 12);
 			form.ValueBox0 = NewBox(100, 12, form.OnValue1KeyDown);
-			form.ValueLabel1 = NewCaption(EngineType.class878_5.imethod_3(), 194, 12);
+			form.ValueLabel1 = NewCaption(EngineType.CubicInches.imethod_3(), 194, 12);
 			form.ValueBox1 = NewBox(240, 12, form.OnValue0KeyDown);
-			form.ValueLabel2 = NewCaption(EngineType.class878_1.imethod_3(), 334, 12);
+			form.ValueLabel2 = NewCaption(EngineType.Litres.imethod_3(), 334, 12);
 			// Temperature: degrees Fahrenheit, degrees Celsius and kelvin.
 			form.ValueLabel3 = NewCaption("Temperature", 12, 40);
 			form.ValueBox2 = NewBox(100, 40, form.OnValue4KeyDown);
@@ -68,9 +68,9 @@ namespace ns60
 			// Pressure: kilopascals and psi.
 			form.ValueLabel7 = NewCaption("Pressure", 12, 68);
 			form.ValueBox5 = NewBox(100, 68, form.OnValue6KeyDown);
-			form.ValueLabel8 = NewCaption(Frequency.class878_1.imethod_3(), 194, 68);
+			form.ValueLabel8 = NewCaption(Frequency.Kilopascals.imethod_3(), 194, 68);
 			form.ValueBox6 = NewBox(240, 68, form.OnValue5KeyDown);
-			form.ValueLabel9 = NewCaption(Frequency.class878_4.imethod_3(), 334, 68);
+			form.ValueLabel9 = NewCaption(Frequency.Psi.imethod_3(), 334, 68);
 			// Torque: newton metres and pound-feet.
 			form.ValueLabel10 = NewCaption("Torque", 12, 96);
 			form.ValueBox7 = NewBox(100, 96, form.OnValue8KeyDown);
@@ -92,7 +92,7 @@ namespace ns60
 			form.SourceCombo.SelectedIndexChanged += form.RefreshSourceItems;
 			form.ValueLabel17 = NewCaption("From", 12, 188);
 			form.ValueBox11 = NewBox(100, 188, null);
-			form.ValueBox11.TextChanged += form.method_15;
+			form.ValueBox11.TextChanged += form.ConvertEntry;
 			form.FirstCombo = new ComboBox();
 			form.FirstCombo.Location = new Point(194, 188);
 			form.FirstCombo.Size = new Size(200, 21);

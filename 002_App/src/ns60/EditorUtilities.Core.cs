@@ -59,7 +59,7 @@ namespace ns60
 		/// </summary>
 		internal static DataSource FindTable(DataModel model, int id)
 		{
-			foreach (EditorRecord record in model.ilist_0)
+			foreach (EditorRecord record in model.records)
 			{
 				foreach (DataSource source in record.ilist_2)
 				{
@@ -77,7 +77,7 @@ namespace ns60
 		/// </summary>
 		internal static bool HasItem(DataModel model, int id)
 		{
-			foreach (EditorRecord record in model.ilist_0)
+			foreach (EditorRecord record in model.records)
 			{
 				foreach (ns62.CardInfo card in record.ilist_0)
 				{
@@ -102,7 +102,7 @@ namespace ns60
 				}
 				foreach (FlagEntryD entry in record.ilist_3)
 				{
-					if (entry.int_0 == id)
+					if (entry.Id == id)
 					{
 						return true;
 					}

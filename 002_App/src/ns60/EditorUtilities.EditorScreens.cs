@@ -59,8 +59,8 @@ namespace ns60
 		internal static void BindSettingItem(Records.SettingItem item, ns50.SettingItemControl control)
 		{
 			control.settingItem = item;
-			control.nameLabel.Text = item.class23_0.string_0;
-			control.valueLabel.Text = "0x" + item.class1013_0.uint_0.ToString("X8");
+			control.nameLabel.Text = item.class23_0.name;
+			control.valueLabel.Text = "0x" + item.class1013_0.address.ToString("X8");
 			control.unitLabel.Text = item.int_0 + " bytes";
 			control.hintLabel.Text = "take";
 			control.enabledCheckBox.Checked = false;
@@ -77,7 +77,7 @@ namespace ns60
 		internal static void ApplyChanges(ns50.SettingItemControl control)
 		{
 			Records.SettingItem item = control.settingItem;
-			Buffer.BlockCopy(item.class1013_1.byte_0, 0, item.class1013_0.byte_0, 0, item.class1013_0.byte_0.Length);
+			Buffer.BlockCopy(item.class1013_1.data, 0, item.class1013_0.data, 0, item.class1013_0.data.Length);
 		}
 
 		/// <summary>
@@ -329,7 +329,7 @@ namespace ns60
 		/// </summary>
 		internal static ns62.CardInfo FindCard(ns15.DataModel model, int itemId)
 		{
-			foreach (ns36.EditorRecord record in model.ilist_0)
+			foreach (ns36.EditorRecord record in model.records)
 			{
 				foreach (ns62.CardInfo card in record.ilist_0)
 				{
@@ -344,7 +344,7 @@ namespace ns60
 
 		internal static ns34.FlagEntryB FindFlagEntryB(ns15.DataModel model, int itemId)
 		{
-			foreach (ns36.EditorRecord record in model.ilist_0)
+			foreach (ns36.EditorRecord record in model.records)
 			{
 				foreach (ns34.FlagEntryB entry in record.ilist_1)
 				{
@@ -359,11 +359,11 @@ namespace ns60
 
 		internal static ns26.FlagEntryD FindFlagEntryD(ns15.DataModel model, int itemId)
 		{
-			foreach (ns36.EditorRecord record in model.ilist_0)
+			foreach (ns36.EditorRecord record in model.records)
 			{
 				foreach (ns26.FlagEntryD entry in record.ilist_3)
 				{
-					if (entry.int_0 == itemId)
+					if (entry.Id == itemId)
 					{
 						return entry;
 					}
@@ -374,7 +374,7 @@ namespace ns60
 
 		internal static ns37.ColumnInfo FindColumn(int itemId, ns15.DataModel model)
 		{
-			foreach (ns36.EditorRecord record in model.ilist_0)
+			foreach (ns36.EditorRecord record in model.records)
 			{
 				foreach (ns37.ColumnInfo column in record.ilist_4)
 				{
@@ -627,7 +627,7 @@ namespace ns60
 						continue;
 					}
 					ns2.NodeMapping mapping = new ns2.NodeMapping(target);
-					foreach (ns36.EditorRecord record in model.ilist_0)
+					foreach (ns36.EditorRecord record in model.records)
 					{
 						foreach (ns45.DataSource source in record.ilist_2)
 						{
@@ -654,7 +654,7 @@ namespace ns60
 			{
 				for (int column = 0; column < source.int_2; column++)
 				{
-					if (source.method_0(model.class1015_0, row, column) != other.method_0(target.class1015_0, row, column))
+					if (source.method_0(model.device, row, column) != other.method_0(target.device, row, column))
 					{
 						return true;
 					}
@@ -688,7 +688,7 @@ namespace ns60
 			{
 				for (int column = 0; column < source.int_2; column++)
 				{
-					source.method_1(tag.Item2.class1015_0, row, column, other.method_0(tag.Item3.class1015_0, row, column));
+					source.method_1(tag.Item2.device, row, column, other.method_0(tag.Item3.device, row, column));
 				}
 			}
 		}
@@ -806,7 +806,7 @@ namespace ns60
 		private static List<int> ChangedTables(ns15.DataModel model, Device version)
 		{
 			List<int> ids = new List<int>();
-			foreach (ns36.EditorRecord record in model.ilist_0)
+			foreach (ns36.EditorRecord record in model.records)
 			{
 				foreach (ns45.DataSource source in record.ilist_2)
 				{
@@ -821,7 +821,7 @@ namespace ns60
 						{
 							for (int column = 0; column < source.int_2 && !differs; column++)
 							{
-								differs = source.method_0(model.class1015_0, row, column) != source.method_0(version, row, column);
+								differs = source.method_0(model.device, row, column) != source.method_0(version, row, column);
 							}
 						}
 					}
@@ -875,7 +875,7 @@ namespace ns60
 				{
 					if (model != null)
 					{
-						controllerNodes[model] = form.ModuleTree.Nodes.Add(model.string_0);
+						controllerNodes[model] = form.ModuleTree.Nodes.Add(model.name);
 					}
 				}
 			}
@@ -949,7 +949,7 @@ namespace ns60
 		/// </summary>
 		internal static bool FindDefinitionKey(ns15.DataModel model, int itemId, out int key, out bool set)
 		{
-			foreach (ns36.EditorRecord record in model.ilist_0)
+			foreach (ns36.EditorRecord record in model.records)
 			{
 				foreach (ns62.CardInfo entry in record.ilist_0)
 				{
@@ -980,10 +980,10 @@ namespace ns60
 				}
 				foreach (ns26.FlagEntryD entry in record.ilist_3)
 				{
-					if (entry.int_0 == itemId)
+					if (entry.Id == itemId)
 					{
-						key = entry.ushort_0;
-						set = entry.bool_0;
+						key = entry.Key;
+						set = entry.IsKeySet;
 						return true;
 					}
 				}
@@ -1032,7 +1032,7 @@ namespace ns60
 			{
 				for (int column = 0; column < source.int_2; column++)
 				{
-					source.method_1(model.class1015_0, row, column, source.method_0(model.class1015_1, row, column));
+					source.method_1(model.device, row, column, source.method_0(model.originalDevice, row, column));
 				}
 			}
 		}
@@ -1052,7 +1052,7 @@ namespace ns60
 					{
 						text.Append('\t');
 					}
-					text.Append(source.method_0(model.class1015_0, row, column).ToString(CultureInfo.CurrentCulture));
+					text.Append(source.method_0(model.device, row, column).ToString(CultureInfo.CurrentCulture));
 				}
 				text.AppendLine();
 			}

@@ -485,7 +485,7 @@ namespace ns60
 		/// </summary>
 		internal static string GetChoiceText(ns15.DataModel model, ns62.CardInfo card, bool original)
 		{
-			uint stored = ns15.DataModel.smethod_0(original ? model.class1015_1 : model.class1015_0, card.uint_0, card.int_1);
+			uint stored = ns15.DataModel.ReadNumber(original ? model.originalDevice : model.device, card.uint_0, card.int_1);
 			foreach (KeyValuePair<uint, string> choice in card.list_0)
 			{
 				if (choice.Key == stored)
@@ -574,7 +574,7 @@ namespace ns60
 		/// </summary>
 		internal static void UndoChanges(ns62.CardInfo card, ns15.DataModel model)
 		{
-			ns15.DataModel.smethod_1(model.class1015_0, card.uint_0, card.int_1, ns15.DataModel.smethod_0(model.class1015_1, card.uint_0, card.int_1));
+			ns15.DataModel.WriteNumber(model.device, card.uint_0, card.int_1, ns15.DataModel.ReadNumber(model.originalDevice, card.uint_0, card.int_1));
 		}
 
 		private static void SetClipboardText(string text)
@@ -607,7 +607,7 @@ namespace ns60
 		/// </summary>
 		internal static ns3.Amount GetItemValue(ns15.DataModel model, ns34.FlagEntryB entry, ns2.Holding holding, bool original)
 		{
-			return model.method_1(entry, original);
+			return model.GetValue(entry, original);
 		}
 
 		/// <summary>
@@ -615,7 +615,7 @@ namespace ns60
 		/// </summary>
 		internal static object GetComparisonValue(ns15.DataModel model, ns2.Holding holding)
 		{
-			return model.method_1(FindFlagEntryB(model, holding.int_0), false);
+			return model.GetValue(FindFlagEntryB(model, holding.int_0), false);
 		}
 
 		internal static void SetValueUnit(ns39.ValueFieldControl control, ns11.IAxisValue unit)
@@ -665,7 +665,7 @@ namespace ns60
 		/// </summary>
 		internal static void UndoChanges(ns34.FlagEntryB entry, ns15.DataModel model)
 		{
-			ns15.DataModel.smethod_1(model.class1015_0, entry.uint_0, entry.int_1, ns15.DataModel.smethod_0(model.class1015_1, entry.uint_0, entry.int_1));
+			ns15.DataModel.WriteNumber(model.device, entry.uint_0, entry.int_1, ns15.DataModel.ReadNumber(model.originalDevice, entry.uint_0, entry.int_1));
 		}
 
 		internal static Icon GetAddDecimalsIcon()
@@ -682,15 +682,15 @@ namespace ns60
 
 		internal static IEnumerable<ns26.FlagEntryD.GridColumn> GetGridColumns(ns26.FlagEntryD entry)
 		{
-			return entry.list_0;
+			return entry.Columns;
 		}
 
 		private static int RowBytes(ns26.FlagEntryD entry)
 		{
 			int bytes = 0;
-			foreach (ns26.FlagEntryD.GridColumn column in entry.list_0)
+			foreach (ns26.FlagEntryD.GridColumn column in entry.Columns)
 			{
-				bytes += column.int_1;
+				bytes += column.ByteCount;
 			}
 			return bytes;
 		}
@@ -702,19 +702,19 @@ namespace ns60
 		internal static IList<ns26.FlagEntryD.GridRow> GetGridRows(ns15.DataModel model, ns26.FlagEntryD entry, bool current)
 		{
 			List<ns26.FlagEntryD.GridRow> rows = new List<ns26.FlagEntryD.GridRow>();
-			Device device = current ? model.class1015_0 : model.class1015_1;
-			uint address = entry.uint_0;
-			for (int i = 0; i < entry.int_1; i++)
+			Device device = current ? model.device : model.originalDevice;
+			uint address = entry.Address;
+			for (int i = 0; i < entry.RowCount; i++)
 			{
 				ns26.FlagEntryD.GridRow row = new ns26.FlagEntryD.GridRow();
-				row.int_0 = i;
-				row.object_0 = new object[entry.list_0.Count];
-				for (int j = 0; j < entry.list_0.Count; j++)
+				row.Index = i;
+				row.Values = new object[entry.Columns.Count];
+				for (int j = 0; j < entry.Columns.Count; j++)
 				{
-					ns26.FlagEntryD.GridColumn column = entry.list_0[j];
-					uint stored = ns15.DataModel.smethod_0(device, address, column.int_1);
-					row.object_0[j] = column.dictionary_0 != null ? (object)stored : stored * column.double_0;
-					address += (uint)column.int_1;
+					ns26.FlagEntryD.GridColumn column = entry.Columns[j];
+					uint stored = ns15.DataModel.ReadNumber(device, address, column.ByteCount);
+					row.Values[j] = column.SettingNames != null ? (object)stored : stored * column.Scale;
+					address += (uint)column.ByteCount;
 				}
 				rows.Add(row);
 			}
@@ -736,19 +736,19 @@ namespace ns60
 		internal static void WriteGridCell(ns26.FlagEntryD.GridRow row, ns26.FlagEntryD entry, int column, ns15.DataModel model, object value)
 		{
 			double number;
-			if (column < 0 || column >= entry.list_0.Count || value == null || !double.TryParse(Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out number))
+			if (column < 0 || column >= entry.Columns.Count || value == null || !double.TryParse(Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out number))
 			{
 				return;
 			}
-			ns26.FlagEntryD.GridColumn definition = entry.list_0[column];
-			uint address = entry.uint_0 + (uint)(row.int_0 * RowBytes(entry));
+			ns26.FlagEntryD.GridColumn definition = entry.Columns[column];
+			uint address = entry.Address + (uint)(row.Index * RowBytes(entry));
 			for (int j = 0; j < column; j++)
 			{
-				address += (uint)entry.list_0[j].int_1;
+				address += (uint)entry.Columns[j].ByteCount;
 			}
-			uint stored = definition.dictionary_0 != null ? (uint)number : (uint)Math.Round(number / definition.double_0);
-			ns15.DataModel.smethod_1(model.class1015_0, address, definition.int_1, stored);
-			row.object_0[column] = definition.dictionary_0 != null ? (object)stored : stored * definition.double_0;
+			uint stored = definition.SettingNames != null ? (uint)number : (uint)Math.Round(number / definition.Scale);
+			ns15.DataModel.WriteNumber(model.device, address, definition.ByteCount, stored);
+			row.Values[column] = definition.SettingNames != null ? (object)stored : stored * definition.Scale;
 		}
 
 		internal static void InitializeGridRow(App.Validation.GridItemControl control)
@@ -781,9 +781,9 @@ namespace ns60
 			{
 				control.grid.Rows[i + 1].UserData = control.rows[i];
 				control.grid[i + 1, 1] = i + 1;
-				for (int j = 0; j < rows[i].object_0.Length; j++)
+				for (int j = 0; j < rows[i].Values.Length; j++)
 				{
-					control.grid[i + 1, j + 2] = rows[i].object_0[j];
+					control.grid[i + 1, j + 2] = rows[i].Values[j];
 				}
 			}
 			control.Height = control.grid.Rows.DefaultSize * (rows.Count + 1) + 4;
@@ -797,7 +797,7 @@ namespace ns60
 		{
 			control.isBusy = true;
 			ns26.FlagEntryD.GridRow gridRow = (ns26.FlagEntryD.GridRow)control.grid.Rows[row].UserData;
-			control.grid[row, column] = gridRow.object_0[column - 2];
+			control.grid[row, column] = gridRow.Values[column - 2];
 			control.isBusy = false;
 		}
 
@@ -818,7 +818,7 @@ namespace ns60
 		internal static bool IsKnownOperatingSystem(string os)
 		{
 			long number = ParseOperatingSystemNumber(os);
-			return ns37.LookupTable.list_0.Exists(entry => entry.int_0 == number);
+			return ns37.LookupTable.entries.Exists(entry => entry.operatingSystemNumber == number);
 		}
 	}
 }

@@ -266,8 +266,8 @@ namespace ns60
 					{
 						foreach (ModuleEntry entry in device.ilist_0)
 						{
-							writer.Write(entry.uint_0);
-							writer.Write(entry.byte_0);
+							writer.Write(entry.address);
+							writer.Write(entry.data);
 						}
 					}
 					foreach (KeyValuePair<SettingKey, string> setting in tune.class3179_0.dictionary_0)
@@ -493,7 +493,7 @@ namespace ns60
 		{
 			foreach (ns7.ItemPair pair in tune.ilist_0)
 			{
-				if (pair.class23_0 != null && pair.class23_0.class1015_0.GetModuleKind() == ModuleKind.const_4)
+				if (pair.class23_0 != null && pair.class23_0.device.GetModuleKind() == ModuleKind.const_4)
 				{
 					return pair.class23_0;
 				}

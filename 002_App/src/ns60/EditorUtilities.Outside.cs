@@ -765,15 +765,15 @@ namespace ns60
 			{
 				foreach (ModuleEntry segment in device.ilist_0)
 				{
-					if (segment.byte_0.Length < 2)
+					if (segment.data.Length < 2)
 					{
 						return false;
 					}
-					segment.byte_0[0] = 0;
-					segment.byte_0[1] = 0;
-					ushort sum = (ushort)(0x10000 - SegmentSum(segment.byte_0));
-					segment.byte_0[0] = (byte)(sum >> 8);
-					segment.byte_0[1] = (byte)sum;
+					segment.data[0] = 0;
+					segment.data[1] = 0;
+					ushort sum = (ushort)(0x10000 - SegmentSum(segment.data));
+					segment.data[0] = (byte)(sum >> 8);
+					segment.data[1] = (byte)sum;
 				}
 			}
 			return true;
@@ -793,7 +793,7 @@ namespace ns60
 			{
 				foreach (ModuleEntry segment in device.ilist_0)
 				{
-					if (SegmentSum(segment.byte_0) != 0)
+					if (SegmentSum(segment.data) != 0)
 					{
 						return ChecksumResult.const_1;
 					}

@@ -387,7 +387,7 @@ namespace ns60
 			{
 				for (int j = 0; j < source.int_2; j++)
 				{
-					source.method_1(model.class1015_0, i, j, source.method_0(model.class1015_1, i, j));
+					source.method_1(model.device, i, j, source.method_0(model.originalDevice, i, j));
 				}
 			}
 		}
@@ -411,7 +411,7 @@ namespace ns60
 				rows[i] = new Amount(i < source.double_2.Length ? source.double_2[i] : i, rowUnit);
 				for (int j = 0; j < source.int_2; j++)
 				{
-					cells[i, j] = new Amount(source.method_0(model.class1015_0, i, j), unit);
+					cells[i, j] = new Amount(source.method_0(model.device, i, j), unit);
 				}
 			}
 			for (int j = 0; j < source.int_2; j++)
@@ -431,7 +431,7 @@ namespace ns60
 			{
 				for (int j = 0; j < source.int_2; j++)
 				{
-					values[i, j] = source.method_0(model.class1015_0, i, j);
+					values[i, j] = source.method_0(model.device, i, j);
 				}
 			}
 			return values;
@@ -447,7 +447,7 @@ namespace ns60
 			{
 				for (int j = 0; j < source.int_2; j++)
 				{
-					source.method_1(model.class1015_0, i, j, table.gparam_0[i, j].imethod_2(unit));
+					source.method_1(model.device, i, j, table.gparam_0[i, j].imethod_2(unit));
 				}
 			}
 		}
@@ -461,7 +461,7 @@ namespace ns60
 			{
 				for (int j = 0; j < source.int_2; j++)
 				{
-					source.method_1(model.class1015_0, i, j, values[i, j]);
+					source.method_1(model.device, i, j, values[i, j]);
 				}
 			}
 		}
@@ -497,7 +497,7 @@ namespace ns60
 		internal static List<ns46.SelectionEntry> FindTorqueInversePairs(DataModel model)
 		{
 			List<ns46.SelectionEntry> pairs = new List<ns46.SelectionEntry>();
-			List<DataSource> sources = model.ilist_0.SelectMany(r => r.ilist_2).ToList();
+			List<DataSource> sources = model.records.SelectMany(r => r.ilist_2).ToList();
 			foreach (DataSource torque in sources)
 			{
 				if (FindUnitGroup(GetUnitBySymbol(torque.string_0)) != Struct147.Group)
@@ -904,7 +904,7 @@ namespace ns60
 				coefficients[k] = new double[table.int_1];
 				for (int b = 0; b < table.int_1; b++)
 				{
-					coefficients[k][b] = table.method_0(model.class1015_0, b, 0);
+					coefficients[k][b] = table.method_0(model.device, b, 0);
 				}
 			}
 			double[,] ve = new double[pressures.Length, rpms.Length];
@@ -943,7 +943,7 @@ namespace ns60
 					cells[i, j] = new Amount(ve[i, j], percent);
 				}
 			}
-			object[] rows = pressures.Select(p => (object)new Amount(p, Frequency.class878_1)).ToArray();
+			object[] rows = pressures.Select(p => (object)new Amount(p, Frequency.Kilopascals)).ToArray();
 			object[] columns = rpms.Select(r => (object)new Amount(r, GetUnitBySymbol("rpm"))).ToArray();
 			form.TableControl.Table = new Class1012(rows, columns, cells, percent);
 			form.StatusLabel.Text = ConfigurationNameFormatter.GetName(kind);
@@ -1158,7 +1158,7 @@ namespace ns60
 		/// </summary>
 		internal static Amount GetItemValue(DataModel model, DataSource item, IAxisValue unit, bool original)
 		{
-			Amount value = new Amount(item.method_0(original ? model.class1015_1 : model.class1015_0, 0, 0), GetUnitBySymbol(item.string_0));
+			Amount value = new Amount(item.method_0(original ? model.originalDevice : model.device, 0, 0), GetUnitBySymbol(item.string_0));
 			return unit == null ? value : value.method_0(unit);
 		}
 
@@ -1167,7 +1167,7 @@ namespace ns60
 		/// </summary>
 		internal static string GetChoiceText(DataModel model, DataSource item, bool original)
 		{
-			return item.method_0(original ? model.class1015_1 : model.class1015_0, 0, 0) != 0.0 ? "Enabled" : "Disabled";
+			return item.method_0(original ? model.originalDevice : model.device, 0, 0) != 0.0 ? "Enabled" : "Disabled";
 		}
 
 		/// <summary>

@@ -131,7 +131,7 @@ namespace ns60
 			IAxisValue unit = GetUnitBySymbol(source.string_0);
 			IAxisValue rowUnit = GetUnitBySymbol(source.string_1);
 			IAxisValue columnUnit = GetUnitBySymbol(source.string_2);
-			Device device = original ? model.class1015_1 : model.class1015_0;
+			Device device = original ? model.originalDevice : model.device;
 			object[] rows = new object[source.int_1];
 			object[] columns = new object[source.int_2];
 			object[,] cells = new object[source.int_1, source.int_2];
@@ -163,7 +163,7 @@ namespace ns60
 		/// </summary>
 		internal static Amount GetTableCellAmount(int row, DataModel model, bool original, int column, DataSource source, ns2.Holding table)
 		{
-			return new Amount(source.method_0(original ? model.class1015_1 : model.class1015_0, row, column), GetUnitBySymbol(source.string_0));
+			return new Amount(source.method_0(original ? model.originalDevice : model.device, row, column), GetUnitBySymbol(source.string_0));
 		}
 
 		/// <summary>

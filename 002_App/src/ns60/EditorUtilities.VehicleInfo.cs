@@ -38,7 +38,7 @@ namespace ns60
 		internal static int GetOperatingSystemItemId(string os)
 		{
 			long number = ParseOperatingSystemNumber(os);
-			return LookupTable.smethod_2(LookupTable.list_0.Find(entry => entry.int_0 == number).ilist_0[0]);
+			return LookupTable.ParseCommandKey(LookupTable.entries.Find(entry => entry.operatingSystemNumber == number).fields[0]);
 		}
 
 		/// <summary>

@@ -10,7 +10,7 @@ namespace ns60
 		/// <summary>
 		/// The list with the vehicle added, unless one with its VIN (or no VIN) is already there.
 		/// </summary>
-		internal static IList<ModelOption> smethod_0(IList<ModelOption> list, ModelOption option)
+		internal static IList<ModelOption> WithVehicle(IList<ModelOption> list, ModelOption option)
 		{
 			List<ModelOption> result = new List<ModelOption>(list);
 			if (string.IsNullOrEmpty(option.string_0))

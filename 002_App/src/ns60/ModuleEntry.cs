@@ -5,14 +5,14 @@ namespace ns60
 	/// </summary>
 	internal sealed class ModuleEntry
 	{
-		internal readonly uint uint_0;
+		internal readonly uint address;
 
-		internal readonly byte[] byte_0;
+		internal readonly byte[] data;
 
 		public ModuleEntry(uint address, byte[] data)
 		{
-			this.uint_0 = address;
-			this.byte_0 = data;
+			this.address = address;
+			this.data = data;
 		}
 	}
 }

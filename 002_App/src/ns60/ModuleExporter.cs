@@ -36,9 +36,9 @@ namespace ns60
 					writer.Write(device.ilist_0.Count);
 					foreach (ModuleEntry entry in device.ilist_0)
 					{
-						writer.Write(entry.uint_0);
-						writer.Write(entry.byte_0.Length);
-						writer.Write(entry.byte_0);
+						writer.Write(entry.address);
+						writer.Write(entry.data.Length);
+						writer.Write(entry.data);
 					}
 				}
 				writer.Write(items.class3178_0.ushort_0);

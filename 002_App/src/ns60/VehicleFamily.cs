@@ -5,11 +5,11 @@ namespace ns60
 	/// </summary>
 	internal sealed class VehicleFamily
 	{
-		internal readonly string string_0;
+		internal readonly string name;
 
 		public VehicleFamily(string name)
 		{
-			this.string_0 = name;
+			this.name = name;
 		}
 	}
 }

@@ -224,7 +224,7 @@ namespace ns61
 			SessionLauncher session = new SessionLauncher(this.mADL, this.hyper);
 			session.LogControllers(this.selectedControllers, null);
 			ModelOption next = new ModelOption(this.selectedControllers);
-			EditorUtilities.smethod_47().method_1(ModelListBuilder.smethod_0(EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47()), next));
+			EditorUtilities.smethod_47().method_1(ModelListBuilder.WithVehicle(EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47()), next));
 			base.SaveState();
 		}
 

@@ -64,7 +64,7 @@ namespace ns9
 				double[] c = FitQuadratic(pressures, column);
 				for (int k = 0; k < 3; k++)
 				{
-					tables[k].method_1(this.model.class1015_0, b, 0, c[k]);
+					tables[k].method_1(this.model.device, b, 0, c[k]);
 				}
 				written = true;
 			}

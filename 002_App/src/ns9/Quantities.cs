@@ -10,13 +10,13 @@ namespace ns9
 	/// </summary>
 	internal readonly struct Frequency
 	{
-		internal static readonly Convention<Frequency> class878_1 = new Convention<Frequency>("Kilopascals", "kPa", 1.0, 0.0);
+		internal static readonly Convention<Frequency> Kilopascals = new Convention<Frequency>("Kilopascals", "kPa", 1.0, 0.0);
 
-		internal static readonly Convention<Frequency> class878_3 = new Convention<Frequency>("Inches of mercury", "inHg", 3.386389, 0.0);
+		internal static readonly Convention<Frequency> InchesOfMercury = new Convention<Frequency>("Inches of mercury", "inHg", 3.386389, 0.0);
 
-		internal static readonly Convention<Frequency> class878_4 = new Convention<Frequency>("Pounds per square inch", "psi", 6.894757293168, 0.0);
+		internal static readonly Convention<Frequency> Psi = new Convention<Frequency>("Pounds per square inch", "psi", 6.894757293168, 0.0);
 
-		internal static readonly ItemGroup Group = new ItemGroup("Pressure", class878_1, class878_3, class878_4);
+		internal static readonly ItemGroup Group = new ItemGroup("Pressure", Kilopascals, InchesOfMercury, Psi);
 	}
 
 	/// <summary>
@@ -25,10 +25,10 @@ namespace ns9
 	/// </summary>
 	internal readonly struct EngineType
 	{
-		internal static readonly Convention<EngineType> class878_1 = new Convention<EngineType>("Litres", "L", 1.0, 0.0);
+		internal static readonly Convention<EngineType> Litres = new Convention<EngineType>("Litres", "L", 1.0, 0.0);
 
-		internal static readonly Convention<EngineType> class878_5 = new Convention<EngineType>("Cubic inches", "ci", 0.016387064, 0.0);
+		internal static readonly Convention<EngineType> CubicInches = new Convention<EngineType>("Cubic inches", "ci", 0.016387064, 0.0);
 
-		internal static readonly ItemGroup Group = new ItemGroup("Displacement", class878_1, class878_5);
+		internal static readonly ItemGroup Group = new ItemGroup("Displacement", Litres, CubicInches);
 	}
 }

@@ -7,7 +7,7 @@ namespace App.Annotations
 		/// </summary>
 		private void OpenItem(ns2.Holding holding, ns15.DataModel model)
 		{
-			this.StatusLabel.Text = holding.string_0 + " (" + model.string_0 + ")";
+			this.StatusLabel.Text = holding.string_0 + " (" + model.name + ")";
 		}
 	}
 }

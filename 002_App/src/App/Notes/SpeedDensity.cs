@@ -93,16 +93,16 @@ namespace App.Notes
 		internal static Calculation<Amount, Amount> smethod_2(DataModel model, ScenarioOption option, Measurement<Frequency> step, Measurement<Frequency> highest, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, bool baseline)
 		{
 			DataSource table = EditorUtilities.FindTable(model, option.int_0);
-			Device device = baseline ? model.class1015_1 : model.class1015_0;
-			double stepKPa = step.imethod_4(Frequency.class878_1);
-			double top = (boost ? highest : barometric).imethod_4(Frequency.class878_1);
+			Device device = baseline ? model.originalDevice : model.device;
+			double stepKPa = step.imethod_4(Frequency.Kilopascals);
+			double top = (boost ? highest : barometric).imethod_4(Frequency.Kilopascals);
 			List<double> pressures = new List<double>();
 			for (int n = 1; n * stepKPa <= top + 1E-09 && stepKPa > 0.0; n++)
 			{
 				pressures.Add(n * stepKPa);
 			}
 			IAxisValue rpmUnit = EditorUtilities.GetUnitBySymbol("rpm");
-			Amount[] rows = pressures.ConvertAll(p => new Amount(p, Frequency.class878_1)).ToArray();
+			Amount[] rows = pressures.ConvertAll(p => new Amount(p, Frequency.Kilopascals)).ToArray();
 			Amount[] columns = Array.ConvertAll(table.double_3, r => new Amount(r, rpmUnit));
 			Amount[,] cells = new Amount[rows.Length, columns.Length];
 			for (int j = 0; j < columns.Length; j++)
@@ -130,7 +130,7 @@ namespace App.Notes
 		internal static void smethod_0(DataModel model, ScenarioOption option, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, Calculation<Amount, Amount> airflow, bool[,] changed)
 		{
 			DataSource table = EditorUtilities.FindTable(model, option.int_0);
-			double[] pressures = Array.ConvertAll(airflow.class1013_0.gparam_0, a => a.imethod_2(Frequency.class878_1));
+			double[] pressures = Array.ConvertAll(airflow.class1013_0.gparam_0, a => a.imethod_2(Frequency.Kilopascals));
 			double share = multiplier.imethod_4(Percentage.Fraction);
 			double litres = displacement.imethod_4(Duration.Litres);
 			double[,] ve = EditorUtilities.ReadTableValues(model, table);

@@ -123,7 +123,7 @@ namespace App.Notes
 
 		internal TextBox FrequencyBox;
 
-		private readonly Convention<Frequency> frequencyConvention = Frequency.class878_3;
+		private readonly Convention<Frequency> frequencyConvention = Frequency.InchesOfMercury;
 
 		public TableEditorForm()
 		{
@@ -158,7 +158,7 @@ namespace App.Notes
 			this.DurationBox.Text = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.int_0), null, false).imethod_0().ToString(CultureInfo.CurrentCulture);
 			// The rate default of 29.91 is stated in the default convention and converted into the
 			// active one.
-			this.RateBox.Text = new Amount(29.91, Frequency.class878_3).imethod_2(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
+			this.RateBox.Text = new Amount(29.91, Frequency.InchesOfMercury).imethod_2(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
 			Amount storedPercentage = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.int_1), null, false);
 			// The stored value is taken as a plain fraction and shown in the other percentage unit
 			// in the box.
@@ -166,17 +166,17 @@ namespace App.Notes
 			this.PercentageBox.Text = percentage.imethod_2(Percentage.Percent).ToString(CultureInfo.CurrentCulture);
 			// Fixed defaults of 5 or 15 for the two known conventions; any other convention gets 5
 			// in the default convention converted across.
-			if (this.frequencyConvention == Frequency.class878_3)
+			if (this.frequencyConvention == Frequency.InchesOfMercury)
 			{
 				this.FrequencyBox.Text = "5";
 			}
-			else if (this.frequencyConvention == Frequency.class878_1)
+			else if (this.frequencyConvention == Frequency.Kilopascals)
 			{
 				this.FrequencyBox.Text = "15";
 			}
 			else
 			{
-				this.FrequencyBox.Text = new Amount(5L, Frequency.class878_3).imethod_2(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
+				this.FrequencyBox.Text = new Amount(5L, Frequency.InchesOfMercury).imethod_2(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
 			}
 			this.ValueBox.Text = Math.Round(EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.int_2), null, false).imethod_2(this.frequencyConvention)).ToString(CultureInfo.CurrentCulture);
 			// Must run after every input box is filled, because it parses them all.

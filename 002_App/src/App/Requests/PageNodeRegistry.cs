@@ -17,14 +17,14 @@ namespace App.Requests
 	/// </summary>
 	internal static class PageNodeRegistry
 	{
-		internal static readonly List<Holding> pages = smethod_0(new ns10.EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(ns60.EditorUtilities.GetProgramFolder(), "Editor.HPTdb")));
+		internal static readonly List<Holding> pages = CollectItems(new ns10.EditorDatabaseCache<EditorRecord>(DatabaseSchema.class907_8, new ns49.DatabaseOptions(), Path.Combine(ns60.EditorUtilities.GetProgramFolder(), "Editor.HPTdb")));
 
 		/// <summary>
 		/// The items the database's entries define, each once: its id, the title and category of
 		/// its first definition and the kind its definition is of (choice, value, table, grid,
 		/// command).
 		/// </summary>
-		internal static List<Holding> smethod_0(ItemCollection4<EditorRecord> database)
+		internal static List<Holding> CollectItems(ItemCollection4<EditorRecord> database)
 		{
 			List<Holding> items = new List<Holding>();
 			HashSet<int> seen = new HashSet<int>();
@@ -48,7 +48,7 @@ namespace App.Requests
 				}
 				foreach (FlagEntryD entry in record.ilist_3)
 				{
-					Add(items, seen, entry.int_0, entry.Title, Holding.ListItemKind.Grid, entry.Category);
+					Add(items, seen, entry.Id, entry.Title, Holding.ListItemKind.Grid, entry.Category);
 				}
 				foreach (ColumnInfo column in record.ilist_4)
 				{

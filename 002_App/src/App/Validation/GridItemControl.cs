@@ -58,15 +58,15 @@ namespace App.Validation
 			foreach (FlagEntryD.GridColumn gridColumn in enumerable)
 			{
 				Column column = grid.Cols.Add();
-				column.Caption = gridColumn.string_0;
-				column.Width = gridColumn.int_0;
-				column.DataType = gridColumn.type_0;
-				if (gridColumn.dictionary_0 != null)
+				column.Caption = gridColumn.Caption;
+				column.Width = gridColumn.Width;
+				column.DataType = gridColumn.DataType;
+				if (gridColumn.SettingNames != null)
 				{
-					column.DataMap = gridColumn.dictionary_0;
+					column.DataMap = gridColumn.SettingNames;
 				}
 				// All columns become read-only when the entry's bool_1 is set.
-				column.AllowEditing = !entry.bool_1;
+				column.AllowEditing = !entry.IsReadOnly;
 			}
 			EditorUtilities.FillGrid(this);
 		}
@@ -80,7 +80,7 @@ namespace App.Validation
 				FlagEntryD.GridRow gridRow = (FlagEntryD.GridRow)grid.Rows[e.Row].UserData;
 				// Subtracting 2 from the grid column gives the data column index.
 				EditorUtilities.WriteGridCell(gridRow, gridSettings, e.Col - 2, context, grid[e.Row, e.Col]);
-				if (gridSettings.enum113_0 == FlagEntryD.GridRowState.const_7 || gridSettings.enum113_0 == FlagEntryD.GridRowState.const_8 || gridSettings.enum113_0 == FlagEntryD.GridRowState.const_9 || gridSettings.enum113_0 == FlagEntryD.GridRowState.const_16 || gridSettings.enum113_0 == FlagEntryD.GridRowState.const_15 || gridSettings.enum113_0 == FlagEntryD.GridRowState.const_11)
+				if (gridSettings.RowState == FlagEntryD.GridRowState.const_7 || gridSettings.RowState == FlagEntryD.GridRowState.const_8 || gridSettings.RowState == FlagEntryD.GridRowState.const_9 || gridSettings.RowState == FlagEntryD.GridRowState.const_16 || gridSettings.RowState == FlagEntryD.GridRowState.const_15 || gridSettings.RowState == FlagEntryD.GridRowState.const_11)
 				{
 					// For these row states the whole grid is rebuilt, so selection and scroll
 					// position are saved first and restored afterwards to keep the user's place.
@@ -101,7 +101,7 @@ namespace App.Validation
 		{
 			// Called from the constructor through the base class, so it uses only fields already
 			// set by the base constructor.
-			if (EditorUtilities.FindFlagEntryD(context, item.int_0).enum113_0 != EditorUtilities.FindFlagEntryD(baseContext, item.int_0).enum113_0)
+			if (EditorUtilities.FindFlagEntryD(context, item.int_0).RowState != EditorUtilities.FindFlagEntryD(baseContext, item.int_0).RowState)
 			{
 				return false;
 			}
