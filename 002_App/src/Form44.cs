@@ -15,7 +15,7 @@ internal sealed class Form44 : Form
 	{
 		this.InitializeComponent();
 		DisplaySettings display = EditorUtilities.GetDisplaySettings();
-		VehicleSettings suite = EditorUtilities.smethod_47();
+		VehicleSettings suite = EditorUtilities.GetVehicleSettings();
 		this.SuiteInfoCheckBox.Checked = (EditorUtilities.GetStartupFlags(display) & 1) != 0;
 		this.SecondActionCheckBox.Checked = (EditorUtilities.GetStartupFlags(display) & 2) != 0;
 		this.KeepRecentCheckBox.Checked = EditorUtilities.GetKeepRecentFiles(display);
@@ -101,9 +101,9 @@ internal sealed class Form44 : Form
 		display.keepRecentFiles = this.KeepRecentCheckBox.Checked;
 		display.reopenLastFile = this.ReopenLastCheckBox.Checked;
 		display.Save();
-		VehicleSettings suite = EditorUtilities.smethod_47();
-		suite.string_1 = this.ReadFolderTextBox.Text;
-		suite.method_0(this.ShareModeCheckBox.Checked);
+		VehicleSettings suite = EditorUtilities.GetVehicleSettings();
+		suite.readFolder = this.ReadFolderTextBox.Text;
+		suite.SetShareMode(this.ShareModeCheckBox.Checked);
 	}
 
 	internal GroupBox StartupGroup;

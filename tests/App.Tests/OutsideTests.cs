@@ -9,7 +9,7 @@ namespace App.Tests
 		public OutsideTests()
 		{
 			// The vehicle settings the screens write go to a file of the tests'.
-			ns29.VehicleSettings.string_0 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
+			ns29.VehicleSettings.filePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-vehicles.txt");
 		}
 
 		[Fact]
@@ -36,7 +36,7 @@ namespace App.Tests
 				form.ControllerView.Items[0].Selected = true;
 				form.OnRegisterClick(form.RegisterButton, EventArgs.Empty);
 				Assert.StartsWith("License not found", form.MessageLabel.Text);
-				Assert.False(ns60.EditorUtilities.smethod_847(tune, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder));
+				Assert.False(ns60.EditorUtilities.smethod_847(tune, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.GetVehicleSettings()), ns6.AppSession.DataFolder));
 				form.Hide();
 			}
 		}
@@ -77,7 +77,7 @@ namespace App.Tests
 		{
 			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "outside-tests-read-" + Guid.NewGuid().ToString("N"));
 			System.IO.Directory.CreateDirectory(folder);
-			ns60.EditorUtilities.SetReadFolder(ns60.EditorUtilities.smethod_47(), folder);
+			ns60.EditorUtilities.SetReadFolder(ns60.EditorUtilities.GetVehicleSettings(), folder);
 			string saved = null;
 			using (ns52.Form41 form = NewReader(new ns60.ConnectionWrapper(new Stubs.VehicleInterface()), folder))
 			{

@@ -22,7 +22,7 @@ namespace App.Tests
 			this.displayPath = Path.Combine(folder, "Settings.txt");
 			this.suitePath = Path.Combine(folder, "Suite.txt");
 			DisplaySettings.filePath = this.displayPath;
-			ns29.VehicleSettings.string_0 = this.suitePath;
+			ns29.VehicleSettings.filePath = this.suitePath;
 		}
 
 		[Fact]
@@ -36,10 +36,10 @@ namespace App.Tests
 				form.ModeOneButton.Checked = true;
 				form.ShareModeCheckBox.Checked = true;
 				EditorUtilities.GetDisplaySettings().SetDisplayMode(EditorUtilities.GetDisplayModeChoice(form));
-				EditorUtilities.smethod_47().method_0(EditorUtilities.GetShareModeChoice(form));
+				EditorUtilities.GetVehicleSettings().SetShareMode(EditorUtilities.GetShareModeChoice(form));
 			}
 			Assert.Equal(DisplaySettings.DisplayMode.const_1, DisplaySettings.Load(this.displayPath).displayMode_0);
-			Assert.True(ns29.VehicleSettings.smethod_0(this.suitePath).bool_0);
+			Assert.True(ns29.VehicleSettings.Load(this.suitePath).shareMode);
 		}
 
 		[Fact]

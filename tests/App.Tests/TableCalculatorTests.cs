@@ -58,7 +58,7 @@ namespace App.Tests
 				Assert.True(form.applyButton.Enabled);
 				form.tableEditor.c1FlexGrid_0[2, 2] = "abc";
 				Assert.Equal(50.0, form.tableEditor.c1FlexGrid_0[2, 2]);
-				form.method_26(null, EventArgs.Empty);
+				form.OnApplyClick(null, EventArgs.Empty);
 				Assert.False(form.applyButton.Enabled);
 			}
 			Assert.Equal(120.0, torque.method_0(model.device, 1, 2), 6);
@@ -133,7 +133,7 @@ namespace App.Tests
 		{
 			ProjectModel project = MakeTune();
 			project.class3179_0.ilist_0[0].ilist_0[0].data[7] = 0x5A;
-			Assert.True(new ns19.SlaveDataWriter().method_0(project));
+			Assert.True(new ns19.SlaveDataWriter().AddSlaveData(project));
 			Assert.Null(project.ilist_0[0].class23_1);
 			string path = System.IO.Path.GetTempFileName();
 			try
@@ -144,21 +144,21 @@ namespace App.Tests
 				Assert.Single(reopened.ilist_0);
 				Assert.Equal("0 Slave", reopened.ilist_0[0].class23_1.name);
 				Assert.Equal(0x5A, reopened.ilist_0[0].class23_1.device.ilist_0[0].data[7]);
-				Assert.False(new ns19.SlaveDataWriter().method_0(reopened));
+				Assert.False(new ns19.SlaveDataWriter().AddSlaveData(reopened));
 			}
 			finally
 			{
 				System.IO.File.Delete(path);
 			}
-			Assert.False(new ns19.SlaveDataWriter().method_0(null));
+			Assert.False(new ns19.SlaveDataWriter().AddSlaveData(null));
 		}
 
 		[Fact]
 		public void SlaveDataAddedTwiceBeforeReopeningGivesTheMasterOneSlave()
 		{
 			ProjectModel project = MakeTune();
-			Assert.True(new ns19.SlaveDataWriter().method_0(project));
-			Assert.False(new ns19.SlaveDataWriter().method_0(project));
+			Assert.True(new ns19.SlaveDataWriter().AddSlaveData(project));
+			Assert.False(new ns19.SlaveDataWriter().AddSlaveData(project));
 			Assert.Equal("1", project.class3179_0.dictionary_0[SettingKey.Slaves]);
 			Assert.Equal(2, project.class3179_0.ilist_0.Count);
 		}

@@ -240,10 +240,10 @@ namespace App.Tests
 		{
 			ns36.EditorRecord record = new ns36.EditorRecord();
 			ns45.ValueTable table = new ns45.ValueTable { int_0 = 7, Title = "T", Category = "A/B", enum116_0 = ns0.ItemFormKind.const_20, int_1 = 1, int_2 = 1, int_3 = 1 };
-			table.secondSelector.string_0 = "second";
-			table.secondSelector.double_0 = new double[] { 1, 2 };
+			table.secondSelector.name = "second";
+			table.secondSelector.values = new double[] { 1, 2 };
 			record.ilist_2.Add(table);
-			ns62.CardInfo card = new ns62.CardInfo { int_0 = 8, uint_0 = 0x10 };
+			ns62.CardInfo card = new ns62.CardInfo { ItemId = 8, uint_0 = 0x10 };
 			card.list_0.Add(new System.Collections.Generic.KeyValuePair<uint, string>(3, "three"));
 			record.ilist_0.Add(card);
 			using (MemoryStream stream = new MemoryStream())
@@ -253,8 +253,8 @@ namespace App.Tests
 				ns36.EditorRecord read = new ns49.DatabaseOptions().method_0(stream).gparam_0;
 				ns45.ValueTable again = Assert.IsType<ns45.ValueTable>(read.ilist_2[0]);
 				Assert.Equal("A/B", again.Category);
-				Assert.Equal("second", again.secondSelector.string_0);
-				Assert.Equal(new double[] { 1, 2 }, again.secondSelector.double_0);
+				Assert.Equal("second", again.secondSelector.name);
+				Assert.Equal(new double[] { 1, 2 }, again.secondSelector.values);
 				Assert.Equal("three", read.ilist_0[0].list_0[0].Value);
 			}
 		}

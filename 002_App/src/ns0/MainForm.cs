@@ -98,10 +98,10 @@ namespace ns0
 				using (ns11.Form3 form = new ns11.Form3())
 				{
 					ns60.EditorUtilities.SetDisplayModeChoice(form, DisplaySettings.DisplayMode.const_2);
-					ns60.EditorUtilities.SetShareModeChoice(form, ns60.EditorUtilities.GetShareMode(ns60.EditorUtilities.smethod_47()));
+					ns60.EditorUtilities.SetShareModeChoice(form, ns60.EditorUtilities.GetShareMode(ns60.EditorUtilities.GetVehicleSettings()));
 					form.ShowDialog(this);
 					ns60.EditorUtilities.GetDisplaySettings().SetDisplayMode(ns60.EditorUtilities.GetDisplayModeChoice(form));
-					ns60.EditorUtilities.smethod_47().method_0(ns60.EditorUtilities.GetShareModeChoice(form));
+					ns60.EditorUtilities.GetVehicleSettings().SetShareMode(ns60.EditorUtilities.GetShareModeChoice(form));
 				}
 			}
 			// The mode is read again after the dialog above, so these checks reflect the choice
@@ -233,7 +233,7 @@ namespace ns0
 			// When the first check fails, the dialog gives the user a chance to resolve it. The
 			// same check then runs again below, and the export only goes on if that second check
 			// passes.
-			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder))
+			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.GetVehicleSettings()), ns6.AppSession.DataFolder))
 			{
 				using (ns9.Form1 form = new ns9.Form1(this.currentTunePath, this.currentTune.class3179_0, false, true))
 				{
@@ -242,7 +242,7 @@ namespace ns0
 			}
 			// This is the re-check after the dialog. If it still fails, the export is abandoned
 			// quietly, because the dialog has already told the user.
-			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder))
+			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.GetVehicleSettings()), ns6.AppSession.DataFolder))
 			{
 				Cursor.Current = current;
 				return;
@@ -268,10 +268,10 @@ namespace ns0
 			// 134217728 is 128 MiB (2^27 bytes). The real-offset question is only asked when the
 			// size is at most that. Above it the question never appears and the options keep their
 			// defaults.
-			if (ns50.FileSizeReader.smethod_1(this.currentTune.class3179_0.ilist_0[0].ilist_0).imethod_0() <= 134217728L)
+			if (ns50.FileSizeReader.FromSegments(this.currentTune.class3179_0.ilist_0[0].ilist_0).GetSize() <= 134217728L)
 			{
-				options.bool_0 = (MessageBox.Show("Would you like the data to be written to the file using its actual offsets?" + Environment.NewLine + "This could potentially create VERY large files.", "Export to real address?", MessageBoxButtons.YesNo) == DialogResult.Yes);
-				if (options.bool_0)
+				options.realOffsets = (MessageBox.Show("Would you like the data to be written to the file using its actual offsets?" + Environment.NewLine + "This could potentially create VERY large files.", "Export to real address?", MessageBoxButtons.YesNo) == DialogResult.Yes);
+				if (options.realOffsets)
 				{
 					DialogResult dialogResult = MessageBox.Show(string.Concat(new string[]
 					{
@@ -283,11 +283,11 @@ namespace ns0
 					// Any other result leaves byte_0 at its default.
 					if (dialogResult == DialogResult.Yes)
 					{
-						options.byte_0 = byte.MinValue;
+						options.filler = byte.MinValue;
 					}
 					if (dialogResult == DialogResult.No)
 					{
-						options.byte_0 = byte.MaxValue;
+						options.filler = byte.MaxValue;
 					}
 				}
 			}
@@ -327,14 +327,14 @@ namespace ns0
 				Cursor.Current = current;
 				return;
 			}
-			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder))
+			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.GetVehicleSettings()), ns6.AppSession.DataFolder))
 			{
 				using (ns9.Form1 form = new ns9.Form1(this.currentTunePath, this.currentTune.class3179_0, true, true))
 				{
 					form.ShowDialog(this);
 				}
 			}
-			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder))
+			if (!ns60.EditorUtilities.smethod_847(this.currentTune.class3179_0, ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.GetVehicleSettings()), ns6.AppSession.DataFolder))
 			{
 				Cursor.Current = current;
 				return;
@@ -622,7 +622,7 @@ namespace ns0
 
 		internal void AddSlaveData(object sender, EventArgs e)
 		{
-			if (!new ns19.SlaveDataWriter().method_0(this.currentTune))
+			if (!new ns19.SlaveDataWriter().AddSlaveData(this.currentTune))
 			{
 				MessageBox.Show("Unable to add slave data. Please e-mail your tune file to support@vendor.example for review.", "Operation failed", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
@@ -951,7 +951,7 @@ namespace ns0
 			// The result object is shared with the relay, so the path chosen inside the dialog can
 			// be read after it closes.
 			MainForm.ExportResult result = new MainForm.ExportResult();
-			ns29.ControllerList controllers = new ns29.ControllerList(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()));
+			ns29.ControllerList controllers = new ns29.ControllerList(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.GetVehicleSettings()));
 			ns50.ArchiveWriter archive = new ns50.ArchiveWriter(ns6.AppSession.DataFolder);
 			Func<IList<int>, bool> filter = MainForm.HandlerCache.selectionFilter ?? (MainForm.HandlerCache.selectionFilter = new Func<IList<int>, bool>(MainForm.HandlerCache.instance.AcceptSelection));
 			result.selectedFilePath = null;
@@ -1103,7 +1103,7 @@ namespace ns0
 
 		internal void ShowVehicleInfo(object sender, EventArgs e)
 		{
-			using (ns35.Form35 form = new ns35.Form35(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns60.EditorUtilities.GetFirstSeenTimes(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47()), ns6.AppSession.DataFolder)))
+			using (ns35.Form35 form = new ns35.Form35(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.GetVehicleSettings()), ns60.EditorUtilities.GetFirstSeenTimes(ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.GetVehicleSettings()), ns6.AppSession.DataFolder)))
 			{
 				form.ShowDialog(this);
 			}
@@ -1160,7 +1160,7 @@ namespace ns0
 
 		internal void ApplySelectionChanges(object sender, EventArgs e)
 		{
-			IList<ns27.ControllerEntry> list = ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.smethod_47());
+			IList<ns27.ControllerEntry> list = ns60.EditorUtilities.smethod_1676(ns60.EditorUtilities.GetVehicleSettings());
 			// The hash is the XOR of every entry's hash code, so the order of entries doesn't
 			// matter. For example, entries hashing to 5 and 3 give 5^3 = 6. Two entries with equal
 			// hashes cancel each other (x^x = 0), so equal totals don't prove that nothing
@@ -1174,7 +1174,7 @@ namespace ns0
 				// hash differs after the dialog closes.
 				if (hashBefore != hashAfter)
 				{
-					ns60.EditorUtilities.smethod_3059(form, ns60.EditorUtilities.smethod_47());
+					ns60.EditorUtilities.smethod_3059(form, ns60.EditorUtilities.GetVehicleSettings());
 					bool changed = false;
 					ns50.ArchiveWriter archive = new ns50.ArchiveWriter(ns6.AppSession.DataFolder);
 					foreach (ns27.ControllerEntry entry in form)

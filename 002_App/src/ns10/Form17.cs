@@ -76,13 +76,13 @@ namespace ns10
 			this.firstComboBox.SelectedIndex = 0;
 			// A named source that is neither null nor the default instance wins for the label.
 			// Otherwise the plain name is used if present, and otherwise the designer text stays.
-			if (this.valueTable.class2541_2.class818_0 != null && this.valueTable.class2541_2.class818_0 != DefaultSource.class818_1)
+			if (this.valueTable.class2541_2.quantity != null && this.valueTable.class2541_2.quantity != DefaultSource.unknown)
 			{
-				this.firstNameLabel.Text = this.valueTable.class2541_2.class818_0.string_0;
+				this.firstNameLabel.Text = this.valueTable.class2541_2.quantity.name;
 			}
-			else if (!string.IsNullOrEmpty(this.valueTable.class2541_2.string_0))
+			else if (!string.IsNullOrEmpty(this.valueTable.class2541_2.name))
 			{
-				this.firstNameLabel.Text = this.valueTable.class2541_2.string_0;
+				this.firstNameLabel.Text = this.valueTable.class2541_2.name;
 			}
 			ItemList<object> secondItems = EditorUtilities.GetSecondSliceItems(this.valueTable, model.device);
 			List<double> list2 = new List<double>();
@@ -101,13 +101,13 @@ namespace ns10
 				this.secondComboBox.Items.Add(current4.ToString("N" + decimals2) + " " + (secondItems.items[0] as ISeriesItem).imethod_1());
 			}
 			this.secondComboBox.SelectedIndex = 0;
-			if (this.valueTable.secondSelector.class818_0 != null && this.valueTable.secondSelector.class818_0 != DefaultSource.class818_1)
+			if (this.valueTable.secondSelector.quantity != null && this.valueTable.secondSelector.quantity != DefaultSource.unknown)
 			{
-				this.secondNameLabel.Text = this.valueTable.secondSelector.class818_0.string_0;
+				this.secondNameLabel.Text = this.valueTable.secondSelector.quantity.name;
 			}
-			else if (!string.IsNullOrEmpty(this.valueTable.secondSelector.string_0))
+			else if (!string.IsNullOrEmpty(this.valueTable.secondSelector.name))
 			{
-				this.secondNameLabel.Text = this.valueTable.secondSelector.string_0;
+				this.secondNameLabel.Text = this.valueTable.secondSelector.name;
 			}
 			// Set last so that selection events raised while the lists are filled are ignored by
 			// the handlers below.
@@ -133,7 +133,7 @@ namespace ns10
 				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0);
 				this.CurrentGrid = EditorUtilities.BuildSliceGrid((ValueTable)activeSource, this.ActiveModel.device, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			}
-			base.method_0();
+			base.FillGrid();
 		}
 
 		/// <summary>
@@ -153,7 +153,7 @@ namespace ns10
 				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0);
 				this.CurrentGrid = EditorUtilities.BuildSliceGrid((ValueTable)activeSource, this.ActiveModel.device, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			}
-			base.method_0();
+			base.FillGrid();
 		}
 
 		/// <summary>

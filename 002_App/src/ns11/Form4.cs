@@ -165,7 +165,7 @@ namespace ns11
 			{
 				return null;
 			}
-			return await Engine.method_0(TuneBytes, sourceFormat, Path.GetFileName(SourcePath), targetFormat, Options.byte_0, Options.bool_0, CancelSource.Token);
+			return await Engine.method_0(TuneBytes, sourceFormat, Path.GetFileName(SourcePath), targetFormat, Options.filler, Options.realOffsets, CancelSource.Token);
 		}
 		protected void OnTranslationCompleted(Task<DownloadResult> task)
 		{
@@ -187,9 +187,9 @@ namespace ns11
 				}
 				if (task.Result != null)
 				{
-					if (task.Result.method_0() == ResultStatus.const_1)
+					if (task.Result.GetStatus() == ResultStatus.const_1)
 					{
-						Dictionary<ResponseKey, object> response = task.Result.dictionary_0;
+						Dictionary<ResponseKey, object> response = task.Result.fields;
 						// Without this key the result is rejected even if the module keys are
 						// present.
 						if (!response.ContainsKey(ResponseKey.const_43))
@@ -218,18 +218,18 @@ namespace ns11
 										}
 										if (saveFileDialog.ShowDialog() == DialogResult.OK)
 										{
-											if (Options.bool_0 && targetFormat == ExportMode.FileFormat.const_2 && response.ContainsKey((ResponseKey)(1614281400 + ((int)current.Key - 1797512700))))
+											if (Options.realOffsets && targetFormat == ExportMode.FileFormat.const_2 && response.ContainsKey((ResponseKey)(1614281400 + ((int)current.Key - 1797512700))))
 											{
 												// The stored value is cast to int, so the response
 												// must hold a boxed int here or the cast throws.
 												byte[] padding = new byte[(int)response[(ResponseKey)(1614281400 + ((int)current.Key - 1797512700))]];
 												// A new array is already all zero, so filling is
 												// skipped when the pad byte is zero.
-												if (Options.byte_0 != 0)
+												if (Options.filler != 0)
 												{
 													for (int i = 0; i < padding.Length; i++)
 													{
-														padding[i] = Options.byte_0;
+														padding[i] = Options.filler;
 													}
 												}
 												// Padding goes before the module data, so the file
@@ -265,7 +265,7 @@ namespace ns11
 										saveFileDialog.FileName = Path.GetFileNameWithoutExtension(saveFileDialog.FileName) + " Slave" + Path.GetExtension(saveFileDialog.FileName);
 										if (saveFileDialog.ShowDialog() == DialogResult.OK)
 										{
-											if (Options.bool_0 && targetFormat == ExportMode.FileFormat.const_2 && response.ContainsKey((ResponseKey)(1837575700 + ((int)current.Key - 1639130600))))
+											if (Options.realOffsets && targetFormat == ExportMode.FileFormat.const_2 && response.ContainsKey((ResponseKey)(1837575700 + ((int)current.Key - 1639130600))))
 											{
 												// Secondary padding is always zero bytes; the pad
 												// byte option is not applied here.
@@ -307,9 +307,9 @@ namespace ns11
 						return;
 					}
 					// The default status leaves the error label unchanged.
-					if (task.Result.method_0() != default(ResultStatus))
+					if (task.Result.GetStatus() != default(ResultStatus))
 					{
-						ErrorLabel.Text = StatusText.smethod_0(task.Result.method_0());
+						ErrorLabel.Text = StatusText.smethod_0(task.Result.GetStatus());
 						return;
 					}
 				}

@@ -91,8 +91,8 @@ namespace ns15
 		/// </summary>
 		internal ns3.Amount GetValue(ns34.FlagEntryB entry, bool original)
 		{
-			uint stored = ReadNumber(original ? this.originalDevice : this.device, entry.uint_0, entry.int_1);
-			return new ns3.Amount(stored * entry.double_0 + entry.double_1, EditorUtilities.GetUnitBySymbol(entry.string_0));
+			uint stored = ReadNumber(original ? this.originalDevice : this.device, entry.Address, entry.ByteCount);
+			return new ns3.Amount(stored * entry.Scale + entry.Offset, EditorUtilities.GetUnitBySymbol(entry.Unit));
 		}
 
 		/// <summary>
@@ -101,8 +101,8 @@ namespace ns15
 		/// </summary>
 		internal void SetValue(ns34.FlagEntryB entry, ns3.ISeriesItem value, bool quiet)
 		{
-			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(entry.string_0));
-			WriteNumber(this.device, entry.uint_0, entry.int_1, (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * entry.int_1) - 1, System.Math.Round((number - entry.double_1) / entry.double_0))));
+			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(entry.Unit));
+			WriteNumber(this.device, entry.Address, entry.ByteCount, (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * entry.ByteCount) - 1, System.Math.Round((number - entry.Offset) / entry.Scale))));
 		}
 
 		/// <summary>
@@ -111,7 +111,7 @@ namespace ns15
 		/// </summary>
 		internal bool IsValueChanged(ns34.FlagEntryB entry)
 		{
-			return ReadNumber(this.device, entry.uint_0, entry.int_1) != ReadNumber(this.originalDevice, entry.uint_0, entry.int_1);
+			return ReadNumber(this.device, entry.Address, entry.ByteCount) != ReadNumber(this.originalDevice, entry.Address, entry.ByteCount);
 		}
 
 		/// <summary>

@@ -9,15 +9,15 @@ namespace ns19
 	{
 		private readonly ResultStatus status;
 
-		internal readonly Dictionary<ResponseKey, object> dictionary_0;
+		internal readonly Dictionary<ResponseKey, object> fields;
 
 		public DownloadResult(ResultStatus status, Dictionary<ResponseKey, object> fields)
 		{
 			this.status = status;
-			this.dictionary_0 = fields;
+			this.fields = fields;
 		}
 
-		internal ResultStatus method_0()
+		internal ResultStatus GetStatus()
 		{
 			return this.status;
 		}

@@ -16,7 +16,7 @@ namespace ns19
 		/// <summary>
 		/// False (nothing changed) when there is no tune or every master already has its slave.
 		/// </summary>
-		internal bool method_0(ProjectModel tune)
+		internal bool AddSlaveData(ProjectModel tune)
 		{
 			if (tune == null)
 			{

@@ -54,11 +54,11 @@ namespace ns27
 			}
 			this.progress.Report(Tuple.Create(0, "Sending"));
 			DownloadResult result = await this.host.Convert(data, source, name, target, filler, realOffsets, this.progress, token);
-			if (result.dictionary_0 != null && result.dictionary_0.ContainsKey(ResponseKey.const_42))
+			if (result.fields != null && result.fields.ContainsKey(ResponseKey.const_42))
 			{
-				this.uint_0 = (uint)result.dictionary_0[ResponseKey.const_42];
+				this.uint_0 = (uint)result.fields[ResponseKey.const_42];
 			}
-			this.progress.Report(Tuple.Create(100, StatusText.smethod_0(result.method_0())));
+			this.progress.Report(Tuple.Create(100, StatusText.smethod_0(result.GetStatus())));
 			return result;
 		}
 	}

@@ -109,16 +109,16 @@ namespace ns27
 					{
 						// Contains on a List is linear, so this scan grows with keys times
 						// entries; order of first appearance is kept.
-						if (card.bool_0 && !this.enabledKeys.Contains((int)card.ushort_0))
+						if (card.IsKeySet && !this.enabledKeys.Contains((int)card.ListKey))
 						{
-							this.enabledKeys.Add((int)card.ushort_0);
+							this.enabledKeys.Add((int)card.ListKey);
 						}
 					}
 					foreach (FlagEntryB flag in record.ilist_1)
 					{
-						if (flag.bool_0 && !this.enabledKeys.Contains((int)flag.ushort_0))
+						if (flag.IsKeySet && !this.enabledKeys.Contains((int)flag.ListKey))
 						{
-							this.enabledKeys.Add((int)flag.ushort_0);
+							this.enabledKeys.Add((int)flag.ListKey);
 						}
 					}
 					foreach (DataSource source in record.ilist_2)

@@ -16,25 +16,25 @@ namespace ns29
 		/// <summary>
 		/// The settings file. Tests point it elsewhere before the store is first read.
 		/// </summary>
-		internal static string string_0 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Editor", "Vehicles.txt");
+		internal static string filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Editor", "Vehicles.txt");
 
 		internal readonly List<ControllerEntry> list_0 = new List<ControllerEntry>();
 
-		internal List<ModelOption> list_1 = new List<ModelOption>();
+		internal List<ModelOption> vehicles = new List<ModelOption>();
 
-		internal readonly Dictionary<uint, ushort> dictionary_0 = new Dictionary<uint, ushort>();
+		internal readonly Dictionary<uint, ushort> interfaceRevisions = new Dictionary<uint, ushort>();
 
-		internal string string_1;
+		internal string readFolder;
 
 		/// <summary>
 		/// Chosen beside the display mode on the first start: use the mode in the suite's other programs too.
 		/// </summary>
-		internal bool bool_0;
+		internal bool shareMode;
 
 		/// <summary>
 		/// A missing file gives an empty store; a line that can't be read is skipped.
 		/// </summary>
-		internal static VehicleSettings smethod_0(string path)
+		internal static VehicleSettings Load(string path)
 		{
 			VehicleSettings settings = new VehicleSettings();
 			if (!File.Exists(path))
@@ -53,61 +53,61 @@ namespace ns29
 				}
 				else if (parts.Length == 2 && parts[0] == "vehicle")
 				{
-					settings.list_1.Add(new ModelOption(parts[1]));
+					settings.vehicles.Add(new ModelOption(parts[1]));
 				}
 				else if (parts.Length == 3 && parts[0] == "interface" && uint.TryParse(parts[1], out serial) && ushort.TryParse(parts[2], out revision))
 				{
-					settings.dictionary_0[serial] = revision;
+					settings.interfaceRevisions[serial] = revision;
 				}
 				else if (parts.Length == 2 && parts[0] == "readFolder")
 				{
-					settings.string_1 = parts[1];
+					settings.readFolder = parts[1];
 				}
 				else if (parts.Length == 2 && parts[0] == "shareMode")
 				{
-					settings.bool_0 = parts[1] == "1";
+					settings.shareMode = parts[1] == "1";
 				}
 			}
 			return settings;
 		}
 
-		internal void method_0()
+		internal void Save()
 		{
 			List<string> lines = new List<string>();
 			foreach (ControllerEntry entry in this.list_0)
 			{
 				lines.Add("controller\t" + (int)entry.enum23_0 + "\t" + entry.string_0);
 			}
-			foreach (ModelOption vehicle in this.list_1)
+			foreach (ModelOption vehicle in this.vehicles)
 			{
-				lines.Add("vehicle\t" + vehicle.string_0);
+				lines.Add("vehicle\t" + vehicle.vin);
 			}
-			foreach (KeyValuePair<uint, ushort> entry in this.dictionary_0)
+			foreach (KeyValuePair<uint, ushort> entry in this.interfaceRevisions)
 			{
 				lines.Add("interface\t" + entry.Key + "\t" + entry.Value);
 			}
-			if (this.string_1 != null)
+			if (this.readFolder != null)
 			{
-				lines.Add("readFolder\t" + this.string_1);
+				lines.Add("readFolder\t" + this.readFolder);
 			}
-			lines.Add("shareMode\t" + (this.bool_0 ? "1" : "0"));
-			Directory.CreateDirectory(Path.GetDirectoryName(string_0));
-			File.WriteAllLines(string_0, lines);
+			lines.Add("shareMode\t" + (this.shareMode ? "1" : "0"));
+			Directory.CreateDirectory(Path.GetDirectoryName(filePath));
+			File.WriteAllLines(filePath, lines);
 		}
 
-		internal void method_0(bool value)
+		internal void SetShareMode(bool value)
 		{
-			this.bool_0 = value;
-			this.method_0();
+			this.shareMode = value;
+			this.Save();
 		}
 
 		/// <summary>
 		/// Takes the list of vehicles read and saves the store.
 		/// </summary>
-		internal void method_1(IList<ModelOption> vehicles)
+		internal void SetVehicles(IList<ModelOption> vehicles)
 		{
-			this.list_1 = new List<ModelOption>(vehicles);
-			this.method_0();
+			this.vehicles = new List<ModelOption>(vehicles);
+			this.Save();
 		}
 	}
 }

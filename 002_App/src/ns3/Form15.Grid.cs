@@ -13,7 +13,7 @@ namespace ns3 {
         /// axis in the unit chosen for it; what differs from the table as it was set is marked
         /// changed. The history starts afresh.
         /// </summary>
-        internal void method_0() {
+        internal void FillGrid() {
             Class1012 values = this.ResolveGrid();
             IAxisValue unit = values.gparam_0.Length != 0 && values.gparam_0[0, 0] is Amount amount ? amount.imethod_1() : null;
             this.defaultLocation = new CalcResult(unit, 2);
@@ -59,14 +59,14 @@ namespace ns3 {
         /// <summary>
         /// The grid was filled anew: the chart follows it.
         /// </summary>
-        private void method_31() {
+        private void RedrawChartAfterFill() {
             EditorUtilities.RedrawChart(this.TableView);
         }
 
         /// <summary>
         /// The values were changed in the grid: the chart follows them.
         /// </summary>
-        private void method_32() {
+        private void RedrawChartAfterEdit() {
             EditorUtilities.RedrawChart(this.TableView);
         }
 
@@ -77,7 +77,7 @@ namespace ns3 {
         /// mode only the cells typed in hold a value (the others a difference) and the grid is
         /// filled anew.
         /// </summary>
-        internal void method_33(C1FlexGrid grid, int c1, int r1, int c2, int r2) {
+        internal void ApplyCellEdits(C1FlexGrid grid, int c1, int r1, int c2, int r2) {
             if (this.ActiveModel != null && this.TableView.editMode == EditMode.const_2) {
                 return;
             }
@@ -94,12 +94,12 @@ namespace ns3 {
                 }
             }
             if (difference) {
-                this.method_0();
+                this.FillGrid();
             }
-            this.method_32();
+            this.RedrawChartAfterEdit();
         }
 
-        private bool method_37(ViewAction action) {
+        private bool HandleViewAction(ViewAction action) {
             return EditorUtilities.ShowCurrentCell(this.TableView, action);
         }
 
@@ -107,15 +107,15 @@ namespace ns3 {
         /// A new selection: the status line names the cell and, with a comparison, its value
         /// there.
         /// </summary>
-        private void method_40() {
+        private void OnSelectionChanged() {
             this.StatusLabel.Text = this.CellText();
         }
 
         /// <summary>
         /// The grid was filled anew.
         /// </summary>
-        private void method_43() {
-            this.method_31();
+        private void OnGridFilled() {
+            this.RedrawChartAfterFill();
             this.StatusLabel.Text = this.CellText();
         }
 

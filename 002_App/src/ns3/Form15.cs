@@ -175,23 +175,23 @@ namespace ns3 {
 
         protected override void OnLoad(EventArgs e) {
             base.OnLoad(e);
-            this.method_0();
+            this.FillGrid();
             EditorUtilities.UpdateTableWindowButtons(this);
             EditorUtilities.UpdateChartVisibility(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
             EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
             EditorUtilities.AttachEditHandlers(IsEditable, SelectValueUnit, TableView, SelectColumnUnit, SelectRowUnit);
-            TableView.method_2(method_31);
-            TableView.method_3(method_32);
-            TableView.SetCellsChangedHandler(method_33);
+            TableView.method_2(RedrawChartAfterFill);
+            TableView.method_3(RedrawChartAfterEdit);
+            TableView.SetCellsChangedHandler(ApplyCellEdits);
             TableView.SetBeforeBlockWriteHandler(DisableAutoRefresh);
             TableView.SetAfterBlockWriteHandler(EnableAutoRefresh);
-            TableView.SetViewActionHandler(method_37);
+            TableView.SetViewActionHandler(HandleViewAction);
             TableView.SetUndoKeyHandler(UndoLastChange);
             TableView.SetRevertHandler(ClearHistory);
-            TableView.SetSelectionChangedHandler(method_40);
+            TableView.SetSelectionChangedHandler(OnSelectionChanged);
             TableView.SetCellValueResolver(ResolveCellValues);
             TableView.SetEditedHandler(EnableHistoryButton);
-            TableView.SetValuesShownHandler(method_43);
+            TableView.SetValuesShownHandler(OnGridFilled);
             // Holding Shift while the window opens skips the saved size and position, and the
             // designer defaults are used.
             if ((ModifierKeys & Keys.Shift) == 0) {
@@ -293,7 +293,7 @@ namespace ns3 {
                 }
             }
             if (flag) {
-                this.method_0();
+                this.FillGrid();
             }
             else {
                 EditorUtilities.SetDecimals(this.TableView, location.byte_0);
@@ -354,12 +354,12 @@ namespace ns3 {
             this.PasteButton.Enabled = true;
             this.ClearButton.Enabled = true;
             this.TableView.editMode = EditMode.const_1;
-            this.method_0();
+            this.FillGrid();
             CellRange selection = this.TableView.c1FlexGrid_0.Selection;
             // After a mode switch, a single selection at cell (1,1) is passed back to method_33,
             // so its handling runs again under the new mode.
             if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
-                this.method_33(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
+                this.ApplyCellEdits(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
             }
             // Axis editing is allowed when that axis's own flag is set or when select mode
             // (const_3) is active.
@@ -378,10 +378,10 @@ namespace ns3 {
             this.PasteButton.Enabled = false;
             this.ClearButton.Enabled = false;
             this.TableView.editMode = EditMode.const_2;
-            this.method_0();
+            this.FillGrid();
             CellRange selection = this.TableView.c1FlexGrid_0.Selection;
             if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
-                this.method_33(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
+                this.ApplyCellEdits(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
             }
             EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
         }
@@ -396,10 +396,10 @@ namespace ns3 {
             this.PasteButton.Enabled = true;
             this.ClearButton.Enabled = true;
             this.TableView.editMode = EditMode.const_3;
-            this.method_0();
+            this.FillGrid();
             CellRange selection = this.TableView.c1FlexGrid_0.Selection;
             if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
-                this.method_33(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
+                this.ApplyCellEdits(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
             }
             EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
         }
@@ -416,7 +416,7 @@ namespace ns3 {
 
 
         internal void OnViewActionClicked(object sender, EventArgs e) {
-            this.method_37(ViewAction.const_0);
+            this.HandleViewAction(ViewAction.const_0);
         }
 
 
@@ -695,7 +695,7 @@ namespace ns3 {
             // Clearing the history also calls UndoTableChanges on the model and context, and then
             // rebuilds the grid so the display matches.
             EditorUtilities.UndoTableChanges(this.Model, this.Context);
-            this.method_0();
+            this.FillGrid();
         }
 
 
@@ -745,7 +745,7 @@ namespace ns3 {
                 else {
                     EditorUtilities.GetDisplaySettings().SetRowAxisUnit(this.Table.int_0, unit);
                 }
-                this.method_0();
+                this.FillGrid();
                 EditorUtilities.AutoSizeColumns(this.TableView);
                 EditorUtilities.RedrawChart(this.TableView);
             }
@@ -762,7 +762,7 @@ namespace ns3 {
                 else {
                     EditorUtilities.GetDisplaySettings().SetColumnAxisUnit(this.Table.int_0, unit);
                 }
-                this.method_0();
+                this.FillGrid();
                 EditorUtilities.AutoSizeColumns(this.TableView);
                 EditorUtilities.RedrawChart(this.TableView);
             }

@@ -76,15 +76,15 @@ namespace ns30
 			this.valueBox.SelectedIndex = 0;
 			// A named source other than the default takes priority; otherwise the plain string is
 			// used if it is not empty.
-			if (this.coefficientSource.class2541_2.class818_0 != null && this.coefficientSource.class2541_2.class818_0 != DefaultSource.class818_1)
+			if (this.coefficientSource.class2541_2.quantity != null && this.coefficientSource.class2541_2.quantity != DefaultSource.unknown)
 			{
-				this.sourceLabel.Text = this.coefficientSource.class2541_2.class818_0.string_0;
+				this.sourceLabel.Text = this.coefficientSource.class2541_2.quantity.name;
 			}
 			else
 			{
-				if (!string.IsNullOrEmpty(this.coefficientSource.class2541_2.string_0))
+				if (!string.IsNullOrEmpty(this.coefficientSource.class2541_2.name))
 				{
-					this.sourceLabel.Text = this.coefficientSource.class2541_2.string_0;
+					this.sourceLabel.Text = this.coefficientSource.class2541_2.name;
 				}
 			}
 			// Set last so the selection change during construction does not rebuild the table.
@@ -110,7 +110,7 @@ namespace ns30
 				DataSource source = EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0);
 				this.CurrentGrid = EditorUtilities.BuildSliceGrid((CoefficientSource)source, this.ActiveModel.device, this.valueBox.SelectedIndex);
 			}
-			method_0();
+			FillGrid();
 		}
 
 		/// <summary>Overridden in inherited class. Called to create the original values of a table.</summary>

@@ -14,14 +14,14 @@ namespace ns34
 		/// Where the value lies (uint_0) and its bytes (int_1, unsigned, most significant first);
 		/// it is the stored number times double_0 plus double_1, in the unit string_0.
 		/// </summary>
-		internal uint uint_0;
+		internal uint Address;
 
-		internal int int_1 = 1;
+		internal int ByteCount = 1;
 
-		internal double double_0 = 1.0;
+		internal double Scale = 1.0;
 
-		internal double double_1;
+		internal double Offset;
 
-		internal string string_0 = string.Empty;
+		internal string Unit = string.Empty;
 	}
 }

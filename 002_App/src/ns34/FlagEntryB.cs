@@ -7,10 +7,10 @@ namespace ns34
 	/// </summary>
 	internal sealed partial class FlagEntryB
 	{
-		internal int int_0;
+		internal int ItemId;
 
-		internal ushort ushort_0;
+		internal ushort ListKey;
 
-		internal bool bool_0;
+		internal bool IsKeySet;
 	}
 }

@@ -14,7 +14,7 @@ namespace ns35
 	/// </summary>
 	internal sealed class UpdateService
 	{
-		internal const string string_0 = "http://localhost:8731/update/";
+		internal const string DefaultAddress = "http://localhost:8731/update/";
 
 		private readonly string address;
 
@@ -25,7 +25,7 @@ namespace ns35
 		/// </summary>
 		public UpdateService(string address, Version version)
 		{
-			this.address = address ?? Environment.GetEnvironmentVariable("EDITOR_UPDATE_URL") ?? string_0;
+			this.address = address ?? Environment.GetEnvironmentVariable("EDITOR_UPDATE_URL") ?? DefaultAddress;
 			this.version = version ?? new Version(Application.ProductVersion);
 		}
 

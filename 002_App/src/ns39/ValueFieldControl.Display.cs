@@ -18,7 +18,7 @@ namespace ns39
         {
             if (DefaultSelection.method_0() == null)
             {
-                DefaultSelection = new CalcResult(EditorUtilities.GetUnitBySymbol(Record.string_0), (byte)EditorUtilities.GetNeededDecimals(new List<double> { Record.double_0, Record.double_1 }, 6));
+                DefaultSelection = new CalcResult(EditorUtilities.GetUnitBySymbol(Record.Unit), (byte)EditorUtilities.GetNeededDecimals(new List<double> { Record.Scale, Record.Offset }, 6));
                 CalcResult stored;
                 Selection = item.int_0 < 50000 && EditorUtilities.GetDisplaySettings().TryGetTableUnit(item.int_0, out stored) && (stored.method_0() == DefaultSelection.method_0() || (stored.method_0().imethod_1() != null && stored.method_0().imethod_1() == DefaultSelection.method_0().imethod_1())) ? stored : DefaultSelection;
             }

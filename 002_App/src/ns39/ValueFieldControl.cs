@@ -192,17 +192,17 @@ namespace ns39
             if (pendingValue != null)
             {
                 // Goes ahead unless the stored answer for this record type is "no".
-                if (!confirmedChanges.ContainsKey(Record.ushort_0) || confirmedChanges[Record.ushort_0])
+                if (!confirmedChanges.ContainsKey(Record.ListKey) || confirmedChanges[Record.ListKey])
                 {
                     bool confirmed = true;
-                    if (!confirmedChanges.ContainsKey(Record.ushort_0))
+                    if (!confirmedChanges.ContainsKey(Record.ListKey))
                     {
                         using (Form6 form = new Form6())
                         {
                             confirmed = (form.ShowDialog() == DialogResult.Yes);
                             if (EditorUtilities.IsRememberAnswerChecked(form))
                             {
-                                confirmedChanges[Record.ushort_0] = confirmed;
+                                confirmedChanges[Record.ListKey] = confirmed;
                             }
                         }
                     }
@@ -355,7 +355,7 @@ namespace ns39
                 CalcResult selection = menuOwner.Selection;
                 (sender as ContextMenuStrip).Items[1].Enabled = EditorUtilities.CanPasteValue(menuOwner);
                 (sender as ContextMenuStrip).Items[3].Enabled = menuOwner.IsSelectable();
-                (sender as ContextMenuStrip).Items[5].Enabled = (selection.method_0() != Struct143.class878_0 && selection.method_0().imethod_1() != null);
+                (sender as ContextMenuStrip).Items[5].Enabled = (selection.method_0() != Struct143.plainNumber && selection.method_0().imethod_1() != null);
                 // Rebuilt on each opening since the units depend on the field that was clicked. If
                 // the group has fewer than two units the menu stays empty and the Decimals and
                 // Favorites states are not updated on this opening.

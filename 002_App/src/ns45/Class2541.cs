@@ -5,11 +5,11 @@ namespace ns45
 	/// </summary>
 	internal sealed class Class818
 	{
-		internal readonly string string_0;
+		internal readonly string name;
 
 		public Class818(string name)
 		{
-			this.string_0 = name;
+			this.name = name;
 		}
 	}
 
@@ -18,7 +18,7 @@ namespace ns45
 	/// </summary>
 	internal static class DefaultSource
 	{
-		internal static readonly Class818 class818_1 = new Class818(string.Empty);
+		internal static readonly Class818 unknown = new Class818(string.Empty);
 	}
 
 	/// <summary>
@@ -27,12 +27,12 @@ namespace ns45
 	/// </summary>
 	internal sealed class Class2541
 	{
-		internal Class818 class818_0 = DefaultSource.class818_1;
+		internal Class818 quantity = DefaultSource.unknown;
 
-		internal string string_0 = string.Empty;
+		internal string name = string.Empty;
 
-		internal double[] double_0 = new double[0];
+		internal double[] values = new double[0];
 
-		internal string string_1 = string.Empty;
+		internal string unit = string.Empty;
 	}
 }

@@ -362,7 +362,7 @@ namespace ns45
                 string text2;
                 // The exporter reports the written file name through text2. Subclasses and
                 // ReadCompleted are told only when that name is non-empty.
-                Class1047.smethod_3<DeviceList>(new ModuleExporter(), this.busWork, text, out text2, false);
+                Class1047.SaveFile<DeviceList>(new ModuleExporter(), this.busWork, text, out text2, false);
                 if (!string.IsNullOrEmpty(text2))
                 {
                     this.OnFileRead(text2);

@@ -16,7 +16,7 @@ namespace ns45
 		/// </summary>
 		private int SliceIndex(int first, int second)
 		{
-			return first * this.secondSelector.double_0.Length + second;
+			return first * this.secondSelector.values.Length + second;
 		}
 
 		internal Amount GetSliceValue(Device device, int x, int y, int first, int second)

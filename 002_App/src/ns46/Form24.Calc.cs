@@ -12,7 +12,7 @@ namespace ns46
 		/// Shows the chosen pair's torque table in the unit and decimals chosen for it (the
 		/// table's own unit with one decimal by default).
 		/// </summary>
-		private void method_0()
+		private void ShowTorqueTable()
 		{
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
 			DataSource torque = EditorUtilities.FindTable(dataModel, entry.int_0);
@@ -39,7 +39,7 @@ namespace ns46
 			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
 			applyButton.Enabled = false;
-			method_0();
+			ShowTorqueTable();
 			EditorUtilities.RedrawChart(tableEditor);
 		}
 
@@ -47,7 +47,7 @@ namespace ns46
 		/// Calculate: the edited torque table goes into the tune and its inverse is worked out
 		/// into the pair's inverse table.
 		/// </summary>
-		internal void method_26(object sender, EventArgs e)
+		internal void OnApplyClick(object sender, EventArgs e)
 		{
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
 			DataSource torque = EditorUtilities.FindTable(dataModel, entry.int_0);
@@ -64,7 +64,7 @@ namespace ns46
 			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
 			applyButton.Enabled = false;
-			method_0();
+			ShowTorqueTable();
 			EditorUtilities.RedrawChart(tableEditor);
 		}
 
@@ -72,7 +72,7 @@ namespace ns46
 		/// After an edit: the status tells when a row no longer rises, so its inverse takes the
 		/// first crossing of each torque.
 		/// </summary>
-		private void method_27(C1FlexGrid grid, int c1, int r1, int c2, int r2)
+		private void UpdateRisingStatus(C1FlexGrid grid, int c1, int r1, int c2, int r2)
 		{
 			double[,] values = new double[tableEditor.Table.gparam_0.GetLength(0), tableEditor.Table.gparam_0.GetLength(1)];
 			for (int i = 0; i < values.GetLength(0); i++)

@@ -129,7 +129,7 @@ namespace ns46
 			// below are registered, since IsSelectionAvailable and RevertChanges read
 			// SelectedIndex.
 			selectionComboBox.SelectedIndex = 0;
-			method_0();
+			ShowTorqueTable();
 			EditorUtilities.UpdateUnitStatus(this);
 			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 			EditorUtilities.SetAxesEditable(tableEditor, true, true);
@@ -137,7 +137,7 @@ namespace ns46
 			// The editor calls back into this form for grid events, expand/collapse, display mode,
 			// recalculation, revert and change marking. The form keeps its button states through
 			// these callbacks.
-			tableEditor.SetCellsChangedHandler(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_27));
+			tableEditor.SetCellsChangedHandler(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(UpdateRisingStatus));
 			tableEditor.SetBeforeBlockWriteHandler(new Action(ExpandAll));
 			tableEditor.SetAfterBlockWriteHandler(new Action(CollapseAll));
 			tableEditor.SetViewActionHandler(new Func<ViewAction, bool>(SetDisplayMode));
@@ -181,7 +181,7 @@ namespace ns46
 					// Yes applies the edits and cancels the close, so the window stays open with
 					// the result. No lets the close go ahead and drops the edits. Cancel keeps the
 					// window open unchanged.
-					method_26(null, null);
+					OnApplyClick(null, null);
 					e.Cancel = true;
 				}
 				else if (dialogResult == DialogResult.Cancel)
@@ -221,7 +221,7 @@ namespace ns46
 				}
 				EditorUtilities.ClearUndoHistory(tableEditor);
 				calculateButton.Enabled = false;
-				method_0();
+				ShowTorqueTable();
 			}
 			else
 			{
@@ -489,7 +489,7 @@ namespace ns46
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
 			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, entry.int_0));
 			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, entry.int_1));
-			method_0();
+			ShowTorqueTable();
 		}
 
 		private void MarkChanged()

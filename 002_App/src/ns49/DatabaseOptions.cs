@@ -39,7 +39,7 @@ namespace ns49
 				writer.Write((ushort)items.ilist_0.Count);
 				foreach (CardInfo card in items.ilist_0)
 				{
-					WriteCommon(writer, card.int_0, card.ushort_0, card.bool_0, card.Title, card.Category);
+					WriteCommon(writer, card.ItemId, card.ListKey, card.IsKeySet, card.Title, card.Category);
 					writer.Write(card.uint_0);
 					writer.Write((byte)card.int_1);
 					WriteNames(writer, card.list_0);
@@ -47,12 +47,12 @@ namespace ns49
 				writer.Write((ushort)items.ilist_1.Count);
 				foreach (FlagEntryB entry in items.ilist_1)
 				{
-					WriteCommon(writer, entry.int_0, entry.ushort_0, entry.bool_0, entry.Title, entry.Category);
-					writer.Write(entry.uint_0);
-					writer.Write((byte)entry.int_1);
-					writer.Write(entry.double_0);
-					writer.Write(entry.double_1);
-					writer.Write(entry.string_0);
+					WriteCommon(writer, entry.ItemId, entry.ListKey, entry.IsKeySet, entry.Title, entry.Category);
+					writer.Write(entry.Address);
+					writer.Write((byte)entry.ByteCount);
+					writer.Write(entry.Scale);
+					writer.Write(entry.Offset);
+					writer.Write(entry.Unit);
 				}
 				writer.Write((ushort)items.ilist_2.Count);
 				foreach (DataSource source in items.ilist_2)
@@ -125,8 +125,8 @@ namespace ns49
 
 		private static void WriteSelector(BinaryWriter writer, Class2541 selector)
 		{
-			writer.Write(selector.string_0);
-			WriteAxis(writer, selector.double_0, selector.string_1);
+			writer.Write(selector.name);
+			WriteAxis(writer, selector.values, selector.unit);
 		}
 
 		private static void WriteAxis(BinaryWriter writer, double[] values, string unit)
@@ -162,7 +162,7 @@ namespace ns49
 					for (int i = 0; i < count; i++)
 					{
 						CardInfo card = new CardInfo();
-						ReadCommon(reader, out card.int_0, out card.ushort_0, out card.bool_0, out card.Title, out card.Category);
+						ReadCommon(reader, out card.ItemId, out card.ListKey, out card.IsKeySet, out card.Title, out card.Category);
 						card.uint_0 = reader.ReadUInt32();
 						card.int_1 = reader.ReadByte();
 						card.list_0.AddRange(ReadNames(reader));
@@ -172,12 +172,12 @@ namespace ns49
 					for (int i = 0; i < count; i++)
 					{
 						FlagEntryB entry = new FlagEntryB();
-						ReadCommon(reader, out entry.int_0, out entry.ushort_0, out entry.bool_0, out entry.Title, out entry.Category);
-						entry.uint_0 = reader.ReadUInt32();
-						entry.int_1 = reader.ReadByte();
-						entry.double_0 = reader.ReadDouble();
-						entry.double_1 = reader.ReadDouble();
-						entry.string_0 = reader.ReadString();
+						ReadCommon(reader, out entry.ItemId, out entry.ListKey, out entry.IsKeySet, out entry.Title, out entry.Category);
+						entry.Address = reader.ReadUInt32();
+						entry.ByteCount = reader.ReadByte();
+						entry.Scale = reader.ReadDouble();
+						entry.Offset = reader.ReadDouble();
+						entry.Unit = reader.ReadString();
 						record.ilist_1.Add(entry);
 					}
 					count = reader.ReadUInt16();
@@ -295,8 +295,8 @@ namespace ns49
 		private static Class2541 ReadSelector(BinaryReader reader)
 		{
 			Class2541 selector = new Class2541();
-			selector.string_0 = reader.ReadString();
-			selector.double_0 = ReadAxis(reader, out selector.string_1);
+			selector.name = reader.ReadString();
+			selector.values = ReadAxis(reader, out selector.unit);
 			return selector;
 		}
 

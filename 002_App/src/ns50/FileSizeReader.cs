@@ -18,7 +18,7 @@ namespace ns50
 		/// <summary>
 		/// Up to the end of the segment that ends last.
 		/// </summary>
-		internal static FileSizeReader smethod_1(IList<ModuleEntry> segments)
+		internal static FileSizeReader FromSegments(IList<ModuleEntry> segments)
 		{
 			long end = 0;
 			foreach (ModuleEntry segment in segments)
@@ -28,7 +28,7 @@ namespace ns50
 			return new FileSizeReader(end);
 		}
 
-		internal long imethod_0()
+		internal long GetSize()
 		{
 			return this.size;
 		}

@@ -163,7 +163,7 @@ namespace ns52
                         EditorUtilities.smethod_2155(this.archiveWriter, archiveInfo);
                         EditorUtilities.SaveArchive(this.archiveWriter);
                     }
-                    EditorUtilities.smethod_3054(vehicleConnection);
+                    EditorUtilities.KeepInterfaceOpen(vehicleConnection);
                     uint num;
                     if (EditorUtilities.TryGetInterfaceRevision(out num, vehicleConnection))
                     {
@@ -218,11 +218,11 @@ namespace ns52
                 if (!flag)
                 {
                     VinLicenseForm form = new VinLicenseForm();
-                    IList<ModelOption> options = EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47());
+                    IList<ModelOption> options = EditorUtilities.GetReadVehicles(EditorUtilities.GetVehicleSettings());
                     List<string> names = new List<string>();
                     foreach (ModelOption current in options)
                     {
-                        names.Add(current.string_0);
+                        names.Add(current.vin);
                     }
                     EditorUtilities.AddVinChoices(form, names);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -231,14 +231,14 @@ namespace ns52
                         if (!string.IsNullOrEmpty(this.Vin))
                         {
                             version = new SoftwareVersion(this.Vin);
-                            option.string_0 = this.Vin;
+                            option.vin = this.Vin;
                         }
                     }
                 }
             }
             // The chosen or read option is merged into the stored model list before the base
             // refresh runs. The status label shows the possibly replaced version.
-            EditorUtilities.smethod_47().method_1(ModelListBuilder.WithVehicle(EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47()), option));
+            EditorUtilities.GetVehicleSettings().SetVehicles(ModelListBuilder.WithVehicle(EditorUtilities.GetReadVehicles(EditorUtilities.GetVehicleSettings()), option));
             this.statusLabel.Text = version.GetDescription();
             base.RefreshControllers();
         }
@@ -272,7 +272,7 @@ namespace ns52
 
         protected override string GetOutputPath()
         {
-            return EditorUtilities.GetReadFolder(EditorUtilities.smethod_47());
+            return EditorUtilities.GetReadFolder(EditorUtilities.GetVehicleSettings());
         }
 
         protected override void OnFileRead(string fileName)
@@ -282,7 +282,7 @@ namespace ns52
             // folder is left unchanged.
             if (!string.IsNullOrEmpty(directoryName))
             {
-                EditorUtilities.SetReadFolder(EditorUtilities.smethod_47(), directoryName);
+                EditorUtilities.SetReadFolder(EditorUtilities.GetVehicleSettings(), directoryName);
             }
         }
 

@@ -22,7 +22,7 @@ namespace ns58
                 this.deviceContext.Connect();
             }
             IAttachment[] attachments;
-            if (!this.deviceContext.IsConnected() || !EditorUtilities.smethod_2163(this.deviceContext, out attachments))
+            if (!this.deviceContext.IsConnected() || !EditorUtilities.TryGetInterfaceRecords(this.deviceContext, out attachments))
             {
                 progress.Report("No interface connected.");
                 return;

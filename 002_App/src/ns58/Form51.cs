@@ -120,7 +120,7 @@ namespace ns58
             List<ReportItem> list = new List<ReportItem>();
             foreach (IAttachment attachment in attachments)
             {
-                ReportItem item = EditorUtilities.smethod_2162(attachment);
+                ReportItem item = EditorUtilities.CreateReportItem(attachment);
                 // Summary and detail items are left out of the listing. Everything else is
                 // reported.
                 if (!(item is SummaryItem) && !(item is DetailItem))
@@ -132,26 +132,26 @@ namespace ns58
             // "D" text with ordinal comparison. A category missing from CategoryOrder makes the
             // indexer throw KeyNotFoundException and aborts the sort. Items with the same category
             // skip the lookup.
-            list.Sort((ReportItem left, ReportItem right) => EditorUtilities.smethod_3271(left, "t") != EditorUtilities.smethod_3271(right, "t") ? Form51.CategoryOrder[EditorUtilities.smethod_3271(left, "t")].CompareTo(Form51.CategoryOrder[EditorUtilities.smethod_3271(right, "t")]) : string.Compare(EditorUtilities.smethod_3271(left, "D"), EditorUtilities.smethod_3271(right, "D"), StringComparison.Ordinal));
+            list.Sort((ReportItem left, ReportItem right) => EditorUtilities.GetRecordField(left, "t") != EditorUtilities.GetRecordField(right, "t") ? Form51.CategoryOrder[EditorUtilities.GetRecordField(left, "t")].CompareTo(Form51.CategoryOrder[EditorUtilities.GetRecordField(right, "t")]) : string.Compare(EditorUtilities.GetRecordField(left, "D"), EditorUtilities.GetRecordField(right, "D"), StringComparison.Ordinal));
             // Starts as null so the first item always writes a category header. After that, a
             // header is written only when the category changes, which relies on the sort above
             // grouping each category together.
             string currentCategory = null;
             foreach (ReportItem item in list)
             {
-                if (EditorUtilities.smethod_3271(item, "t") != currentCategory)
+                if (EditorUtilities.GetRecordField(item, "t") != currentCategory)
                 {
-                    this.reportTextBox.Text += Environment.NewLine + "[" + EditorUtilities.smethod_3271(item, "t") + "]" + Environment.NewLine;
-                    currentCategory = EditorUtilities.smethod_3271(item, "t");
+                    this.reportTextBox.Text += Environment.NewLine + "[" + EditorUtilities.GetRecordField(item, "t") + "]" + Environment.NewLine;
+                    currentCategory = EditorUtilities.GetRecordField(item, "t");
                 }
-                this.reportTextBox.Text += EditorUtilities.smethod_3271(item, "D");
-                if (!string.IsNullOrEmpty(EditorUtilities.smethod_3271(item, "d")))
+                this.reportTextBox.Text += EditorUtilities.GetRecordField(item, "D");
+                if (!string.IsNullOrEmpty(EditorUtilities.GetRecordField(item, "d")))
                 {
-                    this.reportTextBox.Text += ", " + EditorUtilities.smethod_3271(item, "d");
+                    this.reportTextBox.Text += ", " + EditorUtilities.GetRecordField(item, "d");
                 }
-                if (!string.IsNullOrEmpty(EditorUtilities.smethod_3271(item, "n")))
+                if (!string.IsNullOrEmpty(EditorUtilities.GetRecordField(item, "n")))
                 {
-                    this.reportTextBox.Text += ", [" + EditorUtilities.smethod_3271(item, "n") + "]";
+                    this.reportTextBox.Text += ", [" + EditorUtilities.GetRecordField(item, "n") + "]";
                 }
                 // A zero imethod_4 prints only the imethod_5 value in parentheses. Any other value
                 // is formatted by smethod_2925 and put in front as a "label: value" pair.
@@ -172,7 +172,7 @@ namespace ns58
                     {
                         this.reportTextBox.Text,
                         ", (",
-                        EditorUtilities.smethod_2925(item.imethod_4()),
+                        EditorUtilities.GetAmountKindName(item.imethod_4()),
                         ": ",
                         item.imethod_5(),
                         ")",

@@ -10,7 +10,7 @@ namespace ns60
 	/// </summary>
 	internal static class Class1047
 	{
-		internal static bool smethod_3<T>(ParseResult<T> format, T items, string folder, out string fileName, bool ask)
+		internal static bool SaveFile<T>(ParseResult<T> format, T items, string folder, out string fileName, bool ask)
 		{
 			fileName = null;
 			string name = (items is DeviceList list && list.ilist_0.Count > 0 && !string.IsNullOrEmpty(list.ilist_0[0].method_2()) ? list.ilist_0[0].method_2() : "Read") + " " + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".bin";

@@ -7,13 +7,13 @@ namespace ns60
 	/// </summary>
 	internal sealed class DeviceEntry
 	{
-		internal readonly string string_0;
+		internal readonly string vin;
 
-		internal readonly string string_1;
+		internal readonly string serial;
 
-		internal readonly string string_2;
+		internal readonly string operatingSystem;
 
-		internal readonly bool bool_0;
+		internal readonly bool isValidPair;
 
 		public DeviceEntry(Device device) : this(device.method_2(), device.method_4(), device.method_6())
 		{
@@ -21,10 +21,10 @@ namespace ns60
 
 		public DeviceEntry(string vin, string serial, string operatingSystem)
 		{
-			this.string_0 = vin;
-			this.string_1 = serial;
-			this.string_2 = operatingSystem;
-			this.bool_0 = !new SoftwareVersion(vin).IsMalformed() && !string.IsNullOrEmpty(operatingSystem);
+			this.vin = vin;
+			this.serial = serial;
+			this.operatingSystem = operatingSystem;
+			this.isValidPair = !new SoftwareVersion(vin).IsMalformed() && !string.IsNullOrEmpty(operatingSystem);
 		}
 	}
 }

@@ -81,14 +81,14 @@ namespace ns60
 			{
 				foreach (ns62.CardInfo card in record.ilist_0)
 				{
-					if (card.int_0 == id)
+					if (card.ItemId == id)
 					{
 						return true;
 					}
 				}
 				foreach (FlagEntryB entry in record.ilist_1)
 				{
-					if (entry.int_0 == id)
+					if (entry.ItemId == id)
 					{
 						return true;
 					}

@@ -333,7 +333,7 @@ namespace ns60
 			{
 				foreach (ns62.CardInfo card in record.ilist_0)
 				{
-					if (card.int_0 == itemId)
+					if (card.ItemId == itemId)
 					{
 						return card;
 					}
@@ -348,7 +348,7 @@ namespace ns60
 			{
 				foreach (ns34.FlagEntryB entry in record.ilist_1)
 				{
-					if (entry.int_0 == itemId)
+					if (entry.ItemId == itemId)
 					{
 						return entry;
 					}
@@ -953,19 +953,19 @@ namespace ns60
 			{
 				foreach (ns62.CardInfo entry in record.ilist_0)
 				{
-					if (entry.int_0 == itemId)
+					if (entry.ItemId == itemId)
 					{
-						key = entry.ushort_0;
-						set = entry.bool_0;
+						key = entry.ListKey;
+						set = entry.IsKeySet;
 						return true;
 					}
 				}
 				foreach (ns34.FlagEntryB entry in record.ilist_1)
 				{
-					if (entry.int_0 == itemId)
+					if (entry.ItemId == itemId)
 					{
-						key = entry.ushort_0;
-						set = entry.bool_0;
+						key = entry.ListKey;
+						set = entry.IsKeySet;
 						return true;
 					}
 				}

@@ -665,7 +665,7 @@ namespace ns60
 		/// </summary>
 		internal static void UndoChanges(ns34.FlagEntryB entry, ns15.DataModel model)
 		{
-			ns15.DataModel.WriteNumber(model.device, entry.uint_0, entry.int_1, ns15.DataModel.ReadNumber(model.originalDevice, entry.uint_0, entry.int_1));
+			ns15.DataModel.WriteNumber(model.device, entry.Address, entry.ByteCount, ns15.DataModel.ReadNumber(model.originalDevice, entry.Address, entry.ByteCount));
 		}
 
 		internal static Icon GetAddDecimalsIcon()

@@ -60,9 +60,9 @@ namespace ns60
 		/// <summary>
 		/// The vehicle settings store, read on first use.
 		/// </summary>
-		internal static VehicleSettings smethod_47()
+		internal static VehicleSettings GetVehicleSettings()
 		{
-			return vehicleSettings ?? (vehicleSettings = VehicleSettings.smethod_0(VehicleSettings.string_0));
+			return vehicleSettings ?? (vehicleSettings = VehicleSettings.Load(VehicleSettings.filePath));
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace ns60
 		{
 			settings.list_0.Clear();
 			settings.list_0.AddRange(edited);
-			settings.method_0();
+			settings.Save();
 		}
 
 		/// <summary>
@@ -140,7 +140,7 @@ namespace ns60
 
 		internal static string GetReadFolder(VehicleSettings settings)
 		{
-			return settings.string_1;
+			return settings.readFolder;
 		}
 
 		/// <summary>
@@ -148,13 +148,13 @@ namespace ns60
 		/// </summary>
 		internal static void SetReadFolder(VehicleSettings settings, string folder)
 		{
-			settings.string_1 = folder;
-			settings.method_0();
+			settings.readFolder = folder;
+			settings.Save();
 		}
 
 		internal static IList<ModelOption> GetReadVehicles(VehicleSettings settings)
 		{
-			return settings.list_1;
+			return settings.vehicles;
 		}
 
 		/// <summary>
@@ -162,8 +162,8 @@ namespace ns60
 		/// </summary>
 		internal static void SaveInterfaceRevision(ushort revision, uint serial)
 		{
-			smethod_47().dictionary_0[serial] = revision;
-			smethod_47().method_0();
+			GetVehicleSettings().interfaceRevisions[serial] = revision;
+			GetVehicleSettings().Save();
 		}
 
 		internal static string GetApplicationName()
@@ -219,7 +219,7 @@ namespace ns60
 		/// <summary>
 		/// Keeps the link open after the interface's records were read.
 		/// </summary>
-		internal static void smethod_3054(CanProtocolInterface connection)
+		internal static void KeepInterfaceOpen(CanProtocolInterface connection)
 		{
 			connection.imethod_6();
 		}
@@ -543,7 +543,7 @@ namespace ns60
 		/// The records the connected interface holds; false when there is no interface or it
 		/// can't tell.
 		/// </summary>
-		internal static bool smethod_2163(IDeviceContext context, out IAttachment[] attachments)
+		internal static bool TryGetInterfaceRecords(IDeviceContext context, out IAttachment[] attachments)
 		{
 			attachments = null;
 			ConnectionWrapper wrapper = context as ConnectionWrapper;
@@ -557,7 +557,7 @@ namespace ns60
 			return earlier != null && earlier.method_14(out attachments);
 		}
 
-		internal static ReportItem smethod_2162(IAttachment attachment)
+		internal static ReportItem CreateReportItem(IAttachment attachment)
 		{
 			switch (attachment.imethod_0())
 			{
@@ -573,7 +573,7 @@ namespace ns60
 		/// <summary>
 		/// The record's text field under the letter, or empty.
 		/// </summary>
-		internal static string smethod_3271(ReportItem item, string letter)
+		internal static string GetRecordField(ReportItem item, string letter)
 		{
 			string value;
 			return item.dictionary_0.TryGetValue(letter, out value) ? value : string.Empty;
@@ -582,7 +582,7 @@ namespace ns60
 		/// <summary>
 		/// The name of an amount's kind.
 		/// </summary>
-		internal static string smethod_2925(int kind)
+		internal static string GetAmountKindName(int kind)
 		{
 			switch (kind)
 			{

@@ -14,7 +14,7 @@ namespace ns60
 		/// </summary>
 		internal static bool GetShareMode(VehicleSettings settings)
 		{
-			return settings.bool_0;
+			return settings.shareMode;
 		}
 
 		internal static void SetDisplayModeChoice(ns11.Form3 form, DisplaySettings.DisplayMode mode)

@@ -811,7 +811,7 @@ namespace ns60
 			form.applyButton.Text = "Calculate";
 			form.applyButton.Location = new Point(440, 6);
 			form.applyButton.Enabled = false;
-			form.applyButton.Click += form.method_26;
+			form.applyButton.Click += form.OnApplyClick;
 			form.unitLabel = NewLabel(530, 10, 300, 17);
 			form.gridPanel.Controls.AddRange(new Control[] { form.selectionLabel, form.selectionComboBox, form.applyButton, form.unitLabel });
 			form.tableEditor = new Control2();

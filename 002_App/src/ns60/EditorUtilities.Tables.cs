@@ -316,8 +316,8 @@ namespace ns60
 		/// </summary>
 		private static ItemList<object> SelectorItems(Class2541 selector)
 		{
-			IAxisValue unit = GetUnitBySymbol(selector.string_1);
-			return new ItemList<object>(Array.ConvertAll(selector.double_0, v => (object)new Amount(v, unit)));
+			IAxisValue unit = GetUnitBySymbol(selector.unit);
+			return new ItemList<object>(Array.ConvertAll(selector.values, v => (object)new Amount(v, unit)));
 		}
 
 		internal static ItemList<object> GetSliceItems(CoefficientSource source, Device device)
@@ -362,7 +362,7 @@ namespace ns60
 
 		internal static Calculation<object, object> BuildSliceGrid(ValueTable source, Device device, int first, int second)
 		{
-			DataSource slice = source.method_4(Math.Max(first, 0) * source.secondSelector.double_0.Length + Math.Max(second, 0));
+			DataSource slice = source.method_4(Math.Max(first, 0) * source.secondSelector.values.Length + Math.Max(second, 0));
 			return SliceGrid(slice, device);
 		}
 

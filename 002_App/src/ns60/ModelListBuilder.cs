@@ -13,13 +13,13 @@ namespace ns60
 		internal static IList<ModelOption> WithVehicle(IList<ModelOption> list, ModelOption option)
 		{
 			List<ModelOption> result = new List<ModelOption>(list);
-			if (string.IsNullOrEmpty(option.string_0))
+			if (string.IsNullOrEmpty(option.vin))
 			{
 				return result;
 			}
 			foreach (ModelOption existing in result)
 			{
-				if (existing.string_0 == option.string_0)
+				if (existing.vin == option.vin)
 				{
 					return result;
 				}

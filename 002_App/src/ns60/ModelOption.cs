@@ -5,16 +5,16 @@ namespace ns60
 	/// </summary>
 	internal sealed class ModelOption
 	{
-		internal string string_0;
+		internal string vin;
 
 		public ModelOption(ModuleSet controllers)
 		{
-			this.string_0 = EditorUtilities.GetVehicleVin(controllers);
+			this.vin = EditorUtilities.GetVehicleVin(controllers);
 		}
 
 		public ModelOption(string vin)
 		{
-			this.string_0 = vin;
+			this.vin = vin;
 		}
 	}
 }

@@ -178,7 +178,7 @@ namespace ns61
 						EditorUtilities.smethod_2155(this.archiveWriter, archiveInfo);
 						EditorUtilities.SaveArchive(this.archiveWriter);
 					}
-					EditorUtilities.smethod_3054(context.ImportSource);
+					EditorUtilities.KeepInterfaceOpen(context.ImportSource);
 					uint num;
 					bool flag15 = EditorUtilities.TryGetInterfaceRevision(out num, context.ImportSource);
 					if (flag15)
@@ -224,7 +224,7 @@ namespace ns61
 			SessionLauncher session = new SessionLauncher(this.mADL, this.hyper);
 			session.LogControllers(this.selectedControllers, null);
 			ModelOption next = new ModelOption(this.selectedControllers);
-			EditorUtilities.smethod_47().method_1(ModelListBuilder.WithVehicle(EditorUtilities.GetReadVehicles(EditorUtilities.smethod_47()), next));
+			EditorUtilities.GetVehicleSettings().SetVehicles(ModelListBuilder.WithVehicle(EditorUtilities.GetReadVehicles(EditorUtilities.GetVehicleSettings()), next));
 			base.SaveState();
 		}
 

@@ -7,10 +7,10 @@ namespace ns62
 	/// </summary>
 	internal sealed partial class CardInfo
 	{
-		internal int int_0;
+		internal int ItemId;
 
-		internal ushort ushort_0;
+		internal ushort ListKey;
 
-		internal bool bool_0;
+		internal bool IsKeySet;
 	}
 }

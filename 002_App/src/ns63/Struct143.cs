@@ -7,6 +7,6 @@ namespace ns63
 	/// </summary>
 	internal readonly struct Struct143
 	{
-		internal static readonly Convention<Struct143> class878_0 = new Convention<Struct143>("Number", "", 1.0, 0.0);
+		internal static readonly Convention<Struct143> plainNumber = new Convention<Struct143>("Number", "", 1.0, 0.0);
 	}
 }

@@ -6,8 +6,8 @@ namespace ns64
 	/// </summary>
 	internal sealed class ConvertOptions
 	{
-		internal bool bool_0;
+		internal bool realOffsets;
 
-		internal byte byte_0 = byte.MaxValue;
+		internal byte filler = byte.MaxValue;
 	}
 }

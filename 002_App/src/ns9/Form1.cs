@@ -84,7 +84,7 @@ namespace ns9
 				{
 					device.method_0().ToString(),
 					device.method_4(),
-					EditorUtilities.smethod_1676(EditorUtilities.smethod_47()).Contains(entry) ? "Registered" : "Not registered"
+					EditorUtilities.smethod_1676(EditorUtilities.GetVehicleSettings()).Contains(entry) ? "Registered" : "Not registered"
 				});
 				item.Tag = entry;
 				this.ControllerView.Items.Add(item);
@@ -106,11 +106,11 @@ namespace ns9
 				this.MessageLabel.Text = "License not found. A licence for this controller is needed to register it.";
 				return;
 			}
-			VehicleSettings settings = EditorUtilities.smethod_47();
+			VehicleSettings settings = EditorUtilities.GetVehicleSettings();
 			if (!settings.list_0.Contains(entry))
 			{
 				settings.list_0.Add(entry);
-				settings.method_0();
+				settings.Save();
 			}
 			this.MessageLabel.Text = "Controller registered.";
 			this.FillControllers();

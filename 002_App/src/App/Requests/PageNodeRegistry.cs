@@ -36,11 +36,11 @@ namespace App.Requests
 				}
 				foreach (CardInfo card in record.ilist_0)
 				{
-					Add(items, seen, card.int_0, card.Title, Holding.ListItemKind.Choice, card.Category);
+					Add(items, seen, card.ItemId, card.Title, Holding.ListItemKind.Choice, card.Category);
 				}
 				foreach (FlagEntryB entry in record.ilist_1)
 				{
-					Add(items, seen, entry.int_0, entry.Title, Holding.ListItemKind.Value, entry.Category);
+					Add(items, seen, entry.ItemId, entry.Title, Holding.ListItemKind.Value, entry.Category);
 				}
 				foreach (DataSource source in record.ilist_2)
 				{

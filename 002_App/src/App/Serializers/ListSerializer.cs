@@ -11,7 +11,7 @@ namespace App.Serializers
 {
 	internal sealed class ListSerializer<T> : ParseResult<IList<T>> where T : Class2167, new()
 	{
-		private readonly ParseResult<T> class900_0;
+		private readonly ParseResult<T> itemFormat;
 
 		internal static byte[] GetKeyBytes()
 		{
@@ -104,7 +104,7 @@ namespace App.Serializers
 			{
 				using (MemoryStream memoryStream3 = new MemoryStream())
 				{
-					this.class900_0.method_4(t2, memoryStream3);
+					this.itemFormat.method_4(t2, memoryStream3);
 					bool flag6 = memoryStream3.Length > uint.MaxValue;
 					if (flag6)
 					{
