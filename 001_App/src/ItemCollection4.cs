@@ -400,10 +400,10 @@ internal class ItemCollection4<T0> : ParseResult<IList<T0>>, ILookupProvider<T0>
     public ItemRecord(T0 entity)
     {
       this.item = entity;
-      this.Names = entity.collection_0;
-      this.Aliases = entity.collection_1;
-      this.Categories = entity.collection_2;
-      this.Label = entity.string_0;
+      this.Names = entity.names;
+      this.Aliases = entity.aliases;
+      this.Categories = entity.categories;
+      this.Label = entity.label;
     }
 
     public T0 Materialize()

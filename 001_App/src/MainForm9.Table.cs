@@ -113,7 +113,7 @@ internal sealed partial class MainForm9
 	/// </summary>
 	private int CompareHandles(ResourceHandle first, ResourceHandle second)
 	{
-		int result = string.CompareOrdinal(first.string_0, second.string_0);
+		int result = string.CompareOrdinal(first.label, second.label);
 		if (result == 0)
 		{
 			result = (second.RowCount * second.ColumnCount).CompareTo(first.RowCount * first.ColumnCount);

@@ -73,7 +73,7 @@ namespace App.Tests
 		{
 			ProjectModel project = MakeTune(2);
 			ns7.ItemPair first = project.ilist_0[0];
-			project.ilist_0[0] = new ns7.ItemPair(first.class23_0, new DataModel(new Device(first.class23_0.device), "0 Slave"));
+			project.ilist_0[0] = new ns7.ItemPair(first.master, new DataModel(new Device(first.master.device), "0 Slave"));
 			using (ns16.Form7 form = new ns16.Form7(project))
 			{
 				Assert.Equal(new[] { "0 Master", "0 Slave", "1 Master" }, form.PairComboBox.Items.Cast<object>().Select(x => x.ToString()).ToArray());

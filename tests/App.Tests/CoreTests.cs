@@ -50,7 +50,7 @@ namespace App.Tests
 			{
 				Assert.True(new ModuleExporter().method_3(MakeTune(), path));
 				ProjectModel project = new ProjectModel(Open(path), ShippedDatabase());
-				DataModel model = project.ilist_0[0].class23_0;
+				DataModel model = project.ilist_0[0].master;
 
 				DataSource spark = EditorUtilities.FindTable(model, 100);
 				Assert.Equal("deg", spark.string_0);
@@ -62,7 +62,7 @@ namespace App.Tests
 				Assert.True(new ModuleExporter().method_3(project.class3179_0, path));
 
 				ProjectModel reopened = new ProjectModel(Open(path), ShippedDatabase());
-				DataModel again = reopened.ilist_0[0].class23_0;
+				DataModel again = reopened.ilist_0[0].master;
 				Assert.Equal(12.5, EditorUtilities.FindTable(again, 100).method_0(again.device, 1, 2));
 				Assert.Equal(1.0, EditorUtilities.FindTable(again, 100).method_0(again.device, 1, 1) + 0.5);
 				Assert.True(EditorUtilities.HasItem(again, 101));

@@ -181,7 +181,7 @@ namespace App.Tests
 				Assert.Equal(100, shown);
 				form.nodeTree.SelectedNode = node;
 				form.OnSelectedNodeClicked(null, System.EventArgs.Empty);
-				ns15.DataModel model = tune.ilist_0[0].class23_0;
+				ns15.DataModel model = tune.ilist_0[0].master;
 				Assert.Equal(50 * 0.5 - 10, EditorUtilities.FindTable(model, 100).method_0(model.device, 1, 2));
 				form.OnRefreshClicked(null, System.EventArgs.Empty);
 				Assert.Empty(form.nodeTree.Nodes);
@@ -268,7 +268,7 @@ namespace App.Tests
 		public void UndoingATableGivesItTheOpenedValuesAgain()
 		{
 			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
-			ns15.DataModel model = tune.ilist_0[0].class23_0;
+			ns15.DataModel model = tune.ilist_0[0].master;
 			ns45.DataSource spark = EditorUtilities.FindTable(model, 100);
 			bool present;
 			Assert.False(model.CanSelect(spark, out present));
@@ -338,7 +338,7 @@ namespace App.Tests
 				ComboControls.ComboFieldControl transmission = Assert.Single(FindAll<ComboControls.ComboFieldControl>(form.itemBrowser));
 				Assert.Equal("Automatic", transmission.ValueComboBox.SelectedItem);
 				transmission.ValueComboBox.SelectedItem = "Manual";
-				Assert.Equal(0, tune.ilist_0[0].class23_0.device.ilist_0[0].data[1]);
+				Assert.Equal(0, tune.ilist_0[0].master.device.ilist_0[0].data[1]);
 			}
 		}
 
@@ -371,7 +371,7 @@ namespace App.Tests
 		public void GridRowWritesAnEditedCellIntoTheTune()
 		{
 			ProjectModel tune = new ProjectModel(MakeEcmTune(), ShippedDatabase());
-			ns15.DataModel model = tune.ilist_0[0].class23_0;
+			ns15.DataModel model = tune.ilist_0[0].master;
 			ns2.Holding fans = EditorUtilities.FindItem(202);
 			using (App.Validation.GridItemControl row = new App.Validation.GridItemControl(fans, model, EditorUtilities.FindFlagEntryD(model, 202), ns49.EditMode.const_0, null))
 			{

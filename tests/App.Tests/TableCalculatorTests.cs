@@ -30,10 +30,10 @@ namespace App.Tests
 						table.Item1.method_1(ecm, i, j, table.Item2[i, j]);
 					}
 				}
-				record.ilist_2.Add(table.Item1);
+				record.tables.Add(table.Item1);
 			}
 			ProjectModel project = new ProjectModel(tune);
-			project.ilist_0[0].class23_0.records.Add(record);
+			project.ilist_0[0].master.records.Add(record);
 			return project;
 		}
 
@@ -48,7 +48,7 @@ namespace App.Tests
 			DataSource torque = Table(500, 0x8000, "N·m", 0.1, new double[] { 1000, 2000 }, "rpm", new double[] { 0, 10, 20, 30 }, "g/s");
 			DataSource inverse = Table(501, 0x8100, "g/s", 0.01, new double[] { 1000, 2000 }, "rpm", new double[] { 0, 50, 100 }, "N·m");
 			ProjectModel project = MakeTune(Tuple.Create(torque, new double[,] { { 0, 40, 80, 120 }, { 0, 50, 100, 150 } }), Tuple.Create(inverse, new double[2, 3]));
-			DataModel model = project.ilist_0[0].class23_0;
+			DataModel model = project.ilist_0[0].master;
 			using (ns46.Form24 form = new ns46.Form24(model))
 			{
 				Assert.Equal(new[] { "Table 500 / Table 501" }, form.selectionComboBox.Items.Cast<string>().ToArray());
@@ -88,14 +88,14 @@ namespace App.Tests
 			DataSource area = Table(ns34.ReferenceIds.EffectiveArea, 0x8000, "mm²", 0.1, new double[] { 0, 50, 100 }, "%", new double[] { 0 }, "");
 			DataSource flow = Table(ns34.ReferenceIds.Airflow, 0x8100, "g/s", 0.01, new double[] { 0, 50, 100 }, "%", new double[] { 30, 60, 90 }, "kPa");
 			ProjectModel project = MakeTune(Tuple.Create(area, new double[3, 1]), Tuple.Create(flow, new double[,] { { 1, 1, 1 }, { 20, 18, 10 }, { 60, 50, 30 } }));
-			DataModel model = project.ilist_0[0].class23_0;
+			DataModel model = project.ilist_0[0].master;
 			using (ns34.Form25 form = new ns34.Form25(model))
 			{
 				Assert.Equal(18.0, form.tableEditor.c1FlexGrid_0[2, 2]);
 				form.tableEditor.c1FlexGrid_0[3, 1] = "70";
 				Assert.True(form.applyButton.Enabled);
 				Assert.StartsWith("Effective area", form.statusLabel.Text);
-				form.method_25(null, EventArgs.Empty);
+				form.OnApplyClick(null, EventArgs.Empty);
 			}
 			Assert.Equal(70.0, flow.method_0(model.device, 2, 0), 6);
 			double[] ratios = { 30 / 101.325, 60 / 101.325, 90 / 101.325 };
@@ -134,7 +134,7 @@ namespace App.Tests
 			ProjectModel project = MakeTune();
 			project.class3179_0.ilist_0[0].ilist_0[0].data[7] = 0x5A;
 			Assert.True(new ns19.SlaveDataWriter().AddSlaveData(project));
-			Assert.Null(project.ilist_0[0].class23_1);
+			Assert.Null(project.ilist_0[0].slave);
 			string path = System.IO.Path.GetTempFileName();
 			try
 			{
@@ -142,8 +142,8 @@ namespace App.Tests
 				ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(System.IO.File.ReadAllBytes(path));
 				ProjectModel reopened = new ProjectModel(outcome.gparam_0);
 				Assert.Single(reopened.ilist_0);
-				Assert.Equal("0 Slave", reopened.ilist_0[0].class23_1.name);
-				Assert.Equal(0x5A, reopened.ilist_0[0].class23_1.device.ilist_0[0].data[7]);
+				Assert.Equal("0 Slave", reopened.ilist_0[0].slave.name);
+				Assert.Equal(0x5A, reopened.ilist_0[0].slave.device.ilist_0[0].data[7]);
 				Assert.False(new ns19.SlaveDataWriter().AddSlaveData(reopened));
 			}
 			finally
@@ -179,7 +179,7 @@ namespace App.Tests
 		[Fact]
 		public void VirtualVeShowsTheCoefficientTablesAsVeAndRefitsTheEditedRpm()
 		{
-			DataModel model = MakeVeTune().ilist_0[0].class23_0;
+			DataModel model = MakeVeTune().ilist_0[0].master;
 			using (ns9.Form8 form = new ns9.Form8(model))
 			{
 				Assert.Equal("All cylinders", form.ConfigurationBox.Text);
@@ -204,7 +204,7 @@ namespace App.Tests
 			Assert.Equal(10.0, c[0], 6);
 			Assert.Equal(0.8, c[1], 6);
 			Assert.Equal(-0.002, c[2], 6);
-			DataModel model = MakeVeTune().ilist_0[0].class23_0;
+			DataModel model = MakeVeTune().ilist_0[0].master;
 			ns9.CoefficientTableCalculator calculator = new ns9.CoefficientTableCalculator(model);
 			ns3.Calculation<double, int> table = new ns3.Calculation<double, int>(new[] { 20, 40, 60 }, new[] { 800, 1600 }, new double[3, 2]);
 			Assert.False(calculator.WriteCoefficients(ns9.ConfigurationKind.const_0, table, new bool[3, 2]));
@@ -230,7 +230,7 @@ namespace App.Tests
 		[Fact]
 		public void SpeedDensityShowsAirflowFromTheVeAndTurnsAnEditedAirflowBackIntoVe()
 		{
-			DataModel model = MakeSpeedDensityTune().ilist_0[0].class23_0;
+			DataModel model = MakeSpeedDensityTune().ilist_0[0].master;
 			DataSource ve = EditorUtilities.FindTable(model, 2510);
 			using (App.Notes.TableEditorForm form = new App.Notes.TableEditorForm(model))
 			{
@@ -242,7 +242,7 @@ namespace App.Tests
 				// Steps of 5 inHg up to the barometric 29.91 inHg: five rows; 5 inHg lies below
 				// the table's 20 kPa, so its VE is that of 20 kPa.
 				Assert.Equal(5, form.TableGrid.c1FlexGrid_0.Rows.Count - 1);
-				double first = App.Notes.Calculator.smethod_1(40, 1, 5.7, 1000, 5 * 3.386389);
+				double first = App.Notes.Calculator.CalculateAirflow(40, 1, 5.7, 1000, 5 * 3.386389);
 				Assert.Equal(Math.Round(first, 2), (double)form.TableGrid.c1FlexGrid_0[1, 1], 6);
 				double third = (double)form.TableGrid.c1FlexGrid_0[3, 1];
 				form.TableGrid.c1FlexGrid_0[3, 1] = (third * 2).ToString();
@@ -265,9 +265,9 @@ namespace App.Tests
 		public void SpeedDensityAirflowFollowsTheIdealGasLaw()
 		{
 			// 1 L at 1200 rpm draws 10 L/s; air at 101.325 kPa and 25 °C weighs 1.1839 g/L.
-			Assert.Equal(11.839, App.Notes.Calculator.smethod_1(100, 1, 1, 1200, 101.325), 3);
-			Assert.Equal(2 * App.Notes.Calculator.smethod_1(50, 1, 2, 3000, 60), App.Notes.Calculator.smethod_1(100, 1, 2, 3000, 60), 9);
-			Assert.Equal(0.0, App.Notes.Calculator.smethod_1(80, 0, 2, 3000, 60));
+			Assert.Equal(11.839, App.Notes.Calculator.CalculateAirflow(100, 1, 1, 1200, 101.325), 3);
+			Assert.Equal(2 * App.Notes.Calculator.CalculateAirflow(50, 1, 2, 3000, 60), App.Notes.Calculator.CalculateAirflow(100, 1, 2, 3000, 60), 9);
+			Assert.Equal(0.0, App.Notes.Calculator.CalculateAirflow(80, 0, 2, 3000, 60));
 		}
 		/// <summary>
 		/// Runs the action, closing each message box it shows; returns their texts.
@@ -311,7 +311,7 @@ namespace App.Tests
 		public void ScaleParametersScalesTheInjectorTableUpAndTheFuelTableDownByTheNewInjectors()
 		{
 			ProjectModel project = MakeInjectorTune();
-			DataModel model = project.ilist_0[0].class23_0;
+			DataModel model = project.ilist_0[0].master;
 			using (ns16.Form11 form = new ns16.Form11(project))
 			{
 				Assert.True(form.ValuesRadio.Checked);
@@ -335,8 +335,8 @@ namespace App.Tests
 		[Fact]
 		public void EffectiveInjectorFlowGrowsWithTheSquareRootOfThePressure()
 		{
-			Assert.Equal(48.0, ns16.Class43.smethod_0(new ns16.ScaleParameters { double_0 = 24, double_1 = 100, double_2 = 400 }), 9);
-			Assert.Equal(24.0, ns16.Class43.smethod_0(new ns16.ScaleParameters { double_0 = 24, double_1 = 300, double_2 = 300 }), 9);
+			Assert.Equal(48.0, ns16.Class43.GetEffectiveFlow(new ns16.ScaleParameters { injectorFlow = 24, ratedPressure = 100, fuelPressure = 400 }), 9);
+			Assert.Equal(24.0, ns16.Class43.GetEffectiveFlow(new ns16.ScaleParameters { injectorFlow = 24, ratedPressure = 300, fuelPressure = 300 }), 9);
 		}
 		[Fact]
 		public void VirtualTorqueShowsTwoSparkAdvancesAndRefitsTheEditedRpm()
@@ -349,7 +349,7 @@ namespace App.Tests
 			c1.double_1 = -2;
 			DataSource c2 = Table(2702, 0x8020, "", 1e-5, rpms, "rpm", one, "");
 			c2.double_1 = -0.1;
-			DataModel model = MakeTune(Tuple.Create(c0, new double[,] { { 10 }, { 10 }, { 10 } }), Tuple.Create(c1, new double[,] { { 1.5 }, { 1.5 }, { 1.5 } }), Tuple.Create(c2, new double[,] { { 0.01 }, { 0.01 }, { 0.01 } })).ilist_0[0].class23_0;
+			DataModel model = MakeTune(Tuple.Create(c0, new double[,] { { 10 }, { 10 }, { 10 } }), Tuple.Create(c1, new double[,] { { 1.5 }, { 1.5 }, { 1.5 } }), Tuple.Create(c2, new double[,] { { 0.01 }, { 0.01 }, { 0.01 } })).ilist_0[0].master;
 			using (ns32.Form13 form = new ns32.Form13(model))
 			{
 				Assert.Equal(new[] { "MAP" }, form.profileBox.Items.Cast<object>().Select(x => x.ToString()).ToArray());

@@ -56,7 +56,7 @@ namespace App.Tests
 		{
 			WithSettingsFile(() =>
 			{
-				DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+				DataModel model = Open(MakeEcmTune()).ilist_0[0].master;
 				ns45.DataSource spark = EditorUtilities.FindTable(model, 100);
 				using (ns3.Form15 form = OpenTable(model, null))
 				{
@@ -83,7 +83,7 @@ namespace App.Tests
 		{
 			WithSettingsFile(() =>
 			{
-				DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+				DataModel model = Open(MakeEcmTune()).ilist_0[0].master;
 				DeviceList other = MakeEcmTune();
 				other.ilist_0[0].ilist_0[0].data[0x16] = 50;
 				using (ns3.Form15 form = OpenTable(model, null))
@@ -131,7 +131,7 @@ namespace App.Tests
 		}
 		private static T Open<T>(int id, System.Func<ns2.Holding, DataModel, ns45.DataSource, T> create, out DataModel model)
 		{
-			model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			model = Open(MakeEcmTune()).ilist_0[0].master;
 			return create(ns60.EditorUtilities.FindItem(id), model, EditorUtilities.FindTable(model, id));
 		}
 
@@ -205,7 +205,7 @@ namespace App.Tests
 				DeviceList other = MakeEcmTune();
 				other.ilist_0[0].ilist_0[0].data[0x60] = 50;
 				other.ilist_0[0].ilist_0[0].data[0x70] = 60;
-				DataModel comparison = Open(other).ilist_0[0].class23_0;
+				DataModel comparison = Open(other).ilist_0[0].master;
 				DataModel model;
 				using (ns30.Form16 form = Open(103, (item, m, source) => new ns30.Form16(item, m, source, ns49.EditMode.const_2, comparison), out model))
 				{
@@ -227,12 +227,12 @@ namespace App.Tests
 		public void ItemListHoldsTheDatabasesItemsOnceWithTitleKindAndCategory()
 		{
 			ns2.Holding spark = EditorUtilities.FindItem(100);
-			Assert.Equal("Spark advance", spark.string_0);
-			Assert.Equal(ns2.Holding.ListItemKind.Table, spark.enum121_0);
-			Assert.Equal("Ignition/Spark", spark.class817_0.Name);
-			Assert.Equal(ns2.Holding.ListItemKind.Choice, EditorUtilities.FindItem(200).enum121_0);
-			Assert.Equal(ns2.Holding.ListItemKind.Command, EditorUtilities.FindItem(203).enum121_0);
-			Assert.Single(App.Requests.PageNodeRegistry.pages.FindAll(h => h.int_0 == 100));
+			Assert.Equal("Spark advance", spark.title);
+			Assert.Equal(ns2.Holding.ListItemKind.Table, spark.kind);
+			Assert.Equal("Ignition/Spark", spark.category.Name);
+			Assert.Equal(ns2.Holding.ListItemKind.Choice, EditorUtilities.FindItem(200).kind);
+			Assert.Equal(ns2.Holding.ListItemKind.Command, EditorUtilities.FindItem(203).kind);
+			Assert.Single(App.Requests.PageNodeRegistry.pages.FindAll(h => h.id == 100));
 		}
 
 		[Fact]
@@ -242,26 +242,26 @@ namespace App.Tests
 			ns45.ValueTable table = new ns45.ValueTable { int_0 = 7, Title = "T", Category = "A/B", enum116_0 = ns0.ItemFormKind.const_20, int_1 = 1, int_2 = 1, int_3 = 1 };
 			table.secondSelector.name = "second";
 			table.secondSelector.values = new double[] { 1, 2 };
-			record.ilist_2.Add(table);
-			ns62.CardInfo card = new ns62.CardInfo { ItemId = 8, uint_0 = 0x10 };
-			card.list_0.Add(new System.Collections.Generic.KeyValuePair<uint, string>(3, "three"));
-			record.ilist_0.Add(card);
+			record.tables.Add(table);
+			ns62.CardInfo card = new ns62.CardInfo { ItemId = 8, Address = 0x10 };
+			card.Choices.Add(new System.Collections.Generic.KeyValuePair<uint, string>(3, "three"));
+			record.choices.Add(card);
 			using (MemoryStream stream = new MemoryStream())
 			{
 				new ns49.DatabaseOptions().method_4(record, stream);
 				stream.Position = 0;
 				ns36.EditorRecord read = new ns49.DatabaseOptions().method_0(stream).gparam_0;
-				ns45.ValueTable again = Assert.IsType<ns45.ValueTable>(read.ilist_2[0]);
+				ns45.ValueTable again = Assert.IsType<ns45.ValueTable>(read.tables[0]);
 				Assert.Equal("A/B", again.Category);
 				Assert.Equal("second", again.secondSelector.name);
 				Assert.Equal(new double[] { 1, 2 }, again.secondSelector.values);
-				Assert.Equal("three", read.ilist_0[0].list_0[0].Value);
+				Assert.Equal("three", read.choices[0].Choices[0].Value);
 			}
 		}
 		[Fact]
 		public void ValueIsStoredAsTheNearestNumberItsBytesHoldUntilTakenBack()
 		{
-			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			DataModel model = Open(MakeEcmTune()).ilist_0[0].master;
 			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
 			Assert.Equal(5150.0, model.GetValue(limit, false).imethod_0());
 			model.SetValue(limit, new ns3.Amount(5234.0, EditorUtilities.GetUnitBySymbol("rpm")), true);
@@ -274,7 +274,7 @@ namespace App.Tests
 		[Fact]
 		public void ValueBeyondWhatItsBytesHoldIsStoredAsTheNearestNumberTheyHold()
 		{
-			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			DataModel model = Open(MakeEcmTune()).ilist_0[0].master;
 			ns45.DataSource spark = EditorUtilities.FindTable(model, 100);
 			spark.method_1(model.device, 1, 2, 999);
 			spark.method_1(model.device, 1, 3, -999);
@@ -290,7 +290,7 @@ namespace App.Tests
 		[Fact]
 		public void ChoiceTakesOnlyANameItOffers()
 		{
-			DataModel model = Open(MakeEcmTune()).ilist_0[0].class23_0;
+			DataModel model = Open(MakeEcmTune()).ilist_0[0].master;
 			ns62.CardInfo transmission = EditorUtilities.FindCard(model, 200);
 			model.SetChoice(transmission, "Sequential");
 			Assert.Equal("Automatic", EditorUtilities.GetChoiceText(model, transmission, false));

@@ -50,7 +50,7 @@ namespace App.Tests
 				Assert.Equal("99", project.class3179_0.dictionary_0[(SettingKey)3]);
 				Assert.Equal("test 1.0", project.class3179_0.string_0);
 
-				project.ilist_0[0].class23_0.device.ilist_0[0].data[3] = 0xAB;
+				project.ilist_0[0].master.device.ilist_0[0].data[3] = 0xAB;
 				Assert.True(new ModuleExporter().method_3(project.class3179_0, path));
 
 				DeviceList reopened = Open(path);

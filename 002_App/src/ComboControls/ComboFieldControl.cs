@@ -130,7 +130,7 @@ namespace ComboControls
             Cell = cell;
             if (isRelevant)
             {
-                OriginalValue = EditorUtilities.GetComparisonChoiceText(baseContext, holding.int_0);
+                OriginalValue = EditorUtilities.GetComparisonChoiceText(baseContext, holding.id);
             }
             EditorUtilities.UpdateChoiceDisplay(this, true, false);
         }

@@ -224,7 +224,7 @@ namespace ns0
 			Cursor.Current = Cursors.WaitCursor;
 			// If the gate check fails, the current tune is dropped and the whole application exits
 			// instead of just cancelling the export.
-			if (!App.Markers.FeatureGate.smethod_2(ns6.AppSession.class2822_0, this.currentTune.ilist_0[0].class23_0.enum23_0))
+			if (!App.Markers.FeatureGate.smethod_2(ns6.AppSession.class2822_0, this.currentTune.ilist_0[0].master.enum23_0))
 			{
 				this.currentTune = null;
 				Application.Exit();
@@ -1298,13 +1298,13 @@ namespace ns0
 			{
 				return false;
 			}
-			if (item.enum121_0 == ns2.Holding.ListItemKind.Table)
+			if (item.kind == ns2.Holding.ListItemKind.Table)
 			{
 				// An existing window for the same table is brought to the front instead of opening
 				// a duplicate.
 				foreach (Form form in base.MdiChildren)
 				{
-					if (form is Form15 && (form as Form15).Table.int_0 == itemId)
+					if (form is Form15 && (form as Form15).Table.id == itemId)
 					{
 						form.BringToFront();
 						return true;
@@ -1315,13 +1315,13 @@ namespace ns0
 				// pair, class23_0 is checked before class23_1.
 				foreach (ns7.ItemPair pair in this.currentTune.ilist_0)
 				{
-					if (pair.class23_0 != null && ns60.EditorUtilities.HasItem(pair.class23_0, itemId))
+					if (pair.master != null && ns60.EditorUtilities.HasItem(pair.master, itemId))
 					{
-						model = pair.class23_0;
+						model = pair.master;
 					}
-					else if (pair.class23_1 != null && ns60.EditorUtilities.HasItem(pair.class23_1, itemId))
+					else if (pair.slave != null && ns60.EditorUtilities.HasItem(pair.slave, itemId))
 					{
-						model = pair.class23_1;
+						model = pair.slave;
 					}
 				}
 				// If no model contains the item, false is returned and no window opens.
@@ -1329,7 +1329,7 @@ namespace ns0
 				{
 					return false;
 				}
-				ns45.DataSource source = ns60.EditorUtilities.FindTable(model, item.int_0);
+				ns45.DataSource source = ns60.EditorUtilities.FindTable(model, item.id);
 				ns15.DataModel comparisonModel = ns60.EditorUtilities.FindMatchingModel(model, this.comparisonTune);
 				Form itemForm;
 				// The source kind decides which window type shows the item. Every kind except the
@@ -1353,7 +1353,7 @@ namespace ns0
 			{
 				// Items that are not tables are handed to a different display routine, and that
 				// path always reports success.
-				ns60.EditorUtilities.ShowItemOnCategoryPage(this, ns60.EditorUtilities.GetCategoryPage(item.class817_0), item.class817_0);
+				ns60.EditorUtilities.ShowItemOnCategoryPage(this, ns60.EditorUtilities.GetCategoryPage(item.category), item.category);
 			}
 			return true;
 		}

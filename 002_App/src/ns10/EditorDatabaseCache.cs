@@ -10,20 +10,20 @@ namespace ns10
 	/// </summary>
 	internal sealed class EditorDatabaseCache<T> : ItemCollection4<T> where T : ns65.Class2167, new()
 	{
-		private readonly string string_0;
+		private readonly string path;
 
 		public EditorDatabaseCache(DatabaseSchema schema, ParseResult<T> itemSerializer, string path) : base(schema, itemSerializer)
 		{
-			this.string_0 = path;
+			this.path = path;
 		}
 
 		protected override ParseStatus GetInitialStatus()
 		{
-			if (!File.Exists(this.string_0))
+			if (!File.Exists(this.path))
 			{
 				return ParseStatus.const_3;
 			}
-			using (FileStream stream = new FileStream(this.string_0, FileMode.Open, FileAccess.Read))
+			using (FileStream stream = new FileStream(this.path, FileMode.Open, FileAccess.Read))
 			{
 				return this.method_0(stream).enum19_0 == ParseStatus.const_0 ? ParseStatus.const_0 : ParseStatus.const_3;
 			}

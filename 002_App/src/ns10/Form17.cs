@@ -128,9 +128,9 @@ namespace ns10
 			EditorUtilities.ClearUndoHistory(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
 			base.TableView.Table = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.originalDevice, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
-			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.int_0))
+			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.id))
 			{
-				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0);
+				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.id);
 				this.CurrentGrid = EditorUtilities.BuildSliceGrid((ValueTable)activeSource, this.ActiveModel.device, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			}
 			base.FillGrid();
@@ -148,9 +148,9 @@ namespace ns10
 			EditorUtilities.ClearUndoHistory(base.TableView);
 			this.ShowHistoryButton.Enabled = false;
 			base.TableView.Table = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.originalDevice, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
-			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.int_0))
+			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, base.Table.id))
 			{
-				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0);
+				DataSource activeSource = EditorUtilities.FindTable(this.ActiveModel, base.Table.id);
 				this.CurrentGrid = EditorUtilities.BuildSliceGrid((ValueTable)activeSource, this.ActiveModel.device, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 			}
 			base.FillGrid();
@@ -201,7 +201,7 @@ namespace ns10
 		/// </summary>
 		protected override Calculation<object, object> CreateModelGrid()
 		{
-			return EditorUtilities.BuildSliceGrid((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0), this.ActiveModel.device, this.firstComboBox == null ? 0 : this.firstComboBox.SelectedIndex, this.secondComboBox == null ? 0 : this.secondComboBox.SelectedIndex);
+			return EditorUtilities.BuildSliceGrid((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.id), this.ActiveModel.device, this.firstComboBox == null ? 0 : this.firstComboBox.SelectedIndex, this.secondComboBox == null ? 0 : this.secondComboBox.SelectedIndex);
 		}
 
 		/// <summary>
@@ -209,7 +209,7 @@ namespace ns10
 		/// </summary>
 		protected override Amount ComputeOffsetFunction(int row, int column)
 		{
-			return ((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.int_0)).GetSliceValue(this.ActiveModel.device, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
+			return ((ValueTable)EditorUtilities.FindTable(this.ActiveModel, base.Table.id)).GetSliceValue(this.ActiveModel.device, row + 1, column + 1, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -165,7 +165,7 @@ namespace ns11
 			{
 				return null;
 			}
-			return await Engine.method_0(TuneBytes, sourceFormat, Path.GetFileName(SourcePath), targetFormat, Options.filler, Options.realOffsets, CancelSource.Token);
+			return await Engine.Convert(TuneBytes, sourceFormat, Path.GetFileName(SourcePath), targetFormat, Options.filler, Options.realOffsets, CancelSource.Token);
 		}
 		protected void OnTranslationCompleted(Task<DownloadResult> task)
 		{
@@ -292,7 +292,7 @@ namespace ns11
 							ParseResult<DeviceList>.ParseOutcome outcome = exporter.method_1((byte[])response[ResponseKey.const_39]);
 							if (outcome.enum19_0 != ParseStatus.const_0)
 							{
-								ErrorLabel.Text = StatusFormatter.smethod_0(outcome.enum19_0);
+								ErrorLabel.Text = StatusFormatter.GetStatusText(outcome.enum19_0);
 								return;
 							}
 							ResultTune = outcome.gparam_0;
@@ -301,7 +301,7 @@ namespace ns11
 								ResultName = (string)response[ResponseKey.const_44];
 							}
 							// Setting 3 records the engine's uint_0 as text on the loaded tune.
-							ResultTune.dictionary_0[(SettingKey)3] = Engine.uint_0.ToString();
+							ResultTune.dictionary_0[(SettingKey)3] = Engine.engineNumber.ToString();
 						}
 						base.DialogResult = DialogResult.OK;
 						return;

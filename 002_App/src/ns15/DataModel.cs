@@ -76,11 +76,11 @@ namespace ns15
 		/// </summary>
 		internal void SetChoice(ns62.CardInfo card, string name)
 		{
-			foreach (KeyValuePair<uint, string> choice in card.list_0)
+			foreach (KeyValuePair<uint, string> choice in card.Choices)
 			{
 				if (choice.Value == name)
 				{
-					WriteNumber(this.device, card.uint_0, card.int_1, choice.Key);
+					WriteNumber(this.device, card.Address, card.ByteCount, choice.Key);
 					return;
 				}
 			}

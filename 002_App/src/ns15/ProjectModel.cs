@@ -30,9 +30,9 @@ namespace ns15
 				{
 					for (int j = this.ilist_0.Count - 1; j >= 0; j--)
 					{
-						if (this.ilist_0[j].class23_1 == null && this.ilist_0[j].class23_0.enum23_0 == devices.ilist_0[i].method_0())
+						if (this.ilist_0[j].slave == null && this.ilist_0[j].master.enum23_0 == devices.ilist_0[i].method_0())
 						{
-							this.ilist_0[j] = new ItemPair(this.ilist_0[j].class23_0, new DataModel(devices.ilist_0[i], j + " Slave"));
+							this.ilist_0[j] = new ItemPair(this.ilist_0[j].master, new DataModel(devices.ilist_0[i], j + " Slave"));
 							break;
 						}
 					}
@@ -50,9 +50,9 @@ namespace ns15
 		{
 			foreach (ItemPair pair in this.ilist_0)
 			{
-				foreach (EditorRecord record in database.FindByName(pair.class23_0.device.method_6()))
+				foreach (EditorRecord record in database.FindByName(pair.master.device.method_6()))
 				{
-					pair.class23_0.records.Add(record);
+					pair.master.records.Add(record);
 				}
 			}
 		}

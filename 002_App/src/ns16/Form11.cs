@@ -79,21 +79,21 @@ namespace ns16
 			ScaleParameters parameters = scaleTarget.vmethod_2();
 			// Each value box is filled only when ScaleRules allows that field for this target;
 			// "N2" displays two decimals, e.g. 1234.5 becomes "1,234.50" in an en-US culture.
-			if(ScaleRules.smethod_0(scaleTarget.method_0()))
+			if(ScaleRules.HasInjectorFlow(scaleTarget.GetControllerKind()))
 			{
-				FirstValueBox.Text = parameters.double_0.ToString("N2");
+				FirstValueBox.Text = parameters.injectorFlow.ToString("N2");
 			}
-			if(ScaleRules.smethod_1(scaleTarget.method_0()))
+			if(ScaleRules.HasRatedPressure(scaleTarget.GetControllerKind()))
 			{
-				SecondValueBox.Text = parameters.double_1.ToString("N2");
+				SecondValueBox.Text = parameters.ratedPressure.ToString("N2");
 			}
-			if(ScaleRules.smethod_2(scaleTarget.method_0()))
+			if(ScaleRules.HasFuelPressure(scaleTarget.GetControllerKind()))
 			{
-				ThirdValueBox.Text = parameters.double_2.ToString("N2");
+				ThirdValueBox.Text = parameters.fuelPressure.ToString("N2");
 			}
-			if(ScaleRules.smethod_3(scaleTarget.method_0()))
+			if(ScaleRules.HasBoostReference(scaleTarget.GetControllerKind()))
 			{
-				BoostCheck.Checked = parameters.bool_0;
+				BoostCheck.Checked = parameters.boostReferenced;
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace ns16
 					ApplyButton.Enabled = true;
 					return;
 				}
-				scaleTarget.method_3(num);
+				scaleTarget.ScaleCalibration(num);
 			}
 			else
 			{
@@ -150,17 +150,17 @@ namespace ns16
 				// Reads the parameters back after applying, so the boxes show the values the
 				// target actually holds.
 				parameters = scaleTarget.vmethod_2();
-				if(ScaleRules.smethod_0(scaleTarget.method_0()))
+				if(ScaleRules.HasInjectorFlow(scaleTarget.GetControllerKind()))
 				{
-					FirstValueBox.Text = parameters.double_0.ToString("N2");
+					FirstValueBox.Text = parameters.injectorFlow.ToString("N2");
 				}
-				if(ScaleRules.smethod_1(scaleTarget.method_0()))
+				if(ScaleRules.HasRatedPressure(scaleTarget.GetControllerKind()))
 				{
-					SecondValueBox.Text = parameters.double_1.ToString("N2");
+					SecondValueBox.Text = parameters.ratedPressure.ToString("N2");
 				}
-				if(ScaleRules.smethod_2(scaleTarget.method_0()))
+				if(ScaleRules.HasFuelPressure(scaleTarget.GetControllerKind()))
 				{
-					ThirdValueBox.Text = parameters.double_2.ToString("N2");
+					ThirdValueBox.Text = parameters.fuelPressure.ToString("N2");
 				}
 			}
 			MessageBox.Show("Adjustment complete");
@@ -174,20 +174,20 @@ namespace ns16
 			{
 				// Fields appear only in values mode and only where ScaleRules enables them for
 				// this target.
-				FirstValueLabel.Visible = (ValuesRadio.Checked && (ScaleRules.smethod_0(scaleTarget.method_0()) || ScaleRules.smethod_1(scaleTarget.method_0()) || ScaleRules.smethod_2(scaleTarget.method_0())));
-				SecondValueLabel.Visible = (ValuesRadio.Checked && (ScaleRules.smethod_0(scaleTarget.method_0()) || ScaleRules.smethod_1(scaleTarget.method_0()) || ScaleRules.smethod_2(scaleTarget.method_0())));
-				FirstValueBox.Visible = (ValuesRadio.Checked && ScaleRules.smethod_0(scaleTarget.method_0()));
-				FirstLimitLabel.Visible = (ValuesRadio.Checked && ScaleRules.smethod_0(scaleTarget.method_0()));
-				FirstLimitBox.Visible = (ValuesRadio.Checked && ScaleRules.smethod_0(scaleTarget.method_0()));
-				SecondValueBox.Visible = (ValuesRadio.Checked && ScaleRules.smethod_1(scaleTarget.method_0()));
-				SecondLimitLabel.Visible = (ValuesRadio.Checked && ScaleRules.smethod_1(scaleTarget.method_0()));
-				SecondLimitBox.Visible = (ValuesRadio.Checked && ScaleRules.smethod_1(scaleTarget.method_0()));
-				ThirdValueBox.Visible = (ValuesRadio.Checked && ScaleRules.smethod_2(scaleTarget.method_0()));
-				ThirdLabel.Visible = (ValuesRadio.Checked && ScaleRules.smethod_2(scaleTarget.method_0()));
-				ThirdLimitBox.Visible = (ValuesRadio.Checked && ScaleRules.smethod_2(scaleTarget.method_0()));
+				FirstValueLabel.Visible = (ValuesRadio.Checked && (ScaleRules.HasInjectorFlow(scaleTarget.GetControllerKind()) || ScaleRules.HasRatedPressure(scaleTarget.GetControllerKind()) || ScaleRules.HasFuelPressure(scaleTarget.GetControllerKind())));
+				SecondValueLabel.Visible = (ValuesRadio.Checked && (ScaleRules.HasInjectorFlow(scaleTarget.GetControllerKind()) || ScaleRules.HasRatedPressure(scaleTarget.GetControllerKind()) || ScaleRules.HasFuelPressure(scaleTarget.GetControllerKind())));
+				FirstValueBox.Visible = (ValuesRadio.Checked && ScaleRules.HasInjectorFlow(scaleTarget.GetControllerKind()));
+				FirstLimitLabel.Visible = (ValuesRadio.Checked && ScaleRules.HasInjectorFlow(scaleTarget.GetControllerKind()));
+				FirstLimitBox.Visible = (ValuesRadio.Checked && ScaleRules.HasInjectorFlow(scaleTarget.GetControllerKind()));
+				SecondValueBox.Visible = (ValuesRadio.Checked && ScaleRules.HasRatedPressure(scaleTarget.GetControllerKind()));
+				SecondLimitLabel.Visible = (ValuesRadio.Checked && ScaleRules.HasRatedPressure(scaleTarget.GetControllerKind()));
+				SecondLimitBox.Visible = (ValuesRadio.Checked && ScaleRules.HasRatedPressure(scaleTarget.GetControllerKind()));
+				ThirdValueBox.Visible = (ValuesRadio.Checked && ScaleRules.HasFuelPressure(scaleTarget.GetControllerKind()));
+				ThirdLabel.Visible = (ValuesRadio.Checked && ScaleRules.HasFuelPressure(scaleTarget.GetControllerKind()));
+				ThirdLimitBox.Visible = (ValuesRadio.Checked && ScaleRules.HasFuelPressure(scaleTarget.GetControllerKind()));
 				// In multiplier mode the section checkbox is forced on and disabled, so the
 				// multiplier always includes that section.
-				BoostCheck.Visible = (ValuesRadio.Checked && ScaleRules.smethod_3(scaleTarget.method_0()));
+				BoostCheck.Visible = (ValuesRadio.Checked && ScaleRules.HasBoostReference(scaleTarget.GetControllerKind()));
 				MapCheck.Visible = ValuesRadio.Checked;
 				CalibrationCheck.Enabled = ValuesRadio.Checked;
 				if(MultiplierRadio.Checked)

@@ -28,13 +28,13 @@ namespace ns16
 			// null halves are skipped.
 			for (int i = 0; i < project.ilist_0.Count; i++)
 			{
-				if (project.ilist_0[i].class23_0 != null)
+				if (project.ilist_0[i].master != null)
 				{
-					PairComboBox.Items.Add(new ListItem<DataModel>(project.ilist_0[i].class23_0, i + " Master"));
+					PairComboBox.Items.Add(new ListItem<DataModel>(project.ilist_0[i].master, i + " Master"));
 				}
-				if (project.ilist_0[i].class23_1 != null)
+				if (project.ilist_0[i].slave != null)
 				{
-					PairComboBox.Items.Add(new ListItem<DataModel>(project.ilist_0[i].class23_1, i + " Slave"));
+					PairComboBox.Items.Add(new ListItem<DataModel>(project.ilist_0[i].slave, i + " Slave"));
 				}
 			}
 			// With no entries nothing is selected.

@@ -15,13 +15,13 @@ namespace ns16
 	/// </summary>
 	internal struct ScaleParameters
 	{
-		internal double double_0;
+		internal double injectorFlow;
 
-		internal double double_1;
+		internal double ratedPressure;
 
-		internal double double_2;
+		internal double fuelPressure;
 
-		internal bool bool_0;
+		internal bool boostReferenced;
 	}
 
 	/// <summary>
@@ -30,22 +30,22 @@ namespace ns16
 	/// </summary>
 	internal static class ScaleRules
 	{
-		internal static bool smethod_0(ItemKind kind)
+		internal static bool HasInjectorFlow(ItemKind kind)
 		{
 			return kind == ItemKind.const_39;
 		}
 
-		internal static bool smethod_1(ItemKind kind)
+		internal static bool HasRatedPressure(ItemKind kind)
 		{
 			return kind == ItemKind.const_39;
 		}
 
-		internal static bool smethod_2(ItemKind kind)
+		internal static bool HasFuelPressure(ItemKind kind)
 		{
 			return kind == ItemKind.const_39;
 		}
 
-		internal static bool smethod_3(ItemKind kind)
+		internal static bool HasBoostReference(ItemKind kind)
 		{
 			return kind == ItemKind.const_39;
 		}
@@ -60,22 +60,22 @@ namespace ns16
 	/// </summary>
 	internal class Class43
 	{
-		internal const int int_0 = 2600;
+		internal const int InjectorFlowId = 2600;
 
-		internal const int int_1 = 2601;
+		internal const int RatedPressureId = 2601;
 
-		internal const int int_2 = 2602;
+		internal const int FuelPressureId = 2602;
 
-		internal const int int_3 = 2603;
+		internal const int BoostReferencedId = 2603;
 
-		internal const int int_4 = 2610;
+		internal const int InjectorFlowTableId = 2610;
 
-		internal const int int_5 = 2620;
+		internal const int BaseFuelTableId = 2620;
 
 		/// <summary>
 		/// The allowed injector flow (lb/h) and fuel pressures (kPa).
 		/// </summary>
-		internal static readonly double[] double_0 = { 10.0, 1000.0, 100.0, 1000.0 };
+		internal static readonly double[] limits = { 10.0, 1000.0, 100.0, 1000.0 };
 
 		private readonly DataModel model;
 
@@ -84,7 +84,7 @@ namespace ns16
 			this.model = model;
 		}
 
-		internal ItemKind method_0()
+		internal ItemKind GetControllerKind()
 		{
 			return this.model.enum23_0;
 		}
@@ -95,7 +95,7 @@ namespace ns16
 		/// </summary>
 		internal virtual bool vmethod_0()
 		{
-			return !ScaleRules.smethod_0(this.method_0()) || EditorUtilities.FindTable(this.model, int_0) == null || EditorUtilities.FindTable(this.model, int_1) == null || EditorUtilities.FindTable(this.model, int_2) == null || EditorUtilities.FindTable(this.model, int_3) == null;
+			return !ScaleRules.HasInjectorFlow(this.GetControllerKind()) || EditorUtilities.FindTable(this.model, InjectorFlowId) == null || EditorUtilities.FindTable(this.model, RatedPressureId) == null || EditorUtilities.FindTable(this.model, FuelPressureId) == null || EditorUtilities.FindTable(this.model, BoostReferencedId) == null;
 		}
 
 		/// <summary>
@@ -107,25 +107,25 @@ namespace ns16
 			double multiplier = this.vmethod_4(parameters);
 			if (calibration)
 			{
-				this.Scale(int_4, multiplier);
+				this.Scale(InjectorFlowTableId, multiplier);
 			}
 			if (map)
 			{
-				this.Scale(int_5, 1.0 / multiplier);
+				this.Scale(BaseFuelTableId, 1.0 / multiplier);
 			}
-			this.Write(int_0, parameters.double_0);
-			this.Write(int_1, parameters.double_1);
-			this.Write(int_2, parameters.double_2);
-			this.Write(int_3, parameters.bool_0 ? 1.0 : 0.0);
+			this.Write(InjectorFlowId, parameters.injectorFlow);
+			this.Write(RatedPressureId, parameters.ratedPressure);
+			this.Write(FuelPressureId, parameters.fuelPressure);
+			this.Write(BoostReferencedId, parameters.boostReferenced ? 1.0 : 0.0);
 		}
 
 		internal virtual ScaleParameters vmethod_2()
 		{
 			ScaleParameters parameters = new ScaleParameters();
-			parameters.double_0 = this.Read(int_0);
-			parameters.double_1 = this.Read(int_1);
-			parameters.double_2 = this.Read(int_2);
-			parameters.bool_0 = this.Read(int_3) != 0.0;
+			parameters.injectorFlow = this.Read(InjectorFlowId);
+			parameters.ratedPressure = this.Read(RatedPressureId);
+			parameters.fuelPressure = this.Read(FuelPressureId);
+			parameters.boostReferenced = this.Read(BoostReferencedId) != 0.0;
 			return parameters;
 		}
 
@@ -136,9 +136,9 @@ namespace ns16
 		internal virtual string vmethod_3(ScaleParameters parameters)
 		{
 			List<string> faults = new List<string>();
-			Check(faults, "Injector flow", parameters.double_0, double_0[0], double_0[1]);
-			Check(faults, "Rated fuel pressure", parameters.double_1, double_0[2], double_0[3]);
-			Check(faults, "Fuel pressure", parameters.double_2, double_0[2], double_0[3]);
+			Check(faults, "Injector flow", parameters.injectorFlow, limits[0], limits[1]);
+			Check(faults, "Rated fuel pressure", parameters.ratedPressure, limits[2], limits[3]);
+			Check(faults, "Fuel pressure", parameters.fuelPressure, limits[2], limits[3]);
 			return string.Join(Environment.NewLine, faults);
 		}
 
@@ -156,23 +156,23 @@ namespace ns16
 		internal virtual double vmethod_4(ScaleParameters parameters)
 		{
 			ScaleParameters stored = this.vmethod_2();
-			return smethod_0(parameters) / smethod_0(stored);
+			return GetEffectiveFlow(parameters) / GetEffectiveFlow(stored);
 		}
 
 		/// <summary>
 		/// The effective injector flow: flow times the square root of run over rated pressure.
 		/// </summary>
-		internal static double smethod_0(ScaleParameters parameters)
+		internal static double GetEffectiveFlow(ScaleParameters parameters)
 		{
-			return parameters.double_0 * Math.Sqrt(parameters.double_2 / parameters.double_1);
+			return parameters.injectorFlow * Math.Sqrt(parameters.fuelPressure / parameters.ratedPressure);
 		}
 
 		/// <summary>
 		/// Scales the calibration section by the multiplier.
 		/// </summary>
-		internal void method_3(double multiplier)
+		internal void ScaleCalibration(double multiplier)
 		{
-			this.Scale(int_4, multiplier);
+			this.Scale(InjectorFlowTableId, multiplier);
 		}
 
 		private void Scale(int id, double multiplier)

@@ -32,12 +32,12 @@ namespace ns19
 			// Paired as the saved tune opens again, so a slave already listed counts as its master's.
 			foreach (ItemPair pair in new ProjectModel(tune.class3179_0).ilist_0)
 			{
-				if (pair.class23_1 != null)
+				if (pair.slave != null)
 				{
 					continue;
 				}
 				slaves.Add(tune.class3179_0.ilist_0.Count.ToString());
-				tune.class3179_0.ilist_0.Add(new Device(pair.class23_0.device));
+				tune.class3179_0.ilist_0.Add(new Device(pair.master.device));
 				added++;
 			}
 			if (added == 0)

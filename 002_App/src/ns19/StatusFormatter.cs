@@ -7,7 +7,7 @@ namespace ns19
 	/// </summary>
 	internal static class StatusFormatter
 	{
-		internal static string smethod_0(ParseStatus status)
+		internal static string GetStatusText(ParseStatus status)
 		{
 			switch (status)
 			{

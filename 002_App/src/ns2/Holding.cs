@@ -27,20 +27,20 @@ namespace ns2
 			Hidden
 		}
 
-		internal readonly int int_0;
+		internal readonly int id;
 
-		internal readonly string string_0;
+		internal readonly string title;
 
-		internal readonly ListItemKind enum121_0;
+		internal readonly ListItemKind kind;
 
-		internal readonly HoldingDetail class817_0;
+		internal readonly HoldingDetail category;
 
 		public Holding(int id, string title, ListItemKind kind, HoldingDetail category)
 		{
-			this.int_0 = id;
-			this.string_0 = title;
-			this.enum121_0 = kind;
-			this.class817_0 = category;
+			this.id = id;
+			this.title = title;
+			this.kind = kind;
+			this.category = category;
 		}
 	}
 }

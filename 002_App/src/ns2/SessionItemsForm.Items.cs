@@ -23,7 +23,7 @@ namespace ns2
 				}
 				foreach (ItemPair pair in this.project.ilist_0)
 				{
-					foreach (DataModel model in new DataModel[] { pair.class23_0, pair.class23_1 })
+					foreach (DataModel model in new DataModel[] { pair.master, pair.slave })
 					{
 						if (model == null)
 						{

@@ -51,7 +51,7 @@ namespace ns20
                 {
                     this.InfoGrid[1, 3].Value = LookupTable.GetDisplayText((string)info[InfoKey.flag_5]) + " -> " + info[InfoKey.flag_5];
                     var osIndex = EditorUtilities.GetOperatingSystemItemId((string)info[InfoKey.flag_5]);
-                    this.InfoGrid[1, 4].Value = EditorUtilities.FindItem(osIndex).string_0;
+                    this.InfoGrid[1, 4].Value = EditorUtilities.FindItem(osIndex).title;
                     if(EditorUtilities.IsKnownOperatingSystem((string)info[InfoKey.flag_5]))
                     {
                         var cell = this.InfoGrid[1, 4];

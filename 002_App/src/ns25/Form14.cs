@@ -74,18 +74,18 @@ namespace ns25
 			}
 			foreach (ItemPair current in project.ilist_0)
 			{
-				if (current.class23_0 != null)
+				if (current.master != null)
 				{
-					TreeNode treeNode = new TreeNode(EcuProtocolFactory.smethod_0(current.class23_0.enum23_0).method_0() + ", " + EcuProtocolFactory.smethod_0(current.class23_0.enum23_0).method_2());
-					treeNode.Tag = current.class23_0;
+					TreeNode treeNode = new TreeNode(EcuProtocolFactory.smethod_0(current.master.enum23_0).method_0() + ", " + EcuProtocolFactory.smethod_0(current.master.enum23_0).method_2());
+					treeNode.Tag = current.master;
 					this.segmentTree.Nodes.Add(treeNode);
 				}
-				if (current.class23_1 != null)
+				if (current.slave != null)
 				{
 					// Slave segments get their own root node, marked in the text, next to their
 					// master.
-					TreeNode treeNode2 = new TreeNode(EcuProtocolFactory.smethod_0(current.class23_1.enum23_0).method_0() + ", " + EcuProtocolFactory.smethod_0(current.class23_1.enum23_0).method_2() + ", Slave Segment");
-					treeNode2.Tag = current.class23_1;
+					TreeNode treeNode2 = new TreeNode(EcuProtocolFactory.smethod_0(current.slave.enum23_0).method_0() + ", " + EcuProtocolFactory.smethod_0(current.slave.enum23_0).method_2() + ", Slave Segment");
+					treeNode2.Tag = current.slave;
 					this.segmentTree.Nodes.Add(treeNode2);
 				}
 			}

@@ -113,7 +113,7 @@ namespace ns26
 			mode = editMode;
 			// With no base project, isRelevant is always false, so comparison-only behaviour stays
 			// off.
-			flag = (baseContext != null && EditorUtilities.HasItem(baseContext, holding.int_0));
+			flag = (baseContext != null && EditorUtilities.HasItem(baseContext, holding.id));
 			isRelevant = flag;
 		}
 

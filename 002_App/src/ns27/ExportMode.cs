@@ -38,7 +38,7 @@ namespace ns27
 		/// <summary>
 		/// The number of the engine that answered the last conversion.
 		/// </summary>
-		internal uint uint_0;
+		internal uint engineNumber;
 
 		public ExportMode(IConverterHost host, IProgress<Tuple<int, string>> progress)
 		{
@@ -46,7 +46,7 @@ namespace ns27
 			this.progress = progress;
 		}
 
-		internal async Task<DownloadResult> method_0(byte[] data, FileFormat source, string name, FileFormat target, byte filler, bool realOffsets, CancellationToken token)
+		internal async Task<DownloadResult> Convert(byte[] data, FileFormat source, string name, FileFormat target, byte filler, bool realOffsets, CancellationToken token)
 		{
 			if (this.host == null)
 			{
@@ -56,7 +56,7 @@ namespace ns27
 			DownloadResult result = await this.host.Convert(data, source, name, target, filler, realOffsets, this.progress, token);
 			if (result.fields != null && result.fields.ContainsKey(ResponseKey.const_42))
 			{
-				this.uint_0 = (uint)result.fields[ResponseKey.const_42];
+				this.engineNumber = (uint)result.fields[ResponseKey.const_42];
 			}
 			this.progress.Report(Tuple.Create(100, StatusText.smethod_0(result.GetStatus())));
 			return result;

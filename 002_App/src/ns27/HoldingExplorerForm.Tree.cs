@@ -30,11 +30,11 @@ namespace ns27
 			int count = 0;
 			foreach (Holding holding in App.Requests.PageNodeRegistry.pages)
 			{
-				if (holding.enum121_0 == Holding.ListItemKind.Header || holding.enum121_0 == Holding.ListItemKind.Spacer || holding.enum121_0 == Holding.ListItemKind.Hidden)
+				if (holding.kind == Holding.ListItemKind.Header || holding.kind == Holding.ListItemKind.Spacer || holding.kind == Holding.ListItemKind.Hidden)
 				{
 					continue;
 				}
-				if (filter.Length != 0 && holding.string_0.IndexOf(filter, StringComparison.OrdinalIgnoreCase) < 0)
+				if (filter.Length != 0 && holding.title.IndexOf(filter, StringComparison.OrdinalIgnoreCase) < 0)
 				{
 					continue;
 				}
@@ -42,7 +42,7 @@ namespace ns27
 				{
 					continue;
 				}
-				IList<string> path = EditorUtilities.GetCategoryPath(holding.class817_0);
+				IList<string> path = EditorUtilities.GetCategoryPath(holding.category);
 				TreeNodeCollection nodes = this.NavigationTree.Nodes;
 				string prefix = null;
 				foreach (string part in path)
@@ -64,7 +64,7 @@ namespace ns27
 					}
 					nodes = folder.Nodes;
 				}
-				TreeNode itemNode = nodes.Add(holding.string_0);
+				TreeNode itemNode = nodes.Add(holding.title);
 				itemNode.Tag = holding;
 				count++;
 			}
@@ -77,7 +77,7 @@ namespace ns27
 		/// </summary>
 		private void ShowItemName(Holding holding, DataModel model)
 		{
-			this.NameBox.Text = holding.string_0;
+			this.NameBox.Text = holding.title;
 		}
 
 		/// <summary>
@@ -107,11 +107,11 @@ namespace ns27
 			}
 			foreach (ItemPair pair in this.DetailsView.GetPrimaryItems().ilist_0)
 			{
-				foreach (DataModel model in new DataModel[] { pair.class23_0, pair.class23_1 })
+				foreach (DataModel model in new DataModel[] { pair.master, pair.slave })
 				{
 					int key;
 					bool set;
-					if (model != null && EditorUtilities.FindDefinitionKey(model, holding.int_0, out key, out set) && (set || this.ExpertModeButton.Checked) && (checkedKeys.Count == 0 || checkedKeys.Contains(key)))
+					if (model != null && EditorUtilities.FindDefinitionKey(model, holding.id, out key, out set) && (set || this.ExpertModeButton.Checked) && (checkedKeys.Count == 0 || checkedKeys.Contains(key)))
 					{
 						return true;
 					}

@@ -103,9 +103,9 @@ namespace ns27
 			// once, and an empty model leaves the list empty.
 			foreach (ItemPair pair in primaryModel.ilist_0)
 			{
-				foreach (EditorRecord record in pair.class23_0.records)
+				foreach (EditorRecord record in pair.master.records)
 				{
-					foreach (CardInfo card in record.ilist_0)
+					foreach (CardInfo card in record.choices)
 					{
 						// Contains on a List is linear, so this scan grows with keys times
 						// entries; order of first appearance is kept.
@@ -114,28 +114,28 @@ namespace ns27
 							this.enabledKeys.Add((int)card.ListKey);
 						}
 					}
-					foreach (FlagEntryB flag in record.ilist_1)
+					foreach (FlagEntryB flag in record.values)
 					{
 						if (flag.IsKeySet && !this.enabledKeys.Contains((int)flag.ListKey))
 						{
 							this.enabledKeys.Add((int)flag.ListKey);
 						}
 					}
-					foreach (DataSource source in record.ilist_2)
+					foreach (DataSource source in record.tables)
 					{
 						if (source.bool_0 && !this.enabledKeys.Contains((int)source.ushort_0))
 						{
 							this.enabledKeys.Add((int)source.ushort_0);
 						}
 					}
-					foreach (FlagEntryD entry in record.ilist_3)
+					foreach (FlagEntryD entry in record.grids)
 					{
 						if (entry.IsKeySet && !this.enabledKeys.Contains((int)entry.Key))
 						{
 							this.enabledKeys.Add((int)entry.Key);
 						}
 					}
-					foreach (ColumnInfo column in record.ilist_4)
+					foreach (ColumnInfo column in record.commands)
 					{
 						if (column.bool_0 && !this.enabledKeys.Contains((int)column.ushort_0))
 						{
@@ -205,7 +205,7 @@ namespace ns27
 			EditorUtilities.ClearPageView(this.DetailsView);
 			if (e.Node.Tag is Holding)
 			{
-				EditorUtilities.BuildPageSections(this.DetailsView, (e.Node.Tag as Holding).class817_0);
+				EditorUtilities.BuildPageSections(this.DetailsView, (e.Node.Tag as Holding).category);
 				return;
 			}
 			if (e.Node.Tag is HoldingDetail)

@@ -18,7 +18,7 @@ namespace ns3 {
             IAxisValue unit = values.gparam_0.Length != 0 && values.gparam_0[0, 0] is Amount amount ? amount.imethod_1() : null;
             this.defaultLocation = new CalcResult(unit, 2);
             CalcResult location;
-            if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(this.Table.int_0, out location) || (location.method_0() != unit && (EditorUtilities.FindUnitGroup(unit) == null || EditorUtilities.FindUnitGroup(location.method_0()) != EditorUtilities.FindUnitGroup(unit)))) {
+            if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(this.Table.id, out location) || (location.method_0() != unit && (EditorUtilities.FindUnitGroup(unit) == null || EditorUtilities.FindUnitGroup(location.method_0()) != EditorUtilities.FindUnitGroup(unit)))) {
                 location = this.defaultLocation;
             }
             values.iaxisValue_0 = location.method_0();
@@ -26,11 +26,11 @@ namespace ns3 {
             this.defaultRowAxis = AxisUnit(values.class1013_0.gparam_0);
             this.defaultColumnAxis = AxisUnit(values.class1013_1.gparam_0);
             DisplaySettings store = EditorUtilities.GetDisplaySettings();
-            if (store.rowAxisUnits.ContainsKey(this.Table.int_0)) {
-                ConvertAxis(values.class1013_0.gparam_0, store.rowAxisUnits[this.Table.int_0]);
+            if (store.rowAxisUnits.ContainsKey(this.Table.id)) {
+                ConvertAxis(values.class1013_0.gparam_0, store.rowAxisUnits[this.Table.id]);
             }
-            if (store.columnAxisUnits.ContainsKey(this.Table.int_0)) {
-                ConvertAxis(values.class1013_1.gparam_0, store.columnAxisUnits[this.Table.int_0]);
+            if (store.columnAxisUnits.ContainsKey(this.Table.id)) {
+                ConvertAxis(values.class1013_1.gparam_0, store.columnAxisUnits[this.Table.id]);
             }
             EditMode mode = this.TableView.editMode;
             this.TableView.ShowValues(values, (int)mode, mode != EditMode.const_3, null, null, null, null);

@@ -155,7 +155,7 @@ namespace ns3 {
                 // passes the vmethod_0 check against this table's grid. Otherwise ActiveModel and
                 // CurrentGrid both stay null and the mode is reset to const_0, so every later
                 // "ActiveModel != null" test treats the window as having no comparison.
-                if (compareModel != null && EditorUtilities.HasItem(compareModel, table.int_0)) {
+                if (compareModel != null && EditorUtilities.HasItem(compareModel, table.id)) {
                     this.ActiveModel = compareModel;
                     this.CurrentGrid = this.CreateModelGrid();
                     this.TableView.editMode = mode;
@@ -169,7 +169,7 @@ namespace ns3 {
             else {
                 throw new ArgumentNullException();
             }
-            this.Text = $"[{model.name}] {table.int_0} - {table.string_0}";
+            this.Text = $"[{model.name}] {table.id} - {table.title}";
         }
 
 
@@ -196,7 +196,7 @@ namespace ns3 {
             // designer defaults are used.
             if ((ModifierKeys & Keys.Shift) == 0) {
                 DisplaySettings store = EditorUtilities.GetDisplaySettings();
-                string text = "table_" + this.Table.int_0;
+                string text = "table_" + this.Table.id;
                 DisplaySettings.WindowBounds layout = EditorUtilities.GetWindowBounds(text, store);
                 if (!layout.size.IsEmpty) {
                     base.Size = layout.size;
@@ -209,7 +209,7 @@ namespace ns3 {
             // for highlight and 3 for compare. Item2 is the value from GetChartHeight. Item3 is 2
             // for Z rotation and 3 for X rotation. Item4 and Item5 are the two chart rotations.
             // Only modes 2 and 3 restore the chart state.
-            Tuple<int, int, int, int, int> tuple = EditorUtilities.GetDisplaySettings().GetTableView(this.Table.int_0);
+            Tuple<int, int, int, int, int> tuple = EditorUtilities.GetDisplaySettings().GetTableView(this.Table.id);
             if (tuple.Item1 == 2 || tuple.Item1 == 3) {
                 if (tuple.Item1 == 2) {
                     this.ApplyViewHighlight(null, null);
@@ -251,7 +251,7 @@ namespace ns3 {
         protected override void OnClosing(CancelEventArgs e) {
             base.OnClosing(e);
             DisplaySettings store = EditorUtilities.GetDisplaySettings();
-            string text = "table_" + this.Table.int_0;
+            string text = "table_" + this.Table.id;
             // When the window is maximized or minimized, RestoreBounds is saved instead of the
             // current bounds, so reopening restores the normal-size placement.
             Point location = ((base.WindowState == FormWindowState.Normal) ? this.Location : this.RestoreBounds.Location);
@@ -260,7 +260,7 @@ namespace ns3 {
             // "Show all" saves mode 1 with zeroed chart fields and returns early. The chart
             // rotation is not stored for this mode.
             if (this.ShowAllButton.Checked) {
-                EditorUtilities.GetDisplaySettings().SetTableView(this.Table.int_0, 1, 0, 0, 0, 0);
+                EditorUtilities.GetDisplaySettings().SetTableView(this.Table.id, 1, 0, 0, 0, 0);
                 return;
             }
             int num = 2;
@@ -270,10 +270,10 @@ namespace ns3 {
             // Z rotation saves marker 2 without angles. Every other case saves marker 3 with both
             // rotation angles, matching what OnLoad restores.
             if (this.RotateZButton.Checked) {
-                EditorUtilities.GetDisplaySettings().SetTableView(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 2, 0, 0);
+                EditorUtilities.GetDisplaySettings().SetTableView(this.Table.id, num, EditorUtilities.GetChartHeight(this.TableView), 2, 0, 0);
                 return;
             }
-            EditorUtilities.GetDisplaySettings().SetTableView(this.Table.int_0, num, EditorUtilities.GetChartHeight(this.TableView), 3, this.TableView.c1Chart3D_0.ChartArea.View.RotationX, this.TableView.c1Chart3D_0.ChartArea.View.RotationZ);
+            EditorUtilities.GetDisplaySettings().SetTableView(this.Table.id, num, EditorUtilities.GetChartHeight(this.TableView), 3, this.TableView.c1Chart3D_0.ChartArea.View.RotationX, this.TableView.c1Chart3D_0.ChartArea.View.RotationZ);
         }
 
 
@@ -284,12 +284,12 @@ namespace ns3 {
             bool flag = this.TableView.GetDisplayFormat().method_0() != location.method_0();
             // Only tables numbered below 50000 have their location persisted. A location equal to
             // the default removes the stored entry instead of writing a copy of the default.
-            if (this.Table.int_0 < 50000) {
+            if (this.Table.id < 50000) {
                 if (location.Equals(this.defaultLocation)) {
-                    EditorUtilities.GetDisplaySettings().RemoveTableUnit(this.Table.int_0);
+                    EditorUtilities.GetDisplaySettings().RemoveTableUnit(this.Table.id);
                 }
                 else {
-                    EditorUtilities.GetDisplaySettings().SetTableUnit(this.Table.int_0, location);
+                    EditorUtilities.GetDisplaySettings().SetTableUnit(this.Table.id, location);
                 }
             }
             if (flag) {
@@ -325,22 +325,22 @@ namespace ns3 {
             // The list is changed and saved only when membership actually changes. Both buttons
             // are then set again from a fresh read of the stored list, so they always show what
             // was persisted.
-            if (!list.Contains(this.Table.int_0)) {
-                list.Add(this.Table.int_0);
+            if (!list.Contains(this.Table.id)) {
+                list.Add(this.Table.id);
                 EditorUtilities.GetDisplaySettings().SetFavorites(list);
-                this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
-                this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
+                this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.id);
+                this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.id);
             }
         }
 
 
         internal void RemoveTableFromList(object sender, EventArgs e) {
             IList<int> list = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings());
-            if (list.Contains(this.Table.int_0)) {
-                list.Remove(this.Table.int_0);
+            if (list.Contains(this.Table.id)) {
+                list.Remove(this.Table.id);
                 EditorUtilities.GetDisplaySettings().SetFavorites(list);
-                this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
-                this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.int_0);
+                this.AddToListButton.Enabled = !EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.id);
+                this.RemoveFromListButton.Enabled = EditorUtilities.GetFavorites(EditorUtilities.GetDisplaySettings()).Contains(this.Table.id);
             }
         }
 
@@ -603,7 +603,7 @@ namespace ns3 {
             // Loading succeeds only when the project gives a model that contains this table and
             // its grid passes vmethod_0 against a fresh grid of this table. On success, the three
             // mode buttons are enabled and values mode is selected.
-            if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, this.Table.int_0)) {
+            if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, this.Table.id)) {
                 Calculation<object, object> grid = EditorUtilities.BuildTableGrid(this.Model, this.Context, this.Table, false);
                 this.CurrentGrid = this.CreateModelGrid();
                 if (!grid.vmethod_0(this.CurrentGrid)) {
@@ -740,10 +740,10 @@ namespace ns3 {
                 // Choosing the default row unit removes the stored override instead of saving the
                 // default. The grid is then rebuilt and refreshed.
                 if (unit.Equals(this.defaultRowAxis)) {
-                    EditorUtilities.GetDisplaySettings().RemoveRowAxisUnit(this.Table.int_0);
+                    EditorUtilities.GetDisplaySettings().RemoveRowAxisUnit(this.Table.id);
                 }
                 else {
-                    EditorUtilities.GetDisplaySettings().SetRowAxisUnit(this.Table.int_0, unit);
+                    EditorUtilities.GetDisplaySettings().SetRowAxisUnit(this.Table.id, unit);
                 }
                 this.FillGrid();
                 EditorUtilities.AutoSizeColumns(this.TableView);
@@ -757,10 +757,10 @@ namespace ns3 {
                 // Choosing the default column unit removes the stored override instead of saving
                 // the default.
                 if (unit.Equals(this.defaultColumnAxis)) {
-                    EditorUtilities.GetDisplaySettings().RemoveColumnAxisUnit(this.Table.int_0);
+                    EditorUtilities.GetDisplaySettings().RemoveColumnAxisUnit(this.Table.id);
                 }
                 else {
-                    EditorUtilities.GetDisplaySettings().SetColumnAxisUnit(this.Table.int_0, unit);
+                    EditorUtilities.GetDisplaySettings().SetColumnAxisUnit(this.Table.id, unit);
                 }
                 this.FillGrid();
                 EditorUtilities.AutoSizeColumns(this.TableView);
@@ -803,7 +803,7 @@ namespace ns3 {
 
 
         protected virtual Amount ComputeOffsetFunction(int x, int y) {
-            return EditorUtilities.GetComparisonCellAmount(this.Table.int_0, y, this.Table, this.ActiveModel, false, x);
+            return EditorUtilities.GetComparisonCellAmount(this.Table.id, y, this.Table, this.ActiveModel, false, x);
         }
 
 

@@ -105,9 +105,9 @@ namespace ns30
 			// The table grid is reloaded for the breakpoint now selected.
 			this.TableView.Table = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.originalDevice, this.valueBox.SelectedIndex);
 			// A slave comparison grid is built only when the active model holds the same table.
-			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, this.Table.int_0))
+			if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, this.Table.id))
 			{
-				DataSource source = EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0);
+				DataSource source = EditorUtilities.FindTable(this.ActiveModel, this.Table.id);
 				this.CurrentGrid = EditorUtilities.BuildSliceGrid((CoefficientSource)source, this.ActiveModel.device, this.valueBox.SelectedIndex);
 			}
 			FillGrid();
@@ -164,7 +164,7 @@ namespace ns30
 		/// <returns>The original values; the first value's when Form15's constructor asks, before the list is made.</returns>
 		protected override Calculation<object, object> CreateModelGrid()
 		{
-			return EditorUtilities.BuildSliceGrid(((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0)), this.ActiveModel.device, this.valueBox == null ? 0 : this.valueBox.SelectedIndex);
+			return EditorUtilities.BuildSliceGrid(((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.id)), this.ActiveModel.device, this.valueBox == null ? 0 : this.valueBox.SelectedIndex);
 		}
 
 		/// <summary>Overridden in inherited class. Called to get the value of a coefficient of the slave segment table.</summary>
@@ -174,7 +174,7 @@ namespace ns30
 		protected override Amount ComputeOffsetFunction(int row, int column)
 		{
 			// As in ComputeValueFunction, the source expects one based row and column.
-			return ((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.int_0)).method_2(this.ActiveModel.device, row + 1, column + 1, this.valueBox.SelectedIndex);
+			return ((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.id)).method_2(this.ActiveModel.device, row + 1, column + 1, this.valueBox.SelectedIndex);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -21,7 +21,7 @@ namespace ns34
 		/// Shows the airflow table (ReferenceIds.int_1) in the unit and decimals chosen for the
 		/// pair (its own unit with one decimal by default).
 		/// </summary>
-		private void method_0()
+		private void LoadAirflowTable()
 		{
 			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow);
 			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(flow.string_0), 1);
@@ -39,7 +39,7 @@ namespace ns34
 		/// throttle position follows from it by the compressible flow equation into the area
 		/// table (ReferenceIds.int_0).
 		/// </summary>
-		internal void method_25(object sender, EventArgs e)
+		internal void OnApplyClick(object sender, EventArgs e)
 		{
 			DataSource area = EditorUtilities.FindTable(dataModel, ReferenceIds.EffectiveArea);
 			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow);
@@ -75,14 +75,14 @@ namespace ns34
 			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
 			applyButton.Enabled = false;
-			method_0();
+			LoadAirflowTable();
 			EditorUtilities.RedrawChart(tableEditor);
 		}
 
 		/// <summary>
 		/// After an edit: the status shows the edited row's effective area as it now follows.
 		/// </summary>
-		private void method_26(C1FlexGrid grid, int c1, int r1, int c2, int r2)
+		private void OnCellsEdited(C1FlexGrid grid, int c1, int r1, int c2, int r2)
 		{
 			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow);
 			Calculation<Amount, Amount> table = tableEditor.ToCalculation<Amount, Amount>();

@@ -110,14 +110,14 @@ namespace ns34
 			Cursor.Current = Cursors.WaitCursor;
 			dataModel = model;
 			tableEditor.axesAreSeries = true;
-			method_0();
+			LoadAirflowTable();
 			EditorUtilities.UpdateUnitStatus(this);
 			EditorUtilities.UpdateChartVisibility(tableEditor, pointsModeButton.Checked, linesModeButton.Checked, surfaceModeButton.Checked, labelsButton.Checked, gridLinesButton.Checked, false);
 			EditorUtilities.SetAxesEditable(tableEditor, true, true);
 			EditorUtilities.AttachEditHandlers(new Func<bool>(IsSelectionAvailable), new Action<IAxisValue>(SelectAxis), tableEditor, null, null);
 			// The editor calls back into this form for grid events, expand/collapse, display mode,
 			// recalculation, revert and change marking.
-			tableEditor.SetCellsChangedHandler(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(method_26));
+			tableEditor.SetCellsChangedHandler(new Action<C1.Win.C1FlexGrid.C1FlexGrid, int, int, int, int>(OnCellsEdited));
 			tableEditor.SetBeforeBlockWriteHandler(new Action(ExpandAll));
 			tableEditor.SetAfterBlockWriteHandler(new Action(CollapseAll));
 			tableEditor.SetViewActionHandler(new Func<ViewAction, bool>(SetDisplayMode));
@@ -160,7 +160,7 @@ namespace ns34
 				{
 					// Yes applies the edits and cancels the close so the window stays open. No
 					// closes and drops the edits. Cancel keeps the window unchanged.
-					method_25(null, null);
+					OnApplyClick(null, null);
 					e.Cancel = true;
 				}
 				else if (dialogResult == DialogResult.Cancel)
@@ -196,7 +196,7 @@ namespace ns34
 				}
 				EditorUtilities.ClearUndoHistory(tableEditor);
 				calculateButton.Enabled = false;
-				method_0();
+				LoadAirflowTable();
 			}
 			else
 			{
@@ -460,7 +460,7 @@ namespace ns34
 			calculateButton.Enabled = false;
 			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.EffectiveArea));
 			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow));
-			method_0();
+			LoadAirflowTable();
 		}
 
 		private void MarkChanged()

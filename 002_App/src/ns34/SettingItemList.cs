@@ -19,8 +19,8 @@ namespace ns34
 		{
 			foreach (ItemPair pair in project.ilist_0)
 			{
-				this.AddDifferingSegments(pair.class23_0, devices);
-				this.AddDifferingSegments(pair.class23_1, devices);
+				this.AddDifferingSegments(pair.master, devices);
+				this.AddDifferingSegments(pair.slave, devices);
 			}
 		}
 

@@ -102,7 +102,7 @@ namespace ns35
             foreach (ns2.Holding page in App.Requests.PageNodeRegistry.pages)
             {
                 // Entries with id 0, separators and folders never get a node.
-                if (page.int_0 == 0 || page.enum121_0 == ns2.Holding.ListItemKind.Spacer || page.enum121_0 == ns2.Holding.ListItemKind.Header)
+                if (page.id == 0 || page.kind == ns2.Holding.ListItemKind.Spacer || page.kind == ns2.Holding.ListItemKind.Header)
                 {
                     continue;
                 }
@@ -110,23 +110,23 @@ namespace ns35
                 {
                     // A page gets one node for every mapping that lists its id, so the same page
                     // can appear more than once.
-                    if (!mapping.Value.pageIds.Contains(page.int_0))
+                    if (!mapping.Value.pageIds.Contains(page.id))
                     {
                         continue;
                     }
-                    TreeNode treeNode = new TreeNode(page.string_0);
+                    TreeNode treeNode = new TreeNode(page.title);
                     // The tag holds the page id and both data models. OnNodeClicked reads only the
                     // id.
-                    treeNode.Tag = new Tuple<int, ns15.DataModel, ns15.DataModel>(page.int_0, mapping.Key, mapping.Value.target);
-                    if (page.enum121_0 == ns2.Holding.ListItemKind.Table)
+                    treeNode.Tag = new Tuple<int, ns15.DataModel, ns15.DataModel>(page.id, mapping.Key, mapping.Value.target);
+                    if (page.kind == ns2.Holding.ListItemKind.Table)
                     {
                         treeNode.ImageIndex = 11;
                     }
-                    if (page.enum121_0 == ns2.Holding.ListItemKind.Chart)
+                    if (page.kind == ns2.Holding.ListItemKind.Chart)
                     {
                         treeNode.ImageIndex = 12;
                     }
-                    if (page.enum121_0 == ns2.Holding.ListItemKind.Scalar)
+                    if (page.kind == ns2.Holding.ListItemKind.Scalar)
                     {
                         treeNode.ImageIndex = 13;
                     }
@@ -134,7 +134,7 @@ namespace ns35
                     // keep the default index.
                     treeNode.SelectedImageIndex = treeNode.ImageIndex;
                     TreeNodeCollection nodes = nodeTree.Nodes;
-                    IList<string> path = ns60.EditorUtilities.GetCategoryPath(page.class817_0);
+                    IList<string> path = ns60.EditorUtilities.GetCategoryPath(page.category);
                     // Missing category folders along the path are created, and the page node is
                     // added under the last one.
                     ns60.EditorUtilities.FindOrCreatePathNode(path, new List<string>(), nodes).Nodes.Add(treeNode);

@@ -15,14 +15,14 @@ namespace ns36
 	/// </summary>
 	internal sealed class EditorRecord : Class2167
 	{
-		internal readonly IList<CardInfo> ilist_0 = new List<CardInfo>();
+		internal readonly IList<CardInfo> choices = new List<CardInfo>();
 
-		internal readonly IList<FlagEntryB> ilist_1 = new List<FlagEntryB>();
+		internal readonly IList<FlagEntryB> values = new List<FlagEntryB>();
 
-		internal readonly IList<DataSource> ilist_2 = new List<DataSource>();
+		internal readonly IList<DataSource> tables = new List<DataSource>();
 
-		internal readonly IList<FlagEntryD> ilist_3 = new List<FlagEntryD>();
+		internal readonly IList<FlagEntryD> grids = new List<FlagEntryD>();
 
-		internal readonly IList<ColumnInfo> ilist_4 = new List<ColumnInfo>();
+		internal readonly IList<ColumnInfo> commands = new List<ColumnInfo>();
 	}
 }

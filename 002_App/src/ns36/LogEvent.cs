@@ -103,7 +103,7 @@ namespace ns36
 		/// Reads an event WriteEncrypted wrote; a stream that ends first throws
 		/// EndOfStreamException.
 		/// </summary>
-		internal static LogEvent smethod_0(BinaryReader input)
+		internal static LogEvent Read(BinaryReader input)
 		{
 			int id = input.ReadInt32();
 			DateTime timestamp = DateTime.FromBinary(input.ReadInt64());

@@ -20,7 +20,7 @@ namespace ns39
             {
                 DefaultSelection = new CalcResult(EditorUtilities.GetUnitBySymbol(Record.Unit), (byte)EditorUtilities.GetNeededDecimals(new List<double> { Record.Scale, Record.Offset }, 6));
                 CalcResult stored;
-                Selection = item.int_0 < 50000 && EditorUtilities.GetDisplaySettings().TryGetTableUnit(item.int_0, out stored) && (stored.method_0() == DefaultSelection.method_0() || (stored.method_0().imethod_1() != null && stored.method_0().imethod_1() == DefaultSelection.method_0().imethod_1())) ? stored : DefaultSelection;
+                Selection = item.id < 50000 && EditorUtilities.GetDisplaySettings().TryGetTableUnit(item.id, out stored) && (stored.method_0() == DefaultSelection.method_0() || (stored.method_0().imethod_1() != null && stored.method_0().imethod_1() == DefaultSelection.method_0().imethod_1())) ? stored : DefaultSelection;
             }
             bool comparison = mode == EditMode.const_2 && isRelevant;
             ISeriesItem value = comparison ? baseValue : EditorUtilities.GetItemValue(context, Record, item, false);

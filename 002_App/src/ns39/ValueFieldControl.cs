@@ -257,15 +257,15 @@ namespace ns39
         internal void SetSelectedItem(CalcResult selection)
         {
             Selection = selection;
-            if (item.int_0 < 50000)
+            if (item.id < 50000)
             {
                 if (Selection.__n64bee2ee77db68a2dda1ab0f(DefaultSelection))
                 {
-                    EditorUtilities.GetDisplaySettings().RemoveTableUnit(item.int_0);
+                    EditorUtilities.GetDisplaySettings().RemoveTableUnit(item.id);
                 }
                 else
                 {
-                    EditorUtilities.GetDisplaySettings().SetTableUnit(item.int_0, Selection);
+                    EditorUtilities.GetDisplaySettings().SetTableUnit(item.id, Selection);
                 }
             }
             UpdateValueDisplay(true);

@@ -55,7 +55,7 @@ namespace ns39
 			item = holding;
 			context = model;
 			columnInfo = info;
-			titleLabel.Text = holding.string_0;
+			titleLabel.Text = holding.title;
 			// The button and detail text are shown only in modes const_0 and const_1.
 			actionButton.Visible = (editMode == EditMode.const_0 || editMode == EditMode.const_1);
 			detailLabel.Visible = actionButton.Visible;

@@ -102,16 +102,16 @@ namespace ns41
 		internal Panel BuildSection(IList<ns2.Holding> items)
 		{
 			Panel panel = new Panel();
-			panel.Tag = items[0].class817_0;
+			panel.Tag = items[0].category;
 			panel.Size = new Size(this.sectionWidth - SystemInformation.VerticalScrollBarWidth, 0);
 			int num = 0;
 			// A single grid item fills the whole panel, so it gets no title label.
-			if (items.Count != 1 || items[0].enum121_0 != ns2.Holding.ListItemKind.Grid)
+			if (items.Count != 1 || items[0].kind != ns2.Holding.ListItemKind.Grid)
 			{
 				Label label = new Label();
 				label.AutoSize = true;
 				label.Font = new Font("Verdana", 8.25f, FontStyle.Bold | FontStyle.Underline);
-				label.Text = items[0].class817_0.Name;
+				label.Text = items[0].category.Name;
 				label.Width = panel.Width;
 				label.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 				label.UseMnemonic = false;
@@ -126,20 +126,20 @@ namespace ns41
 			ns16.Control8 previous = null;
 			foreach (ns2.Holding holding in items)
 			{
-				if (holding.enum121_0 == ns2.Holding.ListItemKind.Table)
+				if (holding.kind == ns2.Holding.ListItemKind.Table)
 				{
 					// One item row is added for each non-null model in each pair, so a table
 					// present in both files appears twice.
 					foreach (ns7.ItemPair pair in this.GetPrimaryItems().ilist_0)
 					{
 						List<ns15.DataModel> list = new List<ns15.DataModel>();
-						list.Add(pair.class23_0);
-						list.Add(pair.class23_1);
+						list.Add(pair.master);
+						list.Add(pair.slave);
 						foreach (ns15.DataModel model in list)
 						{
 							if (model != null)
 							{
-								ns45.DataSource source = ns60.EditorUtilities.FindTable(model, holding.int_0);
+								ns45.DataSource source = ns60.EditorUtilities.FindTable(model, holding.id);
 								if (source != null)
 								{
 									ns16.Control8 tableControl = new ns16.Control8(holding, model, source, this.GetDisplayMode(), ns60.EditorUtilities.FindMatchingModel(model, this.GetSecondaryItems()));
@@ -183,7 +183,7 @@ namespace ns41
 				}
 				// Any item that is not a table ends the current row of tables.
 				previous = null;
-				switch (holding.enum121_0)
+				switch (holding.kind)
 				{
 				case ns2.Holding.ListItemKind.Header:
 				{
@@ -194,7 +194,7 @@ namespace ns41
 					Label label2 = new Label();
 					label2.AutoSize = true;
 					label2.Font = new Font("Verdana", 8.25f, FontStyle.Bold);
-					label2.Text = holding.string_0;
+					label2.Text = holding.title;
 					label2.Top = num + 3;
 					label2.Width = panel.Width;
 					panel.Controls.Add(label2);
@@ -208,13 +208,13 @@ namespace ns41
 					foreach (ns7.ItemPair pair in this.GetPrimaryItems().ilist_0)
 					{
 						List<ns15.DataModel> list2 = new List<ns15.DataModel>();
-						list2.Add(pair.class23_0);
-						list2.Add(pair.class23_1);
+						list2.Add(pair.master);
+						list2.Add(pair.slave);
 						foreach (ns15.DataModel model in list2)
 						{
 							if (model != null)
 							{
-								ns62.CardInfo card = ns60.EditorUtilities.FindCard(model, holding.int_0);
+								ns62.CardInfo card = ns60.EditorUtilities.FindCard(model, holding.id);
 								if (card != null)
 								{
 									ComboControls.ComboFieldControl comboControl = new ComboControls.ComboFieldControl(holding, model, card, this.GetDisplayMode(), ns60.EditorUtilities.FindMatchingModel(model, this.GetSecondaryItems()));
@@ -232,13 +232,13 @@ namespace ns41
 					foreach (ns7.ItemPair pair in this.GetPrimaryItems().ilist_0)
 					{
 						List<ns15.DataModel> list3 = new List<ns15.DataModel>();
-						list3.Add(pair.class23_0);
-						list3.Add(pair.class23_1);
+						list3.Add(pair.master);
+						list3.Add(pair.slave);
 						foreach (ns15.DataModel model in list3)
 						{
 							if (model != null)
 							{
-								ns34.FlagEntryB entry = ns60.EditorUtilities.FindFlagEntryB(model, holding.int_0);
+								ns34.FlagEntryB entry = ns60.EditorUtilities.FindFlagEntryB(model, holding.id);
 								if (entry != null)
 								{
 									ns39.ValueFieldControl valueControl = new ns39.ValueFieldControl(holding, model, entry, this.GetDisplayMode(), ns60.EditorUtilities.FindMatchingModel(model, this.GetSecondaryItems()));
@@ -261,11 +261,11 @@ namespace ns41
 					}
 					foreach (ns7.ItemPair pair in this.GetPrimaryItems().ilist_0)
 					{
-						foreach (ns15.DataModel model in new List<ns15.DataModel> { pair.class23_0, pair.class23_1 })
+						foreach (ns15.DataModel model in new List<ns15.DataModel> { pair.master, pair.slave })
 						{
 							if (model != null)
 							{
-								ns26.FlagEntryD entry = ns60.EditorUtilities.FindFlagEntryD(model, holding.int_0);
+								ns26.FlagEntryD entry = ns60.EditorUtilities.FindFlagEntryD(model, holding.id);
 								if (entry != null)
 								{
 									if (panel.Controls.Count != 0)
@@ -288,13 +288,13 @@ namespace ns41
 					foreach (ns7.ItemPair pair in this.GetPrimaryItems().ilist_0)
 					{
 						List<ns15.DataModel> list4 = new List<ns15.DataModel>();
-						list4.Add(pair.class23_0);
-						list4.Add(pair.class23_1);
+						list4.Add(pair.master);
+						list4.Add(pair.slave);
 						foreach (ns15.DataModel model in list4)
 						{
 							if (model != null)
 							{
-								ns37.ColumnInfo column = ns60.EditorUtilities.FindColumn(holding.int_0, model);
+								ns37.ColumnInfo column = ns60.EditorUtilities.FindColumn(holding.id, model);
 								if (column != null)
 								{
 									ns39.ValueInfoControl actionControl = new ns39.ValueInfoControl(holding, model, column, this.GetDisplayMode());

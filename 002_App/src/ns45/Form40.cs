@@ -141,7 +141,7 @@ namespace ns45
                 // descriptor's kind and request. A SecurityAccess candidate also covers EcuRequest
                 // 209, and a GMLAN candidate also covers GMLAN 16. If nothing matches, the
                 // descriptor gets no row.
-                foreach (EcuProtocol candidate in Class1454.smethod_0())
+                foreach (EcuProtocol candidate in Class1454.GetKnownControllers())
                 {
                     if (candidate.GetProtocol().GetKind() == current.protocol.GetKind() && (candidate.GetTriggerMethod().ecuRequest == current.triggerMethod.ecuRequest || current.triggerMethod.Equals(candidate.GetTriggerMethod())))
                     {

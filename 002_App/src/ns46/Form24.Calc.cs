@@ -15,10 +15,10 @@ namespace ns46
 		private void ShowTorqueTable()
 		{
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
-			DataSource torque = EditorUtilities.FindTable(dataModel, entry.int_0);
+			DataSource torque = EditorUtilities.FindTable(dataModel, entry.torqueTableId);
 			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(torque.string_0), 1);
 			CalcResult shown;
-			if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(entry.int_0, out shown))
+			if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(entry.torqueTableId, out shown))
 			{
 				shown = defaultResult;
 			}
@@ -50,8 +50,8 @@ namespace ns46
 		internal void OnApplyClick(object sender, EventArgs e)
 		{
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
-			DataSource torque = EditorUtilities.FindTable(dataModel, entry.int_0);
-			DataSource inverse = EditorUtilities.FindTable(dataModel, entry.int_1);
+			DataSource torque = EditorUtilities.FindTable(dataModel, entry.torqueTableId);
+			DataSource inverse = EditorUtilities.FindTable(dataModel, entry.inverseTableId);
 			EditorUtilities.WriteGridTable(dataModel, torque, tableEditor.ToCalculation<Amount, Amount>());
 			double[,] values = EditorUtilities.ReadTableValues(dataModel, torque);
 			// The inverse's torque axis may be in another torque unit than the table's values.

@@ -123,7 +123,7 @@ namespace ns46
 			selectionEntries = EditorUtilities.FindTorqueInversePairs(model);
 			foreach (SelectionEntry entry in selectionEntries)
 			{
-				selectionComboBox.Items.Add(entry.string_0);
+				selectionComboBox.Items.Add(entry.name);
 			}
 			// Needs at least one entry, because index 0 must exist. It is set before the callbacks
 			// below are registered, since IsSelectionAvailable and RevertChanges read
@@ -204,11 +204,11 @@ namespace ns46
 				// the default.
 				if (result.__n64bee2ee77db68a2dda1ab0f(defaultResult))
 				{
-					EditorUtilities.GetDisplaySettings().RemoveTableUnit(entry.int_0);
+					EditorUtilities.GetDisplaySettings().RemoveTableUnit(entry.torqueTableId);
 				}
 				else
 				{
-					EditorUtilities.GetDisplaySettings().SetTableUnit(entry.int_0, result);
+					EditorUtilities.GetDisplaySettings().SetTableUnit(entry.torqueTableId, result);
 				}
 			}
 			// Switching to another axis rebuilds the table and discards pending edits. The warning
@@ -487,8 +487,8 @@ namespace ns46
 			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
-			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, entry.int_0));
-			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, entry.int_1));
+			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, entry.torqueTableId));
+			EditorUtilities.UndoTableChanges(dataModel, EditorUtilities.FindTable(dataModel, entry.inverseTableId));
 			ShowTorqueTable();
 		}
 
@@ -505,9 +505,9 @@ namespace ns46
 		private bool IsSelectionAvailable()
 		{
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
-			if (!EditorUtilities.HasTable(entry.int_0, dataModel))
+			if (!EditorUtilities.HasTable(entry.torqueTableId, dataModel))
 			{
-				return EditorUtilities.HasTable(entry.int_1, dataModel);
+				return EditorUtilities.HasTable(entry.inverseTableId, dataModel);
 			}
 			return true;
 		}

@@ -6,17 +6,17 @@ namespace ns46
 	/// </summary>
 	internal sealed class SelectionEntry
 	{
-		internal readonly string string_0;
+		internal readonly string name;
 
-		internal readonly int int_0;
+		internal readonly int torqueTableId;
 
-		internal readonly int int_1;
+		internal readonly int inverseTableId;
 
 		public SelectionEntry(string name, int torqueTable, int inverseTable)
 		{
-			this.string_0 = name;
-			this.int_0 = torqueTable;
-			this.int_1 = inverseTable;
+			this.name = name;
+			this.torqueTableId = torqueTable;
+			this.inverseTableId = inverseTable;
 		}
 	}
 }

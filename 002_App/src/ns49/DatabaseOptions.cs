@@ -36,16 +36,16 @@ namespace ns49
 			using (BinaryWriter writer = new BinaryWriter(stream, System.Text.Encoding.UTF8, true))
 			{
 				writer.Write(Version);
-				writer.Write((ushort)items.ilist_0.Count);
-				foreach (CardInfo card in items.ilist_0)
+				writer.Write((ushort)items.choices.Count);
+				foreach (CardInfo card in items.choices)
 				{
 					WriteCommon(writer, card.ItemId, card.ListKey, card.IsKeySet, card.Title, card.Category);
-					writer.Write(card.uint_0);
-					writer.Write((byte)card.int_1);
-					WriteNames(writer, card.list_0);
+					writer.Write(card.Address);
+					writer.Write((byte)card.ByteCount);
+					WriteNames(writer, card.Choices);
 				}
-				writer.Write((ushort)items.ilist_1.Count);
-				foreach (FlagEntryB entry in items.ilist_1)
+				writer.Write((ushort)items.values.Count);
+				foreach (FlagEntryB entry in items.values)
 				{
 					WriteCommon(writer, entry.ItemId, entry.ListKey, entry.IsKeySet, entry.Title, entry.Category);
 					writer.Write(entry.Address);
@@ -54,8 +54,8 @@ namespace ns49
 					writer.Write(entry.Offset);
 					writer.Write(entry.Unit);
 				}
-				writer.Write((ushort)items.ilist_2.Count);
-				foreach (DataSource source in items.ilist_2)
+				writer.Write((ushort)items.tables.Count);
+				foreach (DataSource source in items.tables)
 				{
 					WriteCommon(writer, source.int_0, source.ushort_0, source.bool_0, source.Title, source.Category);
 					writer.Write((int)source.enum116_0);
@@ -77,8 +77,8 @@ namespace ns49
 						WriteSelector(writer, table.secondSelector);
 					}
 				}
-				writer.Write((ushort)items.ilist_3.Count);
-				foreach (FlagEntryD entry in items.ilist_3)
+				writer.Write((ushort)items.grids.Count);
+				foreach (FlagEntryD entry in items.grids)
 				{
 					WriteCommon(writer, entry.Id, entry.Key, entry.IsKeySet, entry.Title, entry.Category);
 					writer.Write(entry.Address);
@@ -95,8 +95,8 @@ namespace ns49
 						WriteNames(writer, column.SettingNames == null ? new List<KeyValuePair<uint, string>>() : new List<KeyValuePair<uint, string>>(column.SettingNames));
 					}
 				}
-				writer.Write((ushort)items.ilist_4.Count);
-				foreach (ColumnInfo column in items.ilist_4)
+				writer.Write((ushort)items.commands.Count);
+				foreach (ColumnInfo column in items.commands)
 				{
 					WriteCommon(writer, column.ItemId, column.ushort_0, column.bool_0, column.Title, column.Category);
 					writer.Write(column.OperatingSystem);
@@ -163,10 +163,10 @@ namespace ns49
 					{
 						CardInfo card = new CardInfo();
 						ReadCommon(reader, out card.ItemId, out card.ListKey, out card.IsKeySet, out card.Title, out card.Category);
-						card.uint_0 = reader.ReadUInt32();
-						card.int_1 = reader.ReadByte();
-						card.list_0.AddRange(ReadNames(reader));
-						record.ilist_0.Add(card);
+						card.Address = reader.ReadUInt32();
+						card.ByteCount = reader.ReadByte();
+						card.Choices.AddRange(ReadNames(reader));
+						record.choices.Add(card);
 					}
 					count = reader.ReadUInt16();
 					for (int i = 0; i < count; i++)
@@ -178,7 +178,7 @@ namespace ns49
 						entry.Scale = reader.ReadDouble();
 						entry.Offset = reader.ReadDouble();
 						entry.Unit = reader.ReadString();
-						record.ilist_1.Add(entry);
+						record.values.Add(entry);
 					}
 					count = reader.ReadUInt16();
 					for (int i = 0; i < count; i++)
@@ -214,7 +214,7 @@ namespace ns49
 						{
 							table.secondSelector = ReadSelector(reader);
 						}
-						record.ilist_2.Add(source);
+						record.tables.Add(source);
 					}
 					count = reader.ReadUInt16();
 					for (int i = 0; i < count; i++)
@@ -244,7 +244,7 @@ namespace ns49
 							}
 							entry.Columns.Add(column);
 						}
-						record.ilist_3.Add(entry);
+						record.grids.Add(entry);
 					}
 					count = reader.ReadUInt16();
 					for (int i = 0; i < count; i++)
@@ -252,7 +252,7 @@ namespace ns49
 						ColumnInfo column = new ColumnInfo();
 						ReadCommon(reader, out column.ItemId, out column.ushort_0, out column.bool_0, out column.Title, out column.Category);
 						column.OperatingSystem = reader.ReadString();
-						record.ilist_4.Add(column);
+						record.commands.Add(column);
 					}
 					if (stream.Position != stream.Length)
 					{

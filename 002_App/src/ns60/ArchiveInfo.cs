@@ -10,7 +10,7 @@ namespace ns60
 
 		internal readonly IAttachment[] class_0;
 
-		internal readonly string string_1;
+		internal readonly string folder;
 
 		internal uint uint_0;
 
@@ -22,7 +22,7 @@ namespace ns60
 		{
 			this.string_0 = serial;
 			this.class_0 = attachments;
-			this.string_1 = folder;
+			this.folder = folder;
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace ns60
 			new ns15.EcuProtocol(ItemKind.const_39, ns8.ModuleKind.flag_1, 16)
 		};
 
-		internal static IEnumerable<ns15.EcuProtocol> smethod_0()
+		internal static IEnumerable<ns15.EcuProtocol> GetKnownControllers()
 		{
 			return known;
 		}

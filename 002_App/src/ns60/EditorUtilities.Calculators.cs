@@ -331,7 +331,7 @@ namespace ns60
 			fileNode.Tag = definitions;
 			foreach (Holding holding in definitions.Item2)
 			{
-				TreeNode itemNode = new TreeNode(holding.string_0);
+				TreeNode itemNode = new TreeNode(holding.title);
 				itemNode.Tag = holding;
 				fileNode.Nodes.Add(itemNode);
 			}
@@ -401,7 +401,7 @@ namespace ns60
 				{
 					DataSource table = new DataSource();
 					table.int_0 = id;
-					record.ilist_2.Add(table);
+					record.tables.Add(table);
 				}
 			}
 			return Tuple.Create(record, (ICollection<Holding>)holdings);

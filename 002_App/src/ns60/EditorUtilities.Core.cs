@@ -61,7 +61,7 @@ namespace ns60
 		{
 			foreach (EditorRecord record in model.records)
 			{
-				foreach (DataSource source in record.ilist_2)
+				foreach (DataSource source in record.tables)
 				{
 					if (source.int_0 == id)
 					{
@@ -79,35 +79,35 @@ namespace ns60
 		{
 			foreach (EditorRecord record in model.records)
 			{
-				foreach (ns62.CardInfo card in record.ilist_0)
+				foreach (ns62.CardInfo card in record.choices)
 				{
 					if (card.ItemId == id)
 					{
 						return true;
 					}
 				}
-				foreach (FlagEntryB entry in record.ilist_1)
+				foreach (FlagEntryB entry in record.values)
 				{
 					if (entry.ItemId == id)
 					{
 						return true;
 					}
 				}
-				foreach (DataSource source in record.ilist_2)
+				foreach (DataSource source in record.tables)
 				{
 					if (source.int_0 == id)
 					{
 						return true;
 					}
 				}
-				foreach (FlagEntryD entry in record.ilist_3)
+				foreach (FlagEntryD entry in record.grids)
 				{
 					if (entry.Id == id)
 					{
 						return true;
 					}
 				}
-				foreach (ColumnInfo column in record.ilist_4)
+				foreach (ColumnInfo column in record.commands)
 				{
 					if (column.ItemId == id)
 					{

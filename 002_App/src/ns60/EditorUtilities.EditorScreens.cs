@@ -116,7 +116,7 @@ namespace ns60
 		/// </summary>
 		internal static string GetItemCaption(ns2.Holding holding)
 		{
-			return holding.string_0;
+			return holding.title;
 		}
 
 		private static Label NewTitleLabel(Control control)
@@ -331,7 +331,7 @@ namespace ns60
 		{
 			foreach (ns36.EditorRecord record in model.records)
 			{
-				foreach (ns62.CardInfo card in record.ilist_0)
+				foreach (ns62.CardInfo card in record.choices)
 				{
 					if (card.ItemId == itemId)
 					{
@@ -346,7 +346,7 @@ namespace ns60
 		{
 			foreach (ns36.EditorRecord record in model.records)
 			{
-				foreach (ns34.FlagEntryB entry in record.ilist_1)
+				foreach (ns34.FlagEntryB entry in record.values)
 				{
 					if (entry.ItemId == itemId)
 					{
@@ -361,7 +361,7 @@ namespace ns60
 		{
 			foreach (ns36.EditorRecord record in model.records)
 			{
-				foreach (ns26.FlagEntryD entry in record.ilist_3)
+				foreach (ns26.FlagEntryD entry in record.grids)
 				{
 					if (entry.Id == itemId)
 					{
@@ -376,7 +376,7 @@ namespace ns60
 		{
 			foreach (ns36.EditorRecord record in model.records)
 			{
-				foreach (ns37.ColumnInfo column in record.ilist_4)
+				foreach (ns37.ColumnInfo column in record.commands)
 				{
 					if (column.ItemId == itemId)
 					{
@@ -461,9 +461,9 @@ namespace ns60
 		internal static void AddToFavorites(ns26.ItemControl control)
 		{
 			ns3.DisplaySettings settings = GetDisplaySettings();
-			if (!settings.favorites.Contains(control.item.int_0))
+			if (!settings.favorites.Contains(control.item.id))
 			{
-				settings.favorites.Add(control.item.int_0);
+				settings.favorites.Add(control.item.id);
 				settings.Save();
 			}
 		}
@@ -471,7 +471,7 @@ namespace ns60
 		internal static void RemoveFromFavorites(ns26.ItemControl control)
 		{
 			ns3.DisplaySettings settings = GetDisplaySettings();
-			if (settings.favorites.Remove(control.item.int_0))
+			if (settings.favorites.Remove(control.item.id))
 			{
 				settings.Save();
 			}
@@ -482,7 +482,7 @@ namespace ns60
 		/// </summary>
 		internal static bool IsFavorite(ns26.ItemControl control)
 		{
-			return GetDisplaySettings().favorites.Contains(control.item.int_0);
+			return GetDisplaySettings().favorites.Contains(control.item.id);
 		}
 
 		private static Label NewRowTitle(Control control, int width)
@@ -501,7 +501,7 @@ namespace ns60
 		{
 			foreach (ns2.Holding holding in App.Requests.PageNodeRegistry.pages)
 			{
-				if (holding.int_0 == itemId)
+				if (holding.id == itemId)
 				{
 					return holding;
 				}
@@ -610,7 +610,7 @@ namespace ns60
 			bool sameMakeUp = primary.ilist_0.Count == secondary.ilist_0.Count;
 			for (int i = 0; sameMakeUp && i < primary.ilist_0.Count; i++)
 			{
-				sameMakeUp = (primary.ilist_0[i].class23_1 == null) == (secondary.ilist_0[i].class23_1 == null);
+				sameMakeUp = (primary.ilist_0[i].slave == null) == (secondary.ilist_0[i].slave == null);
 			}
 			if (!sameMakeUp)
 			{
@@ -619,7 +619,7 @@ namespace ns60
 			App.Streams.TreeNodeInfo info = new App.Streams.TreeNodeInfo(sections);
 			foreach (ns7.ItemPair pair in primary.ilist_0)
 			{
-				foreach (ns15.DataModel model in new ns15.DataModel[] { pair.class23_0, pair.class23_1 })
+				foreach (ns15.DataModel model in new ns15.DataModel[] { pair.master, pair.slave })
 				{
 					ns15.DataModel target = model == null ? null : FindMatchingModel(model, secondary);
 					if (target == null)
@@ -629,7 +629,7 @@ namespace ns60
 					ns2.NodeMapping mapping = new ns2.NodeMapping(target);
 					foreach (ns36.EditorRecord record in model.records)
 					{
-						foreach (ns45.DataSource source in record.ilist_2)
+						foreach (ns45.DataSource source in record.tables)
 						{
 							ns45.DataSource other = FindTable(target, source.int_0);
 							if (other != null && !mapping.pageIds.Contains(source.int_0) && TableDiffers(model, source, target, other))
@@ -808,7 +808,7 @@ namespace ns60
 			List<int> ids = new List<int>();
 			foreach (ns36.EditorRecord record in model.records)
 			{
-				foreach (ns45.DataSource source in record.ilist_2)
+				foreach (ns45.DataSource source in record.tables)
 				{
 					if (ids.Contains(source.int_0))
 					{
@@ -850,9 +850,9 @@ namespace ns60
 				{
 					continue;
 				}
-				TreeNode node = new TreeNode(holding.string_0);
+				TreeNode node = new TreeNode(holding.title);
 				node.Tag = id;
-				FindOrCreatePathNode(GetCategoryPath(holding.class817_0), new List<string>(), nodes).Nodes.Add(node);
+				FindOrCreatePathNode(GetCategoryPath(holding.category), new List<string>(), nodes).Nodes.Add(node);
 			}
 		}
 
@@ -871,7 +871,7 @@ namespace ns60
 			Dictionary<ns15.DataModel, TreeNode> controllerNodes = new Dictionary<ns15.DataModel, TreeNode>();
 			foreach (ns7.ItemPair pair in form.Archive.ilist_0)
 			{
-				foreach (ns15.DataModel model in new ns15.DataModel[] { pair.class23_0, pair.class23_1 })
+				foreach (ns15.DataModel model in new ns15.DataModel[] { pair.master, pair.slave })
 				{
 					if (model != null)
 					{
@@ -951,7 +951,7 @@ namespace ns60
 		{
 			foreach (ns36.EditorRecord record in model.records)
 			{
-				foreach (ns62.CardInfo entry in record.ilist_0)
+				foreach (ns62.CardInfo entry in record.choices)
 				{
 					if (entry.ItemId == itemId)
 					{
@@ -960,7 +960,7 @@ namespace ns60
 						return true;
 					}
 				}
-				foreach (ns34.FlagEntryB entry in record.ilist_1)
+				foreach (ns34.FlagEntryB entry in record.values)
 				{
 					if (entry.ItemId == itemId)
 					{
@@ -969,7 +969,7 @@ namespace ns60
 						return true;
 					}
 				}
-				foreach (ns45.DataSource entry in record.ilist_2)
+				foreach (ns45.DataSource entry in record.tables)
 				{
 					if (entry.int_0 == itemId)
 					{
@@ -978,7 +978,7 @@ namespace ns60
 						return true;
 					}
 				}
-				foreach (ns26.FlagEntryD entry in record.ilist_3)
+				foreach (ns26.FlagEntryD entry in record.grids)
 				{
 					if (entry.Id == itemId)
 					{
@@ -987,7 +987,7 @@ namespace ns60
 						return true;
 					}
 				}
-				foreach (ns37.ColumnInfo entry in record.ilist_4)
+				foreach (ns37.ColumnInfo entry in record.commands)
 				{
 					if (entry.ItemId == itemId)
 					{

@@ -82,31 +82,31 @@ namespace ns60
 		/// </summary>
 		internal static Control CreateItemRow(ns2.Holding holding, ns15.DataModel model, ns49.EditMode mode, ns15.DataModel baseModel)
 		{
-			switch (holding.enum121_0)
+			switch (holding.kind)
 			{
 			case ns2.Holding.ListItemKind.Table:
 			{
-				ns45.DataSource source = FindTable(model, holding.int_0);
+				ns45.DataSource source = FindTable(model, holding.id);
 				return source == null ? null : new ns16.Control8(holding, model, source, mode, baseModel);
 			}
 			case ns2.Holding.ListItemKind.Choice:
 			{
-				ns62.CardInfo card = FindCard(model, holding.int_0);
+				ns62.CardInfo card = FindCard(model, holding.id);
 				return card == null ? null : new ComboControls.ComboFieldControl(holding, model, card, mode, baseModel);
 			}
 			case ns2.Holding.ListItemKind.Value:
 			{
-				ns34.FlagEntryB entry = FindFlagEntryB(model, holding.int_0);
+				ns34.FlagEntryB entry = FindFlagEntryB(model, holding.id);
 				return entry == null ? null : new ns39.ValueFieldControl(holding, model, entry, mode, baseModel);
 			}
 			case ns2.Holding.ListItemKind.Grid:
 			{
-				ns26.FlagEntryD entry = FindFlagEntryD(model, holding.int_0);
+				ns26.FlagEntryD entry = FindFlagEntryD(model, holding.id);
 				return entry == null ? null : new App.Validation.GridItemControl(holding, model, entry, mode, baseModel);
 			}
 			case ns2.Holding.ListItemKind.Command:
 			{
-				ns37.ColumnInfo column = FindColumn(holding.int_0, model);
+				ns37.ColumnInfo column = FindColumn(holding.id, model);
 				return column == null ? null : new ns39.ValueInfoControl(holding, model, column, mode);
 			}
 			default:
@@ -161,20 +161,20 @@ namespace ns60
 			Dictionary<string, List<ns2.Holding>> byCategory = new Dictionary<string, List<ns2.Holding>>();
 			foreach (ns2.Holding holding in App.Requests.PageNodeRegistry.pages)
 			{
-				if (!IsOnPage(holding.class817_0, page))
+				if (!IsOnPage(holding.category, page))
 				{
 					continue;
 				}
 				List<ns2.Holding> group;
-				if (holding.enum121_0 == ns2.Holding.ListItemKind.Grid)
+				if (holding.kind == ns2.Holding.ListItemKind.Grid)
 				{
 					groups.Add(new List<ns2.Holding> { holding });
 					continue;
 				}
-				if (!byCategory.TryGetValue(holding.class817_0.Name, out group))
+				if (!byCategory.TryGetValue(holding.category.Name, out group))
 				{
 					group = new List<ns2.Holding>();
-					byCategory[holding.class817_0.Name] = group;
+					byCategory[holding.category.Name] = group;
 					groups.Add(group);
 				}
 				group.Add(holding);
@@ -196,7 +196,7 @@ namespace ns60
 					continue;
 				}
 				Panel panel = view.BuildSection(group);
-				App.Contracts.HoldingDetail key = group[0].class817_0;
+				App.Contracts.HoldingDetail key = group[0].category;
 				view.PanelsByKey[key] = panel;
 				view.TrackedKeys.Add(key);
 				if (tabs != null)
@@ -227,7 +227,7 @@ namespace ns60
 			{
 				foreach (ns7.ItemPair pair in view.GetPrimaryItems().ilist_0)
 				{
-					if ((pair.class23_0 != null && HasItem(pair.class23_0, holding.int_0)) || (pair.class23_1 != null && HasItem(pair.class23_1, holding.int_0)))
+					if ((pair.master != null && HasItem(pair.master, holding.id)) || (pair.slave != null && HasItem(pair.slave, holding.id)))
 					{
 						return true;
 					}
@@ -485,8 +485,8 @@ namespace ns60
 		/// </summary>
 		internal static string GetChoiceText(ns15.DataModel model, ns62.CardInfo card, bool original)
 		{
-			uint stored = ns15.DataModel.ReadNumber(original ? model.originalDevice : model.device, card.uint_0, card.int_1);
-			foreach (KeyValuePair<uint, string> choice in card.list_0)
+			uint stored = ns15.DataModel.ReadNumber(original ? model.originalDevice : model.device, card.Address, card.ByteCount);
+			foreach (KeyValuePair<uint, string> choice in card.Choices)
 			{
 				if (choice.Key == stored)
 				{
@@ -524,7 +524,7 @@ namespace ns60
 			if (fill)
 			{
 				control.ValueComboBox.Items.Clear();
-				foreach (KeyValuePair<uint, string> choice in control.Cell.list_0)
+				foreach (KeyValuePair<uint, string> choice in control.Cell.Choices)
 				{
 					control.ValueComboBox.Items.Add(choice.Value);
 				}
@@ -566,7 +566,7 @@ namespace ns60
 		internal static bool CanPasteChoice(ComboControls.ComboFieldControl control)
 		{
 			string name = GetClipboardText();
-			return name != null && control.Cell.list_0.Exists(choice => choice.Value == name);
+			return name != null && control.Cell.Choices.Exists(choice => choice.Value == name);
 		}
 
 		/// <summary>
@@ -574,7 +574,7 @@ namespace ns60
 		/// </summary>
 		internal static void UndoChanges(ns62.CardInfo card, ns15.DataModel model)
 		{
-			ns15.DataModel.WriteNumber(model.device, card.uint_0, card.int_1, ns15.DataModel.ReadNumber(model.originalDevice, card.uint_0, card.int_1));
+			ns15.DataModel.WriteNumber(model.device, card.Address, card.ByteCount, ns15.DataModel.ReadNumber(model.originalDevice, card.Address, card.ByteCount));
 		}
 
 		private static void SetClipboardText(string text)
@@ -615,7 +615,7 @@ namespace ns60
 		/// </summary>
 		internal static object GetComparisonValue(ns15.DataModel model, ns2.Holding holding)
 		{
-			return model.GetValue(FindFlagEntryB(model, holding.int_0), false);
+			return model.GetValue(FindFlagEntryB(model, holding.id), false);
 		}
 
 		internal static void SetValueUnit(ns39.ValueFieldControl control, ns11.IAxisValue unit)

@@ -482,7 +482,7 @@ namespace ns60
 		/// </summary>
 		internal static bool CanAddSlaveData(ProjectModel tune)
 		{
-			return tune != null && tune.ilist_0.Any(pair => pair.class23_1 == null);
+			return tune != null && tune.ilist_0.Any(pair => pair.slave == null);
 		}
 
 		/// <summary>
@@ -493,9 +493,9 @@ namespace ns60
 		{
 			foreach (ns7.ItemPair pair in tune.ilist_0)
 			{
-				if (pair.class23_0 != null && pair.class23_0.device.GetModuleKind() == ModuleKind.const_4)
+				if (pair.master != null && pair.master.device.GetModuleKind() == ModuleKind.const_4)
 				{
-					return pair.class23_0;
+					return pair.master;
 				}
 			}
 			return null;

@@ -274,8 +274,8 @@ namespace ns60
 				}
 				lines.Add(line.ToString());
 			}
-			System.IO.Directory.CreateDirectory(info.string_1);
-			System.IO.File.WriteAllLines(System.IO.Path.Combine(info.string_1, info.string_0 + ".txt"), lines);
+			System.IO.Directory.CreateDirectory(info.folder);
+			System.IO.File.WriteAllLines(System.IO.Path.Combine(info.folder, info.string_0 + ".txt"), lines);
 		}
 
 		internal static string smethod_2223(ns45.Form39.ExecutionResult result, ns45.Form40 form)
@@ -360,7 +360,7 @@ namespace ns60
 		/// </summary>
 		internal static ns15.EcuProtocol FindKnownController(ModuleDescriptor controller)
 		{
-			foreach (ns15.EcuProtocol protocol in Class1454.smethod_0())
+			foreach (ns15.EcuProtocol protocol in Class1454.GetKnownControllers())
 			{
 				if (protocol.GetKind() == controller.GetKind())
 				{

@@ -497,7 +497,7 @@ namespace ns60
 		internal static List<ns46.SelectionEntry> FindTorqueInversePairs(DataModel model)
 		{
 			List<ns46.SelectionEntry> pairs = new List<ns46.SelectionEntry>();
-			List<DataSource> sources = model.records.SelectMany(r => r.ilist_2).ToList();
+			List<DataSource> sources = model.records.SelectMany(r => r.tables).ToList();
 			foreach (DataSource torque in sources)
 			{
 				if (FindUnitGroup(GetUnitBySymbol(torque.string_0)) != Struct147.Group)
@@ -519,9 +519,9 @@ namespace ns60
 		{
 			foreach (ns2.Holding item in App.Requests.PageNodeRegistry.pages)
 			{
-				if (item.int_0 == id)
+				if (item.id == id)
 				{
-					return item.string_0;
+					return item.title;
 				}
 			}
 			return "Table " + id;
@@ -875,7 +875,7 @@ namespace ns60
 			form.applyButton.Text = "Calculate";
 			form.applyButton.Location = new Point(440, 6);
 			form.applyButton.Enabled = false;
-			form.applyButton.Click += form.method_25;
+			form.applyButton.Click += form.OnApplyClick;
 			form.gridPanel.Controls.AddRange(new Control[] { form.selectionLabel, form.applyButton });
 			form.tableEditor = new Control2();
 			form.tableEditor.Dock = DockStyle.Fill;
@@ -1137,7 +1137,7 @@ namespace ns60
 				new App.Notes.ScenarioOption("All cylinders", 2510, 2511, 2512, 2513, 2514),
 				new App.Notes.ScenarioOption("Cylinders deactivated", 2520, 2521, 2522, 2523, 2524)
 			};
-			return all.Where(option => HasTable(option.int_0, model)).ToList();
+			return all.Where(option => HasTable(option.firstTableId, model)).ToList();
 		}
 
 		/// <summary>
@@ -1327,7 +1327,7 @@ namespace ns60
 		/// </summary>
 		internal static ns16.Class43 CreateScaleTarget(ProjectModel project)
 		{
-			return new ns16.Class43(project.ilist_0[0].class23_0);
+			return new ns16.Class43(project.ilist_0[0].master);
 		}
 
 		/// <summary>
@@ -1337,10 +1337,10 @@ namespace ns60
 		internal static ns16.ScaleParameters ReadScaleParameters(ns16.Form11 form)
 		{
 			ns16.ScaleParameters parameters = new ns16.ScaleParameters();
-			parameters.double_0 = ReadNumber(form.FirstValueBox.Text);
-			parameters.double_1 = ReadNumber(form.SecondValueBox.Text);
-			parameters.double_2 = ReadNumber(form.ThirdValueBox.Text);
-			parameters.bool_0 = form.BoostCheck.Checked;
+			parameters.injectorFlow = ReadNumber(form.FirstValueBox.Text);
+			parameters.ratedPressure = ReadNumber(form.SecondValueBox.Text);
+			parameters.fuelPressure = ReadNumber(form.ThirdValueBox.Text);
+			parameters.boostReferenced = form.BoostCheck.Checked;
 			return parameters;
 		}
 
@@ -1370,7 +1370,7 @@ namespace ns60
 			form.ValuesRadio = NewRadio(12, 44, form.OnModeChanged);
 			form.ValuesRadio.Text = "Injector values";
 			form.ValuesRadio.Width = 120;
-			string[] limits = { ns16.Class43.double_0[0] + " - " + ns16.Class43.double_0[1], ns16.Class43.double_0[2] + " - " + ns16.Class43.double_0[3], ns16.Class43.double_0[2] + " - " + ns16.Class43.double_0[3] };
+			string[] limits = { ns16.Class43.limits[0] + " - " + ns16.Class43.limits[1], ns16.Class43.limits[2] + " - " + ns16.Class43.limits[3], ns16.Class43.limits[2] + " - " + ns16.Class43.limits[3] };
 			form.FirstValueLabel = NewLabel(215, 72, 100, 17);
 			form.FirstValueLabel.Text = "Value";
 			form.SecondValueLabel = NewLabel(325, 72, 100, 17);

@@ -99,7 +99,7 @@ namespace ns60
 		/// </summary>
 		internal static void UpdateTableWindowButtons(Form15 form)
 		{
-			bool favorite = GetFavorites(GetDisplaySettings()).Contains(form.Table.int_0);
+			bool favorite = GetFavorites(GetDisplaySettings()).Contains(form.Table.id);
 			form.AddToListButton.Enabled = !favorite;
 			form.RemoveFromListButton.Enabled = favorite;
 			bool comparison = form.ActiveModel != null;
@@ -155,7 +155,7 @@ namespace ns60
 		/// </summary>
 		internal static Calculation<object, object> BuildComparisonTableGrid(bool original, ns2.Holding table, DataModel model)
 		{
-			return BuildTableGrid(model, FindTable(model, table.int_0), table, original);
+			return BuildTableGrid(model, FindTable(model, table.id), table, original);
 		}
 
 		/// <summary>

@@ -35,16 +35,16 @@ namespace ns60
 			}
 			foreach (ItemPair pair in other.ilist_0)
 			{
-				if (pair.class23_0 != null && pair.class23_0.enum23_0 == model.enum23_0)
+				if (pair.master != null && pair.master.enum23_0 == model.enum23_0)
 				{
-					return pair.class23_0;
+					return pair.master;
 				}
 			}
 			foreach (ItemPair pair in other.ilist_0)
 			{
-				if (pair.class23_1 != null && pair.class23_1.enum23_0 == model.enum23_0)
+				if (pair.slave != null && pair.slave.enum23_0 == model.enum23_0)
 				{
-					return pair.class23_1;
+					return pair.slave;
 				}
 			}
 			return null;

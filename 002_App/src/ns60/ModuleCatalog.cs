@@ -8,14 +8,14 @@ namespace ns60
 	/// </summary>
 	internal sealed class ModuleCatalog
 	{
-		internal readonly List<ModuleDescriptor> list_0 = new List<ModuleDescriptor>();
+		internal readonly List<ModuleDescriptor> descriptors = new List<ModuleDescriptor>();
 
 		/// <summary>
 		/// The catalogue's calibration for the kind, or null.
 		/// </summary>
 		internal ModuleDescriptor FindDescriptor(ItemKind kind)
 		{
-			foreach (ModuleDescriptor descriptor in this.list_0)
+			foreach (ModuleDescriptor descriptor in this.descriptors)
 			{
 				if (descriptor.GetKind() == kind)
 				{

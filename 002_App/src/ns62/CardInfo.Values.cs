@@ -16,10 +16,10 @@ namespace ns62
 		/// Where the setting lies (uint_0), its bytes (int_1, most significant first) and its
 		/// choices: each stored number with its name.
 		/// </summary>
-		internal uint uint_0;
+		internal uint Address;
 
-		internal int int_1 = 1;
+		internal int ByteCount = 1;
 
-		internal readonly List<KeyValuePair<uint, string>> list_0 = new List<KeyValuePair<uint, string>>();
+		internal readonly List<KeyValuePair<uint, string>> Choices = new List<KeyValuePair<uint, string>>();
 	}
 }

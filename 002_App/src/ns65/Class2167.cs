@@ -10,12 +10,12 @@ namespace ns65
 	/// </summary>
 	internal abstract class Class2167
 	{
-		internal readonly Collection<string> collection_0 = new Collection<string>();
+		internal readonly Collection<string> names = new Collection<string>();
 
-		internal readonly Collection<string> collection_1 = new Collection<string>();
+		internal readonly Collection<string> aliases = new Collection<string>();
 
-		internal readonly Collection<ushort> collection_2 = new Collection<ushort>();
+		internal readonly Collection<ushort> categories = new Collection<ushort>();
 
-		internal string string_0;
+		internal string label;
 	}
 }

@@ -7,14 +7,14 @@ namespace ns7
 	/// </summary>
 	internal sealed class ItemPair
 	{
-		internal readonly DataModel class23_0;
+		internal readonly DataModel master;
 
-		internal readonly DataModel class23_1;
+		internal readonly DataModel slave;
 
 		public ItemPair(DataModel master, DataModel slave)
 		{
-			this.class23_0 = master;
-			this.class23_1 = slave;
+			this.master = master;
+			this.slave = slave;
 		}
 	}
 }

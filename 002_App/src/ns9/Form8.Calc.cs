@@ -8,7 +8,7 @@ namespace ns9
         /// After an edit: with "apply each change" on, the coefficient tables are worked out at
         /// once.
         /// </summary>
-        private void method_29(C1FlexGrid grid, int c1, int r1, int c2, int r2)
+        private void OnCellsEdited(C1FlexGrid grid, int c1, int r1, int c2, int r2)
         {
             if (AutoRecalculateCheckBox.Checked)
             {

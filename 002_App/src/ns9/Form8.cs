@@ -38,7 +38,7 @@ namespace ns9
             EditorUtilities.AttachEditHandlers(new Func<bool>(QueryProjectState), null, TableControl, null, null);
             TableControl.method_2(EditLoadAxis);
             TableControl.method_3(EditRpmAxis);
-            TableControl.SetCellsChangedHandler(method_29);
+            TableControl.SetCellsChangedHandler(OnCellsEdited);
             TableControl.SetBeforeBlockWriteHandler(ResetValues);
             TableControl.SetAfterBlockWriteHandler(ResetAllValues);
             TableControl.SetViewActionHandler(ApplyDisplayMode);

@@ -7,7 +7,7 @@ namespace App.Annotations
 		/// </summary>
 		private void OpenItem(ns2.Holding holding, ns15.DataModel model)
 		{
-			this.StatusLabel.Text = holding.string_0 + " (" + model.name + ")";
+			this.StatusLabel.Text = holding.title + " (" + model.name + ")";
 		}
 	}
 }

@@ -48,7 +48,7 @@ namespace App.Archives
 								int count = binaryReader.ReadInt32();
 								for (int i = 0; i < count; i++)
 								{
-									list.Add(LogEvent.smethod_0(binaryReader));
+									list.Add(LogEvent.Read(binaryReader));
 								}
 								return list;
 							}

@@ -17,31 +17,31 @@ namespace App.Notes
 	/// </summary>
 	internal sealed class ScenarioOption
 	{
-		internal readonly string string_0;
+		internal readonly string name;
 
-		internal readonly int int_0;
+		internal readonly int firstTableId;
 
-		internal readonly int int_1;
+		internal readonly int secondTableId;
 
-		internal readonly int int_2;
+		internal readonly int thirdTableId;
 
-		internal readonly int int_3;
+		internal readonly int fourthTableId;
 
-		internal readonly int int_4;
+		internal readonly int fifthTableId;
 
 		public ScenarioOption(string name, int first, int second, int third, int fourth, int fifth)
 		{
-			this.string_0 = name;
-			this.int_0 = first;
-			this.int_1 = second;
-			this.int_2 = third;
-			this.int_3 = fourth;
-			this.int_4 = fifth;
+			this.name = name;
+			this.firstTableId = first;
+			this.secondTableId = second;
+			this.thirdTableId = third;
+			this.fourthTableId = fourth;
+			this.fifthTableId = fifth;
 		}
 
-		internal int[] method_0()
+		internal int[] GetTableIds()
 		{
-			return new int[] { this.int_0, this.int_1, this.int_2, this.int_3, this.int_4 };
+			return new int[] { this.firstTableId, this.secondTableId, this.thirdTableId, this.fourthTableId, this.fifthTableId };
 		}
 	}
 
@@ -52,13 +52,13 @@ namespace App.Notes
 	/// </summary>
 	internal static class ColumnKeys
 	{
-		internal const int int_0 = 2500;
+		internal const int DisplacementId = 2500;
 
-		internal const int int_1 = 2501;
+		internal const int VeMultiplierId = 2501;
 
-		internal const int int_2 = 2502;
+		internal const int MaxPressureId = 2502;
 
-		internal const int int_3 = 2503;
+		internal const int BoostEnabledId = 2503;
 	}
 
 	/// <summary>
@@ -71,7 +71,7 @@ namespace App.Notes
 		/// <summary>
 		/// The intake air temperature the airflow is stated at: 25 °C.
 		/// </summary>
-		internal const double double_0 = 298.15;
+		internal const double IntakeTemperature = 298.15;
 
 		private const double GasConstant = 287.05;
 
@@ -79,9 +79,9 @@ namespace App.Notes
 		/// The airflow in g/s for a VE in %, a multiplier (fraction), a displacement in litres,
 		/// an rpm and a manifold pressure in kPa.
 		/// </summary>
-		internal static double smethod_1(double ve, double multiplier, double litres, double rpm, double kPa)
+		internal static double CalculateAirflow(double ve, double multiplier, double litres, double rpm, double kPa)
 		{
-			return ve / 100.0 * multiplier * litres / 1000.0 * rpm / 120.0 * kPa * 1000.0 / (GasConstant * double_0) * 1000.0;
+			return ve / 100.0 * multiplier * litres / 1000.0 * rpm / 120.0 * kPa * 1000.0 / (GasConstant * IntakeTemperature) * 1000.0;
 		}
 
 		/// <summary>
@@ -90,9 +90,9 @@ namespace App.Notes
 		/// columns the rpm of its VE table, the VE between the table's pressures by straight
 		/// lines. baseline: from the tune as it was opened rather than as it stands.
 		/// </summary>
-		internal static Calculation<Amount, Amount> smethod_2(DataModel model, ScenarioOption option, Measurement<Frequency> step, Measurement<Frequency> highest, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, bool baseline)
+		internal static Calculation<Amount, Amount> CalculateAirflowTable(DataModel model, ScenarioOption option, Measurement<Frequency> step, Measurement<Frequency> highest, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, bool baseline)
 		{
-			DataSource table = EditorUtilities.FindTable(model, option.int_0);
+			DataSource table = EditorUtilities.FindTable(model, option.firstTableId);
 			Device device = baseline ? model.originalDevice : model.device;
 			double stepKPa = step.imethod_4(Frequency.Kilopascals);
 			double top = (boost ? highest : barometric).imethod_4(Frequency.Kilopascals);
@@ -115,7 +115,7 @@ namespace App.Notes
 				for (int i = 0; i < rows.Length; i++)
 				{
 					double value = EditorUtilities.Interpolate(table.double_2, ve, pressures[i]);
-					cells[i, j] = new Amount(smethod_1(value, multiplier.imethod_4(Percentage.Fraction), displacement.imethod_4(Duration.Litres), table.double_3[j], pressures[i]), Struct148.GramsPerSecond);
+					cells[i, j] = new Amount(CalculateAirflow(value, multiplier.imethod_4(Percentage.Fraction), displacement.imethod_4(Duration.Litres), table.double_3[j], pressures[i]), Struct148.GramsPerSecond);
 				}
 			}
 			return new Calculation<Amount, Amount>(rows, columns, cells);
@@ -127,9 +127,9 @@ namespace App.Notes
 		/// above or below it), the airflow there (between the rows by straight lines) is turned
 		/// back into VE. The tables the tune lacks are left out.
 		/// </summary>
-		internal static void smethod_0(DataModel model, ScenarioOption option, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, Calculation<Amount, Amount> airflow, bool[,] changed)
+		internal static void WriteVeTables(DataModel model, ScenarioOption option, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, Calculation<Amount, Amount> airflow, bool[,] changed)
 		{
-			DataSource table = EditorUtilities.FindTable(model, option.int_0);
+			DataSource table = EditorUtilities.FindTable(model, option.firstTableId);
 			double[] pressures = Array.ConvertAll(airflow.class1013_0.gparam_0, a => a.imethod_2(Frequency.Kilopascals));
 			double share = multiplier.imethod_4(Percentage.Fraction);
 			double litres = displacement.imethod_4(Duration.Litres);
@@ -152,14 +152,14 @@ namespace App.Notes
 					}
 					int below = above > 0 && pressures[above] > table.double_2[b] ? above - 1 : above;
 					bool edited = pressures.Length != 0 && (changed[below, j] || changed[above, j]);
-					double unit = smethod_1(100.0, share, litres, table.double_3[j], table.double_2[b]);
+					double unit = CalculateAirflow(100.0, share, litres, table.double_3[j], table.double_2[b]);
 					if (edited && unit > 0.0)
 					{
 						ve[b, j] = EditorUtilities.Interpolate(pressures, flows, table.double_2[b]) / unit * 100.0;
 					}
 				}
 			}
-			foreach (int id in option.method_0())
+			foreach (int id in option.GetTableIds())
 			{
 				DataSource other = EditorUtilities.FindTable(model, id);
 				if (other != null && other.int_1 == table.int_1 && other.int_2 == table.int_2)

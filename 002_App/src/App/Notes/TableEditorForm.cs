@@ -143,23 +143,23 @@ namespace App.Notes
 			this.options = EditorUtilities.GetSpeedDensityScenarios(model);
 			foreach (ScenarioOption option in this.options)
 			{
-				this.OptionSelector.Items.Add(option.string_0);
+				this.OptionSelector.Items.Add(option.name);
 			}
 			// Assumes at least one scenario option; an empty list makes this throw.
 			this.OptionSelector.SelectedIndex = 0;
 			CalcResult calcResult;
 			// A saved frequency convention overrides the default one; it must be known before any
 			// frequency input is formatted below.
-			if (EditorUtilities.GetDisplaySettings().TryGetTableUnit(ColumnKeys.int_2, out calcResult))
+			if (EditorUtilities.GetDisplaySettings().TryGetTableUnit(ColumnKeys.MaxPressureId, out calcResult))
 			{
 				this.frequencyConvention = (Convention<Frequency>)calcResult.method_0();
 			}
-			this.EnabledBox.Checked = (EditorUtilities.GetChoiceText(model, EditorUtilities.FindChoiceItem(model, ColumnKeys.int_3), false) == "Enabled");
-			this.DurationBox.Text = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.int_0), null, false).imethod_0().ToString(CultureInfo.CurrentCulture);
+			this.EnabledBox.Checked = (EditorUtilities.GetChoiceText(model, EditorUtilities.FindChoiceItem(model, ColumnKeys.BoostEnabledId), false) == "Enabled");
+			this.DurationBox.Text = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.DisplacementId), null, false).imethod_0().ToString(CultureInfo.CurrentCulture);
 			// The rate default of 29.91 is stated in the default convention and converted into the
 			// active one.
 			this.RateBox.Text = new Amount(29.91, Frequency.InchesOfMercury).imethod_2(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
-			Amount storedPercentage = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.int_1), null, false);
+			Amount storedPercentage = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.VeMultiplierId), null, false);
 			// The stored value is taken as a plain fraction and shown in the other percentage unit
 			// in the box.
 			Amount percentage = new Amount(storedPercentage.imethod_0(), Percentage.Fraction);
@@ -178,7 +178,7 @@ namespace App.Notes
 			{
 				this.FrequencyBox.Text = new Amount(5L, Frequency.InchesOfMercury).imethod_2(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
 			}
-			this.ValueBox.Text = Math.Round(EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.int_2), null, false).imethod_2(this.frequencyConvention)).ToString(CultureInfo.CurrentCulture);
+			this.ValueBox.Text = Math.Round(EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.MaxPressureId), null, false).imethod_2(this.frequencyConvention)).ToString(CultureInfo.CurrentCulture);
 			// Must run after every input box is filled, because it parses them all.
 			this.RecalculateTable();
 			EditorUtilities.AttachSpeedDensityInputHandlers(this);
@@ -264,8 +264,8 @@ namespace App.Notes
 			}
 			// The two calls differ only in the last flag: true gives the reference table, false
 			// the editable one.
-			Calculation<Amount, Amount> baseline = Calculator.smethod_2(this.model, this.options[this.OptionSelector.SelectedIndex], frequency, value, this.EnabledBox.Checked, percentage, rate, duration, true);
-			Calculation<Amount, Amount> adjusted = Calculator.smethod_2(this.model, this.options[this.OptionSelector.SelectedIndex], frequency, value, this.EnabledBox.Checked, percentage, rate, duration, false);
+			Calculation<Amount, Amount> baseline = Calculator.CalculateAirflowTable(this.model, this.options[this.OptionSelector.SelectedIndex], frequency, value, this.EnabledBox.Checked, percentage, rate, duration, true);
+			Calculation<Amount, Amount> adjusted = Calculator.CalculateAirflowTable(this.model, this.options[this.OptionSelector.SelectedIndex], frequency, value, this.EnabledBox.Checked, percentage, rate, duration, false);
 			// Only the first axis value is checked, so all axis values are taken to share one
 			// convention; they are converted to the form's convention when they differ.
 			if (this.frequencyConvention != adjusted.class1013_0.gparam_0[0].imethod_1())
@@ -480,7 +480,7 @@ namespace App.Notes
 			}
 			Calculation<Amount, Amount> calculation = this.TableGrid.ToCalculation<Amount, Amount>();
 			bool[,] array = this.TableGrid.GetChangedCells();
-			Calculator.smethod_0(this.model, this.options[this.OptionSelector.SelectedIndex], this.EnabledBox.Checked, percentage, rate, duration, calculation, array);
+			Calculator.WriteVeTables(this.model, this.options[this.OptionSelector.SelectedIndex], this.EnabledBox.Checked, percentage, rate, duration, calculation, array);
 			EditorUtilities.ClearUndoHistory(this.TableGrid);
 			this.CalculateButton.Enabled = false;
 			// Recomputes from the stored data so the grid matches what was saved; this also turns
@@ -525,11 +525,11 @@ namespace App.Notes
 			EditorUtilities.ClearUndoHistory(this.TableGrid);
 			this.CalculateButton.Enabled = false;
 			ScenarioOption option = this.options[this.OptionSelector.SelectedIndex];
-			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.int_0));
-			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.int_4));
-			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.int_1));
-			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.int_2));
-			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.int_3));
+			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.firstTableId));
+			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.fifthTableId));
+			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.secondTableId));
+			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.thirdTableId));
+			EditorUtilities.UndoTableChanges(this.model, EditorUtilities.FindTable(this.model, option.fourthTableId));
 			this.RecalculateTable();
 		}
 
@@ -545,7 +545,7 @@ namespace App.Notes
 		private bool HasStoredTable()
 		{
 			ScenarioOption option = this.options[this.OptionSelector.SelectedIndex];
-			return EditorUtilities.HasTable(option.int_0, this.model) || (EditorUtilities.HasTable(option.int_4, this.model) || (EditorUtilities.HasTable(option.int_1, this.model) || (EditorUtilities.HasTable(option.int_2, this.model) || EditorUtilities.HasTable(option.int_3, this.model))));
+			return EditorUtilities.HasTable(option.firstTableId, this.model) || (EditorUtilities.HasTable(option.fifthTableId, this.model) || (EditorUtilities.HasTable(option.secondTableId, this.model) || (EditorUtilities.HasTable(option.thirdTableId, this.model) || EditorUtilities.HasTable(option.fourthTableId, this.model))));
 		}
 
 		protected override void Dispose(bool disposing)

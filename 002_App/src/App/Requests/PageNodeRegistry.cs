@@ -34,23 +34,23 @@ namespace App.Requests
 				{
 					continue;
 				}
-				foreach (CardInfo card in record.ilist_0)
+				foreach (CardInfo card in record.choices)
 				{
 					Add(items, seen, card.ItemId, card.Title, Holding.ListItemKind.Choice, card.Category);
 				}
-				foreach (FlagEntryB entry in record.ilist_1)
+				foreach (FlagEntryB entry in record.values)
 				{
 					Add(items, seen, entry.ItemId, entry.Title, Holding.ListItemKind.Value, entry.Category);
 				}
-				foreach (DataSource source in record.ilist_2)
+				foreach (DataSource source in record.tables)
 				{
 					Add(items, seen, source.int_0, source.Title, Holding.ListItemKind.Table, source.Category);
 				}
-				foreach (FlagEntryD entry in record.ilist_3)
+				foreach (FlagEntryD entry in record.grids)
 				{
 					Add(items, seen, entry.Id, entry.Title, Holding.ListItemKind.Grid, entry.Category);
 				}
-				foreach (ColumnInfo column in record.ilist_4)
+				foreach (ColumnInfo column in record.commands)
 				{
 					Add(items, seen, column.ItemId, column.Title, Holding.ListItemKind.Command, column.Category);
 				}

@@ -36,37 +36,37 @@ namespace App.Serializers
 					binaryWriter.Write((ushort)items.Count);
 					foreach (T t in items)
 					{
-						bool flag2 = t.collection_0.Count > 65535;
+						bool flag2 = t.names.Count > 65535;
 						if (flag2)
 						{
 							throw new OverflowException();
 						}
-						binaryWriter.Write((ushort)t.collection_0.Count);
-						foreach (string str in t.collection_0)
+						binaryWriter.Write((ushort)t.names.Count);
+						foreach (string str in t.names)
 						{
 							binaryWriter.Write(str);
 						}
-						bool flag3 = t.collection_1.Count > 65535;
+						bool flag3 = t.aliases.Count > 65535;
 						if (flag3)
 						{
 							throw new OverflowException();
 						}
-						binaryWriter.Write((ushort)t.collection_1.Count);
-						foreach (string str2 in t.collection_1)
+						binaryWriter.Write((ushort)t.aliases.Count);
+						foreach (string str2 in t.aliases)
 						{
 							binaryWriter.Write(str2);
 						}
-						bool flag4 = t.collection_2.Count > 65535;
+						bool flag4 = t.categories.Count > 65535;
 						if (flag4)
 						{
 							throw new OverflowException();
 						}
-						binaryWriter.Write((ushort)t.collection_2.Count);
-						foreach (ushort num in t.collection_2)
+						binaryWriter.Write((ushort)t.categories.Count);
+						foreach (ushort num in t.categories)
 						{
 							binaryWriter.Write(num);
 						}
-						binaryWriter.Write(t.string_0 ?? string.Empty);
+						binaryWriter.Write(t.label ?? string.Empty);
 					}
 					using (AesCryptoServiceProvider aesCryptoServiceProvider = new AesCryptoServiceProvider())
 					{

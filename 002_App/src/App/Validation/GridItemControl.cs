@@ -52,7 +52,7 @@ namespace App.Validation
 			// otherwise extraRows stays null.
 			if (isRelevant && HasMatchingStatus())
 			{
-				extraRows = EditorUtilities.GetComparisonGridRows(false, baseContext, item.int_0);
+				extraRows = EditorUtilities.GetComparisonGridRows(false, baseContext, item.id);
 			}
 			IEnumerable<FlagEntryD.GridColumn> enumerable = EditorUtilities.GetGridColumns(entry);
 			foreach (FlagEntryD.GridColumn gridColumn in enumerable)
@@ -101,7 +101,7 @@ namespace App.Validation
 		{
 			// Called from the constructor through the base class, so it uses only fields already
 			// set by the base constructor.
-			if (EditorUtilities.FindFlagEntryD(context, item.int_0).RowState != EditorUtilities.FindFlagEntryD(baseContext, item.int_0).RowState)
+			if (EditorUtilities.FindFlagEntryD(context, item.id).RowState != EditorUtilities.FindFlagEntryD(baseContext, item.id).RowState)
 			{
 				return false;
 			}
