@@ -414,7 +414,7 @@ internal class ItemCollection4<T0> : ParseResult<IList<T0>>, ILookupProvider<T0>
       {
         using (MemoryStream input = new MemoryStream(this.rawData, false))
         {
-          ParseResult<T0>.ParseOutcome result = this.serializer.method_0((Stream) input);
+          ParseResult<T0>.ParseOutcome result = this.serializer.Read((Stream) input);
           if (result.enum19_0 == ParseStatus.const_0)
             this.item = result.gparam_0;
         }

@@ -29,7 +29,7 @@ internal sealed class NamedStore<T> : ItemCollection4<T> where T : ns65.Class216
 		}
 		using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
 		{
-			return method_0(stream).enum19_0 == ParseStatus.const_0 ? ParseStatus.const_0 : ParseStatus.const_3;
+			return Read(stream).enum19_0 == ParseStatus.const_0 ? ParseStatus.const_0 : ParseStatus.const_3;
 		}
 	}
 }

@@ -48,23 +48,23 @@ namespace App.Tests
 			string path = Path.GetTempFileName();
 			try
 			{
-				Assert.True(new ModuleExporter().method_3(MakeTune(), path));
+				Assert.True(new ModuleExporter().WriteFile(MakeTune(), path));
 				ProjectModel project = new ProjectModel(Open(path), ShippedDatabase());
 				DataModel model = project.ilist_0[0].master;
 
 				DataSource spark = EditorUtilities.FindTable(model, 100);
-				Assert.Equal("deg", spark.string_0);
-				Assert.Equal(new double[] { 800, 1600, 2400, 3200 }, spark.double_2);
-				Assert.Equal("kPa", spark.string_2);
+				Assert.Equal("deg", spark.unit);
+				Assert.Equal(new double[] { 800, 1600, 2400, 3200 }, spark.rowAxis);
+				Assert.Equal("kPa", spark.columnAxisUnit);
 				// Row 1, column 2 is byte 0x10 + 6 = 0x16 of the segment: 22 * 0.5 - 10.
-				Assert.Equal(1.0, spark.method_0(model.device, 1, 2));
-				spark.method_1(model.device, 1, 2, 12.5);
-				Assert.True(new ModuleExporter().method_3(project.class3179_0, path));
+				Assert.Equal(1.0, spark.GetValue(model.device, 1, 2));
+				spark.SetValue(model.device, 1, 2, 12.5);
+				Assert.True(new ModuleExporter().WriteFile(project.class3179_0, path));
 
 				ProjectModel reopened = new ProjectModel(Open(path), ShippedDatabase());
 				DataModel again = reopened.ilist_0[0].master;
-				Assert.Equal(12.5, EditorUtilities.FindTable(again, 100).method_0(again.device, 1, 2));
-				Assert.Equal(1.0, EditorUtilities.FindTable(again, 100).method_0(again.device, 1, 1) + 0.5);
+				Assert.Equal(12.5, EditorUtilities.FindTable(again, 100).GetValue(again.device, 1, 2));
+				Assert.Equal(1.0, EditorUtilities.FindTable(again, 100).GetValue(again.device, 1, 1) + 0.5);
 				Assert.True(EditorUtilities.HasItem(again, 101));
 				Assert.False(EditorUtilities.HasItem(again, 999));
 			}
@@ -81,17 +81,17 @@ namespace App.Tests
 			byte[] earlierBytes;
 			using (MemoryStream stream = new MemoryStream())
 			{
-				new ModuleExporter().method_4(earlier, stream);
+				new ModuleExporter().Write(earlier, stream);
 				earlierBytes = stream.ToArray();
 			}
 			DeviceList tune = MakeTune();
 			tune.ilist_0[0].ilist_0[0].data[5] = 0xEE;
 			System.DateTime when = new System.DateTime(2020, 5, 17, 10, 30, 0, System.DateTimeKind.Utc);
-			tune.timestampedList_0.Add(new LogEvent(1, when, Class889.class889_0, "saved", earlierBytes));
+			tune.timestampedList_0.Add(new LogEvent(1, when, Class889.all, "saved", earlierBytes));
 			string path = Path.GetTempFileName();
 			try
 			{
-				Assert.True(new ModuleExporter().method_3(tune, path));
+				Assert.True(new ModuleExporter().WriteFile(tune, path));
 				DeviceList reopened = Open(path);
 
 				LogEvent[] events = EditorUtilities.GetHistoryEvents(reopened.timestampedList_0);

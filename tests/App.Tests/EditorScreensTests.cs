@@ -15,7 +15,7 @@ namespace App.Tests
 			ecm.ilist_0.Add(new ModuleEntry(0x0, new byte[] { first, 2, 3, 4 }));
 			ecm.ilist_0.Add(new ModuleEntry(0x8000, new byte[] { 0xFF, 0xFE }));
 			tune.ilist_0.Add(ecm);
-			tune.dictionary_0[SettingKey.Note] = "first note";
+			tune.settings[SettingKey.Note] = "first note";
 			return tune;
 		}
 
@@ -84,9 +84,9 @@ namespace App.Tests
 				Assert.Equal("VIN: 1G1YY22G965100001", form.VinCaption.Text);
 				Assert.Equal("first note", form.NoteBox.Text);
 				form.NoteBox.Text = "second note";
-				Assert.Equal("second note", tune.class3179_0.dictionary_0[SettingKey.Note]);
+				Assert.Equal("second note", tune.class3179_0.settings[SettingKey.Note]);
 				form.NoteBox.Text = "";
-				Assert.False(tune.class3179_0.dictionary_0.ContainsKey(SettingKey.Note));
+				Assert.False(tune.class3179_0.settings.ContainsKey(SettingKey.Note));
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace App.Tests
 		{
 			ProjectModel tune = new ProjectModel(MakeTune(1));
 			DeviceList other = MakeTune(9);
-			other.dictionary_0[SettingKey.Note] = "other note";
+			other.settings[SettingKey.Note] = "other note";
 			using (ns20.Form10 form = new ns20.Form10(tune.class3179_0))
 			{
 				form.Show();
@@ -106,15 +106,15 @@ namespace App.Tests
 				form.ClearModel();
 				Assert.Equal("first note", form.NoteBox.Text);
 			}
-			Assert.Equal("other note", other.dictionary_0[SettingKey.Note]);
+			Assert.Equal("other note", other.settings[SettingKey.Note]);
 		}
 
 		[Fact]
 		public void ClearingTheCodeEmptiesTheModuleList()
 		{
 			DeviceList devices = MakeTune(1);
-			devices.class3178_0.ushort_0 = 7;
-			devices.class3178_0.ilist_0.Add(0x1234);
+			devices.readInfo.ushort_0 = 7;
+			devices.readInfo.ilist_0.Add(0x1234);
 			using (ns20.Form10 form = new ns20.Form10(devices))
 			{
 				form.Show();
@@ -122,10 +122,10 @@ namespace App.Tests
 				Assert.Equal("7", form.CodeLabel.Text);
 				Assert.Equal("4660" + System.Environment.NewLine, form.EcuListBox.Text);
 				form.ChooseCode(form.SelectButton, System.EventArgs.Empty);
-				Assert.Equal(7, devices.class3178_0.ushort_0);
+				Assert.Equal(7, devices.readInfo.ushort_0);
 				form.ClearCode(null, System.EventArgs.Empty);
-				Assert.Equal(0, devices.class3178_0.ushort_0);
-				Assert.Empty(devices.class3178_0.ilist_0);
+				Assert.Equal(0, devices.readInfo.ushort_0);
+				Assert.Empty(devices.readInfo.ilist_0);
 			}
 		}
 
@@ -182,7 +182,7 @@ namespace App.Tests
 				form.nodeTree.SelectedNode = node;
 				form.OnSelectedNodeClicked(null, System.EventArgs.Empty);
 				ns15.DataModel model = tune.ilist_0[0].master;
-				Assert.Equal(50 * 0.5 - 10, EditorUtilities.FindTable(model, 100).method_0(model.device, 1, 2));
+				Assert.Equal(50 * 0.5 - 10, EditorUtilities.FindTable(model, 100).GetValue(model.device, 1, 2));
 				form.OnRefreshClicked(null, System.EventArgs.Empty);
 				Assert.Empty(form.nodeTree.Nodes);
 			}
@@ -192,7 +192,7 @@ namespace App.Tests
 		public void ComparisonLogShowsDifferingNotesAsASection()
 		{
 			DeviceList other = MakeTune(1);
-			other.dictionary_0[SettingKey.Note] = "other note";
+			other.settings[SettingKey.Note] = "other note";
 			App.Streams.TreeNodeInfo info = EditorUtilities.BuildTreeNodeInfo(new ProjectModel(other), new ProjectModel(MakeTune(1)));
 			Assert.Equal(App.Streams.TreeNodeInfo.SectionFlags.Notes, info.GetSections());
 		}
@@ -204,11 +204,11 @@ namespace App.Tests
 			byte[] earlierBytes;
 			using (MemoryStream stream = new MemoryStream())
 			{
-				new ModuleExporter().method_4(earlier, stream);
+				new ModuleExporter().Write(earlier, stream);
 				earlierBytes = stream.ToArray();
 			}
 			DeviceList devices = MakeEcmTune();
-			devices.timestampedList_0.Add(new ns36.LogEvent(1, new System.DateTime(2026, 1, 2, 3, 4, 0, System.DateTimeKind.Utc), ns36.Class889.class889_0, "saved", earlierBytes));
+			devices.timestampedList_0.Add(new ns36.LogEvent(1, new System.DateTime(2026, 1, 2, 3, 4, 0, System.DateTimeKind.Utc), ns36.Class889.all, "saved", earlierBytes));
 			ProjectModel tune = new ProjectModel(devices, ShippedDatabase());
 			string opened = null;
 			try
@@ -272,10 +272,10 @@ namespace App.Tests
 			ns45.DataSource spark = EditorUtilities.FindTable(model, 100);
 			bool present;
 			Assert.False(model.CanSelect(spark, out present));
-			spark.method_1(model.device, 1, 2, 12.5);
+			spark.SetValue(model.device, 1, 2, 12.5);
 			Assert.True(model.CanSelect(spark, out present));
 			EditorUtilities.UndoChanges(model, spark);
-			Assert.Equal(1.0, spark.method_0(model.device, 1, 2));
+			Assert.Equal(1.0, spark.GetValue(model.device, 1, 2));
 			Assert.False(model.CanSelect(spark, out present));
 			Assert.True(present);
 		}

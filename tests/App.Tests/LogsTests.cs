@@ -46,8 +46,8 @@ namespace App.Tests
 			try
 			{
 				TimestampedList archive = new TimestampedList();
-				archive.Add(new LogEvent(1, DateTime.Now, Class889.class889_0, "connected", null));
-				archive.Add(new LogEvent(2, DateTime.Now, Class889.class889_0, "read done", null));
+				archive.Add(new LogEvent(1, DateTime.Now, Class889.all, "connected", null));
+				archive.Add(new LogEvent(2, DateTime.Now, Class889.all, "read done", null));
 				LogFile file = new LogFile(path);
 				EditorUtilities.AddArchive(file, archive);
 				file.Save();
@@ -85,8 +85,8 @@ namespace App.Tests
 		public void ViewerAddsTheBusColumnsAndHidesAnUncheckedBus()
 		{
 			ItemList events = new ItemList();
-			events.Add(new LogEvent(1, DateTime.Now, Class889.class889_0, null, new BusMessage("CAN", "7E0 02 01 00"), null, null));
-			events.Add(new LogEvent(2, DateTime.Now, Class889.class889_0, null, new BusMessage("VPW", "6C 10 F1 3C"), null, null));
+			events.Add(new LogEvent(1, DateTime.Now, Class889.all, null, new BusMessage("CAN", "7E0 02 01 00"), null, null));
+			events.Add(new LogEvent(2, DateTime.Now, Class889.all, null, new BusMessage("VPW", "6C 10 F1 3C"), null, null));
 			using (Form host = new Form())
 			{
 				LogViewer viewer = new LogViewer();
@@ -98,7 +98,7 @@ namespace App.Tests
 				viewer.OnRefreshTimerTick(null, EventArgs.Empty);
 				// Mono's grid keeps no first displayed cell of its own: set it as a shown grid has it.
 				viewer.logGrid.FirstDisplayedCell = viewer.logGrid.Rows[0].Cells[0];
-				events.Add(new LogEvent(3, DateTime.Now, Class889.class889_0, "done", null));
+				events.Add(new LogEvent(3, DateTime.Now, Class889.all, "done", null));
 				viewer.OnRefreshTimerTick(null, EventArgs.Empty);
 
 				Assert.True(viewer.logGrid.Columns.Contains("Bus"));

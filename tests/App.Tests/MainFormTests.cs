@@ -18,7 +18,7 @@ namespace App.Tests
 			ecm.ilist_0.Add(new ModuleEntry(0x0, new byte[256]));
 			tune.ilist_0.Add(ecm);
 			string path = Path.GetTempFileName();
-			Assert.True(new ModuleExporter().method_3(tune, path));
+			Assert.True(new ModuleExporter().WriteFile(tune, path));
 			return path;
 		}
 

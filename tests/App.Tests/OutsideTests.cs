@@ -93,7 +93,7 @@ namespace App.Tests
 			ns60.ParseResult<ns60.DeviceList>.ParseOutcome opened = new ns60.ModuleExporter().method_1(System.IO.File.ReadAllBytes(saved));
 			Assert.Equal(ns60.ParseStatus.const_0, opened.enum19_0);
 			ns15.ProjectModel tune = new ns15.ProjectModel(opened.gparam_0);
-			Assert.Equal("1G1YY22GXW5100001", tune.class3179_0.ilist_0[0].method_2());
+			Assert.Equal("1G1YY22GXW5100001", tune.class3179_0.ilist_0[0].GetVin());
 			Assert.Equal(1, tune.class3179_0.ilist_0[0].ilist_0.Count);
 		}
 
@@ -186,7 +186,7 @@ namespace App.Tests
 			list.ilist_0.Add(device);
 			ns15.ProjectModel tune = new ns15.ProjectModel(list);
 			Assert.False(ns60.EditorUtilities.ApplyChecksums(tune));
-			list.dictionary_0[ns60.SettingKey.Checksum] = "1";
+			list.settings[ns60.SettingKey.Checksum] = "1";
 			Assert.Equal(1, (byte)ns60.EditorUtilities.ValidateChecksums(tune));
 			Assert.True(ns60.EditorUtilities.ApplyChecksums(tune));
 			Assert.Equal(0, (byte)ns60.EditorUtilities.ValidateChecksums(tune));

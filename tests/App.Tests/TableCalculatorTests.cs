@@ -23,11 +23,11 @@ namespace App.Tests
 			EditorRecord record = new EditorRecord();
 			foreach (Tuple<DataSource, double[,]> table in tables)
 			{
-				for (int i = 0; i < table.Item1.int_1; i++)
+				for (int i = 0; i < table.Item1.rowCount; i++)
 				{
-					for (int j = 0; j < table.Item1.int_2; j++)
+					for (int j = 0; j < table.Item1.columnCount; j++)
 					{
-						table.Item1.method_1(ecm, i, j, table.Item2[i, j]);
+						table.Item1.SetValue(ecm, i, j, table.Item2[i, j]);
 					}
 				}
 				record.tables.Add(table.Item1);
@@ -39,7 +39,7 @@ namespace App.Tests
 
 		private static DataSource Table(int id, uint address, string unit, double scale, double[] rows, string rowUnit, double[] columns, string columnUnit)
 		{
-			return new DataSource { int_0 = id, uint_0 = address, int_1 = rows.Length, int_2 = columns.Length, int_3 = 2, double_0 = scale, string_0 = unit, double_2 = rows, string_1 = rowUnit, double_3 = columns, string_2 = columnUnit };
+			return new DataSource { itemId = id, address = address, rowCount = rows.Length, columnCount = columns.Length, valueSize = 2, scale = scale, unit = unit, rowAxis = rows, rowAxisUnit = rowUnit, columnAxis = columns, columnAxisUnit = columnUnit };
 		}
 
 		[Fact]
@@ -61,12 +61,12 @@ namespace App.Tests
 				form.OnApplyClick(null, EventArgs.Empty);
 				Assert.False(form.applyButton.Enabled);
 			}
-			Assert.Equal(120.0, torque.method_0(model.device, 1, 2), 6);
+			Assert.Equal(120.0, torque.GetValue(model.device, 1, 2), 6);
 			// Row 1000: 50 N·m lies between 40 (10 g/s) and 80 (20 g/s); 100 between 80 and 120.
-			Assert.Equal(12.5, inverse.method_0(model.device, 0, 1), 6);
-			Assert.Equal(25.0, inverse.method_0(model.device, 0, 2), 6);
+			Assert.Equal(12.5, inverse.GetValue(model.device, 0, 1), 6);
+			Assert.Equal(25.0, inverse.GetValue(model.device, 0, 2), 6);
 			// Row 2000 after the edit: 100 N·m lies between 50 (10 g/s) and 120 (20 g/s).
-			Assert.Equal(17.14, inverse.method_0(model.device, 1, 2), 6);
+			Assert.Equal(17.14, inverse.GetValue(model.device, 1, 2), 6);
 		}
 
 		[Fact]
@@ -97,11 +97,11 @@ namespace App.Tests
 				Assert.StartsWith("Effective area", form.statusLabel.Text);
 				form.OnApplyClick(null, EventArgs.Empty);
 			}
-			Assert.Equal(70.0, flow.method_0(model.device, 2, 0), 6);
+			Assert.Equal(70.0, flow.GetValue(model.device, 2, 0), 6);
 			double[] ratios = { 30 / 101.325, 60 / 101.325, 90 / 101.325 };
 			double expected = EditorUtilities.CalculateRowEffectiveAreas(new double[,] { { 70, 50, 30 } }, ratios, 101.325, 288.15)[0];
-			Assert.Equal(Math.Round(expected, 1), area.method_0(model.device, 2, 0), 6);
-			Assert.True(area.method_0(model.device, 2, 0) > area.method_0(model.device, 1, 0));
+			Assert.Equal(Math.Round(expected, 1), area.GetValue(model.device, 2, 0), 6);
+			Assert.True(area.GetValue(model.device, 2, 0) > area.GetValue(model.device, 1, 0));
 		}
 
 		[Fact]
@@ -138,7 +138,7 @@ namespace App.Tests
 			string path = System.IO.Path.GetTempFileName();
 			try
 			{
-				Assert.True(new ModuleExporter().method_3(project.class3179_0, path));
+				Assert.True(new ModuleExporter().WriteFile(project.class3179_0, path));
 				ParseResult<DeviceList>.ParseOutcome outcome = new ModuleExporter().method_1(System.IO.File.ReadAllBytes(path));
 				ProjectModel reopened = new ProjectModel(outcome.gparam_0);
 				Assert.Single(reopened.ilist_0);
@@ -159,7 +159,7 @@ namespace App.Tests
 			ProjectModel project = MakeTune();
 			Assert.True(new ns19.SlaveDataWriter().AddSlaveData(project));
 			Assert.False(new ns19.SlaveDataWriter().AddSlaveData(project));
-			Assert.Equal("1", project.class3179_0.dictionary_0[SettingKey.Slaves]);
+			Assert.Equal("1", project.class3179_0.settings[SettingKey.Slaves]);
 			Assert.Equal(2, project.class3179_0.ilist_0.Count);
 		}
 
@@ -168,11 +168,11 @@ namespace App.Tests
 			double[] rpms = { 800, 3200, 5600 };
 			double[] one = { 0 };
 			DataSource c0 = Table(2400, 0x8000, "%", 0.01, rpms, "rpm", one, "");
-			c0.double_1 = -100;
+			c0.offset = -100;
 			DataSource c1 = Table(2401, 0x8010, "", 1e-4, rpms, "rpm", one, "");
-			c1.double_1 = -2;
+			c1.offset = -2;
 			DataSource c2 = Table(2402, 0x8020, "", 1e-6, rpms, "rpm", one, "");
-			c2.double_1 = -0.02;
+			c2.offset = -0.02;
 			return MakeTune(Tuple.Create(c0, new double[,] { { 10 }, { 10 }, { 10 } }), Tuple.Create(c1, new double[,] { { 0.8 }, { 0.8 }, { 0.8 } }), Tuple.Create(c2, new double[,] { { -0.002 }, { -0.002 }, { -0.002 } }));
 		}
 
@@ -193,8 +193,8 @@ namespace App.Tests
 				Assert.True((double)form.TableControl.c1FlexGrid_0[5, 2] > 45.0);
 			}
 			DataSource c0 = EditorUtilities.FindTable(model, 2400);
-			Assert.NotEqual(10.0, c0.method_0(model.device, 0, 0), 6);
-			Assert.Equal(10.0, c0.method_0(model.device, 1, 0), 6);
+			Assert.NotEqual(10.0, c0.GetValue(model.device, 0, 0), 6);
+			Assert.Equal(10.0, c0.GetValue(model.device, 1, 0), 6);
 		}
 
 		[Fact]
@@ -254,11 +254,11 @@ namespace App.Tests
 				Assert.Single(AnsweringMessages(form.RecalculateTable));
 				Assert.Equal(shownBefore, form.TableGrid.c1FlexGrid_0[1, 1]);
 			}
-			Assert.True(ve.method_0(model.device, 1, 0) > 70);
-			Assert.Equal(40.0, ve.method_0(model.device, 0, 0), 6);
-			Assert.Equal(90.0, ve.method_0(model.device, 2, 0), 6);
-			Assert.Equal(80.0, ve.method_0(model.device, 1, 1), 6);
-			Assert.Equal(ve.method_0(model.device, 1, 0), EditorUtilities.FindTable(model, 2511).method_0(model.device, 1, 0), 6);
+			Assert.True(ve.GetValue(model.device, 1, 0) > 70);
+			Assert.Equal(40.0, ve.GetValue(model.device, 0, 0), 6);
+			Assert.Equal(90.0, ve.GetValue(model.device, 2, 0), 6);
+			Assert.Equal(80.0, ve.GetValue(model.device, 1, 1), 6);
+			Assert.Equal(ve.GetValue(model.device, 1, 0), EditorUtilities.FindTable(model, 2511).GetValue(model.device, 1, 0), 6);
 		}
 
 		[Fact]
@@ -322,14 +322,14 @@ namespace App.Tests
 				form.ThirdValueBox.Text = "abc";
 				Assert.Equal("ERR", form.MultiplierBox.Text);
 				Assert.EndsWith("Input Error", Assert.Single(AnsweringMessages(() => form.ApplyScale(null, EventArgs.Empty))));
-				Assert.Equal(20.0, EditorUtilities.FindTable(model, 2610).method_0(model.device, 0, 1), 6);
+				Assert.Equal(20.0, EditorUtilities.FindTable(model, 2610).GetValue(model.device, 0, 1), 6);
 				form.ThirdValueBox.Text = "400";
 				form.MapCheck.Checked = true;
 				Assert.Single(AnsweringMessages(() => form.ApplyScale(null, EventArgs.Empty)));
 				Assert.Equal(36.0.ToString("N2"), form.FirstValueBox.Text);
 			}
-			Assert.Equal(30.0, EditorUtilities.FindTable(model, 2610).method_0(model.device, 0, 1), 6);
-			Assert.Equal(Math.Round(8 / 1.5, 3), EditorUtilities.FindTable(model, 2620).method_0(model.device, 0, 1), 6);
+			Assert.Equal(30.0, EditorUtilities.FindTable(model, 2610).GetValue(model.device, 0, 1), 6);
+			Assert.Equal(Math.Round(8 / 1.5, 3), EditorUtilities.FindTable(model, 2620).GetValue(model.device, 0, 1), 6);
 		}
 
 		[Fact]
@@ -344,11 +344,11 @@ namespace App.Tests
 			double[] rpms = { 800, 3200, 5600 };
 			double[] one = { 0 };
 			DataSource c0 = Table(2700, 0x8000, "N·m", 0.01, rpms, "rpm", one, "");
-			c0.double_1 = -100;
+			c0.offset = -100;
 			DataSource c1 = Table(2701, 0x8010, "", 1e-4, rpms, "rpm", one, "");
-			c1.double_1 = -2;
+			c1.offset = -2;
 			DataSource c2 = Table(2702, 0x8020, "", 1e-5, rpms, "rpm", one, "");
-			c2.double_1 = -0.1;
+			c2.offset = -0.1;
 			DataModel model = MakeTune(Tuple.Create(c0, new double[,] { { 10 }, { 10 }, { 10 } }), Tuple.Create(c1, new double[,] { { 1.5 }, { 1.5 }, { 1.5 } }), Tuple.Create(c2, new double[,] { { 0.01 }, { 0.01 }, { 0.01 } })).ilist_0[0].master;
 			using (ns32.Form13 form = new ns32.Form13(model))
 			{
@@ -363,8 +363,8 @@ namespace App.Tests
 				Assert.False(form.saveButton.Enabled);
 				Assert.True((double)form.tables[0].c1FlexGrid_0[6, 2] > 90.0);
 			}
-			Assert.NotEqual(10.0, c0.method_0(model.device, 0, 0), 6);
-			Assert.Equal(1.5, c1.method_0(model.device, 1, 0), 6);
+			Assert.NotEqual(10.0, c0.GetValue(model.device, 0, 0), 6);
+			Assert.Equal(1.5, c1.GetValue(model.device, 1, 0), 6);
 		}
 
 		[Fact]

@@ -67,10 +67,10 @@ namespace App.Tests
 					Assert.Equal(40.0, grid[0, 2]);
 					Assert.Equal(1.0, grid[2, 3]);
 					grid[2, 3] = "12.5";
-					Assert.Equal(12.5, spark.method_0(model.device, 1, 2));
+					Assert.Equal(12.5, spark.GetValue(model.device, 1, 2));
 					Assert.True(form.ShowHistoryButton.Enabled);
 					form.OnUndoClicked(null, System.EventArgs.Empty);
-					Assert.Equal(1.0, spark.method_0(model.device, 1, 2));
+					Assert.Equal(1.0, spark.GetValue(model.device, 1, 2));
 					Assert.Equal(1.0, grid[2, 3]);
 					form.Close();
 				}
@@ -99,7 +99,7 @@ namespace App.Tests
 					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[2, 2]);
 					Assert.Equal(0.0, form.TableView.c1FlexGrid_0[1, 1]);
 					form.TableView.c1FlexGrid_0[2, 3] = "1";
-					Assert.Equal(16.0, EditorUtilities.FindTable(model, 100).method_0(model.device, 1, 2));
+					Assert.Equal(16.0, EditorUtilities.FindTable(model, 100).GetValue(model.device, 1, 2));
 					Assert.Equal(1.0, form.TableView.c1FlexGrid_0[2, 3]);
 					form.ClearModel();
 					Assert.Equal(16.0, form.TableView.c1FlexGrid_0[2, 3]);
@@ -115,8 +115,8 @@ namespace App.Tests
 		{
 			ns3.Calculation<object, object> own = new ns3.Calculation<object, object>(new object[] { 1.0, 2.0 }, new object[] { 1.0 }, new object[2, 1]);
 			ns3.Calculation<object, object> other = new ns3.Calculation<object, object>(new object[] { 1.0 }, new object[] { 1.0 }, new object[1, 1]);
-			Assert.False(own.vmethod_0(other));
-			Assert.True(own.vmethod_0(own));
+			Assert.False(own.HasSameSize(other));
+			Assert.True(own.HasSameSize(own));
 		}
 
 		[Fact]
@@ -125,7 +125,7 @@ namespace App.Tests
 			ns11.IAxisValue kpa = EditorUtilities.GetUnitBySymbol("kPa");
 			ns3.Calculation<object, object> own = new ns3.Calculation<object, object>(new object[] { 0.0 }, new object[] { 0.0 }, new object[,] { { new ns3.Amount(120.0, kpa) } });
 			ns3.Calculation<object, object> other = new ns3.Calculation<object, object>(new object[] { 0.0 }, new object[] { 0.0 }, new object[,] { { new ns3.Amount(100.0, kpa) } });
-			ns3.Amount difference = (ns3.Amount)own.vmethod_1(other, 1).gparam_0[0, 0];
+			ns3.Amount difference = (ns3.Amount)own.Subtract(other, 1).cells[0, 0];
 			Assert.Equal(20.0, difference.imethod_0());
 			Assert.Same(kpa, difference.imethod_1());
 		}
@@ -239,7 +239,7 @@ namespace App.Tests
 		public void ItemDatabaseEntryKeepsItsDefinitionsThroughWriteAndRead()
 		{
 			ns36.EditorRecord record = new ns36.EditorRecord();
-			ns45.ValueTable table = new ns45.ValueTable { int_0 = 7, Title = "T", Category = "A/B", enum116_0 = ns0.ItemFormKind.const_20, int_1 = 1, int_2 = 1, int_3 = 1 };
+			ns45.ValueTable table = new ns45.ValueTable { itemId = 7, Title = "T", Category = "A/B", formKind = ns0.ItemFormKind.const_20, rowCount = 1, columnCount = 1, valueSize = 1 };
 			table.secondSelector.name = "second";
 			table.secondSelector.values = new double[] { 1, 2 };
 			record.tables.Add(table);
@@ -248,9 +248,9 @@ namespace App.Tests
 			record.choices.Add(card);
 			using (MemoryStream stream = new MemoryStream())
 			{
-				new ns49.DatabaseOptions().method_4(record, stream);
+				new ns49.DatabaseOptions().Write(record, stream);
 				stream.Position = 0;
-				ns36.EditorRecord read = new ns49.DatabaseOptions().method_0(stream).gparam_0;
+				ns36.EditorRecord read = new ns49.DatabaseOptions().Read(stream).gparam_0;
 				ns45.ValueTable again = Assert.IsType<ns45.ValueTable>(read.tables[0]);
 				Assert.Equal("A/B", again.Category);
 				Assert.Equal("second", again.secondSelector.name);
@@ -276,10 +276,10 @@ namespace App.Tests
 		{
 			DataModel model = Open(MakeEcmTune()).ilist_0[0].master;
 			ns45.DataSource spark = EditorUtilities.FindTable(model, 100);
-			spark.method_1(model.device, 1, 2, 999);
-			spark.method_1(model.device, 1, 3, -999);
-			Assert.Equal(117.5, spark.method_0(model.device, 1, 2));
-			Assert.Equal(-10.0, spark.method_0(model.device, 1, 3));
+			spark.SetValue(model.device, 1, 2, 999);
+			spark.SetValue(model.device, 1, 3, -999);
+			Assert.Equal(117.5, spark.GetValue(model.device, 1, 2));
+			Assert.Equal(-10.0, spark.GetValue(model.device, 1, 3));
 			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
 			model.SetValue(limit, new ns3.Amount(1e9, EditorUtilities.GetUnitBySymbol("rpm")), true);
 			Assert.Equal(655350.0, model.GetValue(limit, false).imethod_0());

@@ -14,10 +14,10 @@ namespace App.Tests
 			ecm.ilist_0.Add(new ModuleEntry(0x0, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }));
 			ecm.ilist_0.Add(new ModuleEntry(0x8000, new byte[] { 0xFF, 0xFE }));
 			tune.ilist_0.Add(ecm);
-			tune.class3178_0.ushort_0 = 7;
-			tune.class3178_0.ilist_0.Add(0x1234);
-			tune.dictionary_0[SettingKey.Note] = "first note";
-			tune.dictionary_0[(SettingKey)3] = "99";
+			tune.readInfo.ushort_0 = 7;
+			tune.readInfo.ilist_0.Add(0x1234);
+			tune.settings[SettingKey.Note] = "first note";
+			tune.settings[(SettingKey)3] = "99";
 			return tune;
 		}
 
@@ -34,24 +34,24 @@ namespace App.Tests
 			string path = Path.GetTempFileName();
 			try
 			{
-				Assert.True(new ModuleExporter().method_3(MakeTune(), path));
+				Assert.True(new ModuleExporter().WriteFile(MakeTune(), path));
 				ProjectModel project = new ProjectModel(Open(path));
 
 				Device ecm = EditorUtilities.FindDevice(project.class3179_0, ModuleKind.const_4);
-				Assert.Equal("1G1YY22G965100001", ecm.method_2());
-				Assert.Equal("SN42", ecm.method_4());
-				Assert.Equal("12345678", ecm.method_6());
-				Assert.Equal(ItemKind.const_39, ecm.method_0());
+				Assert.Equal("1G1YY22G965100001", ecm.GetVin());
+				Assert.Equal("SN42", ecm.GetSerial());
+				Assert.Equal("12345678", ecm.GetOperatingSystem());
+				Assert.Equal(ItemKind.const_39, ecm.GetItemKind());
 				Assert.Equal(0x8000u, ecm.ilist_0[1].address);
 				Assert.Equal(new byte[] { 0xFF, 0xFE }, ecm.ilist_0[1].data);
-				Assert.Equal(7, project.class3179_0.class3178_0.ushort_0);
-				Assert.Equal(new uint[] { 0x1234 }, project.class3179_0.class3178_0.ilist_0);
-				Assert.Equal("first note", project.class3179_0.dictionary_0[SettingKey.Note]);
-				Assert.Equal("99", project.class3179_0.dictionary_0[(SettingKey)3]);
-				Assert.Equal("test 1.0", project.class3179_0.string_0);
+				Assert.Equal(7, project.class3179_0.readInfo.ushort_0);
+				Assert.Equal(new uint[] { 0x1234 }, project.class3179_0.readInfo.ilist_0);
+				Assert.Equal("first note", project.class3179_0.settings[SettingKey.Note]);
+				Assert.Equal("99", project.class3179_0.settings[(SettingKey)3]);
+				Assert.Equal("test 1.0", project.class3179_0.creator);
 
 				project.ilist_0[0].master.device.ilist_0[0].data[3] = 0xAB;
-				Assert.True(new ModuleExporter().method_3(project.class3179_0, path));
+				Assert.True(new ModuleExporter().WriteFile(project.class3179_0, path));
 
 				DeviceList reopened = Open(path);
 				Assert.Equal(new byte[] { 1, 2, 3, 0xAB, 5, 6, 7, 8 }, reopened.ilist_0[0].ilist_0[0].data);
@@ -68,7 +68,7 @@ namespace App.Tests
 			byte[] data;
 			using (MemoryStream stream = new MemoryStream())
 			{
-				new ModuleExporter().method_4(MakeTune(), stream);
+				new ModuleExporter().Write(MakeTune(), stream);
 				data = stream.ToArray();
 			}
 			ModuleExporter exporter = new ModuleExporter();

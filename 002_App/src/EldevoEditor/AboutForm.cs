@@ -119,7 +119,7 @@ namespace EldevoEditor
 					this.updateStatusLabel.Text = string.Concat(new object[] { "Checking for update failed. ", (int)result.HttpStatus, " ", result.HttpStatus });
 					return;
 				}
-				this.updateStatusLabel.Text = "Checking for update failed. " + StatusText.smethod_0(result.GetStatus());
+				this.updateStatusLabel.Text = "Checking for update failed. " + StatusText.GetText(result.GetStatus());
 				return;
 			}
 			if (result.GetVersion() != null)

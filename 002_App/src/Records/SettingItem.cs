@@ -10,23 +10,23 @@ namespace Records
 	/// </summary>
 	internal sealed class SettingItem
 	{
-		internal readonly DataModel class23_0;
+		internal readonly DataModel model;
 
-		internal readonly ModuleEntry class1013_0;
+		internal readonly ModuleEntry target;
 
-		internal readonly ModuleEntry class1013_1;
+		internal readonly ModuleEntry source;
 
 		/// <summary>
 		/// How many bytes of the two segments differ.
 		/// </summary>
-		internal readonly int int_0;
+		internal readonly int differenceCount;
 
 		public SettingItem(DataModel model, ModuleEntry target, ModuleEntry source, int count)
 		{
-			this.class23_0 = model;
-			this.class1013_0 = target;
-			this.class1013_1 = source;
-			this.int_0 = count;
+			this.model = model;
+			this.target = target;
+			this.source = source;
+			this.differenceCount = count;
 		}
 	}
 }

@@ -132,9 +132,9 @@ namespace ns0
 			App.Archives.TimestampedList history = this.currentTune.class3179_0.timestampedList_0;
 			if (!EditorUtilities.GetTuneContentImage(this.currentTune).SequenceEqual(this.savedTuneImage))
 			{
-				history.Add(new ns36.LogEvent(((ICollection<ns36.LogEvent>)history).Count + 1, DateTime.UtcNow, ns36.Class889.class889_0, "saved", this.savedTuneFile));
+				history.Add(new ns36.LogEvent(((ICollection<ns36.LogEvent>)history).Count + 1, DateTime.UtcNow, ns36.Class889.all, "saved", this.savedTuneFile));
 			}
-			if (!new ModuleExporter().method_3(this.currentTune.class3179_0, this.currentTunePath))
+			if (!new ModuleExporter().WriteFile(this.currentTune.class3179_0, this.currentTunePath))
 			{
 				MessageBox.Show("Unable to save " + this.currentTunePath, "Save", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
@@ -153,7 +153,7 @@ namespace ns0
 			devices.timestampedList_0 = new App.Archives.TimestampedList();
 			using (MemoryStream stream = new MemoryStream())
 			{
-				new ModuleExporter().method_4(devices, stream);
+				new ModuleExporter().Write(devices, stream);
 				devices.timestampedList_0 = history;
 				return stream.ToArray();
 			}

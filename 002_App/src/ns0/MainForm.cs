@@ -1334,11 +1334,11 @@ namespace ns0
 				Form itemForm;
 				// The source kind decides which window type shows the item. Every kind except the
 				// two listed falls back to Form15.
-				if (source.enum116_0 == ItemFormKind.const_19)
+				if (source.formKind == ItemFormKind.const_19)
 				{
 					itemForm = new ns30.Form16(item, model, source, ns60.EditorUtilities.GetComparisonMode(this), comparisonModel);
 				}
-				else if (source.enum116_0 == ItemFormKind.const_20)
+				else if (source.formKind == ItemFormKind.const_20)
 				{
 					itemForm = new ns10.Form17(item, model, source, ns60.EditorUtilities.GetComparisonMode(this), comparisonModel);
 				}

@@ -25,7 +25,7 @@ namespace ns10
 			}
 			using (FileStream stream = new FileStream(this.path, FileMode.Open, FileAccess.Read))
 			{
-				return this.method_0(stream).enum19_0 == ParseStatus.const_0 ? ParseStatus.const_0 : ParseStatus.const_3;
+				return this.Read(stream).enum19_0 == ParseStatus.const_0 ? ParseStatus.const_0 : ParseStatus.const_3;
 			}
 		}
 	}

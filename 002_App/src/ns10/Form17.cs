@@ -76,13 +76,13 @@ namespace ns10
 			this.firstComboBox.SelectedIndex = 0;
 			// A named source that is neither null nor the default instance wins for the label.
 			// Otherwise the plain name is used if present, and otherwise the designer text stays.
-			if (this.valueTable.class2541_2.quantity != null && this.valueTable.class2541_2.quantity != DefaultSource.unknown)
+			if (this.valueTable.selector.quantity != null && this.valueTable.selector.quantity != DefaultSource.unknown)
 			{
-				this.firstNameLabel.Text = this.valueTable.class2541_2.quantity.name;
+				this.firstNameLabel.Text = this.valueTable.selector.quantity.name;
 			}
-			else if (!string.IsNullOrEmpty(this.valueTable.class2541_2.name))
+			else if (!string.IsNullOrEmpty(this.valueTable.selector.name))
 			{
-				this.firstNameLabel.Text = this.valueTable.class2541_2.name;
+				this.firstNameLabel.Text = this.valueTable.selector.name;
 			}
 			ItemList<object> secondItems = EditorUtilities.GetSecondSliceItems(this.valueTable, model.device);
 			List<double> list2 = new List<double>();
@@ -170,7 +170,7 @@ namespace ns10
 			else if (this.ActiveModel != null && base.TableView.editMode == EditMode.const_3)
 			{
 				Calculation<object, object> grid = EditorUtilities.BuildSliceGrid(this.valueTable, base.Model.device, this.firstComboBox.SelectedIndex, this.secondComboBox.SelectedIndex);
-				result = grid.vmethod_1(this.CurrentGrid, 1);
+				result = grid.Subtract(this.CurrentGrid, 1);
 			}
 			else
 			{

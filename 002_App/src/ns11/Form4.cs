@@ -111,7 +111,7 @@ namespace ns11
 				ModuleExporter exporter = new ModuleExporter();
 				using (MemoryStream stream = new MemoryStream())
 				{
-					exporter.method_4(sourceTune, stream);
+					exporter.Write(sourceTune, stream);
 					TuneBytes = stream.ToArray();
 				}
 			}
@@ -301,7 +301,7 @@ namespace ns11
 								ResultName = (string)response[ResponseKey.const_44];
 							}
 							// Setting 3 records the engine's uint_0 as text on the loaded tune.
-							ResultTune.dictionary_0[(SettingKey)3] = Engine.engineNumber.ToString();
+							ResultTune.settings[(SettingKey)3] = Engine.engineNumber.ToString();
 						}
 						base.DialogResult = DialogResult.OK;
 						return;
@@ -309,7 +309,7 @@ namespace ns11
 					// The default status leaves the error label unchanged.
 					if (task.Result.GetStatus() != default(ResultStatus))
 					{
-						ErrorLabel.Text = StatusText.smethod_0(task.Result.GetStatus());
+						ErrorLabel.Text = StatusText.GetText(task.Result.GetStatus());
 						return;
 					}
 				}

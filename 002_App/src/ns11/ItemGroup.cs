@@ -17,7 +17,7 @@ namespace ns11
 			this.units = units;
 		}
 
-		internal IList<IAxisValue> method_2()
+		internal IList<IAxisValue> GetUnits()
 		{
 			return this.units;
 		}

@@ -28,7 +28,7 @@ namespace ns15
 
 		public DataModel(Device device, string name)
 		{
-			this.enum23_0 = device.method_0();
+			this.enum23_0 = device.GetItemKind();
 			this.device = device;
 			this.originalDevice = new Device(device);
 			this.name = name;
@@ -120,8 +120,8 @@ namespace ns15
 		/// </summary>
 		internal void SetCell(ns45.DataSource source, int x, int y, ns3.ISeriesItem value, bool quiet)
 		{
-			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(source.string_0));
-			source.method_1(this.device, y, x, number);
+			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(source.unit));
+			source.SetValue(this.device, y, x, number);
 		}
 
 		/// <summary>
@@ -133,11 +133,11 @@ namespace ns15
 			present = true;
 			try
 			{
-				for (int row = 0; row < source.int_1; row++)
+				for (int row = 0; row < source.rowCount; row++)
 				{
-					for (int column = 0; column < source.int_2; column++)
+					for (int column = 0; column < source.columnCount; column++)
 					{
-						if (source.method_0(this.device, row, column) != source.method_0(this.originalDevice, row, column))
+						if (source.GetValue(this.device, row, column) != source.GetValue(this.originalDevice, row, column))
 						{
 							return true;
 						}

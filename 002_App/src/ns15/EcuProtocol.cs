@@ -50,7 +50,7 @@ namespace ns15
 		/// <summary>
 		/// The kind's number as text (the names stand in the program's hidden strings).
 		/// </summary>
-		internal string method_0()
+		internal string GetName()
 		{
 			return ((int)this.kind).ToString(CultureInfo.InvariantCulture);
 		}
@@ -58,7 +58,7 @@ namespace ns15
 		/// <summary>
 		/// What the kind is, shown after its name.
 		/// </summary>
-		internal string method_2()
+		internal string GetDescription()
 		{
 			return this.kind == ItemKind.const_39 ? "Engine controller" : this.kind == ItemKind.ThrottleController ? "Throttle controller" : "Controller";
 		}
@@ -68,7 +68,7 @@ namespace ns15
 		/// </summary>
 		public override string ToString()
 		{
-			return this.method_0();
+			return this.GetName();
 		}
 
 		internal InfoReader method_24()
@@ -100,7 +100,7 @@ namespace ns15
 
 	internal static class EcuProtocolFactory
 	{
-		internal static EcuProtocol smethod_0(ItemKind kind)
+		internal static EcuProtocol Create(ItemKind kind)
 		{
 			return new EcuProtocol(kind);
 		}

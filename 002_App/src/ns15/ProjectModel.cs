@@ -22,7 +22,7 @@ namespace ns15
 		{
 			this.class3179_0 = devices;
 			string slaves;
-			devices.dictionary_0.TryGetValue(SettingKey.Slaves, out slaves);
+			devices.settings.TryGetValue(SettingKey.Slaves, out slaves);
 			List<string> slaveIndexes = new List<string>((slaves ?? "").Split(','));
 			for (int i = 0; i < devices.ilist_0.Count; i++)
 			{
@@ -30,7 +30,7 @@ namespace ns15
 				{
 					for (int j = this.ilist_0.Count - 1; j >= 0; j--)
 					{
-						if (this.ilist_0[j].slave == null && this.ilist_0[j].master.enum23_0 == devices.ilist_0[i].method_0())
+						if (this.ilist_0[j].slave == null && this.ilist_0[j].master.enum23_0 == devices.ilist_0[i].GetItemKind())
 						{
 							this.ilist_0[j] = new ItemPair(this.ilist_0[j].master, new DataModel(devices.ilist_0[i], j + " Slave"));
 							break;
@@ -50,7 +50,7 @@ namespace ns15
 		{
 			foreach (ItemPair pair in this.ilist_0)
 			{
-				foreach (EditorRecord record in database.FindByName(pair.master.device.method_6()))
+				foreach (EditorRecord record in database.FindByName(pair.master.device.GetOperatingSystem()))
 				{
 					pair.master.records.Add(record);
 				}

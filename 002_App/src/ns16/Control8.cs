@@ -69,7 +69,7 @@ namespace ns16
 				{
 					this.baseCalculation = ns60.EditorUtilities.BuildComparisonTableGrid(false, holding, this.baseContext);
 					ns3.Calculation<object, object> calculation = ns60.EditorUtilities.BuildTableGrid(this.context, options, this.item, false);
-					this.statusMatches = calculation.vmethod_0(this.baseCalculation);
+					this.statusMatches = calculation.HasSameSize(this.baseCalculation);
 				}
 				catch (NotSupportedException)
 				{
@@ -105,11 +105,11 @@ namespace ns16
 				// The form kind in the view options picks the editor class; any kind other than
 				// the two named ones falls back to the general table editor.
 				Form form2;
-				if (this.ViewOptions.enum116_0 == ns0.ItemFormKind.const_19)
+				if (this.ViewOptions.formKind == ns0.ItemFormKind.const_19)
 				{
 					form2 = new ns30.Form16(this.item, this.context, this.ViewOptions, this.mode, this.baseContext);
 				}
-				else if (this.ViewOptions.enum116_0 == ns0.ItemFormKind.const_20)
+				else if (this.ViewOptions.formKind == ns0.ItemFormKind.const_20)
 				{
 					form2 = new ns10.Form17(this.item, this.context, this.ViewOptions, this.mode, this.baseContext);
 				}

@@ -183,9 +183,9 @@ namespace ns16
 				return;
 			}
 			double[,] values = EditorUtilities.ReadTableValues(this.model, table);
-			for (int i = 0; i < table.int_1; i++)
+			for (int i = 0; i < table.rowCount; i++)
 			{
-				for (int j = 0; j < table.int_2; j++)
+				for (int j = 0; j < table.columnCount; j++)
 				{
 					values[i, j] *= multiplier;
 				}
@@ -195,12 +195,12 @@ namespace ns16
 
 		private double Read(int id)
 		{
-			return EditorUtilities.FindTable(this.model, id).method_0(this.model.device, 0, 0);
+			return EditorUtilities.FindTable(this.model, id).GetValue(this.model.device, 0, 0);
 		}
 
 		private void Write(int id, double value)
 		{
-			EditorUtilities.FindTable(this.model, id).method_1(this.model.device, 0, 0, value);
+			EditorUtilities.FindTable(this.model, id).SetValue(this.model.device, 0, 0, value);
 		}
 	}
 }

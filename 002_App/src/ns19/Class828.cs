@@ -34,7 +34,7 @@ namespace ns19
 				fields[ResponseKey.const_59] = license;
 			}
 			ReadResult result = await ns6.AppSession.LicenseServer.imethod_0("resync", fields, token);
-			this.progress.Report(Tuple.Create(100, StatusText.smethod_0(result.method_0())));
+			this.progress.Report(Tuple.Create(100, StatusText.GetText(result.method_0())));
 			return result;
 		}
 	}

@@ -37,7 +37,7 @@ namespace ns19
 				{ ResponseKey.const_57, this.byte_0 }
 			};
 			ReadResult result = await ns6.AppSession.LicenseServer.imethod_0("backup", request, token);
-			this.progress.Report(Tuple.Create(100, StatusText.smethod_0(result.method_0())));
+			this.progress.Report(Tuple.Create(100, StatusText.GetText(result.method_0())));
 			return result;
 		}
 	}

@@ -24,7 +24,7 @@ namespace ns19
 			}
 			List<string> slaves = new List<string>();
 			string listed;
-			if (tune.class3179_0.dictionary_0.TryGetValue(SettingKey.Slaves, out listed) && listed.Length != 0)
+			if (tune.class3179_0.settings.TryGetValue(SettingKey.Slaves, out listed) && listed.Length != 0)
 			{
 				slaves.AddRange(listed.Split(','));
 			}
@@ -44,7 +44,7 @@ namespace ns19
 			{
 				return false;
 			}
-			tune.class3179_0.dictionary_0[SettingKey.Slaves] = string.Join(",", slaves);
+			tune.class3179_0.settings[SettingKey.Slaves] = string.Join(",", slaves);
 			return true;
 		}
 	}

@@ -5,7 +5,7 @@ namespace ns19
 	/// </summary>
 	internal static class StatusText
 	{
-		internal static string smethod_0(ResultStatus status)
+		internal static string GetText(ResultStatus status)
 		{
 			switch (status)
 			{

@@ -19,29 +19,29 @@ namespace ns20
             this.Session = session;
             EditorUtilities.InitializeVehicleInfoPanel(this);
             this.InfoGrid.Rows.Add(9);
-            EcuProtocol protocol = EcuProtocolFactory.smethod_0(vehicle.method_0());
+            EcuProtocol protocol = EcuProtocolFactory.Create(vehicle.GetItemKind());
             this.InfoGrid[0, 0].Value = "Hardware";
-            this.InfoGrid[1, 0].Value = protocol.method_0() + ", " + protocol.method_2();
+            this.InfoGrid[1, 0].Value = protocol.GetName() + ", " + protocol.GetDescription();
             Dictionary<InfoKey, object> info = protocol.method_24().vmethod_0(vehicle.ilist_0);
             if(info.ContainsKey(InfoKey.flag_1))
             {
                 this.InfoGrid[0, 1].Value = "VIN";
                 this.InfoGrid[1, 1].Value = info[InfoKey.flag_1];
             }
-            else if(!string.IsNullOrEmpty(vehicle.method_2()))
+            else if(!string.IsNullOrEmpty(vehicle.GetVin()))
             {
                 this.InfoGrid[0, 1].Value = "VIN";
-                this.InfoGrid[1, 1].Value = vehicle.method_2();
+                this.InfoGrid[1, 1].Value = vehicle.GetVin();
             }
             if(info.ContainsKey(InfoKey.flag_2))
             {
                 this.InfoGrid[0, 2].Value = "Serial";
                 this.InfoGrid[1, 2].Value = info[InfoKey.flag_2];
             }
-            else if(!string.IsNullOrEmpty(vehicle.method_4()))
+            else if(!string.IsNullOrEmpty(vehicle.GetSerial()))
             {
                 this.InfoGrid[0, 2].Value = "Serial";
-                this.InfoGrid[1, 2].Value = vehicle.method_4();
+                this.InfoGrid[1, 2].Value = vehicle.GetSerial();
             }
             if(info.ContainsKey(InfoKey.flag_5))
             {
@@ -59,10 +59,10 @@ namespace ns20
                     }
                 }
             }
-            else if(!string.IsNullOrEmpty(vehicle.method_6()))
+            else if(!string.IsNullOrEmpty(vehicle.GetOperatingSystem()))
             {
                 this.InfoGrid[0, 3].Value = "Operating System";
-                this.InfoGrid[1, 3].Value = vehicle.method_6();
+                this.InfoGrid[1, 3].Value = vehicle.GetOperatingSystem();
             }
             if(info.ContainsKey(InfoKey.flag_4))
             {

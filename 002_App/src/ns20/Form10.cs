@@ -127,9 +127,9 @@ namespace ns20
 		{
 			Updating = true;
 			// A code of zero means none chosen and shows an empty label rather than "0".
-			CodeLabel.Text = (Vehicle.class3178_0.ushort_0 == 0) ? null : Vehicle.class3178_0.ushort_0.ToString();
+			CodeLabel.Text = (Vehicle.readInfo.ushort_0 == 0) ? null : Vehicle.readInfo.ushort_0.ToString();
 			EcuListBox.Clear();
-			foreach (uint current in Vehicle.class3178_0.ilist_0)
+			foreach (uint current in Vehicle.readInfo.ilist_0)
 			{
 				TextBox listBox = EcuListBox;
 				// Each entry goes on its own line; an empty list leaves the box empty.
@@ -168,32 +168,32 @@ namespace ns20
 				while(enumerator.MoveNext())
 				{
 					Device current = enumerator.Current;
-					EcuProtocol protocol = EcuProtocolFactory.smethod_0(current.method_0());
-					stringBuilder.AppendLine("Hardware: " + protocol.method_0() + ", " + protocol.method_2());
+					EcuProtocol protocol = EcuProtocolFactory.Create(current.GetItemKind());
+					stringBuilder.AppendLine("Hardware: " + protocol.GetName() + ", " + protocol.GetDescription());
 					Dictionary<InfoKey, object> dictionary = protocol.method_24().vmethod_0(current.ilist_0);
 					if(dictionary.ContainsKey(InfoKey.flag_1))
 					{
 						stringBuilder.AppendLine("VIN: " + dictionary[InfoKey.flag_1]);
 					}
-					else if(!string.IsNullOrEmpty(current.method_2()))
+					else if(!string.IsNullOrEmpty(current.GetVin()))
 					{
-						stringBuilder.AppendLine("VIN: " + current.method_2());
+						stringBuilder.AppendLine("VIN: " + current.GetVin());
 					}
 					if(dictionary.ContainsKey(InfoKey.flag_2))
 					{
 						stringBuilder.AppendLine("Serial: " + dictionary[InfoKey.flag_2]);
 					}
-					else if(!string.IsNullOrEmpty(current.method_4()))
+					else if(!string.IsNullOrEmpty(current.GetSerial()))
 					{
-						stringBuilder.AppendLine("Serial: " + current.method_4());
+						stringBuilder.AppendLine("Serial: " + current.GetSerial());
 					}
 					if(dictionary.ContainsKey(InfoKey.flag_5))
 					{
 						stringBuilder.AppendLine("OS: " + dictionary[InfoKey.flag_5]);
 					}
-					else if(!string.IsNullOrEmpty(current.method_6()))
+					else if(!string.IsNullOrEmpty(current.GetOperatingSystem()))
 					{
-						stringBuilder.AppendLine("OS: " + current.method_6());
+						stringBuilder.AppendLine("OS: " + current.GetOperatingSystem());
 					}
 					stringBuilder.AppendLine();
 				}
@@ -222,10 +222,10 @@ namespace ns20
 				// An empty note removes the key instead of storing an empty string.
 				if(string.IsNullOrEmpty(NoteBox.Text))
 				{
-					EditorUtilities.GetShownTune(this).dictionary_0.Remove(SettingKey.Note);
+					EditorUtilities.GetShownTune(this).settings.Remove(SettingKey.Note);
 					return;
 				}
-				EditorUtilities.GetShownTune(this).dictionary_0[SettingKey.Note] = NoteBox.Text;
+				EditorUtilities.GetShownTune(this).settings[SettingKey.Note] = NoteBox.Text;
 			}
 		}
 
@@ -254,16 +254,16 @@ namespace ns20
 					EditorUtilities.GetDisplaySettings().method_9(num);
 				}
 			}
-			Vehicle.class3178_0.ushort_0 = num;
+			Vehicle.readInfo.ushort_0 = num;
 			CodeLabel.Text = num.ToString();
 		}
 
 		internal void ClearCode(object sender, EventArgs e)
 		{
-			Vehicle.class3178_0.ushort_0 = 0;
+			Vehicle.readInfo.ushort_0 = 0;
 			CodeLabel.Text = null;
 			// Clearing the code also empties the module list, both in the data and on screen.
-			Vehicle.class3178_0.ilist_0.Clear();
+			Vehicle.readInfo.ilist_0.Clear();
 			EcuListBox.Clear();
 		}
 

@@ -134,7 +134,7 @@ namespace ns21
             fileInfo.Attributes = System.IO.FileAttributes.Temporary;
             DeviceList module = EditorUtilities.GetHistoryVersion(this.ModuleSource, EditorUtilities.GetSelectedVersionIndex(this));
             ModuleExporter exporter = new ModuleExporter();
-            if (exporter.method_3(module, tempFileName))
+            if (exporter.WriteFile(module, tempFileName))
             {
                 Process.Start(Assembly.GetEntryAssembly().Location, QuoteArgument(tempFileName) + " " + QuoteArgument(this.FileTree.Nodes[this.FileTree.Nodes.Count - EditorUtilities.GetSelectedVersionIndex(this) - 1].Text));
             }
@@ -155,7 +155,7 @@ namespace ns21
                 fileInfo.Attributes = System.IO.FileAttributes.Temporary;
                 DeviceList module = EditorUtilities.GetHistoryVersion(this.ModuleSource, EditorUtilities.GetSelectedVersionIndex(this));
                 ModuleExporter exporter = new ModuleExporter();
-                if (exporter.method_3(module, tempFileName))
+                if (exporter.WriteFile(module, tempFileName))
                 {
                     this.exportHandler(tempFileName, this.FileTree.Nodes[this.FileTree.Nodes.Count - EditorUtilities.GetSelectedVersionIndex(this) - 1].Text);
                 }

@@ -76,7 +76,7 @@ namespace ns25
 			{
 				if (current.master != null)
 				{
-					TreeNode treeNode = new TreeNode(EcuProtocolFactory.smethod_0(current.master.enum23_0).method_0() + ", " + EcuProtocolFactory.smethod_0(current.master.enum23_0).method_2());
+					TreeNode treeNode = new TreeNode(EcuProtocolFactory.Create(current.master.enum23_0).GetName() + ", " + EcuProtocolFactory.Create(current.master.enum23_0).GetDescription());
 					treeNode.Tag = current.master;
 					this.segmentTree.Nodes.Add(treeNode);
 				}
@@ -84,7 +84,7 @@ namespace ns25
 				{
 					// Slave segments get their own root node, marked in the text, next to their
 					// master.
-					TreeNode treeNode2 = new TreeNode(EcuProtocolFactory.smethod_0(current.slave.enum23_0).method_0() + ", " + EcuProtocolFactory.smethod_0(current.slave.enum23_0).method_2() + ", Slave Segment");
+					TreeNode treeNode2 = new TreeNode(EcuProtocolFactory.Create(current.slave.enum23_0).GetName() + ", " + EcuProtocolFactory.Create(current.slave.enum23_0).GetDescription() + ", Slave Segment");
 					treeNode2.Tag = current.slave;
 					this.segmentTree.Nodes.Add(treeNode2);
 				}
@@ -158,7 +158,7 @@ namespace ns25
 			}
 			if (model != null)
 			{
-				Dictionary<InfoKey, object> dictionary = EcuProtocolFactory.smethod_0(model.enum23_0).method_24().vmethod_0(model.device.ilist_0);
+				Dictionary<InfoKey, object> dictionary = EcuProtocolFactory.Create(model.enum23_0).method_24().vmethod_0(model.device.ilist_0);
 				if (dictionary != null && dictionary.ContainsKey(InfoKey.flag_12))
 				{
 					foreach (PropertyEntry current in ((IList<PropertyEntry>)dictionary[InfoKey.flag_12]))

@@ -58,7 +58,7 @@ namespace ns27
 			{
 				this.engineNumber = (uint)result.fields[ResponseKey.const_42];
 			}
-			this.progress.Report(Tuple.Create(100, StatusText.smethod_0(result.GetStatus())));
+			this.progress.Report(Tuple.Create(100, StatusText.GetText(result.GetStatus())));
 			return result;
 		}
 	}

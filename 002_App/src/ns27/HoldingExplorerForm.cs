@@ -123,9 +123,9 @@ namespace ns27
 					}
 					foreach (DataSource source in record.tables)
 					{
-						if (source.bool_0 && !this.enabledKeys.Contains((int)source.ushort_0))
+						if (source.isKeySet && !this.enabledKeys.Contains((int)source.key))
 						{
-							this.enabledKeys.Add((int)source.ushort_0);
+							this.enabledKeys.Add((int)source.key);
 						}
 					}
 					foreach (FlagEntryD entry in record.grids)

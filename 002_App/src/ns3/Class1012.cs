@@ -9,13 +9,13 @@ namespace ns3
 	/// </summary>
 	internal sealed class Class1013<T>
 	{
-		internal T[] gparam_0;
+		internal T[] values;
 
-		internal bool bool_0;
+		internal bool isEditable;
 
 		public Class1013(T[] values)
 		{
-			this.gparam_0 = values;
+			this.values = values;
 		}
 	}
 
@@ -25,19 +25,19 @@ namespace ns3
 	/// </summary>
 	internal class Class1012
 	{
-		internal Class1013<object> class1013_0;
+		internal Class1013<object> rowAxis;
 
-		internal Class1013<object> class1013_1;
+		internal Class1013<object> columnAxis;
 
-		internal object[,] gparam_0;
+		internal object[,] cells;
 
 		internal IAxisValue iaxisValue_0;
 
 		public Class1012(object[] rows, object[] columns, object[,] cells, IAxisValue unit)
 		{
-			this.class1013_0 = new Class1013<object>(rows);
-			this.class1013_1 = new Class1013<object>(columns);
-			this.gparam_0 = cells;
+			this.rowAxis = new Class1013<object>(rows);
+			this.columnAxis = new Class1013<object>(columns);
+			this.cells = cells;
 			this.iaxisValue_0 = unit;
 		}
 
@@ -47,7 +47,7 @@ namespace ns3
 		/// </summary>
 		internal virtual bool vmethod_0(Class1012 other)
 		{
-			return other != null && other.gparam_0.GetLength(0) == this.gparam_0.GetLength(0) && other.gparam_0.GetLength(1) == this.gparam_0.GetLength(1);
+			return other != null && other.cells.GetLength(0) == this.cells.GetLength(0) && other.cells.GetLength(1) == this.cells.GetLength(1);
 		}
 	}
 
@@ -57,39 +57,39 @@ namespace ns3
 	/// </summary>
 	internal sealed class Calculation<TValue, TAxis>
 	{
-		internal readonly Class1013<TAxis> class1013_0;
+		internal readonly Class1013<TAxis> rowAxis;
 
-		internal readonly Class1013<TAxis> class1013_1;
+		internal readonly Class1013<TAxis> columnAxis;
 
-		internal readonly TValue[,] gparam_0;
+		internal readonly TValue[,] cells;
 
 		public Calculation(TAxis[] rows, TAxis[] columns, TValue[,] cells)
 		{
-			this.class1013_0 = new Class1013<TAxis>(rows);
-			this.class1013_1 = new Class1013<TAxis>(columns);
-			this.gparam_0 = cells;
+			this.rowAxis = new Class1013<TAxis>(rows);
+			this.columnAxis = new Class1013<TAxis>(columns);
+			this.cells = cells;
 		}
 
 		/// <summary>
 		/// The table as the grid shows it; its unit is that of its first cell when the cells are
 		/// amounts.
 		/// </summary>
-		internal Class1012 method_1()
+		internal Class1012 ToGridTable()
 		{
-			object[] rows = Array.ConvertAll(this.class1013_0.gparam_0, v => (object)v);
-			object[] columns = Array.ConvertAll(this.class1013_1.gparam_0, v => (object)v);
-			object[,] cells = new object[this.gparam_0.GetLength(0), this.gparam_0.GetLength(1)];
+			object[] rows = Array.ConvertAll(this.rowAxis.values, v => (object)v);
+			object[] columns = Array.ConvertAll(this.columnAxis.values, v => (object)v);
+			object[,] cells = new object[this.cells.GetLength(0), this.cells.GetLength(1)];
 			for (int i = 0; i < cells.GetLength(0); i++)
 			{
 				for (int j = 0; j < cells.GetLength(1); j++)
 				{
-					cells[i, j] = this.gparam_0[i, j];
+					cells[i, j] = this.cells[i, j];
 				}
 			}
 			IAxisValue unit = (cells.Length != 0 && cells[0, 0] is Amount amount) ? amount.imethod_1() : null;
 			Class1012 table = new Class1012(rows, columns, cells, unit);
-			table.class1013_0.bool_0 = this.class1013_0.bool_0;
-			table.class1013_1.bool_0 = this.class1013_1.bool_0;
+			table.rowAxis.isEditable = this.rowAxis.isEditable;
+			table.columnAxis.isEditable = this.columnAxis.isEditable;
 			return table;
 		}
 
@@ -98,38 +98,38 @@ namespace ns3
 		/// </summary>
 		public static implicit operator Class1012(Calculation<TValue, TAxis> calculation)
 		{
-			return calculation?.method_1();
+			return calculation?.ToGridTable();
 		}
 
 		/// <summary>
 		/// Whether another table can be compared with this one cell by cell (the same number of
 		/// rows and columns).
 		/// </summary>
-		internal bool vmethod_0(Calculation<TValue, TAxis> other)
+		internal bool HasSameSize(Calculation<TValue, TAxis> other)
 		{
-			return other != null && other.gparam_0.GetLength(0) == this.gparam_0.GetLength(0) && other.gparam_0.GetLength(1) == this.gparam_0.GetLength(1);
+			return other != null && other.cells.GetLength(0) == this.cells.GetLength(0) && other.cells.GetLength(1) == this.cells.GetLength(1);
 		}
 
 		/// <summary>
 		/// This table less factor times the other, cell by cell, each cell in this one's unit;
 		/// the axes are this table's.
 		/// </summary>
-		internal Calculation<TValue, TAxis> vmethod_1(Calculation<TValue, TAxis> other, int factor)
+		internal Calculation<TValue, TAxis> Subtract(Calculation<TValue, TAxis> other, int factor)
 		{
-			TValue[,] cells = new TValue[this.gparam_0.GetLength(0), this.gparam_0.GetLength(1)];
+			TValue[,] cells = new TValue[this.cells.GetLength(0), this.cells.GetLength(1)];
 			for (int i = 0; i < cells.GetLength(0); i++)
 			{
 				for (int j = 0; j < cells.GetLength(1); j++)
 				{
-					object own = this.gparam_0[i, j];
-					object theirs = other.gparam_0[i, j];
+					object own = this.cells[i, j];
+					object theirs = other.cells[i, j];
 					double value = Number(own, null) - factor * Number(theirs, own is Amount mine ? mine.imethod_1() : null);
 					cells[i, j] = (TValue)(own is Amount amount ? new Amount(value, amount.imethod_1()) : (object)value);
 				}
 			}
-			Calculation<TValue, TAxis> result = new Calculation<TValue, TAxis>(this.class1013_0.gparam_0, this.class1013_1.gparam_0, cells);
-			result.class1013_0.bool_0 = this.class1013_0.bool_0;
-			result.class1013_1.bool_0 = this.class1013_1.bool_0;
+			Calculation<TValue, TAxis> result = new Calculation<TValue, TAxis>(this.rowAxis.values, this.columnAxis.values, cells);
+			result.rowAxis.isEditable = this.rowAxis.isEditable;
+			result.columnAxis.isEditable = this.columnAxis.isEditable;
 			return result;
 		}
 
@@ -139,16 +139,16 @@ namespace ns3
 		/// </summary>
 		internal bool ValueEquals(Calculation<TValue, TAxis> other)
 		{
-			if (!this.vmethod_0(other))
+			if (!this.HasSameSize(other))
 			{
 				return false;
 			}
-			for (int i = 0; i < this.gparam_0.GetLength(0); i++)
+			for (int i = 0; i < this.cells.GetLength(0); i++)
 			{
-				for (int j = 0; j < this.gparam_0.GetLength(1); j++)
+				for (int j = 0; j < this.cells.GetLength(1); j++)
 				{
-					object own = this.gparam_0[i, j];
-					if (Math.Abs(Number(own, null) - Number(other.gparam_0[i, j], own is Amount mine ? mine.imethod_1() : null)) > 1E-09)
+					object own = this.cells[i, j];
+					if (Math.Abs(Number(own, null) - Number(other.cells[i, j], own is Amount mine ? mine.imethod_1() : null)) > 1E-09)
 					{
 						return false;
 					}
@@ -206,7 +206,7 @@ namespace ns3
 		/// <summary>
 		/// The same amount in the given unit.
 		/// </summary>
-		internal Amount method_0(IAxisValue target)
+		internal Amount ConvertTo(IAxisValue target)
 		{
 			return new Amount(this.imethod_2(target), target);
 		}
@@ -215,7 +215,7 @@ namespace ns3
 		/// True when the value differs from the other (compared in this one's unit); a missing
 		/// other differs.
 		/// </summary>
-		internal static bool smethod_10(Amount amount, ISeriesItem other)
+		internal static bool Differs(Amount amount, ISeriesItem other)
 		{
 			if (other == null)
 			{
@@ -238,15 +238,15 @@ namespace ns3
 	{
 		private readonly IAxisValue unit;
 
-		internal readonly byte byte_0;
+		internal readonly byte decimals;
 
 		public CalcResult(IAxisValue unit, byte decimals)
 		{
 			this.unit = unit;
-			this.byte_0 = decimals;
+			this.decimals = decimals;
 		}
 
-		internal IAxisValue method_0()
+		internal IAxisValue GetUnit()
 		{
 			return this.unit;
 		}
@@ -256,16 +256,16 @@ namespace ns3
 		/// </summary>
 		internal bool __n64bee2ee77db68a2dda1ab0f(CalcResult other)
 		{
-			return other.unit == this.unit && other.byte_0 == this.byte_0;
+			return other.unit == this.unit && other.decimals == this.decimals;
 		}
 
 		/// <summary>
 		/// The decimals to show a value in the given unit with: this result's own for its unit,
 		/// else -1 (none chosen).
 		/// </summary>
-		internal int method_1(IAxisValue other)
+		internal int GetDecimals(IAxisValue other)
 		{
-			return other == this.unit ? this.byte_0 : -1;
+			return other == this.unit ? this.decimals : -1;
 		}
 	}
 

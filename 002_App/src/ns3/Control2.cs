@@ -127,7 +127,7 @@ namespace ns3
 				this.reference = value;
 				this.compareTable = null;
 				this.history.Clear();
-				this.changed = new bool[value.gparam_0.GetLength(0), value.gparam_0.GetLength(1)];
+				this.changed = new bool[value.cells.GetLength(0), value.cells.GetLength(1)];
 				this.FillGrid();
 			}
 		}
@@ -150,21 +150,21 @@ namespace ns3
 			Class1012 t = this.table;
 			this.filling = true;
 			this.c1FlexGrid_0.BeginUpdate();
-			int rows = t.class1013_0.gparam_0.Length;
-			int columns = t.class1013_1.gparam_0.Length;
+			int rows = t.rowAxis.values.Length;
+			int columns = t.columnAxis.values.Length;
 			this.c1FlexGrid_0.Rows.Count = rows + 1;
 			this.c1FlexGrid_0.Cols.Count = columns + 1;
 			this.c1FlexGrid_0.Rows.Fixed = 1;
 			this.c1FlexGrid_0.Cols.Fixed = 1;
 			for (int j = 0; j < columns; j++)
 			{
-				this.c1FlexGrid_0[0, j + 1] = Control2.Number(t.class1013_1.gparam_0[j]);
+				this.c1FlexGrid_0[0, j + 1] = Control2.Number(t.columnAxis.values[j]);
 			}
 			CellStyle changedStyle = this.c1FlexGrid_0.Styles.Contains("Changed") ? this.c1FlexGrid_0.Styles["Changed"] : this.c1FlexGrid_0.Styles.Add("Changed");
 			changedStyle.BackColor = System.Drawing.Color.Pink;
 			for (int i = 0; i < rows; i++)
 			{
-				this.c1FlexGrid_0[i + 1, 0] = Control2.Number(t.class1013_0.gparam_0[i]);
+				this.c1FlexGrid_0[i + 1, 0] = Control2.Number(t.rowAxis.values[i]);
 				for (int j = 0; j < columns; j++)
 				{
 					double value = this.GetShownValue(i, j);
@@ -241,7 +241,7 @@ namespace ns3
 		/// </summary>
 		internal string GetRowAxisUnitSymbol()
 		{
-			object first = this.table.class1013_0.gparam_0.Length != 0 ? this.table.class1013_0.gparam_0[0] : null;
+			object first = this.table.rowAxis.values.Length != 0 ? this.table.rowAxis.values[0] : null;
 			return first is Amount amount && amount.imethod_1() != null ? amount.imethod_1().imethod_3() : "";
 		}
 
@@ -251,10 +251,10 @@ namespace ns3
 		/// </summary>
 		internal double GetShownValue(int row, int column)
 		{
-			double value = this.Value(this.table.gparam_0[row, column]);
+			double value = this.Value(this.table.cells[row, column]);
 			if (this.compareTable != null)
 			{
-				double other = this.Value(this.compareTable.gparam_0[row, column]);
+				double other = this.Value(this.compareTable.cells[row, column]);
 				if (this.editMode == EditMode.const_2)
 				{
 					return value - other;
@@ -272,7 +272,7 @@ namespace ns3
 		/// </summary>
 		internal IAxisValue GetRowAxisUnit()
 		{
-			return this.table.class1013_0.gparam_0.Length != 0 && this.table.class1013_0.gparam_0[0] is Amount amount ? amount.imethod_1() : null;
+			return this.table.rowAxis.values.Length != 0 && this.table.rowAxis.values[0] is Amount amount ? amount.imethod_1() : null;
 		}
 
 		/// <summary>
@@ -280,7 +280,7 @@ namespace ns3
 		/// </summary>
 		internal IAxisValue GetColumnAxisUnit()
 		{
-			return this.table.class1013_1.gparam_0.Length != 0 && this.table.class1013_1.gparam_0[0] is Amount amount ? amount.imethod_1() : null;
+			return this.table.columnAxis.values.Length != 0 && this.table.columnAxis.values[0] is Amount amount ? amount.imethod_1() : null;
 		}
 
 		/// <summary>
@@ -294,14 +294,14 @@ namespace ns3
 			this.table = values;
 			this.compareTable = null;
 			this.history.Clear();
-			this.changed = new bool[values.gparam_0.GetLength(0), values.gparam_0.GetLength(1)];
+			this.changed = new bool[values.cells.GetLength(0), values.cells.GetLength(1)];
 			if (markChanges && reference.vmethod_0(values))
 			{
 				for (int i = 0; i < this.changed.GetLength(0); i++)
 				{
 					for (int j = 0; j < this.changed.GetLength(1); j++)
 					{
-						this.changed[i, j] = Math.Abs(this.Value(reference.gparam_0[i, j]) - this.Value(values.gparam_0[i, j])) > 1E-09;
+						this.changed[i, j] = Math.Abs(this.Value(reference.cells[i, j]) - this.Value(values.cells[i, j])) > 1E-09;
 					}
 				}
 			}
@@ -321,7 +321,7 @@ namespace ns3
 			}
 			Tuple<DateTime, int, int, object> last = this.history[this.history.Count - 1];
 			this.history.RemoveAt(this.history.Count - 1);
-			this.table.gparam_0[last.Item2, last.Item3] = last.Item4;
+			this.table.cells[last.Item2, last.Item3] = last.Item4;
 			this.changed[last.Item2, last.Item3] = this.history.Exists(c => c.Item2 == last.Item2 && c.Item3 == last.Item3);
 			this.FillGrid();
 			this.cellsChangedHandler?.Invoke(this.c1FlexGrid_0, last.Item3 + 1, last.Item2 + 1, last.Item3 + 1, last.Item2 + 1);
@@ -340,14 +340,14 @@ namespace ns3
 		/// </summary>
 		internal Calculation<TValue, TAxis> ToCalculation<TValue, TAxis>()
 		{
-			TAxis[] rows = Array.ConvertAll(this.table.class1013_0.gparam_0, v => (TAxis)Convert(v, typeof(TAxis)));
-			TAxis[] columns = Array.ConvertAll(this.table.class1013_1.gparam_0, v => (TAxis)Convert(v, typeof(TAxis)));
-			TValue[,] cells = new TValue[this.table.gparam_0.GetLength(0), this.table.gparam_0.GetLength(1)];
+			TAxis[] rows = Array.ConvertAll(this.table.rowAxis.values, v => (TAxis)Convert(v, typeof(TAxis)));
+			TAxis[] columns = Array.ConvertAll(this.table.columnAxis.values, v => (TAxis)Convert(v, typeof(TAxis)));
+			TValue[,] cells = new TValue[this.table.cells.GetLength(0), this.table.cells.GetLength(1)];
 			for (int i = 0; i < cells.GetLength(0); i++)
 			{
 				for (int j = 0; j < cells.GetLength(1); j++)
 				{
-					cells[i, j] = (TValue)Convert(this.table.gparam_0[i, j], typeof(TValue));
+					cells[i, j] = (TValue)Convert(this.table.cells[i, j], typeof(TValue));
 				}
 			}
 			return new Calculation<TValue, TAxis>(rows, columns, cells);
@@ -361,7 +361,7 @@ namespace ns3
 			this.history.Clear();
 			if (this.table != null)
 			{
-				this.changed = new bool[this.table.gparam_0.GetLength(0), this.table.gparam_0.GetLength(1)];
+				this.changed = new bool[this.table.cells.GetLength(0), this.table.cells.GetLength(1)];
 			}
 		}
 
@@ -371,9 +371,9 @@ namespace ns3
 		/// </summary>
 		internal void SetCellValue(int row, int column, double value)
 		{
-			object old = this.table.gparam_0[row, column];
+			object old = this.table.cells[row, column];
 			this.history.Add(new Tuple<DateTime, int, int, object>(DateTime.Now, row, column, old));
-			this.table.gparam_0[row, column] = this.WithValue(old, value);
+			this.table.cells[row, column] = this.WithValue(old, value);
 			this.changed[row, column] = true;
 		}
 
@@ -411,7 +411,7 @@ namespace ns3
 			}
 			if (this.cellValueResolver != null)
 			{
-				value = this.cellValueResolver(column, row, value, this.Value(this.table.gparam_0[row, column])).Item1;
+				value = this.cellValueResolver(column, row, value, this.Value(this.table.cells[row, column])).Item1;
 			}
 			this.SetCellValue(row, column, value);
 			this.FillGrid();
@@ -447,7 +447,7 @@ namespace ns3
 		{
 			if (old is Amount amount)
 			{
-				return this.table.iaxisValue_0 != null && amount.imethod_1() != null ? new Amount(value, this.table.iaxisValue_0).method_0(amount.imethod_1()) : new Amount(value, amount.imethod_1());
+				return this.table.iaxisValue_0 != null && amount.imethod_1() != null ? new Amount(value, this.table.iaxisValue_0).ConvertTo(amount.imethod_1()) : new Amount(value, amount.imethod_1());
 			}
 			if (old is int)
 			{

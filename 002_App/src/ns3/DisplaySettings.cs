@@ -274,11 +274,11 @@ namespace ns3
 			}
 			if (this.calcResult_0.HasValue)
 			{
-				lines.Add("torqueUnit\t" + this.calcResult_0.Value.method_0().imethod_3() + "," + this.calcResult_0.Value.byte_0.ToString(CultureInfo.InvariantCulture));
+				lines.Add("torqueUnit\t" + this.calcResult_0.Value.GetUnit().imethod_3() + "," + this.calcResult_0.Value.decimals.ToString(CultureInfo.InvariantCulture));
 			}
 			foreach (KeyValuePair<int, CalcResult> entry in this.tableUnits)
 			{
-				lines.Add(string.Format(CultureInfo.InvariantCulture, "unit:{0}\t{1},{2}", entry.Key, entry.Value.method_0().imethod_3(), entry.Value.byte_0));
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "unit:{0}\t{1},{2}", entry.Key, entry.Value.GetUnit().imethod_3(), entry.Value.decimals));
 			}
 			foreach (KeyValuePair<int, IAxisValue> entry in this.rowAxisUnits)
 			{

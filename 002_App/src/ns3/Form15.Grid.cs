@@ -15,28 +15,28 @@ namespace ns3 {
         /// </summary>
         internal void FillGrid() {
             Class1012 values = this.ResolveGrid();
-            IAxisValue unit = values.gparam_0.Length != 0 && values.gparam_0[0, 0] is Amount amount ? amount.imethod_1() : null;
+            IAxisValue unit = values.cells.Length != 0 && values.cells[0, 0] is Amount amount ? amount.imethod_1() : null;
             this.defaultLocation = new CalcResult(unit, 2);
             CalcResult location;
-            if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(this.Table.id, out location) || (location.method_0() != unit && (EditorUtilities.FindUnitGroup(unit) == null || EditorUtilities.FindUnitGroup(location.method_0()) != EditorUtilities.FindUnitGroup(unit)))) {
+            if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(this.Table.id, out location) || (location.GetUnit() != unit && (EditorUtilities.FindUnitGroup(unit) == null || EditorUtilities.FindUnitGroup(location.GetUnit()) != EditorUtilities.FindUnitGroup(unit)))) {
                 location = this.defaultLocation;
             }
-            values.iaxisValue_0 = location.method_0();
-            this.TableView.decimals = location.byte_0;
-            this.defaultRowAxis = AxisUnit(values.class1013_0.gparam_0);
-            this.defaultColumnAxis = AxisUnit(values.class1013_1.gparam_0);
+            values.iaxisValue_0 = location.GetUnit();
+            this.TableView.decimals = location.decimals;
+            this.defaultRowAxis = AxisUnit(values.rowAxis.values);
+            this.defaultColumnAxis = AxisUnit(values.columnAxis.values);
             DisplaySettings store = EditorUtilities.GetDisplaySettings();
             if (store.rowAxisUnits.ContainsKey(this.Table.id)) {
-                ConvertAxis(values.class1013_0.gparam_0, store.rowAxisUnits[this.Table.id]);
+                ConvertAxis(values.rowAxis.values, store.rowAxisUnits[this.Table.id]);
             }
             if (store.columnAxisUnits.ContainsKey(this.Table.id)) {
-                ConvertAxis(values.class1013_1.gparam_0, store.columnAxisUnits[this.Table.id]);
+                ConvertAxis(values.columnAxis.values, store.columnAxisUnits[this.Table.id]);
             }
             EditMode mode = this.TableView.editMode;
             this.TableView.ShowValues(values, (int)mode, mode != EditMode.const_3, null, null, null, null);
             this.TableView.editMode = mode;
             this.ShowHistoryButton.Enabled = false;
-            this.ReduceButton.Enabled = location.byte_0 > 0;
+            this.ReduceButton.Enabled = location.decimals > 0;
         }
 
         private static IAxisValue AxisUnit(object[] axis) {
@@ -52,7 +52,7 @@ namespace ns3 {
                 return;
             }
             for (int i = 0; i < axis.Length; i++) {
-                axis[i] = ((Amount)axis[i]).method_0(unit);
+                axis[i] = ((Amount)axis[i]).ConvertTo(unit);
             }
         }
 
@@ -84,11 +84,11 @@ namespace ns3 {
             bool difference = this.ActiveModel != null && this.TableView.editMode == EditMode.const_3;
             Class1012 table = this.TableView.Table;
             bool[,] changed = this.TableView.GetChangedCells();
-            for (int row = Math.Max(Math.Min(r1, r2), 1); row <= Math.Min(Math.Max(r1, r2), table.gparam_0.GetLength(0)); row++) {
-                for (int column = Math.Max(Math.Min(c1, c2), 1); column <= Math.Min(Math.Max(c1, c2), table.gparam_0.GetLength(1)); column++) {
-                    object cell = table.gparam_0[row - 1, column - 1];
+            for (int row = Math.Max(Math.Min(r1, r2), 1); row <= Math.Min(Math.Max(r1, r2), table.cells.GetLength(0)); row++) {
+                for (int column = Math.Max(Math.Min(c1, c2), 1); column <= Math.Min(Math.Max(c1, c2), table.cells.GetLength(1)); column++) {
+                    object cell = table.cells[row - 1, column - 1];
                     Amount item = cell is Amount amount ? amount : new Amount(Convert.ToDouble(cell, System.Globalization.CultureInfo.InvariantCulture), null);
-                    if (difference ? changed[row - 1, column - 1] : Amount.smethod_10(this.ComputeValueFunction(column - 1, row - 1), item)) {
+                    if (difference ? changed[row - 1, column - 1] : Amount.Differs(this.ComputeValueFunction(column - 1, row - 1), item)) {
                         this.WriteValue(column - 1, row - 1, item, false);
                     }
                 }
@@ -127,13 +127,13 @@ namespace ns3 {
             Class1012 table = this.TableView.Table;
             int row = this.TableView.c1FlexGrid_0.Row - 1;
             int column = this.TableView.c1FlexGrid_0.Col - 1;
-            string unit = this.TableView.GetDisplayFormat().method_0() == null ? "" : " " + this.TableView.GetDisplayFormat().method_0().imethod_3();
-            if (table == null || row < 0 || column < 0 || row >= table.gparam_0.GetLength(0) || column >= table.gparam_0.GetLength(1)) {
+            string unit = this.TableView.GetDisplayFormat().GetUnit() == null ? "" : " " + this.TableView.GetDisplayFormat().GetUnit().imethod_3();
+            if (table == null || row < 0 || column < 0 || row >= table.cells.GetLength(0) || column >= table.cells.GetLength(1)) {
                 return unit.Trim();
             }
-            string text = string.Format("{0} / {1}: {2}{3}", table.class1013_0.gparam_0[row], table.class1013_1.gparam_0[column], Math.Round(this.TableView.GetShownValue(row, column), this.TableView.decimals), unit);
-            if (this.ActiveModel != null && this.CurrentGrid != null && this.CurrentGrid.gparam_0[row, column] is Amount other) {
-                text += string.Format(" (comparison {0}{1})", Math.Round(other.imethod_2(this.TableView.GetDisplayFormat().method_0() ?? other.imethod_1()), this.TableView.decimals), unit);
+            string text = string.Format("{0} / {1}: {2}{3}", table.rowAxis.values[row], table.columnAxis.values[column], Math.Round(this.TableView.GetShownValue(row, column), this.TableView.decimals), unit);
+            if (this.ActiveModel != null && this.CurrentGrid != null && this.CurrentGrid.cells[row, column] is Amount other) {
+                text += string.Format(" (comparison {0}{1})", Math.Round(other.imethod_2(this.TableView.GetDisplayFormat().GetUnit() ?? other.imethod_1()), this.TableView.decimals), unit);
             }
             return text;
         }

@@ -138,7 +138,7 @@ namespace ns3 {
                 this.Model = model;
                 this.Context = context;
                 this.TableView.Table = EditorUtilities.BuildTableGrid(model, context, Table, true);
-                if (context.enum116_0 == ItemFormKind.const_4 || context.enum116_0 == ItemFormKind.const_5) {
+                if (context.formKind == ItemFormKind.const_4 || context.formKind == ItemFormKind.const_5) {
                     this.TableView.icollection_0.Add(2);
                     this.TableView.icollection_1.Add(2);
                 }
@@ -146,11 +146,11 @@ namespace ns3 {
                 // A second view flag is set only when the second axis has more than one entry and
                 // the form kind is neither const_4 nor const_5, the same two kinds that add entry
                 // 2 to both collections above.
-                this.TableView.bool_1 = this.TableView.Table.class1013_1.gparam_0.Length > 1 && context.enum116_0 != ItemFormKind.const_4 && context.enum116_0 != ItemFormKind.const_5;
+                this.TableView.bool_1 = this.TableView.Table.columnAxis.values.Length > 1 && context.formKind != ItemFormKind.const_4 && context.formKind != ItemFormKind.const_5;
                 // Set only when both axes have at least two entries and each starts with an
                 // ISeriesItem. ApplyViewHighlight and ApplyViewCompare read this flag to choose
                 // RotateX over RotateZ as their default.
-                this.TableView.axesAreSeries = this.TableView.Table.class1013_0.gparam_0.Length >= 2 && this.TableView.Table.class1013_0.gparam_0[0] is ISeriesItem && this.TableView.Table.class1013_1.gparam_0.Length >= 2 && this.TableView.Table.class1013_1.gparam_0[0] is ISeriesItem;
+                this.TableView.axesAreSeries = this.TableView.Table.rowAxis.values.Length >= 2 && this.TableView.Table.rowAxis.values[0] is ISeriesItem && this.TableView.Table.columnAxis.values.Length >= 2 && this.TableView.Table.columnAxis.values[0] is ISeriesItem;
                 // A comparison is kept only if the compare model holds this table and its grid
                 // passes the vmethod_0 check against this table's grid. Otherwise ActiveModel and
                 // CurrentGrid both stay null and the mode is reset to const_0, so every later
@@ -178,7 +178,7 @@ namespace ns3 {
             this.FillGrid();
             EditorUtilities.UpdateTableWindowButtons(this);
             EditorUtilities.UpdateChartVisibility(this.TableView, this.ShowAllButton.Checked, this.ShowHighlightButton.Checked, this.ShowCompareButton.Checked, this.ShowRowsButton.Checked, this.RotateXButton.Checked, this.RotateZButton.Checked);
-            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.rowAxis.isEditable || this.TableView.editMode == EditMode.const_3, this.TableView.Table.columnAxis.isEditable || this.TableView.editMode == EditMode.const_3);
             EditorUtilities.AttachEditHandlers(IsEditable, SelectValueUnit, TableView, SelectColumnUnit, SelectRowUnit);
             TableView.method_2(RedrawChartAfterFill);
             TableView.method_3(RedrawChartAfterEdit);
@@ -281,7 +281,7 @@ namespace ns3 {
             // The flag records whether the value unit changed. A unit change rebuilds the whole
             // grid through method_0, while a change in the index only calls SetDecimals with the
             // new byte_0.
-            bool flag = this.TableView.GetDisplayFormat().method_0() != location.method_0();
+            bool flag = this.TableView.GetDisplayFormat().GetUnit() != location.GetUnit();
             // Only tables numbered below 50000 have their location persisted. A location equal to
             // the default removes the stored entry instead of writing a copy of the default.
             if (this.Table.id < 50000) {
@@ -296,12 +296,12 @@ namespace ns3 {
                 this.FillGrid();
             }
             else {
-                EditorUtilities.SetDecimals(this.TableView, location.byte_0);
+                EditorUtilities.SetDecimals(this.TableView, location.decimals);
             }
             EditorUtilities.AutoSizeColumns(this.TableView);
             EditorUtilities.RedrawChart(this.TableView);
             // Reduce is enabled only when the location index is above zero.
-            this.ReduceButton.Enabled = location.byte_0 > 0;
+            this.ReduceButton.Enabled = location.decimals > 0;
         }
 
 
@@ -363,7 +363,7 @@ namespace ns3 {
             }
             // Axis editing is allowed when that axis's own flag is set or when select mode
             // (const_3) is active.
-            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.rowAxis.isEditable || this.TableView.editMode == EditMode.const_3, this.TableView.Table.columnAxis.isEditable || this.TableView.editMode == EditMode.const_3);
         }
 
 
@@ -383,7 +383,7 @@ namespace ns3 {
             if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
                 this.ApplyCellEdits(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
             }
-            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.rowAxis.isEditable || this.TableView.editMode == EditMode.const_3, this.TableView.Table.columnAxis.isEditable || this.TableView.editMode == EditMode.const_3);
         }
 
 
@@ -401,7 +401,7 @@ namespace ns3 {
             if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
                 this.ApplyCellEdits(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);
             }
-            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.class1013_0.bool_0 || this.TableView.editMode == EditMode.const_3, this.TableView.Table.class1013_1.bool_0 || this.TableView.editMode == EditMode.const_3);
+            EditorUtilities.SetAxesEditable(this.TableView, this.TableView.Table.rowAxis.isEditable || this.TableView.editMode == EditMode.const_3, this.TableView.Table.columnAxis.isEditable || this.TableView.editMode == EditMode.const_3);
         }
 
 
@@ -437,17 +437,17 @@ namespace ns3 {
 
         internal void CycleToNextItem(object sender, MouseEventArgs e) {
             if (e.Button == MouseButtons.Left) {
-                ItemGroup group = EditorUtilities.FindUnitGroup(this.TableView.GetDisplayFormat().method_0());
+                ItemGroup group = EditorUtilities.FindUnitGroup(this.TableView.GetDisplayFormat().GetUnit());
                 // Cycling needs a group with at least two units, and only a left click cycles.
-                if (group != null && group.method_2().Count >= 2) {
+                if (group != null && group.GetUnits().Count >= 2) {
                     int i;
                     // Searches the group for the unit now shown. If it is not found, the click
                     // does nothing. From the last entry, it wraps to the first: in a group of 3,
                     // index 2 moves to index 0.
-                    for (i = 0; i < group.method_2().Count && !group.method_2()[i].Equals(this.TableView.GetDisplayFormat().method_0()); i++) {
+                    for (i = 0; i < group.GetUnits().Count && !group.GetUnits()[i].Equals(this.TableView.GetDisplayFormat().GetUnit()); i++) {
                     }
-                    if (i < group.method_2().Count) {
-                        IAxisValue next = ((i == group.method_2().Count - 1) ? group.method_2()[0] : group.method_2()[i + 1]);
+                    if (i < group.GetUnits().Count) {
+                        IAxisValue next = ((i == group.GetUnits().Count - 1) ? group.GetUnits()[0] : group.GetUnits()[i + 1]);
                         this.SelectValueUnit(next);
                         return;
                     }
@@ -559,12 +559,12 @@ namespace ns3 {
         internal void StepToPreviousLocation(object sender, EventArgs e) {
             // The index moves by one from the current location. Range limits are left to
             // SetDecimals.
-            EditorUtilities.SetDecimals(this, (int)(this.TableView.GetDisplayFormat().byte_0 - 1));
+            EditorUtilities.SetDecimals(this, (int)(this.TableView.GetDisplayFormat().decimals - 1));
         }
 
 
         internal void StepToNextLocation(object sender, EventArgs e) {
-            EditorUtilities.SetDecimals(this, (int)(this.TableView.GetDisplayFormat().byte_0 + 1));
+            EditorUtilities.SetDecimals(this, (int)(this.TableView.GetDisplayFormat().decimals + 1));
         }
 
 
@@ -606,7 +606,7 @@ namespace ns3 {
             if (this.ActiveModel != null && EditorUtilities.HasItem(this.ActiveModel, this.Table.id)) {
                 Calculation<object, object> grid = EditorUtilities.BuildTableGrid(this.Model, this.Context, this.Table, false);
                 this.CurrentGrid = this.CreateModelGrid();
-                if (!grid.vmethod_0(this.CurrentGrid)) {
+                if (!grid.HasSameSize(this.CurrentGrid)) {
                     this.ActiveModel = null;
                     this.CurrentGrid = null;
                     return;
@@ -673,7 +673,7 @@ namespace ns3 {
         private void WriteCellAmount(int x, int y, Amount amount) {
             // The amount is converted to the current value unit before it is written. The true
             // flag and the NaN argument are passed unchanged to WriteCellValue.
-            EditorUtilities.WriteCellValue(this.TableView, x, y, amount.imethod_2(this.TableView.GetDisplayFormat().method_0()), true, double.NaN);
+            EditorUtilities.WriteCellValue(this.TableView, x, y, amount.imethod_2(this.TableView.GetDisplayFormat().GetUnit()), true, double.NaN);
         }
 
 
@@ -705,9 +705,9 @@ namespace ns3 {
             // current value unit. In other modes, both inputs are returned unchanged.
             if (this.TableView.editMode == EditMode.const_3) {
                 Amount amount = this.ComputeValueFunction(x, y);
-                reference = amount.imethod_2(this.TableView.GetDisplayFormat().method_0());
+                reference = amount.imethod_2(this.TableView.GetDisplayFormat().GetUnit());
                 amount = this.ComputeOffsetFunction(x, y);
-                value = amount.imethod_2(this.TableView.GetDisplayFormat().method_0()) + value;
+                value = amount.imethod_2(this.TableView.GetDisplayFormat().GetUnit()) + value;
             }
             return new Tuple<double, double>(value, reference);
         }
@@ -726,11 +726,11 @@ namespace ns3 {
 
 
         private void SelectValueUnit(IAxisValue unit) {
-            if (unit != this.TableView.GetDisplayFormat().method_0()) {
+            if (unit != this.TableView.GetDisplayFormat().GetUnit()) {
                 // For a new unit, the index comes from defaultLocation.method_1 and is clamped to
                 // at least 0 before the cast to byte. For example, -1 becomes 0. A value above 255
                 // would still wrap when cast to byte.
-                this.ApplyLocation(new CalcResult(unit, (byte)Math.Max(this.defaultLocation.method_1(unit), 0)));
+                this.ApplyLocation(new CalcResult(unit, (byte)Math.Max(this.defaultLocation.GetDecimals(unit), 0)));
             }
         }
 
@@ -778,7 +778,7 @@ namespace ns3 {
                 grid = this.CurrentGrid;
             }
             else if (this.ActiveModel != null && this.TableView.editMode == EditMode.const_3) {
-                grid = EditorUtilities.BuildTableGrid(this.Model, this.Context, this.Table, false).vmethod_1(this.CurrentGrid, 1);
+                grid = EditorUtilities.BuildTableGrid(this.Model, this.Context, this.Table, false).Subtract(this.CurrentGrid, 1);
             }
             else {
                 grid = EditorUtilities.BuildTableGrid(this.Model, this.Context, this.Table, false);

@@ -76,15 +76,15 @@ namespace ns30
 			this.valueBox.SelectedIndex = 0;
 			// A named source other than the default takes priority; otherwise the plain string is
 			// used if it is not empty.
-			if (this.coefficientSource.class2541_2.quantity != null && this.coefficientSource.class2541_2.quantity != DefaultSource.unknown)
+			if (this.coefficientSource.selector.quantity != null && this.coefficientSource.selector.quantity != DefaultSource.unknown)
 			{
-				this.sourceLabel.Text = this.coefficientSource.class2541_2.quantity.name;
+				this.sourceLabel.Text = this.coefficientSource.selector.quantity.name;
 			}
 			else
 			{
-				if (!string.IsNullOrEmpty(this.coefficientSource.class2541_2.name))
+				if (!string.IsNullOrEmpty(this.coefficientSource.selector.name))
 				{
-					this.sourceLabel.Text = this.coefficientSource.class2541_2.name;
+					this.sourceLabel.Text = this.coefficientSource.selector.name;
 				}
 			}
 			// Set last so the selection change during construction does not rebuild the table.
@@ -129,7 +129,7 @@ namespace ns30
 				if (this.ActiveModel != null && this.TableView.editMode == EditMode.const_3)
 				{
 					result = EditorUtilities.BuildSliceGrid(this.coefficientSource, this.Model.device, this.valueBox.SelectedIndex);
-					result = result.vmethod_1(this.CurrentGrid, 1);
+					result = result.Subtract(this.CurrentGrid, 1);
 				}
 				else
 				{
@@ -147,7 +147,7 @@ namespace ns30
 		protected override Amount ComputeValueFunction(int row, int column, bool useDefault = false)
 		{
 			// Table indexes start at zero while the source expects one based row and column.
-			return this.coefficientSource.method_2(this.Model.device, row + 1, column + 1, this.valueBox.SelectedIndex);
+			return this.coefficientSource.GetSliceValue(this.Model.device, row + 1, column + 1, this.valueBox.SelectedIndex);
 		}
 
 		/// <summary>Overridden in inherited class. Called to save a coefficient.</summary>
@@ -157,7 +157,7 @@ namespace ns30
 		/// <param name="suppressEvents">True to suppress value changed events.</param>
 		protected override void WriteValue(int row, int column, ISeriesItem value, bool suppressEvents = false)
 		{
-			this.coefficientSource.method_3(this.Model.device, row + 1, column + 1, value, this.valueBox.SelectedIndex, suppressEvents);
+			this.coefficientSource.SetSliceValue(this.Model.device, row + 1, column + 1, value, this.valueBox.SelectedIndex, suppressEvents);
 		}
 
 		/// <summary>Overridden in inherited class. Called to create the original values of the slave segment table.</summary>
@@ -174,7 +174,7 @@ namespace ns30
 		protected override Amount ComputeOffsetFunction(int row, int column)
 		{
 			// As in ComputeValueFunction, the source expects one based row and column.
-			return ((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.id)).method_2(this.ActiveModel.device, row + 1, column + 1, this.valueBox.SelectedIndex);
+			return ((CoefficientSource)EditorUtilities.FindTable(this.ActiveModel, this.Table.id)).GetSliceValue(this.ActiveModel.device, row + 1, column + 1, this.valueBox.SelectedIndex);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -69,11 +69,11 @@ namespace ns32
 			for (int k = 0; k < 3; k++)
 			{
 				DataSource table = EditorUtilities.FindTable(this.dataModel_0, profile.tableIds[k]);
-				breakpoints = table.double_2;
-				c[k] = new double[table.int_1];
-				for (int b = 0; b < table.int_1; b++)
+				breakpoints = table.rowAxis;
+				c[k] = new double[table.rowCount];
+				for (int b = 0; b < table.rowCount; b++)
 				{
-					c[k][b] = table.method_0(this.dataModel_0.device, b, 0);
+					c[k][b] = table.GetValue(this.dataModel_0.device, b, 0);
 				}
 			}
 			double[,] torque = new double[loads.Length, rpms.Length];
@@ -103,7 +103,7 @@ namespace ns32
 			{
 				sources[k] = EditorUtilities.FindTable(this.dataModel_0, profile.tableIds[k]);
 			}
-			double[] breakpoints = sources[0].double_2;
+			double[] breakpoints = sources[0].rowAxis;
 			bool written = false;
 			for (int b = 0; b < breakpoints.Length; b++)
 			{
@@ -142,7 +142,7 @@ namespace ns32
 				double[] c = FitLeastSquares(rows, values);
 				for (int k = 0; k < 3; k++)
 				{
-					sources[k].method_1(this.dataModel_0.device, b, 0, c[k]);
+					sources[k].SetValue(this.dataModel_0.device, b, 0, c[k]);
 				}
 				written = true;
 			}

@@ -63,8 +63,8 @@ namespace ns32
 					}
 				}
 				Control2 table = new Control2();
-				table.Table = new Class1012(rows, columns, cells, shown.method_0());
-				EditorUtilities.SetDecimals(table, shown.byte_0);
+				table.Table = new Class1012(rows, columns, cells, shown.GetUnit());
+				EditorUtilities.SetDecimals(table, shown.decimals);
 				EditorUtilities.AttachEditHandlers(new Func<bool>(CheckCalibration), new Action<ns11.IAxisValue>(ChangeAxisUnit), table, null, null);
 				table.SetBeforeBlockWriteHandler(new Action(RecalculateTables));
 				table.SetAfterBlockWriteHandler(new Action(RecalculateTablesFully));
@@ -115,12 +115,12 @@ namespace ns32
 			for (int t = 0; t < tables.Count; t++)
 			{
 				Calculation<Amount, Amount> table = tables[t].ToCalculation<Amount, Amount>();
-				values[t] = new double[table.gparam_0.GetLength(0), table.gparam_0.GetLength(1)];
-				for (int i = 0; i < table.gparam_0.GetLength(0); i++)
+				values[t] = new double[table.cells.GetLength(0), table.cells.GetLength(1)];
+				for (int i = 0; i < table.cells.GetLength(0); i++)
 				{
-					for (int j = 0; j < table.gparam_0.GetLength(1); j++)
+					for (int j = 0; j < table.cells.GetLength(1); j++)
 					{
-						values[t][i, j] = table.gparam_0[i, j].imethod_2(Struct147.NewtonMetres);
+						values[t][i, j] = table.cells[i, j].imethod_2(Struct147.NewtonMetres);
 					}
 				}
 				changed[t] = tables[t].GetChangedCells();

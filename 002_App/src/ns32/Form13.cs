@@ -235,7 +235,7 @@ namespace ns32
 			CalcResult units = tables[0].GetDisplayFormat();
 			// Changing the axis quantity itself, not just its unit, invalidates the edits, so the
 			// tables are rebuilt instead of converted.
-			bool flag = units.method_0() != newUnits.method_0();
+			bool flag = units.GetUnit() != newUnits.GetUnit();
 			if (newUnits.__n64bee2ee77db68a2dda1ab0f(currentUnits))
 			{
 				EditorUtilities.ResetVirtualTorqueUnit(EditorUtilities.GetDisplaySettings());
@@ -258,7 +258,7 @@ namespace ns32
 			{
 				foreach (KeyValuePair<int, Control2> current in tables)
 				{
-					EditorUtilities.SetDecimals(current.Value, newUnits.byte_0);
+					EditorUtilities.SetDecimals(current.Value, newUnits.decimals);
 				}
 			}
 			foreach (KeyValuePair<int, Control2> current2 in tables)
@@ -271,7 +271,7 @@ namespace ns32
 			}
 			EditorUtilities.FitAndRedrawTables(this);
 			// The previous unit button works only when there is a lower index to step back to.
-			previousUnitButton.Enabled = (newUnits.byte_0 > 0);
+			previousUnitButton.Enabled = (newUnits.decimals > 0);
 		}
 
 		internal void OnFutureFeatureOneClick(object sender, EventArgs e)
@@ -327,36 +327,36 @@ namespace ns32
 			}
 			// A left click cycles through the axis units in the group of the current one; the
 			// group needs at least two entries.
-			ItemGroup group = EditorUtilities.FindUnitGroup(tables[0].GetDisplayFormat().method_0());
-			if (group != null && group.method_2().Count >= 2)
+			ItemGroup group = EditorUtilities.FindUnitGroup(tables[0].GetDisplayFormat().GetUnit());
+			if (group != null && group.GetUnits().Count >= 2)
 			{
 				int num;
-				for (num = 0; num < group.method_2().Count; num++)
+				for (num = 0; num < group.GetUnits().Count; num++)
 				{
-					if (group.method_2()[num].Equals(tables[0].GetDisplayFormat().method_0()))
+					if (group.GetUnits()[num].Equals(tables[0].GetDisplayFormat().GetUnit()))
 					{
 						break;
 					}
 				}
 				// If the current unit is not in its own group, nothing is changed.
-				if (num == group.method_2().Count)
+				if (num == group.GetUnits().Count)
 				{
 					return;
 				}
 				// After the last entry the cycle wraps to the first.
-				ChangeAxisUnit((num == group.method_2().Count - 1) ? group.method_2()[0] : group.method_2()[num + 1]);
+				ChangeAxisUnit((num == group.GetUnits().Count - 1) ? group.GetUnits()[0] : group.GetUnits()[num + 1]);
 			}
 		}
 
 		internal void OnPreviousSegmentClick(object sender, EventArgs e)
 		{
 			// The segment index is passed without a range check; bounds are left to the callee.
-			EditorUtilities.SetDecimals(tables[0].GetDisplayFormat().byte_0 - 1, this);
+			EditorUtilities.SetDecimals(tables[0].GetDisplayFormat().decimals - 1, this);
 		}
 
 		internal void OnNextSegmentClick(object sender, EventArgs e)
 		{
-			EditorUtilities.SetDecimals(tables[0].GetDisplayFormat().byte_0 + 1, this);
+			EditorUtilities.SetDecimals(tables[0].GetDisplayFormat().decimals + 1, this);
 		}
 
 		private void ApplyEnable(bool rows, bool columns)
@@ -619,12 +619,12 @@ namespace ns32
 
 		private void ChangeAxisUnit(IAxisValue axis)
 		{
-			if (axis == tables[0].GetDisplayFormat().method_0())
+			if (axis == tables[0].GetDisplayFormat().GetUnit())
 			{
 				return;
 			}
 			// The unit index is clamped to at least zero before being cast to byte.
-			ApplyUnitChange(new CalcResult(axis, (byte)Math.Max(currentUnits.method_1(axis), 0)));
+			ApplyUnitChange(new CalcResult(axis, (byte)Math.Max(currentUnits.GetDecimals(axis), 0)));
 		}
 
 		protected override void Dispose(bool disposing)

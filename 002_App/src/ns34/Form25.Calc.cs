@@ -24,14 +24,14 @@ namespace ns34
 		private void LoadAirflowTable()
 		{
 			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow);
-			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(flow.string_0), 1);
+			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(flow.unit), 1);
 			CalcResult shown;
 			if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(ReferenceIds.EffectiveArea, out shown))
 			{
 				shown = defaultResult;
 			}
-			tableEditor.Table = EditorUtilities.ReadGridTable(dataModel, flow, shown.method_0());
-			EditorUtilities.SetDecimals(tableEditor, shown.byte_0);
+			tableEditor.Table = EditorUtilities.ReadGridTable(dataModel, flow, shown.GetUnit());
+			EditorUtilities.SetDecimals(tableEditor, shown.decimals);
 		}
 
 		/// <summary>
@@ -50,25 +50,25 @@ namespace ns34
 			{
 				for (int j = 0; j < flows.GetLength(1); j++)
 				{
-					gramsPerSecond[i, j] = new Amount(flows[i, j], EditorUtilities.GetUnitBySymbol(flow.string_0)).imethod_2(ns63.Struct148.GramsPerSecond);
+					gramsPerSecond[i, j] = new Amount(flows[i, j], EditorUtilities.GetUnitBySymbol(flow.unit)).imethod_2(ns63.Struct148.GramsPerSecond);
 				}
 			}
 			// Columns in a pressure unit are the manifold pressure, divided by the upstream
 			// pressure; other columns are the pressure ratio itself.
-			double[] ratios = new double[flow.double_3.Length];
-			bool pressure = EditorUtilities.FindUnitGroup(EditorUtilities.GetUnitBySymbol(flow.string_2)) == Frequency.Group;
+			double[] ratios = new double[flow.columnAxis.Length];
+			bool pressure = EditorUtilities.FindUnitGroup(EditorUtilities.GetUnitBySymbol(flow.columnAxisUnit)) == Frequency.Group;
 			for (int j = 0; j < ratios.Length; j++)
 			{
-				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.GetUnitBySymbol(flow.string_2)).imethod_2(Frequency.Kilopascals) / UpstreamPressure : flow.double_3[j];
+				ratios[j] = pressure ? new Amount(flow.columnAxis[j], EditorUtilities.GetUnitBySymbol(flow.columnAxisUnit)).imethod_2(Frequency.Kilopascals) / UpstreamPressure : flow.columnAxis[j];
 			}
 			double[] areas = EditorUtilities.CalculateRowEffectiveAreas(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature);
-			double[,] values = new double[area.int_1, area.int_2];
-			for (int i = 0; i < area.int_1; i++)
+			double[,] values = new double[area.rowCount, area.columnCount];
+			for (int i = 0; i < area.rowCount; i++)
 			{
-				double mm2 = EditorUtilities.Interpolate(flow.double_2, areas, area.double_2[i]);
-				for (int j = 0; j < area.int_2; j++)
+				double mm2 = EditorUtilities.Interpolate(flow.rowAxis, areas, area.rowAxis[i]);
+				for (int j = 0; j < area.columnCount; j++)
 				{
-					values[i, j] = new Amount(mm2, Area.class878_1).imethod_2(EditorUtilities.GetUnitBySymbol(area.string_0));
+					values[i, j] = new Amount(mm2, Area.SquareMillimetres).imethod_2(EditorUtilities.GetUnitBySymbol(area.unit));
 				}
 			}
 			EditorUtilities.WriteTableValues(dataModel, area, values);
@@ -87,16 +87,16 @@ namespace ns34
 			DataSource flow = EditorUtilities.FindTable(dataModel, ReferenceIds.Airflow);
 			Calculation<Amount, Amount> table = tableEditor.ToCalculation<Amount, Amount>();
 			int row = r1 - 1;
-			double[,] gramsPerSecond = new double[1, flow.int_2];
-			double[] ratios = new double[flow.int_2];
-			bool pressure = EditorUtilities.FindUnitGroup(EditorUtilities.GetUnitBySymbol(flow.string_2)) == Frequency.Group;
-			for (int j = 0; j < flow.int_2; j++)
+			double[,] gramsPerSecond = new double[1, flow.columnCount];
+			double[] ratios = new double[flow.columnCount];
+			bool pressure = EditorUtilities.FindUnitGroup(EditorUtilities.GetUnitBySymbol(flow.columnAxisUnit)) == Frequency.Group;
+			for (int j = 0; j < flow.columnCount; j++)
 			{
-				gramsPerSecond[0, j] = table.gparam_0[row, j].imethod_2(ns63.Struct148.GramsPerSecond);
-				ratios[j] = pressure ? new Amount(flow.double_3[j], EditorUtilities.GetUnitBySymbol(flow.string_2)).imethod_2(Frequency.Kilopascals) / UpstreamPressure : flow.double_3[j];
+				gramsPerSecond[0, j] = table.cells[row, j].imethod_2(ns63.Struct148.GramsPerSecond);
+				ratios[j] = pressure ? new Amount(flow.columnAxis[j], EditorUtilities.GetUnitBySymbol(flow.columnAxisUnit)).imethod_2(Frequency.Kilopascals) / UpstreamPressure : flow.columnAxis[j];
 			}
 			double mm2 = EditorUtilities.CalculateRowEffectiveAreas(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature)[0];
-			statusLabel.Text = "Effective area " + Math.Round(mm2, 1) + " " + Area.class878_1.imethod_3();
+			statusLabel.Text = "Effective area " + Math.Round(mm2, 1) + " " + Area.SquareMillimetres.imethod_3();
 		}
 	}
 }

@@ -175,7 +175,7 @@ namespace ns34
 		{
 			// Must be read before storing, since it compares the editor's current axis with the
 			// requested one.
-			bool unitChanged = tableEditor.GetDisplayFormat().method_0() != result.method_0();
+			bool unitChanged = tableEditor.GetDisplayFormat().GetUnit() != result.GetUnit();
 			// Only the first fixed data set records the unit. A result equal to defaultResult
 			// removes the stored value instead of saving a copy of the default.
 			if (result.__n64bee2ee77db68a2dda1ab0f(defaultResult))
@@ -201,13 +201,13 @@ namespace ns34
 			else
 			{
 				// On the same axis only the unit index changes, and grid edits are kept.
-				EditorUtilities.SetDecimals(tableEditor, result.byte_0);
+				EditorUtilities.SetDecimals(tableEditor, result.decimals);
 			}
 			EditorUtilities.AutoSizeColumns(tableEditor);
 			EditorUtilities.RedrawChart(tableEditor);
 			// Unit 0 is the lowest. Disabling the button keeps OnPreviousUnitClick from passing
 			// -1.
-			previousUnitButton.Enabled = (result.byte_0 > 0);
+			previousUnitButton.Enabled = (result.decimals > 0);
 		}
 
 		internal void OnFeatureNoticeClick(object sender, EventArgs e)
@@ -266,21 +266,21 @@ namespace ns34
 			{
 				return;
 			}
-			ItemGroup group = EditorUtilities.FindUnitGroup(tableEditor.GetDisplayFormat().method_0());
-			if (group != null && group.method_2().Count >= 2)
+			ItemGroup group = EditorUtilities.FindUnitGroup(tableEditor.GetDisplayFormat().GetUnit());
+			if (group != null && group.GetUnits().Count >= 2)
 			{
-				for (int i = 0; i < group.method_2().Count; i++)
+				for (int i = 0; i < group.GetUnits().Count; i++)
 				{
-					if (group.method_2()[i].Equals(tableEditor.GetDisplayFormat().method_0()))
+					if (group.GetUnits()[i].Equals(tableEditor.GetDisplayFormat().GetUnit()))
 					{
 						IAxisValue selectedTable;
-						if (i == group.method_2().Count - 1)
+						if (i == group.GetUnits().Count - 1)
 						{
-							selectedTable = group.method_2()[0];
+							selectedTable = group.GetUnits()[0];
 						}
 						else
 						{
-							selectedTable = group.method_2()[i + 1];
+							selectedTable = group.GetUnits()[i + 1];
 						}
 						SelectAxis(selectedTable);
 						break;
@@ -385,13 +385,13 @@ namespace ns34
 		{
 			// byte_0 - 1 is an int and would be -1 at unit 0. This relies on previousUnitButton
 			// being disabled there.
-			EditorUtilities.SetDecimals(tableEditor.GetDisplayFormat().byte_0 - 1, this);
+			EditorUtilities.SetDecimals(tableEditor.GetDisplayFormat().decimals - 1, this);
 		}
 
 		internal void OnNextUnitClick(object sender, EventArgs e)
 		{
 			// No upper limit is checked here.
-			EditorUtilities.SetDecimals(tableEditor.GetDisplayFormat().byte_0 + 1, this);
+			EditorUtilities.SetDecimals(tableEditor.GetDisplayFormat().decimals + 1, this);
 		}
 
 		internal void OnSelectBothClick(object sender, EventArgs e)
@@ -488,9 +488,9 @@ namespace ns34
 		/// </summary>
 		private void SelectAxis(IAxisValue axis)
 		{
-			if (axis != tableEditor.GetDisplayFormat().method_0())
+			if (axis != tableEditor.GetDisplayFormat().GetUnit())
 			{
-				ApplyUnit(new CalcResult(axis, (byte)Math.Max(defaultResult.method_1(axis), 0)));
+				ApplyUnit(new CalcResult(axis, (byte)Math.Max(defaultResult.GetDecimals(axis), 0)));
 			}
 		}
 

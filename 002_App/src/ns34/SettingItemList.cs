@@ -33,7 +33,7 @@ namespace ns34
 			Device other = null;
 			foreach (Device device in devices.ilist_0)
 			{
-				if (device.method_0() == model.enum23_0)
+				if (device.GetItemKind() == model.enum23_0)
 				{
 					other = device;
 					break;

@@ -181,7 +181,7 @@ namespace ns35
                 }
                 if (mismatch)
                 {
-                    this.statusPanel.DisplayError(string.Concat("Write calibration selected for [", entry.Key.Controller.method_0(), "] but operating system ID's are different."));
+                    this.statusPanel.DisplayError(string.Concat("Write calibration selected for [", entry.Key.Controller.GetName(), "] but operating system ID's are different."));
                     this.startButton.Enabled = true;
                     this.abortButton.Enabled = true;
                     EditorUtilities.RefreshRows(this);

@@ -6,24 +6,24 @@ namespace ns36
 	/// </summary>
 	internal sealed class Class889
 	{
-		internal static readonly Class889 class889_0 = new Class889(0, "All");
+		internal static readonly Class889 all = new Class889(0, "All");
 
-		internal readonly int int_0;
+		internal readonly int number;
 
 		private readonly string name;
 
 		private Class889(int number, string name)
 		{
-			this.int_0 = number;
+			this.number = number;
 			this.name = name;
 		}
 
 		/// <summary>
 		/// The level of the number; numbers without a named level get one of their own.
 		/// </summary>
-		internal static Class889 smethod_0(int number)
+		internal static Class889 FromNumber(int number)
 		{
-			return number == class889_0.int_0 ? class889_0 : new Class889(number, number.ToString());
+			return number == all.number ? all : new Class889(number, number.ToString());
 		}
 
 		public override string ToString()

@@ -86,7 +86,7 @@ namespace ns36
 			byte[] bytes = this.data as byte[];
 			output.Write(this.id);
 			output.Write(this.timestamp.ToBinary());
-			output.Write(this.level.int_0);
+			output.Write(this.level.number);
 			output.Write(this.message ?? string.Empty);
 			if (bytes == null)
 			{
@@ -107,7 +107,7 @@ namespace ns36
 		{
 			int id = input.ReadInt32();
 			DateTime timestamp = DateTime.FromBinary(input.ReadInt64());
-			Class889 level = Class889.smethod_0(input.ReadInt32());
+			Class889 level = Class889.FromNumber(input.ReadInt32());
 			string message = input.ReadString();
 			int length = input.ReadInt32();
 			byte[] data = null;

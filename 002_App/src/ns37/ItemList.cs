@@ -39,7 +39,7 @@ namespace ns37
 		void ICollection<LogEvent>.Clear()
 		{
 			this.innerList.Clear();
-			this.latestStamp = Class889.class889_0;
+			this.latestStamp = Class889.all;
 		}
 
 		bool ICollection<LogEvent>.Contains(LogEvent item)
@@ -112,7 +112,7 @@ namespace ns37
 		public ItemList()
 		{
 			this.innerList = new List<LogEvent>();
-			this.latestStamp = Class889.class889_0;
+			this.latestStamp = Class889.all;
 		}
 	}
 }

@@ -110,77 +110,77 @@ namespace ns38
 		internal void OnValue9KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct148> measurement = new Measurement<Struct148>(((TextBox)sender).Text, Struct148.PoundsPerHour);
-			this.ValueBox9.Text = this.FormatRounded(measurement.imethod_4(Struct148.GramsPerSecond), 7);
+			this.ValueBox9.Text = this.FormatRounded(measurement.GetValueIn(Struct148.GramsPerSecond), 7);
 		}
 
 		internal void OnValue10KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct148> measurement = new Measurement<Struct148>(((TextBox)sender).Text, Struct148.GramsPerSecond);
-			this.ValueBox10.Text = this.FormatRounded(measurement.imethod_4(Struct148.PoundsPerHour), 7);
+			this.ValueBox10.Text = this.FormatRounded(measurement.GetValueIn(Struct148.PoundsPerHour), 7);
 		}
 
 		internal void OnValue7KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct147> measurement = new Measurement<Struct147>(((TextBox)sender).Text, Struct147.PoundFeet);
-			this.ValueBox7.Text = this.FormatRounded(measurement.imethod_4(Struct147.NewtonMetres), 7);
+			this.ValueBox7.Text = this.FormatRounded(measurement.GetValueIn(Struct147.NewtonMetres), 7);
 		}
 
 		internal void OnValue8KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct147> measurement = new Measurement<Struct147>(((TextBox)sender).Text, Struct147.NewtonMetres);
-			this.ValueBox8.Text = this.FormatRounded(measurement.imethod_4(Struct147.PoundFeet), 7);
+			this.ValueBox8.Text = this.FormatRounded(measurement.GetValueIn(Struct147.PoundFeet), 7);
 		}
 
 		internal void OnValue5KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Frequency> measurement = new Measurement<Frequency>(((TextBox)sender).Text, Frequency.Psi);
-			this.ValueBox5.Text = this.FormatRounded(measurement.imethod_4(Frequency.Kilopascals), 7);
+			this.ValueBox5.Text = this.FormatRounded(measurement.GetValueIn(Frequency.Kilopascals), 7);
 		}
 
 		internal void OnValue6KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Frequency> measurement = new Measurement<Frequency>(((TextBox)sender).Text, Frequency.Kilopascals);
-			this.ValueBox6.Text = this.FormatRounded(measurement.imethod_4(Frequency.Psi), 7);
+			this.ValueBox6.Text = this.FormatRounded(measurement.GetValueIn(Frequency.Psi), 7);
 		}
 
 		internal void OnValue4KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.Fahrenheit);
-			this.ValueBox4.Text = this.FormatRounded(measurement.imethod_4(Struct142.Kelvin), 7);
-			this.ValueBox3.Text = this.FormatRounded(measurement.imethod_4(Struct142.Celsius), 7);
+			this.ValueBox4.Text = this.FormatRounded(measurement.GetValueIn(Struct142.Kelvin), 7);
+			this.ValueBox3.Text = this.FormatRounded(measurement.GetValueIn(Struct142.Celsius), 7);
 		}
 
 		internal void OnValue2KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.Kelvin);
-			this.ValueBox2.Text = this.FormatRounded(measurement.imethod_4(Struct142.Fahrenheit), 7);
-			this.ValueBox3.Text = this.FormatRounded(measurement.imethod_4(Struct142.Celsius), 7);
+			this.ValueBox2.Text = this.FormatRounded(measurement.GetValueIn(Struct142.Fahrenheit), 7);
+			this.ValueBox3.Text = this.FormatRounded(measurement.GetValueIn(Struct142.Celsius), 7);
 		}
 
 		internal void OnValue3KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<Struct142> measurement = new Measurement<Struct142>(((TextBox)sender).Text, Struct142.Celsius);
-			this.ValueBox2.Text = this.FormatRounded(measurement.imethod_4(Struct142.Fahrenheit), 7);
-			this.ValueBox4.Text = this.FormatRounded(measurement.imethod_4(Struct142.Kelvin), 7);
+			this.ValueBox2.Text = this.FormatRounded(measurement.GetValueIn(Struct142.Fahrenheit), 7);
+			this.ValueBox4.Text = this.FormatRounded(measurement.GetValueIn(Struct142.Kelvin), 7);
 		}
 
 		internal void OnValue1KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<EngineType> measurement = new Measurement<EngineType>(((TextBox)sender).Text, EngineType.CubicInches);
-			this.ValueBox1.Text = this.FormatRounded(measurement.imethod_4(EngineType.Litres), 7);
+			this.ValueBox1.Text = this.FormatRounded(measurement.GetValueIn(EngineType.Litres), 7);
 		}
 
 		internal void OnValue0KeyDown(object sender, KeyEventArgs e)
 		{
 			Measurement<EngineType> measurement = new Measurement<EngineType>(((TextBox)sender).Text, EngineType.Litres);
-			this.ValueBox0.Text = this.FormatRounded(measurement.imethod_4(EngineType.CubicInches), 7);
+			this.ValueBox0.Text = this.FormatRounded(measurement.GetValueIn(EngineType.CubicInches), 7);
 		}
 
 		internal void RefreshSourceItems(object sender, EventArgs e)
 		{
 			this.SecondCombo.Items.Clear();
 			this.FirstCombo.Items.Clear();
-			foreach (IAxisValue axisValue in (this.SourceCombo.SelectedItem as ItemGroup).method_2())
+			foreach (IAxisValue axisValue in (this.SourceCombo.SelectedItem as ItemGroup).GetUnits())
 			{
 				this.SecondCombo.Items.Add(new ComboItem(axisValue));
 				this.FirstCombo.Items.Add(new ComboItem(axisValue));

@@ -16,18 +16,18 @@ namespace ns39
         /// </summary>
         internal void UpdateValueDisplay(bool repaint)
         {
-            if (DefaultSelection.method_0() == null)
+            if (DefaultSelection.GetUnit() == null)
             {
                 DefaultSelection = new CalcResult(EditorUtilities.GetUnitBySymbol(Record.Unit), (byte)EditorUtilities.GetNeededDecimals(new List<double> { Record.Scale, Record.Offset }, 6));
                 CalcResult stored;
-                Selection = item.id < 50000 && EditorUtilities.GetDisplaySettings().TryGetTableUnit(item.id, out stored) && (stored.method_0() == DefaultSelection.method_0() || (stored.method_0().imethod_1() != null && stored.method_0().imethod_1() == DefaultSelection.method_0().imethod_1())) ? stored : DefaultSelection;
+                Selection = item.id < 50000 && EditorUtilities.GetDisplaySettings().TryGetTableUnit(item.id, out stored) && (stored.GetUnit() == DefaultSelection.GetUnit() || (stored.GetUnit().imethod_1() != null && stored.GetUnit().imethod_1() == DefaultSelection.GetUnit().imethod_1())) ? stored : DefaultSelection;
             }
             bool comparison = mode == EditMode.const_2 && isRelevant;
             ISeriesItem value = comparison ? baseValue : EditorUtilities.GetItemValue(context, Record, item, false);
-            double shown = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(Selection.method_0());
-            ValueTextBox.Text = Math.Round(shown, Selection.byte_0).ToString("F" + Selection.byte_0, CultureInfo.CurrentCulture);
+            double shown = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(Selection.GetUnit());
+            ValueTextBox.Text = Math.Round(shown, Selection.decimals).ToString("F" + Selection.decimals, CultureInfo.CurrentCulture);
             ValueTextBox.ReadOnly = comparison;
-            EditLink.Text = Selection.method_0().imethod_3();
+            EditLink.Text = Selection.GetUnit().imethod_3();
             pendingValue = null;
             if (repaint)
             {
@@ -42,7 +42,7 @@ namespace ns39
         internal void OnValueTextChanged(object sender, EventArgs e)
         {
             double typed;
-            pendingValue = !ValueTextBox.ReadOnly && double.TryParse(ValueTextBox.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out typed) ? new Amount(typed, Selection.method_0()) : (ISeriesItem)null;
+            pendingValue = !ValueTextBox.ReadOnly && double.TryParse(ValueTextBox.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out typed) ? new Amount(typed, Selection.GetUnit()) : (ISeriesItem)null;
         }
     }
 }

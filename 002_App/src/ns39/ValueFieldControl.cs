@@ -229,23 +229,23 @@ namespace ns39
             {
                 return;
             }
-            ItemGroup group = EditorUtilities.FindUnitGroup(Selection.method_0());
-            if (group != null && group.method_2().Count >= 2)
+            ItemGroup group = EditorUtilities.FindUnitGroup(Selection.GetUnit());
+            if (group != null && group.GetUnits().Count >= 2)
             {
                 int i;
-                for (i = 0; i < group.method_2().Count; i++)
+                for (i = 0; i < group.GetUnits().Count; i++)
                 {
-                    if (group.method_2()[i].Equals(Selection.method_0()))
+                    if (group.GetUnits()[i].Equals(Selection.GetUnit()))
                     {
                         break;
                     }
                 }
                 // Current unit not found in its own group; do nothing rather than guess.
-                if (i == group.method_2().Count)
+                if (i == group.GetUnits().Count)
                 {
                     return;
                 }
-                IAxisValue nextUnit = (i == group.method_2().Count - 1) ? group.method_2()[0] : group.method_2()[i + 1];
+                IAxisValue nextUnit = (i == group.GetUnits().Count - 1) ? group.GetUnits()[0] : group.GetUnits()[i + 1];
                 EditorUtilities.SetValueUnit(this, nextUnit);
             }
         }
@@ -278,7 +278,7 @@ namespace ns39
 
         protected override bool IsActive()
         {
-            return Amount.smethod_10(EditorUtilities.GetItemValue(context, Record, item, false), baseValue);
+            return Amount.Differs(EditorUtilities.GetItemValue(context, Record, item, false), baseValue);
         }
 
         public override void ChangeMode(EditMode editMode)
@@ -355,31 +355,31 @@ namespace ns39
                 CalcResult selection = menuOwner.Selection;
                 (sender as ContextMenuStrip).Items[1].Enabled = EditorUtilities.CanPasteValue(menuOwner);
                 (sender as ContextMenuStrip).Items[3].Enabled = menuOwner.IsSelectable();
-                (sender as ContextMenuStrip).Items[5].Enabled = (selection.method_0() != Struct143.plainNumber && selection.method_0().imethod_1() != null);
+                (sender as ContextMenuStrip).Items[5].Enabled = (selection.GetUnit() != Struct143.plainNumber && selection.GetUnit().imethod_1() != null);
                 // Rebuilt on each opening since the units depend on the field that was clicked. If
                 // the group has fewer than two units the menu stays empty and the Decimals and
                 // Favorites states are not updated on this opening.
                 if ((sender as ContextMenuStrip).Items[5].Enabled)
                 {
                     ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems.Clear();
-                    ItemGroup group = EditorUtilities.FindUnitGroup(selection.method_0());
-                    if (group == null || group.method_2().Count < 2)
+                    ItemGroup group = EditorUtilities.FindUnitGroup(selection.GetUnit());
+                    if (group == null || group.GetUnits().Count < 2)
                     {
                         return;
                     }
-                    foreach (IAxisValue unit in group.method_2())
+                    foreach (IAxisValue unit in group.GetUnits())
                     {
                         ToolStripItem toolStripItem = ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems.Add(unit.imethod_2() + " (" + unit.imethod_3() + ")");
                         toolStripItem.Tag = unit;
                         toolStripItem.Click += SharedItemClick ?? (SharedItemClick = Instance.OnUnitSelected);
                         // Compared by reference here, while CycleToNextItem uses Equals.
-                        if (unit == selection.method_0())
+                        if (unit == selection.GetUnit())
                         {
                             (toolStripItem as ToolStripMenuItem).Checked = true;
                         }
                     }
                 }
-                ((sender as ContextMenuStrip).Items[6] as ToolStripMenuItem).DropDownItems[1].Enabled = (selection.byte_0 > 0);
+                ((sender as ContextMenuStrip).Items[6] as ToolStripMenuItem).DropDownItems[1].Enabled = (selection.decimals > 0);
                 ((sender as ContextMenuStrip).Items[8] as ToolStripMenuItem).DropDownItems[0].Enabled = (!EditorUtilities.IsFavorite(menuOwner));
                 ((sender as ContextMenuStrip).Items[8] as ToolStripMenuItem).DropDownItems[1].Enabled = EditorUtilities.IsFavorite(menuOwner);
             }

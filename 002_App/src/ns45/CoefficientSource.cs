@@ -9,34 +9,34 @@ namespace ns45
 	/// </summary>
 	internal class CoefficientSource : DataSource
 	{
-		internal Class2541 class2541_2 = new Class2541();
+		internal Class2541 selector = new Class2541();
 
 		/// <summary>
 		/// The definition of the slice at the index (from 0).
 		/// </summary>
-		internal DataSource method_4(int index)
+		internal DataSource GetSlice(int index)
 		{
 			DataSource slice = (DataSource)this.MemberwiseClone();
-			slice.uint_0 = this.uint_0 + (uint)(index * this.int_1 * this.int_2 * this.int_3);
+			slice.address = this.address + (uint)(index * this.rowCount * this.columnCount * this.valueSize);
 			return slice;
 		}
 
 		/// <summary>
 		/// The value of the slice at column x and row y (from 1), in the table's unit.
 		/// </summary>
-		internal Amount method_2(Device device, int x, int y, int index)
+		internal Amount GetSliceValue(Device device, int x, int y, int index)
 		{
-			return new Amount(this.method_4(index).method_0(device, y - 1, x - 1), EditorUtilities.GetUnitBySymbol(this.string_0));
+			return new Amount(this.GetSlice(index).GetValue(device, y - 1, x - 1), EditorUtilities.GetUnitBySymbol(this.unit));
 		}
 
 		/// <summary>
 		/// Stores the value (converted into the table's unit) at column x and row y (from 1) of
 		/// the slice; quiet is for windows that write several cells at once.
 		/// </summary>
-		internal void method_3(Device device, int x, int y, ISeriesItem value, int index, bool quiet)
+		internal void SetSliceValue(Device device, int x, int y, ISeriesItem value, int index, bool quiet)
 		{
-			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(this.string_0));
-			this.method_4(index).method_1(device, y - 1, x - 1, number);
+			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(this.unit));
+			this.GetSlice(index).SetValue(device, y - 1, x - 1, number);
 		}
 	}
 }

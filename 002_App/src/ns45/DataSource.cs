@@ -11,51 +11,51 @@ namespace ns45
 	/// </summary>
 	internal partial class DataSource
 	{
-		internal int int_0;
+		internal int itemId;
 
-		internal ushort ushort_0;
+		internal ushort key;
 
-		internal bool bool_0;
+		internal bool isKeySet;
 
-		internal ItemFormKind enum116_0;
+		internal ItemFormKind formKind;
 
 		/// <summary>
 		/// The address of the first value; the values follow row by row.
 		/// </summary>
-		internal uint uint_0;
+		internal uint address;
 
 		/// <summary>
 		/// Rows and columns.
 		/// </summary>
-		internal int int_1;
+		internal int rowCount;
 
-		internal int int_2;
+		internal int columnCount;
 
 		/// <summary>
 		/// Bytes per value (1, 2 or 4), unsigned, most significant byte first.
 		/// </summary>
-		internal int int_3;
+		internal int valueSize;
 
 		/// <summary>
 		/// A value is its stored number times double_0 plus double_1, in the unit string_0.
 		/// </summary>
-		internal double double_0 = 1.0;
+		internal double scale = 1.0;
 
-		internal double double_1;
+		internal double offset;
 
-		internal string string_0 = string.Empty;
+		internal string unit = string.Empty;
 
 		/// <summary>
 		/// The row axis (one value per row) and the column axis (one per column), with their
 		/// units.
 		/// </summary>
-		internal double[] double_2 = new double[0];
+		internal double[] rowAxis = new double[0];
 
-		internal string string_1 = string.Empty;
+		internal string rowAxisUnit = string.Empty;
 
-		internal double[] double_3 = new double[0];
+		internal double[] columnAxis = new double[0];
 
-		internal string string_2 = string.Empty;
+		internal string columnAxisUnit = string.Empty;
 
 		/// <summary>
 		/// The segment that holds the size bytes at the address.
@@ -75,29 +75,29 @@ namespace ns45
 		/// <summary>
 		/// The value at the row and column (from 0) in the controller's memory.
 		/// </summary>
-		internal double method_0(Device device, int row, int column)
+		internal double GetValue(Device device, int row, int column)
 		{
-			uint address = this.uint_0 + (uint)((row * this.int_2 + column) * this.int_3);
-			ModuleEntry entry = FindEntry(device, address, this.int_3);
+			uint address = this.address + (uint)((row * this.columnCount + column) * this.valueSize);
+			ModuleEntry entry = FindEntry(device, address, this.valueSize);
 			int start = (int)(address - entry.address);
 			uint stored = 0;
-			for (int i = 0; i < this.int_3; i++)
+			for (int i = 0; i < this.valueSize; i++)
 			{
 				stored = (stored << 8) | entry.data[start + i];
 			}
-			return stored * this.double_0 + this.double_1;
+			return stored * this.scale + this.offset;
 		}
 
 		/// <summary>
 		/// Stores the value at the row and column, as the nearest number the size holds.
 		/// </summary>
-		internal void method_1(Device device, int row, int column, double value)
+		internal void SetValue(Device device, int row, int column, double value)
 		{
-			uint address = this.uint_0 + (uint)((row * this.int_2 + column) * this.int_3);
-			ModuleEntry entry = FindEntry(device, address, this.int_3);
+			uint address = this.address + (uint)((row * this.columnCount + column) * this.valueSize);
+			ModuleEntry entry = FindEntry(device, address, this.valueSize);
 			int start = (int)(address - entry.address);
-			uint stored = (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * this.int_3) - 1, System.Math.Round((value - this.double_1) / this.double_0)));
-			for (int i = this.int_3 - 1; i >= 0; i--)
+			uint stored = (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * this.valueSize) - 1, System.Math.Round((value - this.offset) / this.scale)));
+			for (int i = this.valueSize - 1; i >= 0; i--)
 			{
 				entry.data[start + i] = (byte)stored;
 				stored >>= 8;

@@ -135,7 +135,7 @@ namespace ns45
 				ModuleDescriptor target = null;
 				foreach (ModuleDescriptor found in this.selectedControllers)
 				{
-					if (found.GetKind() == entry.Value.method_0())
+					if (found.GetKind() == entry.Value.GetItemKind())
 					{
 						target = found;
 						break;
@@ -160,7 +160,7 @@ namespace ns45
 				}));
 				if (!written)
 				{
-					throw new InvalidOperationException("Write failed: " + entry.Value.method_0());
+					throw new InvalidOperationException("Write failed: " + entry.Value.GetItemKind());
 				}
 			}
 		}
@@ -175,7 +175,7 @@ namespace ns45
 				return LicenseResult.Licensed;
 			}
 			ConnectionWrapper wrapper = this.mADL as ConnectionWrapper;
-			CanProtocolInterface current = (wrapper != null ? wrapper.interface28_0 : this.mADL) as CanProtocolInterface;
+			CanProtocolInterface current = (wrapper != null ? wrapper.connection : this.mADL) as CanProtocolInterface;
 			MemoryLayout layout;
 			if (current != null && current.method_14(out layout) && layout.method_2() > 0)
 			{

@@ -290,22 +290,22 @@ namespace ns45
             this.busWork = new DeviceList(EditorUtilities.GetApplicationName() + " " + EditorUtilities.GetVersion());
             // Each selected kind is ORed into serials, so it must be a flag-style kind. Requests
             // are appended in selection order.
-            this.busWork.dictionary_0[SettingKey.Checksum] = this.mADL.AllowsChecksum();
+            this.busWork.settings[SettingKey.Checksum] = this.mADL.AllowsChecksum();
             foreach (ModuleDescriptor current2 in this.selectedControllers)
             {
-                this.busWork.class3178_0.ushort_0 |= (ushort)current2.protocol.GetKind();
+                this.busWork.readInfo.ushort_0 |= (ushort)current2.protocol.GetKind();
             }
             foreach (ModuleDescriptor current3 in this.selectedControllers)
             {
-                this.busWork.class3178_0.ilist_0.Add((uint)current3.triggerMethod.ecuRequest);
+                this.busWork.readInfo.ilist_0.Add((uint)current3.triggerMethod.ecuRequest);
             }
             ModuleDescriptor primary = this.selectedControllers.GetPrimary();
             if (primary != null)
             {
-                this.busWork.class3178_0.SetPrimaryKind(primary.GetKind());
-                this.busWork.class3178_0.SetPrimaryRequest(primary.triggerMethod.ecuRequest);
+                this.busWork.readInfo.SetPrimaryKind(primary.GetKind());
+                this.busWork.readInfo.SetPrimaryRequest(primary.triggerMethod.ecuRequest);
             }
-            this.busWork.class3178_0.vin = this.Vin;
+            this.busWork.readInfo.vin = this.Vin;
             // The abort and result flags are reset before the worker starts, so an earlier run
             // can't leak into this one.
             this.requestAbort = false;
@@ -353,7 +353,7 @@ namespace ns45
                 {
                     MessageBox.Show("The data you just read isn't from your vehicle. Your vehicle isn't readable. The data is a supplied stock file. If you use this data to write your vehicle you will lose any existing changes your vehicle may already have.", "Read Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     // The throttle notice checks only the first module read.
-                    if (this.busWork.ilist_0[0].method_0() == ItemKind.ThrottleController)
+                    if (this.busWork.ilist_0[0].GetItemKind() == ItemKind.ThrottleController)
                     {
                         MessageBox.Show("Please also note that after you write to your vehicle  you will need to perform an electronic throttle calibraiton using ELDEVO Scanner.", "Read Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }

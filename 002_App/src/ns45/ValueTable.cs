@@ -21,12 +21,12 @@ namespace ns45
 
 		internal Amount GetSliceValue(Device device, int x, int y, int first, int second)
 		{
-			return this.method_2(device, x, y, this.SliceIndex(first, second));
+			return this.GetSliceValue(device, x, y, this.SliceIndex(first, second));
 		}
 
 		internal void SetSliceValue(Device device, int x, int y, ISeriesItem value, int first, int second, bool quiet)
 		{
-			this.method_3(device, x, y, value, this.SliceIndex(first, second), quiet);
+			this.SetSliceValue(device, x, y, value, this.SliceIndex(first, second), quiet);
 		}
 	}
 }

@@ -16,15 +16,15 @@ namespace ns46
 		{
 			SelectionEntry entry = selectionEntries[selectionComboBox.SelectedIndex];
 			DataSource torque = EditorUtilities.FindTable(dataModel, entry.torqueTableId);
-			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(torque.string_0), 1);
+			defaultResult = new CalcResult(EditorUtilities.GetUnitBySymbol(torque.unit), 1);
 			CalcResult shown;
 			if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(entry.torqueTableId, out shown))
 			{
 				shown = defaultResult;
 			}
-			tableEditor.Table = EditorUtilities.ReadGridTable(dataModel, torque, shown.method_0());
-			EditorUtilities.SetDecimals(tableEditor, shown.byte_0);
-			unitLabel.Text = torque.string_1 + " by " + torque.string_2;
+			tableEditor.Table = EditorUtilities.ReadGridTable(dataModel, torque, shown.GetUnit());
+			EditorUtilities.SetDecimals(tableEditor, shown.decimals);
+			unitLabel.Text = torque.rowAxisUnit + " by " + torque.columnAxisUnit;
 		}
 
 		/// <summary>
@@ -55,12 +55,12 @@ namespace ns46
 			EditorUtilities.WriteGridTable(dataModel, torque, tableEditor.ToCalculation<Amount, Amount>());
 			double[,] values = EditorUtilities.ReadTableValues(dataModel, torque);
 			// The inverse's torque axis may be in another torque unit than the table's values.
-			double[] torques = new double[inverse.double_3.Length];
+			double[] torques = new double[inverse.columnAxis.Length];
 			for (int k = 0; k < torques.Length; k++)
 			{
-				torques[k] = new Amount(inverse.double_3[k], EditorUtilities.GetUnitBySymbol(inverse.string_2)).imethod_2(EditorUtilities.GetUnitBySymbol(torque.string_0));
+				torques[k] = new Amount(inverse.columnAxis[k], EditorUtilities.GetUnitBySymbol(inverse.columnAxisUnit)).imethod_2(EditorUtilities.GetUnitBySymbol(torque.unit));
 			}
-			EditorUtilities.WriteTableValues(dataModel, inverse, EditorUtilities.InvertTorqueTable(torque.double_2, torque.double_3, values, inverse.double_2, torques));
+			EditorUtilities.WriteTableValues(dataModel, inverse, EditorUtilities.InvertTorqueTable(torque.rowAxis, torque.columnAxis, values, inverse.rowAxis, torques));
 			EditorUtilities.ClearUndoHistory(tableEditor);
 			calculateButton.Enabled = false;
 			applyButton.Enabled = false;
@@ -74,7 +74,7 @@ namespace ns46
 		/// </summary>
 		private void UpdateRisingStatus(C1FlexGrid grid, int c1, int r1, int c2, int r2)
 		{
-			double[,] values = new double[tableEditor.Table.gparam_0.GetLength(0), tableEditor.Table.gparam_0.GetLength(1)];
+			double[,] values = new double[tableEditor.Table.cells.GetLength(0), tableEditor.Table.cells.GetLength(1)];
 			for (int i = 0; i < values.GetLength(0); i++)
 			{
 				for (int j = 0; j < values.GetLength(1); j++)
@@ -82,7 +82,7 @@ namespace ns46
 					values[i, j] = tableEditor.GetShownValue(i, j);
 				}
 			}
-			statusLabel.Text = EditorUtilities.IsTorqueRising(values) ? tableEditor.GetDisplayFormat().method_0().imethod_3() : "Torque falls along a row: the inverse takes the first crossing";
+			statusLabel.Text = EditorUtilities.IsTorqueRising(values) ? tableEditor.GetDisplayFormat().GetUnit().imethod_3() : "Torque falls along a row: the inverse takes the first crossing";
 		}
 	}
 }

@@ -196,7 +196,7 @@ namespace ns46
 		{
 			// This must be read before anything is stored, because it compares the editor's
 			// current axis with the requested one.
-			bool unitChanged = tableEditor.GetDisplayFormat().method_0() != result.method_0();
+			bool unitChanged = tableEditor.GetDisplayFormat().GetUnit() != result.GetUnit();
 			foreach (SelectionEntry entry in selectionEntries)
 			{
 				// The same unit setting is recorded for the first data set of every pair. A result
@@ -226,13 +226,13 @@ namespace ns46
 			else
 			{
 				// On the same axis only the unit index changes, so edits in the grid are kept.
-				EditorUtilities.SetDecimals(tableEditor, result.byte_0);
+				EditorUtilities.SetDecimals(tableEditor, result.decimals);
 			}
 			EditorUtilities.AutoSizeColumns(tableEditor);
 			EditorUtilities.RedrawChart(tableEditor);
 			// Unit 0 is the lowest. Disabling the button stops OnPreviousUnitClick from passing
 			// -1.
-			previousUnitButton.Enabled = (result.byte_0 > 0);
+			previousUnitButton.Enabled = (result.decimals > 0);
 		}
 
 		internal void OnFeatureNoticeClick(object sender, EventArgs e)
@@ -291,21 +291,21 @@ namespace ns46
 			{
 				return;
 			}
-			ItemGroup group = EditorUtilities.FindUnitGroup(tableEditor.GetDisplayFormat().method_0());
-			if (group != null && group.method_2().Count >= 2)
+			ItemGroup group = EditorUtilities.FindUnitGroup(tableEditor.GetDisplayFormat().GetUnit());
+			if (group != null && group.GetUnits().Count >= 2)
 			{
-				for (int i = 0; i < group.method_2().Count; i++)
+				for (int i = 0; i < group.GetUnits().Count; i++)
 				{
-					if (group.method_2()[i].Equals(tableEditor.GetDisplayFormat().method_0()))
+					if (group.GetUnits()[i].Equals(tableEditor.GetDisplayFormat().GetUnit()))
 					{
 						IAxisValue selectedTable;
-						if (i == group.method_2().Count - 1)
+						if (i == group.GetUnits().Count - 1)
 						{
-							selectedTable = group.method_2()[0];
+							selectedTable = group.GetUnits()[0];
 						}
 						else
 						{
-							selectedTable = group.method_2()[i + 1];
+							selectedTable = group.GetUnits()[i + 1];
 						}
 						SelectAxis(selectedTable);
 						break;
@@ -410,13 +410,13 @@ namespace ns46
 		{
 			// byte_0 - 1 is evaluated as an int, so at unit 0 it would be -1. This relies on
 			// previousUnitButton being disabled at 0.
-			EditorUtilities.SetDecimals(this, tableEditor.GetDisplayFormat().byte_0 - 1);
+			EditorUtilities.SetDecimals(this, tableEditor.GetDisplayFormat().decimals - 1);
 		}
 
 		internal void OnNextUnitClick(object sender, EventArgs e)
 		{
 			// No upper limit is checked here.
-			EditorUtilities.SetDecimals(this, tableEditor.GetDisplayFormat().byte_0 + 1);
+			EditorUtilities.SetDecimals(this, tableEditor.GetDisplayFormat().decimals + 1);
 		}
 
 		internal void OnSelectBothClick(object sender, EventArgs e)
@@ -519,9 +519,9 @@ namespace ns46
 		/// </summary>
 		private void SelectAxis(IAxisValue axis)
 		{
-			if (axis != tableEditor.GetDisplayFormat().method_0())
+			if (axis != tableEditor.GetDisplayFormat().GetUnit())
 			{
-				ApplyUnit(new CalcResult(axis, (byte)Math.Max(defaultResult.method_1(axis), 0)));
+				ApplyUnit(new CalcResult(axis, (byte)Math.Max(defaultResult.GetDecimals(axis), 0)));
 			}
 		}
 

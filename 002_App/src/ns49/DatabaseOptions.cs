@@ -57,20 +57,20 @@ namespace ns49
 				writer.Write((ushort)items.tables.Count);
 				foreach (DataSource source in items.tables)
 				{
-					WriteCommon(writer, source.int_0, source.ushort_0, source.bool_0, source.Title, source.Category);
-					writer.Write((int)source.enum116_0);
-					writer.Write(source.uint_0);
-					writer.Write(source.int_1);
-					writer.Write(source.int_2);
-					writer.Write((byte)source.int_3);
-					writer.Write(source.double_0);
-					writer.Write(source.double_1);
-					writer.Write(source.string_0);
-					WriteAxis(writer, source.double_2, source.string_1);
-					WriteAxis(writer, source.double_3, source.string_2);
+					WriteCommon(writer, source.itemId, source.key, source.isKeySet, source.Title, source.Category);
+					writer.Write((int)source.formKind);
+					writer.Write(source.address);
+					writer.Write(source.rowCount);
+					writer.Write(source.columnCount);
+					writer.Write((byte)source.valueSize);
+					writer.Write(source.scale);
+					writer.Write(source.offset);
+					writer.Write(source.unit);
+					WriteAxis(writer, source.rowAxis, source.rowAxisUnit);
+					WriteAxis(writer, source.columnAxis, source.columnAxisUnit);
 					if (source is CoefficientSource slices)
 					{
-						WriteSelector(writer, slices.class2541_2);
+						WriteSelector(writer, slices.selector);
 					}
 					if (source is ValueTable table)
 					{
@@ -191,24 +191,24 @@ namespace ns49
 						ReadCommon(reader, out id, out key, out flag, out title, out category);
 						ns0.ItemFormKind kind = (ns0.ItemFormKind)reader.ReadInt32();
 						DataSource source = kind == ns0.ItemFormKind.const_20 ? new ValueTable() : (kind == ns0.ItemFormKind.const_19 ? new CoefficientSource() : new DataSource());
-						source.int_0 = id;
-						source.ushort_0 = key;
-						source.bool_0 = flag;
+						source.itemId = id;
+						source.key = key;
+						source.isKeySet = flag;
 						source.Title = title;
 						source.Category = category;
-						source.enum116_0 = kind;
-						source.uint_0 = reader.ReadUInt32();
-						source.int_1 = reader.ReadInt32();
-						source.int_2 = reader.ReadInt32();
-						source.int_3 = reader.ReadByte();
-						source.double_0 = reader.ReadDouble();
-						source.double_1 = reader.ReadDouble();
-						source.string_0 = reader.ReadString();
-						source.double_2 = ReadAxis(reader, out source.string_1);
-						source.double_3 = ReadAxis(reader, out source.string_2);
+						source.formKind = kind;
+						source.address = reader.ReadUInt32();
+						source.rowCount = reader.ReadInt32();
+						source.columnCount = reader.ReadInt32();
+						source.valueSize = reader.ReadByte();
+						source.scale = reader.ReadDouble();
+						source.offset = reader.ReadDouble();
+						source.unit = reader.ReadString();
+						source.rowAxis = ReadAxis(reader, out source.rowAxisUnit);
+						source.columnAxis = ReadAxis(reader, out source.columnAxisUnit);
 						if (source is CoefficientSource slices)
 						{
-							slices.class2541_2 = ReadSelector(reader);
+							slices.selector = ReadSelector(reader);
 						}
 						if (source is ValueTable table)
 						{

@@ -12,14 +12,14 @@ namespace ns50
 	internal sealed class ArchiveWriter
 	{
 		/// <summary>The data folder the archive file lives in.</summary>
-		internal readonly string string_0;
+		internal readonly string dataFolder;
 
 		internal readonly Dictionary<string, DateTime> dictionary_0 = new Dictionary<string, DateTime>();
 
 		public ArchiveWriter(string folder)
 		{
-			this.string_0 = folder;
-			string path = this.method_0();
+			this.dataFolder = folder;
+			string path = this.GetFilePath();
 			if (!File.Exists(path))
 			{
 				return;
@@ -36,9 +36,9 @@ namespace ns50
 		}
 
 		/// <summary>The archive file.</summary>
-		internal string method_0()
+		internal string GetFilePath()
 		{
-			return Path.Combine(this.string_0, "Archive.txt");
+			return Path.Combine(this.dataFolder, "Archive.txt");
 		}
 	}
 }

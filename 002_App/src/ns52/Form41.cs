@@ -57,8 +57,8 @@ namespace ns52
             // inner controller or vehicle interface.
             if (ecuConnection == null && vehicleConnection == null && this.mADL is ConnectionWrapper)
             {
-                ecuConnection = ((ConnectionWrapper)this.mADL).interface28_0 as EcuConnection;
-                vehicleConnection = ((ConnectionWrapper)this.mADL).interface28_0 as CanProtocolInterface;
+                ecuConnection = ((ConnectionWrapper)this.mADL).connection as EcuConnection;
+                vehicleConnection = ((ConnectionWrapper)this.mADL).connection as CanProtocolInterface;
             }
             if (ecuConnection != null)
             {
@@ -83,7 +83,7 @@ namespace ns52
                     // even when the controller turns out to be unknown.
                     if (ecuConnection.method_14(out attachments))
                     {
-                        EditorUtilities.smethod_2155(this.archiveWriter, new ArchiveInfo(ecuConnection.imethod_7(), attachments, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.string_0)));
+                        EditorUtilities.smethod_2155(this.archiveWriter, new ArchiveInfo(ecuConnection.imethod_7(), attachments, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.dataFolder)));
                         EditorUtilities.SaveArchive(this.archiveWriter);
                     }
                     // An unknown controller stops the read here with const_4, before any block
@@ -153,7 +153,7 @@ namespace ns52
                     IAttachment[] array;
                     if (vehicleConnection.method_15(out array))
                     {
-                        ArchiveInfo archiveInfo = new ArchiveInfo(vehicleConnection.imethod_7(), array, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.string_0));
+                        ArchiveInfo archiveInfo = new ArchiveInfo(vehicleConnection.imethod_7(), array, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.dataFolder));
                         if (layout != null)
                         {
                             archiveInfo.uint_0 = layout.method_0();
@@ -249,7 +249,7 @@ namespace ns52
             // before the base handling sees it.
             if (module.protocol.GetKind() == ns8.ModuleKind.flag_1 && module.triggerMethod.ecuRequest == 16 && EditorUtilities.GetVehicleFamily(new SoftwareVersion(module.method_0())).name == "GM_V8_97_98")
             {
-                protocol = EcuProtocolFactory.smethod_0(ItemKind.const_39);
+                protocol = EcuProtocolFactory.Create(ItemKind.const_39);
             }
             base.ApplyControllerData(ref protocol, module);
         }

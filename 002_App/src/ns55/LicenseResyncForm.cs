@@ -148,8 +148,8 @@ namespace ns55
 				else
 				{
 					this.StatusLabel.Text = "Reading from interface...";
-					EcuConnection connection = this.Device.interface28_0 as EcuConnection;
-					CanProtocolInterface canInterface = this.Device.interface28_0 as CanProtocolInterface;
+					EcuConnection connection = this.Device.connection as EcuConnection;
+					CanProtocolInterface canInterface = this.Device.connection as CanProtocolInterface;
 					if (connection != null)
 					{
 						IAttachment[] values;
@@ -173,7 +173,7 @@ namespace ns55
 								// showing stays.
 								if (backupResult.method_0() != ResultStatus.const_0)
 								{
-									this.StatusLabel.Text = StatusText.smethod_0(backupResult.method_0());
+									this.StatusLabel.Text = StatusText.GetText(backupResult.method_0());
 								}
 								result = false;
 							}
@@ -235,7 +235,7 @@ namespace ns55
 							}
 							else
 							{
-								this.StatusLabel.Text = "Resync failed. " + StatusText.smethod_0(response.method_0());
+								this.StatusLabel.Text = "Resync failed. " + StatusText.GetText(response.method_0());
 							}
 							if (this.Host != null)
 							{

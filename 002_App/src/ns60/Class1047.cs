@@ -13,7 +13,7 @@ namespace ns60
 		internal static bool SaveFile<T>(ParseResult<T> format, T items, string folder, out string fileName, bool ask)
 		{
 			fileName = null;
-			string name = (items is DeviceList list && list.ilist_0.Count > 0 && !string.IsNullOrEmpty(list.ilist_0[0].method_2()) ? list.ilist_0[0].method_2() : "Read") + " " + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".bin";
+			string name = (items is DeviceList list && list.ilist_0.Count > 0 && !string.IsNullOrEmpty(list.ilist_0[0].GetVin()) ? list.ilist_0[0].GetVin() : "Read") + " " + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".bin";
 			string path;
 			if (ask || string.IsNullOrEmpty(folder) || !Directory.Exists(folder))
 			{
@@ -36,7 +36,7 @@ namespace ns60
 			{
 				path = Path.Combine(folder, name);
 			}
-			if (!format.method_3(items, path))
+			if (!format.WriteFile(items, path))
 			{
 				return false;
 			}

@@ -9,75 +9,75 @@ namespace ns60
 	/// </summary>
 	internal sealed class ConnectionWrapper : IConnectionSource, IDeviceContext
 	{
-		internal readonly IConnectionSource interface28_0;
+		internal readonly IConnectionSource connection;
 
 		private bool connected;
 
 		public ConnectionWrapper(IConnectionSource connection)
 		{
-			this.interface28_0 = connection;
+			this.connection = connection;
 		}
 
 		public void Connect()
 		{
-			if (this.interface28_0 == null)
+			if (this.connection == null)
 			{
 				return;
 			}
 			// A few steps of finding and opening; an interface that doesn't come up stays closed.
-			for (int step = 0; step < 5 && this.interface28_0.imethod_5() <= ImportMode.const_2; step++)
+			for (int step = 0; step < 5 && this.connection.imethod_5() <= ImportMode.const_2; step++)
 			{
-				this.interface28_0.imethod_6();
+				this.connection.imethod_6();
 			}
-			this.connected = this.interface28_0.imethod_4();
+			this.connected = this.connection.imethod_4();
 		}
 
 		public bool IsConnected()
 		{
-			return this.connected && this.interface28_0 != null && this.interface28_0.imethod_4();
+			return this.connected && this.connection != null && this.connection.imethod_4();
 		}
 
 		public bool imethod_4()
 		{
-			return this.interface28_0 != null && this.interface28_0.imethod_4();
+			return this.connection != null && this.connection.imethod_4();
 		}
 
 		public ImportMode imethod_5()
 		{
-			return this.interface28_0 == null ? ImportMode.const_0 : this.interface28_0.imethod_5();
+			return this.connection == null ? ImportMode.const_0 : this.connection.imethod_5();
 		}
 
 		public void imethod_6()
 		{
-			if (this.interface28_0 != null)
+			if (this.connection != null)
 			{
-				this.interface28_0.imethod_6();
+				this.connection.imethod_6();
 			}
 		}
 
 		public string imethod_7()
 		{
-			return this.interface28_0 == null ? null : this.interface28_0.imethod_7();
+			return this.connection == null ? null : this.connection.imethod_7();
 		}
 
 		public string AllowsChecksum()
 		{
-			return this.interface28_0 == null ? "0" : this.interface28_0.AllowsChecksum();
+			return this.connection == null ? "0" : this.connection.AllowsChecksum();
 		}
 
 		public bool FindControllers(ModuleSet found)
 		{
-			return this.interface28_0 != null && this.interface28_0.FindControllers(found);
+			return this.connection != null && this.connection.FindControllers(found);
 		}
 
 		public IList<ModuleEntry> ReadMemory(ModuleDescriptor controller, Action<int> progress, Func<bool> abort)
 		{
-			return this.interface28_0 == null ? null : this.interface28_0.ReadMemory(controller, progress, abort);
+			return this.connection == null ? null : this.connection.ReadMemory(controller, progress, abort);
 		}
 
 		public bool WriteMemory(ModuleDescriptor controller, IList<ModuleEntry> segments, IProcessor<ProcessResult, ProgressInfo> progress, Func<bool> abort)
 		{
-			return this.interface28_0 != null && this.interface28_0.WriteMemory(controller, segments, progress, abort);
+			return this.connection != null && this.connection.WriteMemory(controller, segments, progress, abort);
 		}
 	}
 }

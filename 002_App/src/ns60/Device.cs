@@ -41,7 +41,7 @@ namespace ns60
 			}
 		}
 
-		internal ItemKind method_0()
+		internal ItemKind GetItemKind()
 		{
 			return this.itemKind;
 		}
@@ -51,17 +51,17 @@ namespace ns60
 			return this.moduleKind;
 		}
 
-		internal string method_2()
+		internal string GetVin()
 		{
 			return this.vin;
 		}
 
-		internal string method_4()
+		internal string GetSerial()
 		{
 			return this.serial;
 		}
 
-		internal string method_6()
+		internal string GetOperatingSystem()
 		{
 			return this.operatingSystem;
 		}

@@ -15,7 +15,7 @@ namespace ns60
 
 		internal readonly bool isValidPair;
 
-		public DeviceEntry(Device device) : this(device.method_2(), device.method_4(), device.method_6())
+		public DeviceEntry(Device device) : this(device.GetVin(), device.GetSerial(), device.GetOperatingSystem())
 		{
 		}
 

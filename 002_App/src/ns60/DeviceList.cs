@@ -11,9 +11,9 @@ namespace ns60
 	{
 		internal readonly IList<Device> ilist_0 = new List<Device>();
 
-		internal readonly ReadInfo class3178_0 = new ReadInfo();
+		internal readonly ReadInfo readInfo = new ReadInfo();
 
-		internal readonly Dictionary<SettingKey, string> dictionary_0 = new Dictionary<SettingKey, string>();
+		internal readonly Dictionary<SettingKey, string> settings = new Dictionary<SettingKey, string>();
 
 		/// <summary>
 		/// The tune's history: events whose data are earlier versions of it.
@@ -23,11 +23,11 @@ namespace ns60
 		/// <summary>
 		/// The program name and version that made the tune.
 		/// </summary>
-		internal readonly string string_0;
+		internal readonly string creator;
 
 		public DeviceList(string creator)
 		{
-			this.string_0 = creator;
+			this.creator = creator;
 		}
 
 		/// <summary>
@@ -35,7 +35,7 @@ namespace ns60
 		/// </summary>
 		internal string GetVin()
 		{
-			return this.ilist_0.Count == 0 ? string.Empty : this.ilist_0[0].method_2();
+			return this.ilist_0.Count == 0 ? string.Empty : this.ilist_0[0].GetVin();
 		}
 
 		/// <summary>

@@ -400,7 +400,7 @@ namespace ns60
 				if (kind == Holding.ListItemKind.Table)
 				{
 					DataSource table = new DataSource();
-					table.int_0 = id;
+					table.itemId = id;
 					record.tables.Add(table);
 				}
 			}

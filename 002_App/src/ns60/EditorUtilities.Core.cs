@@ -63,7 +63,7 @@ namespace ns60
 			{
 				foreach (DataSource source in record.tables)
 				{
-					if (source.int_0 == id)
+					if (source.itemId == id)
 					{
 						return source;
 					}
@@ -95,7 +95,7 @@ namespace ns60
 				}
 				foreach (DataSource source in record.tables)
 				{
-					if (source.int_0 == id)
+					if (source.itemId == id)
 					{
 						return true;
 					}
@@ -123,7 +123,7 @@ namespace ns60
 		/// </summary>
 		internal static bool IsHigherLevel(Class889 reached, Class889 level)
 		{
-			return level.int_0 > reached.int_0;
+			return level.number > reached.number;
 		}
 
 		internal static LogEvent[] GetHistoryEvents(TimestampedList list)

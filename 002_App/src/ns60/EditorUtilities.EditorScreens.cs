@@ -59,9 +59,9 @@ namespace ns60
 		internal static void BindSettingItem(Records.SettingItem item, ns50.SettingItemControl control)
 		{
 			control.settingItem = item;
-			control.nameLabel.Text = item.class23_0.name;
-			control.valueLabel.Text = "0x" + item.class1013_0.address.ToString("X8");
-			control.unitLabel.Text = item.int_0 + " bytes";
+			control.nameLabel.Text = item.model.name;
+			control.valueLabel.Text = "0x" + item.target.address.ToString("X8");
+			control.unitLabel.Text = item.differenceCount + " bytes";
 			control.hintLabel.Text = "take";
 			control.enabledCheckBox.Checked = false;
 		}
@@ -77,7 +77,7 @@ namespace ns60
 		internal static void ApplyChanges(ns50.SettingItemControl control)
 		{
 			Records.SettingItem item = control.settingItem;
-			Buffer.BlockCopy(item.class1013_1.data, 0, item.class1013_0.data, 0, item.class1013_0.data.Length);
+			Buffer.BlockCopy(item.source.data, 0, item.target.data, 0, item.target.data.Length);
 		}
 
 		/// <summary>
@@ -257,7 +257,7 @@ namespace ns60
 		{
 			DeviceList devices = GetShownTune(form);
 			form.Updating = true;
-			form.HeaderLabel.Text = devices.string_0;
+			form.HeaderLabel.Text = devices.creator;
 			form.SubtitleLabel.Text = devices == form.Vehicle ? "This tune" : "Comparison tune";
 			form.InfoCaption.Text = "Controllers: " + devices.ilist_0.Count;
 			Device first = devices.ilist_0.Count == 0 ? null : devices.ilist_0[0];
@@ -267,13 +267,13 @@ namespace ns60
 			string os = null;
 			if (first != null)
 			{
-				ns15.EcuProtocol protocol = ns15.EcuProtocolFactory.smethod_0(first.method_0());
+				ns15.EcuProtocol protocol = ns15.EcuProtocolFactory.Create(first.GetItemKind());
 				Dictionary<ns15.InfoKey, object> info = protocol.method_24().vmethod_0(first.ilist_0);
 				object value;
-				model = protocol.method_0() + ", " + protocol.method_2();
-				vin = info.TryGetValue(ns15.InfoKey.flag_1, out value) ? value.ToString() : first.method_2();
-				serial = info.TryGetValue(ns15.InfoKey.flag_2, out value) ? value.ToString() : first.method_4();
-				os = info.TryGetValue(ns15.InfoKey.flag_5, out value) ? value.ToString() : first.method_6();
+				model = protocol.GetName() + ", " + protocol.GetDescription();
+				vin = info.TryGetValue(ns15.InfoKey.flag_1, out value) ? value.ToString() : first.GetVin();
+				serial = info.TryGetValue(ns15.InfoKey.flag_2, out value) ? value.ToString() : first.GetSerial();
+				os = info.TryGetValue(ns15.InfoKey.flag_5, out value) ? value.ToString() : first.GetOperatingSystem();
 			}
 			form.ModelCaption.Text = "Hardware: " + model;
 			form.ProfileCaption.Text = "Segments: " + (first == null ? 0 : first.ilist_0.Count);
@@ -281,10 +281,10 @@ namespace ns60
 			form.SerialCaption.Text = "Serial: " + serial;
 			form.OsCaption.Text = "OS: " + os;
 			string note;
-			form.NoteBox.Text = devices.dictionary_0.TryGetValue(SettingKey.Note, out note) ? note : string.Empty;
+			form.NoteBox.Text = devices.settings.TryGetValue(SettingKey.Note, out note) ? note : string.Empty;
 			form.NoteBox.ReadOnly = devices != form.Vehicle;
 			form.Options.Items.Clear();
-			foreach (KeyValuePair<SettingKey, string> setting in devices.dictionary_0)
+			foreach (KeyValuePair<SettingKey, string> setting in devices.settings)
 			{
 				form.Options.Items.Add(new ListViewItem(new string[] { setting.Key.ToString(), setting.Value }));
 			}
@@ -601,8 +601,8 @@ namespace ns60
 			App.Streams.TreeNodeInfo.SectionFlags sections = App.Streams.TreeNodeInfo.SectionFlags.None;
 			string primaryNote;
 			string secondaryNote;
-			primary.class3179_0.dictionary_0.TryGetValue(SettingKey.Note, out primaryNote);
-			secondary.class3179_0.dictionary_0.TryGetValue(SettingKey.Note, out secondaryNote);
+			primary.class3179_0.settings.TryGetValue(SettingKey.Note, out primaryNote);
+			secondary.class3179_0.settings.TryGetValue(SettingKey.Note, out secondaryNote);
 			if ((primaryNote ?? string.Empty) != (secondaryNote ?? string.Empty))
 			{
 				sections |= App.Streams.TreeNodeInfo.SectionFlags.Notes;
@@ -631,10 +631,10 @@ namespace ns60
 					{
 						foreach (ns45.DataSource source in record.tables)
 						{
-							ns45.DataSource other = FindTable(target, source.int_0);
-							if (other != null && !mapping.pageIds.Contains(source.int_0) && TableDiffers(model, source, target, other))
+							ns45.DataSource other = FindTable(target, source.itemId);
+							if (other != null && !mapping.pageIds.Contains(source.itemId) && TableDiffers(model, source, target, other))
 							{
-								mapping.pageIds.Add(source.int_0);
+								mapping.pageIds.Add(source.itemId);
 							}
 						}
 					}
@@ -646,15 +646,15 @@ namespace ns60
 
 		private static bool TableDiffers(ns15.DataModel model, ns45.DataSource source, ns15.DataModel target, ns45.DataSource other)
 		{
-			if (source.int_1 != other.int_1 || source.int_2 != other.int_2)
+			if (source.rowCount != other.rowCount || source.columnCount != other.columnCount)
 			{
 				return true;
 			}
-			for (int row = 0; row < source.int_1; row++)
+			for (int row = 0; row < source.rowCount; row++)
 			{
-				for (int column = 0; column < source.int_2; column++)
+				for (int column = 0; column < source.columnCount; column++)
 				{
-					if (source.method_0(model.device, row, column) != other.method_0(target.device, row, column))
+					if (source.GetValue(model.device, row, column) != other.GetValue(target.device, row, column))
 					{
 						return true;
 					}
@@ -680,15 +680,15 @@ namespace ns60
 			}
 			ns45.DataSource source = FindTable(tag.Item2, tag.Item1);
 			ns45.DataSource other = FindTable(tag.Item3, tag.Item1);
-			if (source == null || other == null || source.int_1 != other.int_1 || source.int_2 != other.int_2)
+			if (source == null || other == null || source.rowCount != other.rowCount || source.columnCount != other.columnCount)
 			{
 				return;
 			}
-			for (int row = 0; row < source.int_1; row++)
+			for (int row = 0; row < source.rowCount; row++)
 			{
-				for (int column = 0; column < source.int_2; column++)
+				for (int column = 0; column < source.columnCount; column++)
 				{
-					source.method_1(tag.Item2.device, row, column, other.method_0(tag.Item3.device, row, column));
+					source.SetValue(tag.Item2.device, row, column, other.GetValue(tag.Item3.device, row, column));
 				}
 			}
 		}
@@ -791,7 +791,7 @@ namespace ns60
 		{
 			foreach (Device device in version.ilist_0)
 			{
-				if (device.method_0() == model.enum23_0)
+				if (device.GetItemKind() == model.enum23_0)
 				{
 					return device;
 				}
@@ -810,18 +810,18 @@ namespace ns60
 			{
 				foreach (ns45.DataSource source in record.tables)
 				{
-					if (ids.Contains(source.int_0))
+					if (ids.Contains(source.itemId))
 					{
 						continue;
 					}
 					bool differs = false;
 					try
 					{
-						for (int row = 0; row < source.int_1 && !differs; row++)
+						for (int row = 0; row < source.rowCount && !differs; row++)
 						{
-							for (int column = 0; column < source.int_2 && !differs; column++)
+							for (int column = 0; column < source.columnCount && !differs; column++)
 							{
-								differs = source.method_0(model.device, row, column) != source.method_0(version, row, column);
+								differs = source.GetValue(model.device, row, column) != source.GetValue(version, row, column);
 							}
 						}
 					}
@@ -831,7 +831,7 @@ namespace ns60
 					}
 					if (differs)
 					{
-						ids.Add(source.int_0);
+						ids.Add(source.itemId);
 					}
 				}
 			}
@@ -971,10 +971,10 @@ namespace ns60
 				}
 				foreach (ns45.DataSource entry in record.tables)
 				{
-					if (entry.int_0 == itemId)
+					if (entry.itemId == itemId)
 					{
-						key = entry.ushort_0;
-						set = entry.bool_0;
+						key = entry.key;
+						set = entry.isKeySet;
 						return true;
 					}
 				}
@@ -1028,11 +1028,11 @@ namespace ns60
 		/// </summary>
 		internal static void UndoChanges(ns15.DataModel model, ns45.DataSource source)
 		{
-			for (int row = 0; row < source.int_1; row++)
+			for (int row = 0; row < source.rowCount; row++)
 			{
-				for (int column = 0; column < source.int_2; column++)
+				for (int column = 0; column < source.columnCount; column++)
 				{
-					source.method_1(model.device, row, column, source.method_0(model.originalDevice, row, column));
+					source.SetValue(model.device, row, column, source.GetValue(model.originalDevice, row, column));
 				}
 			}
 		}
@@ -1044,15 +1044,15 @@ namespace ns60
 		internal static string TableText(ns15.DataModel model, ns45.DataSource source)
 		{
 			System.Text.StringBuilder text = new System.Text.StringBuilder();
-			for (int row = 0; row < source.int_1; row++)
+			for (int row = 0; row < source.rowCount; row++)
 			{
-				for (int column = 0; column < source.int_2; column++)
+				for (int column = 0; column < source.columnCount; column++)
 				{
 					if (column != 0)
 					{
 						text.Append('\t');
 					}
-					text.Append(source.method_0(model.device, row, column).ToString(CultureInfo.CurrentCulture));
+					text.Append(source.GetValue(model.device, row, column).ToString(CultureInfo.CurrentCulture));
 				}
 				text.AppendLine();
 			}

@@ -620,17 +620,17 @@ namespace ns60
 
 		internal static void SetValueUnit(ns39.ValueFieldControl control, ns11.IAxisValue unit)
 		{
-			control.SetSelectedItem(new ns3.CalcResult(unit, control.Selection.byte_0));
+			control.SetSelectedItem(new ns3.CalcResult(unit, control.Selection.decimals));
 		}
 
 		internal static void AddDecimalPlace(ns39.ValueFieldControl control)
 		{
-			control.SetSelectedItem(new ns3.CalcResult(control.Selection.method_0(), (byte)Math.Min(control.Selection.byte_0 + 1, 6)));
+			control.SetSelectedItem(new ns3.CalcResult(control.Selection.GetUnit(), (byte)Math.Min(control.Selection.decimals + 1, 6)));
 		}
 
 		internal static void SubtractDecimalPlace(ns39.ValueFieldControl control)
 		{
-			control.SetSelectedItem(new ns3.CalcResult(control.Selection.method_0(), (byte)Math.Max(control.Selection.byte_0 - 1, 0)));
+			control.SetSelectedItem(new ns3.CalcResult(control.Selection.GetUnit(), (byte)Math.Max(control.Selection.decimals - 1, 0)));
 		}
 
 		internal static void CopyValue(ns39.ValueFieldControl control)

@@ -124,11 +124,11 @@ namespace ns60
 		/// </summary>
 		internal static Color GetLevelColor(Class889 level)
 		{
-			if (level.int_0 <= Class889.class889_0.int_0)
+			if (level.number <= Class889.all.number)
 			{
 				return Color.White;
 			}
-			int shade = 255 - System.Math.Min(level.int_0, 8) * 12;
+			int shade = 255 - System.Math.Min(level.number, 8) * 12;
 			return Color.FromArgb(255, 255, shade);
 		}
 

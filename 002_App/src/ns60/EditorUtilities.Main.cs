@@ -270,7 +270,7 @@ namespace ns60
 							writer.Write(entry.data);
 						}
 					}
-					foreach (KeyValuePair<SettingKey, string> setting in tune.class3179_0.dictionary_0)
+					foreach (KeyValuePair<SettingKey, string> setting in tune.class3179_0.settings)
 					{
 						writer.Write((int)setting.Key);
 						writer.Write(setting.Value ?? string.Empty);

@@ -80,7 +80,7 @@ namespace ns60
 		{
 			foreach (Device device in tune.ilist_0)
 			{
-				if (!registered.Contains(new ControllerEntry(device.method_0(), device.method_4())))
+				if (!registered.Contains(new ControllerEntry(device.GetItemKind(), device.GetSerial())))
 				{
 					return false;
 				}
@@ -116,8 +116,8 @@ namespace ns60
 			{
 				lines.Add(entry.Key + "\t" + entry.Value.Ticks.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			}
-			System.IO.Directory.CreateDirectory(archive.string_0);
-			System.IO.File.WriteAllLines(archive.method_0(), lines);
+			System.IO.Directory.CreateDirectory(archive.dataFolder);
+			System.IO.File.WriteAllLines(archive.GetFilePath(), lines);
 		}
 
 		/// <summary>
@@ -422,7 +422,7 @@ namespace ns60
 		internal static void SetRowController(ns47.Control21 row, ns15.EcuProtocol controller)
 		{
 			row.Controller = controller;
-			row.ControllerLabel.Text = controller == null ? "Unknown controller" : controller.method_0();
+			row.ControllerLabel.Text = controller == null ? "Unknown controller" : controller.GetName();
 		}
 
 		/// <summary>
@@ -547,7 +547,7 @@ namespace ns60
 		{
 			attachments = null;
 			ConnectionWrapper wrapper = context as ConnectionWrapper;
-			object connection = wrapper != null ? wrapper.interface28_0 : context;
+			object connection = wrapper != null ? wrapper.connection : context;
 			CanProtocolInterface current = connection as CanProtocolInterface;
 			if (current != null)
 			{
@@ -757,7 +757,7 @@ namespace ns60
 		internal static bool ApplyChecksums(ProjectModel tune)
 		{
 			string allowed;
-			if (!tune.class3179_0.dictionary_0.TryGetValue(SettingKey.Checksum, out allowed) || allowed != "1")
+			if (!tune.class3179_0.settings.TryGetValue(SettingKey.Checksum, out allowed) || allowed != "1")
 			{
 				return false;
 			}
@@ -785,7 +785,7 @@ namespace ns60
 		internal static ChecksumResult ValidateChecksums(ProjectModel tune)
 		{
 			string allowed;
-			if (!tune.class3179_0.dictionary_0.TryGetValue(SettingKey.Checksum, out allowed) || allowed != "1")
+			if (!tune.class3179_0.settings.TryGetValue(SettingKey.Checksum, out allowed) || allowed != "1")
 			{
 				return ChecksumResult.const_2;
 			}
@@ -882,7 +882,7 @@ namespace ns60
 			{
 				return null;
 			}
-			return ns15.EcuProtocolFactory.smethod_0(module.GetKind());
+			return ns15.EcuProtocolFactory.Create(module.GetKind());
 		}
 
 		/// <summary>
@@ -916,9 +916,9 @@ namespace ns60
 		internal static void BindControllerRow(ns47.Control21 row, Device device)
 		{
 			row.ModuleInfo = device;
-			row.TitleLabel.Text = device.method_0() + " (" + device.GetModuleKind() + ")";
-			row.NameTextBox.Text = device.method_4();
-			ns15.EcuProtocol controller = ns15.EcuProtocolFactory.smethod_0(device.method_0());
+			row.TitleLabel.Text = device.GetItemKind() + " (" + device.GetModuleKind() + ")";
+			row.NameTextBox.Text = device.GetSerial();
+			ns15.EcuProtocol controller = ns15.EcuProtocolFactory.Create(device.GetItemKind());
 			row.ControllerComboBox.Items.Add(controller);
 			row.ControllerComboBox.SelectedItem = controller;
 			SetRowController(row, controller);

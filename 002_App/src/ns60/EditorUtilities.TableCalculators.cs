@@ -58,17 +58,17 @@ namespace ns60
 			menu.Opening += (sender, e) =>
 			{
 				menu.Items.Clear();
-				ItemGroup group = FindUnitGroup(control.GetDisplayFormat().method_0());
+				ItemGroup group = FindUnitGroup(control.GetDisplayFormat().GetUnit());
 				if (group == null)
 				{
 					e.Cancel = true;
 					return;
 				}
-				foreach (IAxisValue unit in group.method_2())
+				foreach (IAxisValue unit in group.GetUnits())
 				{
 					IAxisValue chosen = unit;
 					ToolStripMenuItem item = new ToolStripMenuItem(unit.imethod_2() + " (" + unit.imethod_3() + ")");
-					item.Checked = unit == control.GetDisplayFormat().method_0();
+					item.Checked = unit == control.GetDisplayFormat().GetUnit();
 					item.Click += (s, a) => selectUnit(chosen);
 					menu.Items.Add(item);
 				}
@@ -86,14 +86,14 @@ namespace ns60
 			{
 				return;
 			}
-			int rows = table.class1013_0.gparam_0.Length;
-			int columns = table.class1013_1.gparam_0.Length;
+			int rows = table.rowAxis.values.Length;
+			int columns = table.columnAxis.values.Length;
 			double[] x = new double[rows];
 			double[] y = new double[columns];
 			double[,] z = new double[rows, columns];
 			for (int i = 0; i < rows; i++)
 			{
-				x[i] = AxisNumber(table.class1013_0.gparam_0[i]);
+				x[i] = AxisNumber(table.rowAxis.values[i]);
 				for (int j = 0; j < columns; j++)
 				{
 					z[i, j] = control.GetShownValue(i, j);
@@ -101,7 +101,7 @@ namespace ns60
 			}
 			for (int j = 0; j < columns; j++)
 			{
-				y[j] = AxisNumber(table.class1013_1.gparam_0[j]);
+				y[j] = AxisNumber(table.columnAxis.values[j]);
 			}
 			control.c1Chart3D_0.ChartGroups[0].ChartData.Set = new Chart3DDataSetIrGrid(x, y, z);
 			control.c1Chart3D_0.Invalidate();
@@ -127,8 +127,8 @@ namespace ns60
 		private static int[] SelectedCells(Control2 control)
 		{
 			CellRange range = control.c1FlexGrid_0.Selection;
-			int rows = control.Table.gparam_0.GetLength(0);
-			int columns = control.Table.gparam_0.GetLength(1);
+			int rows = control.Table.cells.GetLength(0);
+			int columns = control.Table.cells.GetLength(1);
 			int r1 = Math.Max(Math.Min(range.r1, range.r2), 1) - 1;
 			int r2 = Math.Min(Math.Max(range.r1, range.r2), rows) - 1;
 			int c1 = Math.Max(Math.Min(range.c1, range.c2), 1) - 1;
@@ -199,26 +199,26 @@ namespace ns60
 			double[,] across = (double[,])block.Clone();
 			if (rows && n > 2)
 			{
-				double first = AxisNumber(table.class1013_0.gparam_0[cells[0]]);
-				double last = AxisNumber(table.class1013_0.gparam_0[cells[0] + n - 1]);
+				double first = AxisNumber(table.rowAxis.values[cells[0]]);
+				double last = AxisNumber(table.rowAxis.values[cells[0] + n - 1]);
 				for (int j = 0; j < m; j++)
 				{
 					for (int i = 1; i < n - 1; i++)
 					{
-						double t = last == first ? (double)i / (n - 1) : (AxisNumber(table.class1013_0.gparam_0[cells[0] + i]) - first) / (last - first);
+						double t = last == first ? (double)i / (n - 1) : (AxisNumber(table.rowAxis.values[cells[0] + i]) - first) / (last - first);
 						down[i, j] = block[0, j] + (block[n - 1, j] - block[0, j]) * t;
 					}
 				}
 			}
 			if (columns && m > 2)
 			{
-				double first = AxisNumber(table.class1013_1.gparam_0[cells[1]]);
-				double last = AxisNumber(table.class1013_1.gparam_0[cells[1] + m - 1]);
+				double first = AxisNumber(table.columnAxis.values[cells[1]]);
+				double last = AxisNumber(table.columnAxis.values[cells[1] + m - 1]);
 				for (int i = 0; i < n; i++)
 				{
 					for (int j = 1; j < m - 1; j++)
 					{
-						double t = last == first ? (double)j / (m - 1) : (AxisNumber(table.class1013_1.gparam_0[cells[1] + j]) - first) / (last - first);
+						double t = last == first ? (double)j / (m - 1) : (AxisNumber(table.columnAxis.values[cells[1] + j]) - first) / (last - first);
 						across[i, j] = block[i, 0] + (block[i, m - 1] - block[i, 0]) * t;
 					}
 				}
@@ -325,7 +325,7 @@ namespace ns60
 		{
 			foreach (ItemGroup group in UnitGroups())
 			{
-				if (group.method_2().Contains(unit))
+				if (group.GetUnits().Contains(unit))
 				{
 					return group;
 				}
@@ -348,7 +348,7 @@ namespace ns60
 		{
 			foreach (ItemGroup group in UnitGroups())
 			{
-				foreach (IAxisValue unit in group.method_2())
+				foreach (IAxisValue unit in group.GetUnits())
 				{
 					if (unit.imethod_3() == symbol)
 					{
@@ -383,11 +383,11 @@ namespace ns60
 			{
 				return;
 			}
-			for (int i = 0; i < source.int_1; i++)
+			for (int i = 0; i < source.rowCount; i++)
 			{
-				for (int j = 0; j < source.int_2; j++)
+				for (int j = 0; j < source.columnCount; j++)
 				{
-					source.method_1(model.device, i, j, source.method_0(model.originalDevice, i, j));
+					source.SetValue(model.device, i, j, source.GetValue(model.originalDevice, i, j));
 				}
 			}
 		}
@@ -400,23 +400,23 @@ namespace ns60
 		/// </summary>
 		internal static Class1012 ReadGridTable(DataModel model, DataSource source, IAxisValue shown)
 		{
-			IAxisValue unit = GetUnitBySymbol(source.string_0);
-			IAxisValue rowUnit = GetUnitBySymbol(source.string_1);
-			IAxisValue columnUnit = GetUnitBySymbol(source.string_2);
-			object[] rows = new object[source.int_1];
-			object[] columns = new object[source.int_2];
-			object[,] cells = new object[source.int_1, source.int_2];
-			for (int i = 0; i < source.int_1; i++)
+			IAxisValue unit = GetUnitBySymbol(source.unit);
+			IAxisValue rowUnit = GetUnitBySymbol(source.rowAxisUnit);
+			IAxisValue columnUnit = GetUnitBySymbol(source.columnAxisUnit);
+			object[] rows = new object[source.rowCount];
+			object[] columns = new object[source.columnCount];
+			object[,] cells = new object[source.rowCount, source.columnCount];
+			for (int i = 0; i < source.rowCount; i++)
 			{
-				rows[i] = new Amount(i < source.double_2.Length ? source.double_2[i] : i, rowUnit);
-				for (int j = 0; j < source.int_2; j++)
+				rows[i] = new Amount(i < source.rowAxis.Length ? source.rowAxis[i] : i, rowUnit);
+				for (int j = 0; j < source.columnCount; j++)
 				{
-					cells[i, j] = new Amount(source.method_0(model.device, i, j), unit);
+					cells[i, j] = new Amount(source.GetValue(model.device, i, j), unit);
 				}
 			}
-			for (int j = 0; j < source.int_2; j++)
+			for (int j = 0; j < source.columnCount; j++)
 			{
-				columns[j] = new Amount(j < source.double_3.Length ? source.double_3[j] : j, columnUnit);
+				columns[j] = new Amount(j < source.columnAxis.Length ? source.columnAxis[j] : j, columnUnit);
 			}
 			return new Class1012(rows, columns, cells, shown ?? unit);
 		}
@@ -426,12 +426,12 @@ namespace ns60
 		/// </summary>
 		internal static double[,] ReadTableValues(DataModel model, DataSource source)
 		{
-			double[,] values = new double[source.int_1, source.int_2];
-			for (int i = 0; i < source.int_1; i++)
+			double[,] values = new double[source.rowCount, source.columnCount];
+			for (int i = 0; i < source.rowCount; i++)
 			{
-				for (int j = 0; j < source.int_2; j++)
+				for (int j = 0; j < source.columnCount; j++)
 				{
-					values[i, j] = source.method_0(model.device, i, j);
+					values[i, j] = source.GetValue(model.device, i, j);
 				}
 			}
 			return values;
@@ -442,12 +442,12 @@ namespace ns60
 		/// </summary>
 		internal static void WriteGridTable(DataModel model, DataSource source, Calculation<Amount, Amount> table)
 		{
-			IAxisValue unit = GetUnitBySymbol(source.string_0);
-			for (int i = 0; i < source.int_1; i++)
+			IAxisValue unit = GetUnitBySymbol(source.unit);
+			for (int i = 0; i < source.rowCount; i++)
 			{
-				for (int j = 0; j < source.int_2; j++)
+				for (int j = 0; j < source.columnCount; j++)
 				{
-					source.method_1(model.device, i, j, table.gparam_0[i, j].imethod_2(unit));
+					source.SetValue(model.device, i, j, table.cells[i, j].imethod_2(unit));
 				}
 			}
 		}
@@ -457,11 +457,11 @@ namespace ns60
 		/// </summary>
 		internal static void WriteTableValues(DataModel model, DataSource source, double[,] values)
 		{
-			for (int i = 0; i < source.int_1; i++)
+			for (int i = 0; i < source.rowCount; i++)
 			{
-				for (int j = 0; j < source.int_2; j++)
+				for (int j = 0; j < source.columnCount; j++)
 				{
-					source.method_1(model.device, i, j, values[i, j]);
+					source.SetValue(model.device, i, j, values[i, j]);
 				}
 			}
 		}
@@ -500,15 +500,15 @@ namespace ns60
 			List<DataSource> sources = model.records.SelectMany(r => r.tables).ToList();
 			foreach (DataSource torque in sources)
 			{
-				if (FindUnitGroup(GetUnitBySymbol(torque.string_0)) != Struct147.Group)
+				if (FindUnitGroup(GetUnitBySymbol(torque.unit)) != Struct147.Group)
 				{
 					continue;
 				}
 				foreach (DataSource inverse in sources)
 				{
-					if (inverse != torque && FindUnitGroup(GetUnitBySymbol(inverse.string_2)) == Struct147.Group && inverse.string_0 == torque.string_2 && inverse.string_1 == torque.string_1)
+					if (inverse != torque && FindUnitGroup(GetUnitBySymbol(inverse.columnAxisUnit)) == Struct147.Group && inverse.unit == torque.columnAxisUnit && inverse.rowAxisUnit == torque.rowAxisUnit)
 					{
-						pairs.Add(new ns46.SelectionEntry(TableTitle(torque.int_0) + " / " + TableTitle(inverse.int_0), torque.int_0, inverse.int_0));
+						pairs.Add(new ns46.SelectionEntry(TableTitle(torque.itemId) + " / " + TableTitle(inverse.itemId), torque.itemId, inverse.itemId));
 					}
 				}
 			}
@@ -725,12 +725,12 @@ namespace ns60
 		/// </summary>
 		internal static void SetDecimals(ns46.Form24 form, int decimals)
 		{
-			form.ApplyUnit(new CalcResult(form.tableEditor.GetDisplayFormat().method_0(), (byte)decimals));
+			form.ApplyUnit(new CalcResult(form.tableEditor.GetDisplayFormat().GetUnit(), (byte)decimals));
 		}
 
 		internal static void SetDecimals(int decimals, ns34.Form25 form)
 		{
-			form.ApplyUnit(new CalcResult(form.tableEditor.GetDisplayFormat().method_0(), (byte)decimals));
+			form.ApplyUnit(new CalcResult(form.tableEditor.GetDisplayFormat().GetUnit(), (byte)decimals));
 		}
 
 		internal static void ShowTorqueInverseHelp(ns46.Form24 form)
@@ -744,14 +744,14 @@ namespace ns60
 		/// </summary>
 		internal static void UpdateUnitStatus(ns46.Form24 form)
 		{
-			form.previousUnitButton.Enabled = form.tableEditor.GetDisplayFormat().byte_0 > 0;
-			form.statusLabel.Text = form.tableEditor.GetDisplayFormat().method_0().imethod_3();
+			form.previousUnitButton.Enabled = form.tableEditor.GetDisplayFormat().decimals > 0;
+			form.statusLabel.Text = form.tableEditor.GetDisplayFormat().GetUnit().imethod_3();
 		}
 
 		internal static void UpdateUnitStatus(ns34.Form25 form)
 		{
-			form.previousUnitButton.Enabled = form.tableEditor.GetDisplayFormat().byte_0 > 0;
-			form.statusLabel.Text = form.tableEditor.GetDisplayFormat().method_0().imethod_3();
+			form.previousUnitButton.Enabled = form.tableEditor.GetDisplayFormat().decimals > 0;
+			form.statusLabel.Text = form.tableEditor.GetDisplayFormat().GetUnit().imethod_3();
 		}
 
 		/// <summary>
@@ -900,11 +900,11 @@ namespace ns60
 			for (int k = 0; k < 3; k++)
 			{
 				DataSource table = FindTable(model, Class34.coefficientTableIds[(int)kind][k]);
-				breakpoints = table.double_2;
-				coefficients[k] = new double[table.int_1];
-				for (int b = 0; b < table.int_1; b++)
+				breakpoints = table.rowAxis;
+				coefficients[k] = new double[table.rowCount];
+				for (int b = 0; b < table.rowCount; b++)
 				{
-					coefficients[k][b] = table.method_0(model.device, b, 0);
+					coefficients[k][b] = table.GetValue(model.device, b, 0);
 				}
 			}
 			double[,] ve = new double[pressures.Length, rpms.Length];
@@ -1158,8 +1158,8 @@ namespace ns60
 		/// </summary>
 		internal static Amount GetItemValue(DataModel model, DataSource item, IAxisValue unit, bool original)
 		{
-			Amount value = new Amount(item.method_0(original ? model.originalDevice : model.device, 0, 0), GetUnitBySymbol(item.string_0));
-			return unit == null ? value : value.method_0(unit);
+			Amount value = new Amount(item.GetValue(original ? model.originalDevice : model.device, 0, 0), GetUnitBySymbol(item.unit));
+			return unit == null ? value : value.ConvertTo(unit);
 		}
 
 		/// <summary>
@@ -1167,7 +1167,7 @@ namespace ns60
 		/// </summary>
 		internal static string GetChoiceText(DataModel model, DataSource item, bool original)
 		{
-			return item.method_0(original ? model.originalDevice : model.device, 0, 0) != 0.0 ? "Enabled" : "Disabled";
+			return item.GetValue(original ? model.originalDevice : model.device, 0, 0) != 0.0 ? "Enabled" : "Disabled";
 		}
 
 		/// <summary>
@@ -1193,7 +1193,7 @@ namespace ns60
 				};
 				box.Leave += (sender, e) => form.RecalculateTable();
 			}
-			form.ConventionLabel.Text = form.TableGrid.Table.class1013_0.gparam_0.Length != 0 ? ((Amount)form.TableGrid.Table.class1013_0.gparam_0[0]).imethod_1().imethod_3() : "";
+			form.ConventionLabel.Text = form.TableGrid.Table.rowAxis.values.Length != 0 ? ((Amount)form.TableGrid.Table.rowAxis.values[0]).imethod_1().imethod_3() : "";
 		}
 
 		internal static void ShowTab(App.Notes.TableEditorForm form, int tab)
@@ -1473,13 +1473,13 @@ namespace ns60
 		internal static void UpdateUnitStatus(ns32.Form13 form)
 		{
 			CalcResult units = form.tables[0].GetDisplayFormat();
-			form.unitLabel.Text = units.method_0().imethod_3();
-			form.previousUnitButton.Enabled = units.byte_0 > 0;
+			form.unitLabel.Text = units.GetUnit().imethod_3();
+			form.previousUnitButton.Enabled = units.decimals > 0;
 		}
 
 		internal static void SetDecimals(int decimals, ns32.Form13 form)
 		{
-			form.ApplyUnitChange(new CalcResult(form.tables[0].GetDisplayFormat().method_0(), (byte)Math.Max(decimals, 0)));
+			form.ApplyUnitChange(new CalcResult(form.tables[0].GetDisplayFormat().GetUnit(), (byte)Math.Max(decimals, 0)));
 		}
 
 		/// <summary>

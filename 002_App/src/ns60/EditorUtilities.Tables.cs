@@ -128,24 +128,24 @@ namespace ns60
 		/// </summary>
 		internal static Calculation<object, object> BuildTableGrid(DataModel model, DataSource source, ns2.Holding table, bool original)
 		{
-			IAxisValue unit = GetUnitBySymbol(source.string_0);
-			IAxisValue rowUnit = GetUnitBySymbol(source.string_1);
-			IAxisValue columnUnit = GetUnitBySymbol(source.string_2);
+			IAxisValue unit = GetUnitBySymbol(source.unit);
+			IAxisValue rowUnit = GetUnitBySymbol(source.rowAxisUnit);
+			IAxisValue columnUnit = GetUnitBySymbol(source.columnAxisUnit);
 			Device device = original ? model.originalDevice : model.device;
-			object[] rows = new object[source.int_1];
-			object[] columns = new object[source.int_2];
-			object[,] cells = new object[source.int_1, source.int_2];
-			for (int i = 0; i < source.int_1; i++)
+			object[] rows = new object[source.rowCount];
+			object[] columns = new object[source.columnCount];
+			object[,] cells = new object[source.rowCount, source.columnCount];
+			for (int i = 0; i < source.rowCount; i++)
 			{
-				rows[i] = new Amount(i < source.double_2.Length ? source.double_2[i] : i, rowUnit);
-				for (int j = 0; j < source.int_2; j++)
+				rows[i] = new Amount(i < source.rowAxis.Length ? source.rowAxis[i] : i, rowUnit);
+				for (int j = 0; j < source.columnCount; j++)
 				{
-					cells[i, j] = new Amount(source.method_0(device, i, j), unit);
+					cells[i, j] = new Amount(source.GetValue(device, i, j), unit);
 				}
 			}
-			for (int j = 0; j < source.int_2; j++)
+			for (int j = 0; j < source.columnCount; j++)
 			{
-				columns[j] = new Amount(j < source.double_3.Length ? source.double_3[j] : j, columnUnit);
+				columns[j] = new Amount(j < source.columnAxis.Length ? source.columnAxis[j] : j, columnUnit);
 			}
 			return new Calculation<object, object>(rows, columns, cells);
 		}
@@ -163,7 +163,7 @@ namespace ns60
 		/// </summary>
 		internal static Amount GetTableCellAmount(int row, DataModel model, bool original, int column, DataSource source, ns2.Holding table)
 		{
-			return new Amount(source.method_0(original ? model.originalDevice : model.device, row, column), GetUnitBySymbol(source.string_0));
+			return new Amount(source.GetValue(original ? model.originalDevice : model.device, row, column), GetUnitBySymbol(source.unit));
 		}
 
 		/// <summary>
@@ -206,7 +206,7 @@ namespace ns60
 			{
 				return;
 			}
-			form.ApplyLocation(new CalcResult(form.TableView.GetDisplayFormat().method_0(), (byte)decimals));
+			form.ApplyLocation(new CalcResult(form.TableView.GetDisplayFormat().GetUnit(), (byte)decimals));
 		}
 
 		/// <summary>
@@ -289,8 +289,8 @@ namespace ns60
 		private static void PasteText(Control2 control, int row, int column, string text)
 		{
 			string[] lines = text.Replace("\r", "").Split('\n');
-			int rows = control.Table.gparam_0.GetLength(0);
-			int columns = control.Table.gparam_0.GetLength(1);
+			int rows = control.Table.cells.GetLength(0);
+			int columns = control.Table.cells.GetLength(1);
 			int lastRow = row;
 			int lastColumn = column;
 			for (int i = 0; i < lines.Length && row + i < rows; i++)
@@ -322,12 +322,12 @@ namespace ns60
 
 		internal static ItemList<object> GetSliceItems(CoefficientSource source, Device device)
 		{
-			return SelectorItems(source.class2541_2);
+			return SelectorItems(source.selector);
 		}
 
 		internal static ItemList<object> GetFirstSliceItems(ValueTable source, Device device)
 		{
-			return SelectorItems(source.class2541_2);
+			return SelectorItems(source.selector);
 		}
 
 		internal static ItemList<object> GetSecondSliceItems(ValueTable source, Device device)
@@ -356,35 +356,35 @@ namespace ns60
 		/// </summary>
 		internal static Calculation<object, object> BuildSliceGrid(CoefficientSource source, Device device, int index)
 		{
-			DataSource slice = source.method_4(Math.Max(index, 0));
+			DataSource slice = source.GetSlice(Math.Max(index, 0));
 			return SliceGrid(slice, device);
 		}
 
 		internal static Calculation<object, object> BuildSliceGrid(ValueTable source, Device device, int first, int second)
 		{
-			DataSource slice = source.method_4(Math.Max(first, 0) * source.secondSelector.values.Length + Math.Max(second, 0));
+			DataSource slice = source.GetSlice(Math.Max(first, 0) * source.secondSelector.values.Length + Math.Max(second, 0));
 			return SliceGrid(slice, device);
 		}
 
 		private static Calculation<object, object> SliceGrid(DataSource source, Device device)
 		{
-			IAxisValue unit = GetUnitBySymbol(source.string_0);
-			IAxisValue rowUnit = GetUnitBySymbol(source.string_1);
-			IAxisValue columnUnit = GetUnitBySymbol(source.string_2);
-			object[] rows = new object[source.int_1];
-			object[] columns = new object[source.int_2];
-			object[,] cells = new object[source.int_1, source.int_2];
-			for (int i = 0; i < source.int_1; i++)
+			IAxisValue unit = GetUnitBySymbol(source.unit);
+			IAxisValue rowUnit = GetUnitBySymbol(source.rowAxisUnit);
+			IAxisValue columnUnit = GetUnitBySymbol(source.columnAxisUnit);
+			object[] rows = new object[source.rowCount];
+			object[] columns = new object[source.columnCount];
+			object[,] cells = new object[source.rowCount, source.columnCount];
+			for (int i = 0; i < source.rowCount; i++)
 			{
-				rows[i] = new Amount(i < source.double_2.Length ? source.double_2[i] : i, rowUnit);
-				for (int j = 0; j < source.int_2; j++)
+				rows[i] = new Amount(i < source.rowAxis.Length ? source.rowAxis[i] : i, rowUnit);
+				for (int j = 0; j < source.columnCount; j++)
 				{
-					cells[i, j] = new Amount(source.method_0(device, i, j), unit);
+					cells[i, j] = new Amount(source.GetValue(device, i, j), unit);
 				}
 			}
-			for (int j = 0; j < source.int_2; j++)
+			for (int j = 0; j < source.columnCount; j++)
 			{
-				columns[j] = new Amount(j < source.double_3.Length ? source.double_3[j] : j, columnUnit);
+				columns[j] = new Amount(j < source.columnAxis.Length ? source.columnAxis[j] : j, columnUnit);
 			}
 			return new Calculation<object, object>(rows, columns, cells);
 		}

@@ -24,15 +24,15 @@ namespace ns60
 			using (BinaryWriter writer = new BinaryWriter(stream, System.Text.Encoding.UTF8, true))
 			{
 				writer.Write(Version);
-				writer.Write(items.string_0 ?? string.Empty);
+				writer.Write(items.creator ?? string.Empty);
 				writer.Write(items.ilist_0.Count);
 				foreach (Device device in items.ilist_0)
 				{
-					writer.Write((int)device.method_0());
+					writer.Write((int)device.GetItemKind());
 					writer.Write((int)device.GetModuleKind());
-					writer.Write(device.method_2() ?? string.Empty);
-					writer.Write(device.method_4() ?? string.Empty);
-					writer.Write(device.method_6() ?? string.Empty);
+					writer.Write(device.GetVin() ?? string.Empty);
+					writer.Write(device.GetSerial() ?? string.Empty);
+					writer.Write(device.GetOperatingSystem() ?? string.Empty);
 					writer.Write(device.ilist_0.Count);
 					foreach (ModuleEntry entry in device.ilist_0)
 					{
@@ -41,14 +41,14 @@ namespace ns60
 						writer.Write(entry.data);
 					}
 				}
-				writer.Write(items.class3178_0.ushort_0);
-				writer.Write(items.class3178_0.ilist_0.Count);
-				foreach (uint module in items.class3178_0.ilist_0)
+				writer.Write(items.readInfo.ushort_0);
+				writer.Write(items.readInfo.ilist_0.Count);
+				foreach (uint module in items.readInfo.ilist_0)
 				{
 					writer.Write(module);
 				}
-				writer.Write(items.dictionary_0.Count);
-				foreach (KeyValuePair<SettingKey, string> setting in items.dictionary_0)
+				writer.Write(items.settings.Count);
+				foreach (KeyValuePair<SettingKey, string> setting in items.settings)
 				{
 					writer.Write((int)setting.Key);
 					writer.Write(setting.Value ?? string.Empty);
@@ -90,16 +90,16 @@ namespace ns60
 							}
 							devices.ilist_0.Add(device);
 						}
-						devices.class3178_0.ushort_0 = reader.ReadUInt16();
+						devices.readInfo.ushort_0 = reader.ReadUInt16();
 						int moduleCount = ReadCount(reader);
 						for (int i = 0; i < moduleCount; i++)
 						{
-							devices.class3178_0.ilist_0.Add(reader.ReadUInt32());
+							devices.readInfo.ilist_0.Add(reader.ReadUInt32());
 						}
 						int settingCount = ReadCount(reader);
 						for (int i = 0; i < settingCount; i++)
 						{
-							devices.dictionary_0[(SettingKey)reader.ReadInt32()] = reader.ReadString();
+							devices.settings[(SettingKey)reader.ReadInt32()] = reader.ReadString();
 						}
 						devices.timestampedList_0 = TimestampedList.smethod_0(reader);
 						if (stream.Position != stream.Length)

@@ -68,7 +68,7 @@ namespace ns60
 			throw new NotSupportedException();
 		}
 
-		internal ParseOutcome method_0(Stream stream)
+		internal ParseOutcome Read(Stream stream)
 		{
 			return this.ReadFromStream(stream);
 		}
@@ -76,7 +76,7 @@ namespace ns60
 		/// <summary>
 		/// Writes the file to the path; false when the file can't be written.
 		/// </summary>
-		internal bool method_3(T items, string path)
+		internal bool WriteFile(T items, string path)
 		{
 			try
 			{
@@ -96,7 +96,7 @@ namespace ns60
 			}
 		}
 
-		internal void method_4(T items, Stream stream)
+		internal void Write(T items, Stream stream)
 		{
 			this.WriteItems(items, stream);
 		}

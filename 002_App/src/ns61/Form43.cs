@@ -56,8 +56,8 @@ namespace ns61
 			bool flag = context.ExportSource == null && context.ImportSource == null && this.mADL is ConnectionWrapper;
 			if (flag)
 			{
-				context.ExportSource = ((ConnectionWrapper)this.mADL).interface28_0 as EcuConnection;
-				context.ImportSource = ((ConnectionWrapper)this.mADL).interface28_0 as CanProtocolInterface;
+				context.ExportSource = ((ConnectionWrapper)this.mADL).connection as EcuConnection;
+				context.ImportSource = ((ConnectionWrapper)this.mADL).connection as CanProtocolInterface;
 			}
 			bool flag2 = context.ExportSource != null;
 			if (flag2)
@@ -91,7 +91,7 @@ namespace ns61
 				bool flag4 = context.ExportSource.method_14(out this.attachments);
 				if (flag4)
 				{
-					EditorUtilities.smethod_2155(this.archiveWriter, new ArchiveInfo(context.ExportSource.imethod_7(), this.attachments, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.string_0)));
+					EditorUtilities.smethod_2155(this.archiveWriter, new ArchiveInfo(context.ExportSource.imethod_7(), this.attachments, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.dataFolder)));
 					EditorUtilities.SaveArchive(this.archiveWriter);
 				}
 				// An unknown controller stops here with const_4, after the archive has already
@@ -167,7 +167,7 @@ namespace ns61
 					bool flag13 = context.ImportSource.method_15(out this.attachments);
 					if (flag13)
 					{
-						ArchiveInfo archiveInfo = new ArchiveInfo(context.ImportSource.imethod_7(), this.attachments, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.string_0));
+						ArchiveInfo archiveInfo = new ArchiveInfo(context.ImportSource.imethod_7(), this.attachments, EditorUtilities.InterfaceRecordsFolder(this.archiveWriter.dataFolder));
 						bool flag14 = layout != null;
 						if (flag14)
 						{

@@ -28,8 +28,8 @@ namespace ns9
 		/// </summary>
 		internal bool WriteCoefficients(ConfigurationKind kind, Calculation<double, int> values, bool[,] changed)
 		{
-			int rows = values.gparam_0.GetLength(0);
-			int columns = values.gparam_0.GetLength(1);
+			int rows = values.cells.GetLength(0);
+			int columns = values.cells.GetLength(1);
 			if (rows < 3 || (int)kind < 0 || !new Class34(this.model).configurations.Contains(kind))
 			{
 				return false;
@@ -39,9 +39,9 @@ namespace ns9
 			{
 				tables[k] = EditorUtilities.FindTable(this.model, Class34.coefficientTableIds[(int)kind][k]);
 			}
-			double[] rpms = Array.ConvertAll(values.class1013_1.gparam_0, v => (double)v);
-			double[] pressures = Array.ConvertAll(values.class1013_0.gparam_0, v => (double)v);
-			double[] breakpoints = tables[0].double_2;
+			double[] rpms = Array.ConvertAll(values.columnAxis.values, v => (double)v);
+			double[] pressures = Array.ConvertAll(values.rowAxis.values, v => (double)v);
+			double[] breakpoints = tables[0].rowAxis;
 			bool written = false;
 			for (int b = 0; b < breakpoints.Length; b++)
 			{
@@ -57,14 +57,14 @@ namespace ns9
 					double[] row = new double[columns];
 					for (int j = 0; j < columns; j++)
 					{
-						row[j] = values.gparam_0[i, j];
+						row[j] = values.cells[i, j];
 					}
 					column[i] = EditorUtilities.Interpolate(rpms, row, breakpoints[b]);
 				}
 				double[] c = FitQuadratic(pressures, column);
 				for (int k = 0; k < 3; k++)
 				{
-					tables[k].method_1(this.model.device, b, 0, c[k]);
+					tables[k].SetValue(this.model.device, b, 0, c[k]);
 				}
 				written = true;
 			}

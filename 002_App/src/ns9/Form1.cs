@@ -79,11 +79,11 @@ namespace ns9
 			this.ControllerView.Items.Clear();
 			foreach (Device device in this.tune.ilist_0)
 			{
-				ControllerEntry entry = new ControllerEntry(device.method_0(), device.method_4());
+				ControllerEntry entry = new ControllerEntry(device.GetItemKind(), device.GetSerial());
 				ListViewItem item = new ListViewItem(new string[]
 				{
-					device.method_0().ToString(),
-					device.method_4(),
+					device.GetItemKind().ToString(),
+					device.GetSerial(),
 					EditorUtilities.smethod_1676(EditorUtilities.GetVehicleSettings()).Contains(entry) ? "Registered" : "Not registered"
 				});
 				item.Tag = entry;

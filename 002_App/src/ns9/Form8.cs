@@ -211,13 +211,13 @@ namespace ns9
 
         internal void OnPreviousPageClick(object sender, EventArgs e)
         {
-            EditorUtilities.SetDecimals(TableControl.GetDisplayFormat().byte_0 - 1, this);
+            EditorUtilities.SetDecimals(TableControl.GetDisplayFormat().decimals - 1, this);
             return;
         }
 
         internal void OnNextPageClick(object sender, EventArgs e)
         {
-            EditorUtilities.SetDecimals(TableControl.GetDisplayFormat().byte_0 + 1, this);
+            EditorUtilities.SetDecimals(TableControl.GetDisplayFormat().decimals + 1, this);
             return;
         }
 
@@ -338,7 +338,7 @@ namespace ns9
                     EditorUtilities.AddValueListPreset(presets, "", form);
                 }
                 var current = new List<decimal>();
-                for(var row = 1; row <= TableControl.Table.class1013_0.gparam_0.Length; row++)
+                for(var row = 1; row <= TableControl.Table.rowAxis.values.Length; row++)
                 {
                     var cellValue = (decimal)EditorUtilities.GetCellNumber(TableControl, row, 0);
                     current.Add(cellValue);
@@ -366,7 +366,7 @@ namespace ns9
             {
                 EditorUtilities.SetAxisValuesUnit(form, "rpm");
                 var current = new List<decimal>();
-                for(var i = 1; i <= TableControl.Table.class1013_1.gparam_0.Length; i++)
+                for(var i = 1; i <= TableControl.Table.columnAxis.values.Length; i++)
                 {
                     var cellValue = (decimal)EditorUtilities.GetCellNumber(TableControl, 0, i);
                     current.Add(cellValue);

@@ -38,7 +38,7 @@ namespace ns9
 		/// <summary>
 		/// The value converted into the given unit of the same quantity.
 		/// </summary>
-		internal double imethod_4(Convention<T> target)
+		internal double GetValueIn(Convention<T> target)
 		{
 			return target.FromBase(this.unit.ToBase(this.value));
 		}

@@ -94,8 +94,8 @@ namespace App.Notes
 		{
 			DataSource table = EditorUtilities.FindTable(model, option.firstTableId);
 			Device device = baseline ? model.originalDevice : model.device;
-			double stepKPa = step.imethod_4(Frequency.Kilopascals);
-			double top = (boost ? highest : barometric).imethod_4(Frequency.Kilopascals);
+			double stepKPa = step.GetValueIn(Frequency.Kilopascals);
+			double top = (boost ? highest : barometric).GetValueIn(Frequency.Kilopascals);
 			List<double> pressures = new List<double>();
 			for (int n = 1; n * stepKPa <= top + 1E-09 && stepKPa > 0.0; n++)
 			{
@@ -103,19 +103,19 @@ namespace App.Notes
 			}
 			IAxisValue rpmUnit = EditorUtilities.GetUnitBySymbol("rpm");
 			Amount[] rows = pressures.ConvertAll(p => new Amount(p, Frequency.Kilopascals)).ToArray();
-			Amount[] columns = Array.ConvertAll(table.double_3, r => new Amount(r, rpmUnit));
+			Amount[] columns = Array.ConvertAll(table.columnAxis, r => new Amount(r, rpmUnit));
 			Amount[,] cells = new Amount[rows.Length, columns.Length];
 			for (int j = 0; j < columns.Length; j++)
 			{
-				double[] ve = new double[table.int_1];
-				for (int i = 0; i < table.int_1; i++)
+				double[] ve = new double[table.rowCount];
+				for (int i = 0; i < table.rowCount; i++)
 				{
-					ve[i] = table.method_0(device, i, j);
+					ve[i] = table.GetValue(device, i, j);
 				}
 				for (int i = 0; i < rows.Length; i++)
 				{
-					double value = EditorUtilities.Interpolate(table.double_2, ve, pressures[i]);
-					cells[i, j] = new Amount(CalculateAirflow(value, multiplier.imethod_4(Percentage.Fraction), displacement.imethod_4(Duration.Litres), table.double_3[j], pressures[i]), Struct148.GramsPerSecond);
+					double value = EditorUtilities.Interpolate(table.rowAxis, ve, pressures[i]);
+					cells[i, j] = new Amount(CalculateAirflow(value, multiplier.GetValueIn(Percentage.Fraction), displacement.GetValueIn(Duration.Litres), table.columnAxis[j], pressures[i]), Struct148.GramsPerSecond);
 				}
 			}
 			return new Calculation<Amount, Amount>(rows, columns, cells);
@@ -130,39 +130,39 @@ namespace App.Notes
 		internal static void WriteVeTables(DataModel model, ScenarioOption option, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, Calculation<Amount, Amount> airflow, bool[,] changed)
 		{
 			DataSource table = EditorUtilities.FindTable(model, option.firstTableId);
-			double[] pressures = Array.ConvertAll(airflow.class1013_0.gparam_0, a => a.imethod_2(Frequency.Kilopascals));
-			double share = multiplier.imethod_4(Percentage.Fraction);
-			double litres = displacement.imethod_4(Duration.Litres);
+			double[] pressures = Array.ConvertAll(airflow.rowAxis.values, a => a.imethod_2(Frequency.Kilopascals));
+			double share = multiplier.GetValueIn(Percentage.Fraction);
+			double litres = displacement.GetValueIn(Duration.Litres);
 			double[,] ve = EditorUtilities.ReadTableValues(model, table);
-			for (int j = 0; j < table.int_2; j++)
+			for (int j = 0; j < table.columnCount; j++)
 			{
 				double[] flows = new double[pressures.Length];
 				for (int i = 0; i < pressures.Length; i++)
 				{
-					flows[i] = airflow.gparam_0[i, j].imethod_2(Struct148.GramsPerSecond);
+					flows[i] = airflow.cells[i, j].imethod_2(Struct148.GramsPerSecond);
 				}
-				for (int b = 0; b < table.int_1; b++)
+				for (int b = 0; b < table.rowCount; b++)
 				{
 					// The rows the VE table's pressure lies between (the first or last row
 					// outside them) decide whether it was edited.
 					int above = 0;
-					while (above < pressures.Length - 1 && pressures[above] < table.double_2[b])
+					while (above < pressures.Length - 1 && pressures[above] < table.rowAxis[b])
 					{
 						above++;
 					}
-					int below = above > 0 && pressures[above] > table.double_2[b] ? above - 1 : above;
+					int below = above > 0 && pressures[above] > table.rowAxis[b] ? above - 1 : above;
 					bool edited = pressures.Length != 0 && (changed[below, j] || changed[above, j]);
-					double unit = CalculateAirflow(100.0, share, litres, table.double_3[j], table.double_2[b]);
+					double unit = CalculateAirflow(100.0, share, litres, table.columnAxis[j], table.rowAxis[b]);
 					if (edited && unit > 0.0)
 					{
-						ve[b, j] = EditorUtilities.Interpolate(pressures, flows, table.double_2[b]) / unit * 100.0;
+						ve[b, j] = EditorUtilities.Interpolate(pressures, flows, table.rowAxis[b]) / unit * 100.0;
 					}
 				}
 			}
 			foreach (int id in option.GetTableIds())
 			{
 				DataSource other = EditorUtilities.FindTable(model, id);
-				if (other != null && other.int_1 == table.int_1 && other.int_2 == table.int_2)
+				if (other != null && other.rowCount == table.rowCount && other.columnCount == table.columnCount)
 				{
 					EditorUtilities.WriteTableValues(model, other, ve);
 				}

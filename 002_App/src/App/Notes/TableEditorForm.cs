@@ -152,7 +152,7 @@ namespace App.Notes
 			// frequency input is formatted below.
 			if (EditorUtilities.GetDisplaySettings().TryGetTableUnit(ColumnKeys.MaxPressureId, out calcResult))
 			{
-				this.frequencyConvention = (Convention<Frequency>)calcResult.method_0();
+				this.frequencyConvention = (Convention<Frequency>)calcResult.GetUnit();
 			}
 			this.EnabledBox.Checked = (EditorUtilities.GetChoiceText(model, EditorUtilities.FindChoiceItem(model, ColumnKeys.BoostEnabledId), false) == "Enabled");
 			this.DurationBox.Text = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.DisplacementId), null, false).imethod_0().ToString(CultureInfo.CurrentCulture);
@@ -268,17 +268,17 @@ namespace App.Notes
 			Calculation<Amount, Amount> adjusted = Calculator.CalculateAirflowTable(this.model, this.options[this.OptionSelector.SelectedIndex], frequency, value, this.EnabledBox.Checked, percentage, rate, duration, false);
 			// Only the first axis value is checked, so all axis values are taken to share one
 			// convention; they are converted to the form's convention when they differ.
-			if (this.frequencyConvention != adjusted.class1013_0.gparam_0[0].imethod_1())
+			if (this.frequencyConvention != adjusted.rowAxis.values[0].imethod_1())
 			{
-				for (int i = 0; i < adjusted.class1013_0.gparam_0.Length; i++)
+				for (int i = 0; i < adjusted.rowAxis.values.Length; i++)
 				{
-					adjusted.class1013_0.gparam_0[i] = adjusted.class1013_0.gparam_0[i].method_0(this.frequencyConvention);
+					adjusted.rowAxis.values[i] = adjusted.rowAxis.values[i].ConvertTo(this.frequencyConvention);
 				}
 			}
-			this.TableGrid.Table = baseline.method_1();
+			this.TableGrid.Table = baseline.ToGridTable();
 			// The adjusted table is shown with 3 as the second argument.
-			this.TableGrid.ShowValues(adjusted.method_1(), 3, true, null, null, null, null);
-			this.StatusLabel.Text = adjusted.gparam_0[0, 0].imethod_1().imethod_3();
+			this.TableGrid.ShowValues(adjusted.ToGridTable(), 3, true, null, null, null, null);
+			this.StatusLabel.Text = adjusted.cells[0, 0].imethod_1().imethod_3();
 			// A fresh computation counts as unchanged, so Save turns off.
 			this.SaveButton.Enabled = false;
 			Cursor.Current = current;
@@ -415,12 +415,12 @@ namespace App.Notes
 		{
 			// The page index is a byte, so stepping below zero or above 255 wraps around as an int
 			// passed on.
-			EditorUtilities.SetDecimals(this.TableGrid.GetDisplayFormat().byte_0 - 1, this);
+			EditorUtilities.SetDecimals(this.TableGrid.GetDisplayFormat().decimals - 1, this);
 		}
 
 		internal void OnNextPageClicked(object sender, EventArgs e)
 		{
-			EditorUtilities.SetDecimals(this.TableGrid.GetDisplayFormat().byte_0 + 1, this);
+			EditorUtilities.SetDecimals(this.TableGrid.GetDisplayFormat().decimals + 1, this);
 		}
 
 		internal void OnExpandAllClicked(object sender, EventArgs e)

@@ -44,7 +44,7 @@ namespace App.Requests
 				}
 				foreach (DataSource source in record.tables)
 				{
-					Add(items, seen, source.int_0, source.Title, Holding.ListItemKind.Table, source.Category);
+					Add(items, seen, source.itemId, source.Title, Holding.ListItemKind.Table, source.Category);
 				}
 				foreach (FlagEntryD entry in record.grids)
 				{

@@ -104,7 +104,7 @@ namespace App.Serializers
 			{
 				using (MemoryStream memoryStream3 = new MemoryStream())
 				{
-					this.itemFormat.method_4(t2, memoryStream3);
+					this.itemFormat.Write(t2, memoryStream3);
 					bool flag6 = memoryStream3.Length > uint.MaxValue;
 					if (flag6)
 					{
