@@ -2,7 +2,7 @@ namespace ns15
 {
 	/// <summary>
 	/// One calibration verification number a controller reports (InfoKey.flag_6): the module it
-	/// belongs to (method_12), the calibration ID (method_4) and the CVN itself (method_9, 0 where
+	/// belongs to (GetModule), the calibration ID (GetCalibrationId) and the CVN itself (GetCvn, 0 where
 	/// none was given).
 	/// </summary>
 	internal sealed class CvnRecord

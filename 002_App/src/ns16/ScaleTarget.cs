@@ -8,10 +8,10 @@ using ns60;
 namespace ns16
 {
 	/// <summary>
-	/// The injector values a scale works from: the injector flow (double_0, lb/h at the rated
-	/// pressure), its rated fuel pressure (double_1, kPa), the fuel pressure it runs at
-	/// (double_2, kPa), and whether that pressure is held against the manifold pressure
-	/// (bool_0, boost referenced).
+	/// The injector values a scale works from: the injector flow (injectorFlow, lb/h at the rated
+	/// pressure), its rated fuel pressure (ratedPressure, kPa), the fuel pressure it runs at
+	/// (fuelPressure, kPa), and whether that pressure is held against the manifold pressure
+	/// (boostReferenced, boost referenced).
 	/// </summary>
 	internal struct ScaleParameters
 	{

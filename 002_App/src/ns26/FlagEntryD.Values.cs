@@ -31,10 +31,10 @@ namespace ns26
 		}
 
 		/// <summary>
-		/// A column of the grid: its caption (string_0) and width (int_0), the bytes of its value
-		/// in a row (int_1, unsigned, most significant first), the scale of the stored number
-		/// (double_0) and, for a column of named settings, the names by stored number
-		/// (dictionary_0, else null); type_0 is the type of the values shown.
+		/// A column of the grid: its caption (Caption) and width (Width), the bytes of its value
+		/// in a row (ByteCount, unsigned, most significant first), the scale of the stored number
+		/// (Scale) and, for a column of named settings, the names by stored number
+		/// (SettingNames, else null); DataType is the type of the values shown.
 		/// </summary>
 		internal sealed class GridColumn
 		{
@@ -58,8 +58,8 @@ namespace ns26
 		}
 
 		/// <summary>
-		/// A row of the grid as read from the tune: its index (int_0) and a value per column
-		/// (object_0: the number shown, or the stored number of a named setting).
+		/// A row of the grid as read from the tune: its index (Index) and a value per column
+		/// (Values: the number shown, or the stored number of a named setting).
 		/// </summary>
 		internal sealed class GridRow
 		{
@@ -77,9 +77,9 @@ namespace ns26
 		internal string Category = string.Empty;
 
 		/// <summary>
-		/// Where the rows lie (uint_0, one after another, each its columns' values in order),
-		/// how many there are (int_1), whether they are shown only (bool_1) and how they depend
-		/// on each other (enum113_0).
+		/// Where the rows lie (Address, one after another, each its columns' values in order),
+		/// how many there are (RowCount), whether they are shown only (IsReadOnly) and how they depend
+		/// on each other (RowState).
 		/// </summary>
 		internal uint Address;
 

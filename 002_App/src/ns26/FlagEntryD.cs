@@ -2,8 +2,8 @@ namespace ns26
 {
 	/// <summary>
 	/// The definition of a grid item of a category page.
-	/// The item database carries it in an EditorRecord; int_0 is the id of the item (Holding)
-	/// it defines, ushort_0 the key it is listed under and bool_0 whether that key is set.
+	/// The item database carries it in an EditorRecord; Id is the id of the item (Holding)
+	/// it defines, Key the key it is listed under and IsKeySet whether that key is set.
 	/// </summary>
 	internal sealed partial class FlagEntryD
 	{

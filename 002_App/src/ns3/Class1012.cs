@@ -4,8 +4,8 @@ using ns11;
 namespace ns3
 {
 	/// <summary>
-	/// One axis of a table: its values (gparam_0), shown as the grid's header row or column, and
-	/// whether they can be edited there (bool_0).
+	/// One axis of a table: its values (values), shown as the grid's header row or column, and
+	/// whether they can be edited there (isEditable).
 	/// </summary>
 	internal sealed class Class1013<T>
 	{
@@ -20,7 +20,7 @@ namespace ns3
 	}
 
 	/// <summary>
-	/// A table as the grid shows it: row axis (class1013_0), column axis (class1013_1), its
+	/// A table as the grid shows it: row axis (rowAxis), column axis (columnAxis), its
 	/// cells [row, column] and the unit they are shown in.
 	/// </summary>
 	internal class Class1012
@@ -94,7 +94,7 @@ namespace ns3
 		}
 
 		/// <summary>
-		/// The grid takes a computed table as it shows it (method_1).
+		/// The grid takes a computed table as it shows it (ToGridTable).
 		/// </summary>
 		public static implicit operator Class1012(Calculation<TValue, TAxis> calculation)
 		{
@@ -232,7 +232,7 @@ namespace ns3
 	}
 
 	/// <summary>
-	/// How a table's values are shown: their unit (method_0) and number of decimals (byte_0).
+	/// How a table's values are shown: their unit (GetUnit) and number of decimals (decimals).
 	/// </summary>
 	internal readonly struct CalcResult
 	{

@@ -12,8 +12,8 @@ namespace ns3
 	/// <summary>
 	/// The table view of the table windows and calculators: a grid with the column axis in its
 	/// header row, the row axis in its header column and the table's cells, and a 3D chart of the
-	/// same cells. Every edit of a cell is kept in the history (list_0) until it is cleared, and
-	/// the owner is told of it through the handlers it hooked (method_2 ... method_12).
+	/// same cells. Every edit of a cell is kept in the history (history) until it is cleared, and
+	/// the owner is told of it through the handlers it hooked (method_2 ... SetEditedHandler).
 	/// </summary>
 	internal class Control2 : UserControl
 	{
@@ -51,7 +51,7 @@ namespace ns3
 		private Class1012 compareTable;
 
 		/// <summary>
-		/// The table as it was set (class1012_0): what method_22 marks changes against.
+		/// The table as it was set (Table): what ShowValues marks changes against.
 		/// </summary>
 		private Class1012 reference;
 
@@ -92,8 +92,8 @@ namespace ns3
 		internal bool columnAxisEditable;
 
 		/// <summary>
-		/// The owner's handlers for a new selection in the grid (method_10) and for the grid
-		/// filled anew by method_22 (method_13).
+		/// The owner's handlers for a new selection in the grid (SetSelectionChangedHandler) and for the grid
+		/// filled anew by ShowValues (SetValuesShownHandler).
 		/// </summary>
 		internal Action selectionChangedHandler;
 
@@ -378,7 +378,7 @@ namespace ns3
 		}
 
 		/// <summary>
-		/// A typed-in cell: a number replaces the cell's value (through the owner's method_11
+		/// A typed-in cell: a number replaces the cell's value (through the owner's SetCellValueResolver
 		/// handler where it has one), anything else puts the shown value back.
 		/// </summary>
 		private void OnCellChanged(object sender, RowColEventArgs e)

@@ -69,7 +69,7 @@ namespace ns3
 		internal bool reopenLastFile;
 
 		/// <summary>
-		/// The tab the calibration details window (int_1) and the tune history window (int_2)
+		/// The tab the calibration details window (calibrationDetailsTab) and the tune history window (tuneHistoryTab)
 		/// last showed, and the code last picked for a tune (0 = none).
 		/// </summary>
 		internal int calibrationDetailsTab;
@@ -94,8 +94,8 @@ namespace ns3
 		internal readonly Dictionary<int, CalcResult> tableUnits = new Dictionary<int, CalcResult>();
 
 		/// <summary>
-		/// The unit chosen for a table's row axis (dictionary_2) and column axis (dictionary_3),
-		/// and how its window last showed it (dictionary_4: view, decimals, rotation kind and the
+		/// The unit chosen for a table's row axis (rowAxisUnits) and column axis (columnAxisUnits),
+		/// and how its window last showed it (tableViews: view, decimals, rotation kind and the
 		/// chart's two angles), by the table's id.
 		/// </summary>
 		internal readonly Dictionary<int, IAxisValue> rowAxisUnits = new Dictionary<int, IAxisValue>();
@@ -105,8 +105,8 @@ namespace ns3
 		internal readonly Dictionary<int, Tuple<int, int, int, int, int>> tableViews = new Dictionary<int, Tuple<int, int, int, int, int>>();
 
 		/// <summary>
-		/// The virtual VE window's axes: rpm (list_3), manifold pressure in kPa (list_4) and
-		/// the load as a pressure ratio (list_5).
+		/// The virtual VE window's axes: rpm (veRpmAxis), manifold pressure in kPa (vePressureAxis) and
+		/// the load as a pressure ratio (veRatioAxis).
 		/// </summary>
 		internal readonly List<decimal> veRpmAxis = new List<decimal>();
 
@@ -353,7 +353,7 @@ namespace ns3
 		}
 
 		/// <summary>
-		/// The unit chosen for the table's row axis, kept (method_20) or dropped (method_21).
+		/// The unit chosen for the table's row axis, kept (SetRowAxisUnit) or dropped (RemoveRowAxisUnit).
 		/// </summary>
 		internal void SetRowAxisUnit(int id, IAxisValue unit)
 		{
@@ -368,7 +368,7 @@ namespace ns3
 		}
 
 		/// <summary>
-		/// The unit chosen for the table's column axis, kept (method_23) or dropped (method_24).
+		/// The unit chosen for the table's column axis, kept (SetColumnAxisUnit) or dropped (RemoveColumnAxisUnit).
 		/// </summary>
 		internal void SetColumnAxisUnit(int id, IAxisValue unit)
 		{

@@ -279,7 +279,7 @@ namespace ns3 {
 
         internal void ApplyLocation(CalcResult location) {
             // The flag records whether the value unit changed. A unit change rebuilds the whole
-            // grid through method_0, while a change in the index only calls SetDecimals with the
+            // grid through FillGrid, while a change in the index only calls SetDecimals with the
             // new byte_0.
             bool flag = this.TableView.GetDisplayFormat().GetUnit() != location.GetUnit();
             // Only tables numbered below 50000 have their location persisted. A location equal to
@@ -356,7 +356,7 @@ namespace ns3 {
             this.TableView.editMode = EditMode.const_1;
             this.FillGrid();
             CellRange selection = this.TableView.c1FlexGrid_0.Selection;
-            // After a mode switch, a single selection at cell (1,1) is passed back to method_33,
+            // After a mode switch, a single selection at cell (1,1) is passed back to ApplyCellEdits,
             // so its handling runs again under the new mode.
             if (selection.IsSingleCell && selection.c1 == 1 && selection.r1 == 1) {
                 this.ApplyCellEdits(this.TableView.c1FlexGrid_0, selection.c1, selection.r1, selection.c2, selection.r2);

@@ -31,8 +31,8 @@ namespace ns32
 	/// <summary>
 	/// The virtual torque model of a tune: torque = c0 + c1 L + c2 L S at a load L (kPa or mg)
 	/// and spark advance S (degrees), each coefficient a table over rpm taken between its
-	/// breakpoints by straight lines. Offers the profiles the tune has (ilist_0) and the spark
-	/// advances the two tables can be shown at (ilist_1, ilist_2).
+	/// breakpoints by straight lines. Offers the profiles the tune has (profiles) and the spark
+	/// advances the two tables can be shown at (firstSparkAdvances, secondSparkAdvances).
 	/// </summary>
 	internal sealed class CalibrationModel
 	{

@@ -11,8 +11,8 @@ namespace ns34
 		internal string Category = string.Empty;
 
 		/// <summary>
-		/// Where the value lies (uint_0) and its bytes (int_1, unsigned, most significant first);
-		/// it is the stored number times double_0 plus double_1, in the unit string_0.
+		/// Where the value lies (Address) and its bytes (ByteCount, unsigned, most significant first);
+		/// it is the stored number times Scale plus Offset, in the unit Unit.
 		/// </summary>
 		internal uint Address;
 

@@ -2,7 +2,7 @@ namespace ns34
 {
 	/// <summary>
 	/// The effective area window's fixed pair of items: the effective throttle area by throttle
-	/// position (int_0) and the airflow by throttle position and manifold pressure (int_1).
+	/// position (EffectiveArea) and the airflow by throttle position and manifold pressure (Airflow).
 	/// </summary>
 	internal static class ReferenceIds
 	{

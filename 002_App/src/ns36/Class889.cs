@@ -1,7 +1,7 @@
 namespace ns36
 {
 	/// <summary>
-	/// The level of a log event, ordered by its number; class889_0 is the lowest, the level
+	/// The level of a log event, ordered by its number; all is the lowest, the level
 	/// every event reaches.
 	/// </summary>
 	internal sealed class Class889

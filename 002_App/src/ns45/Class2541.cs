@@ -1,7 +1,7 @@
 namespace ns45
 {
 	/// <summary>
-	/// A quantity a table's slices are picked by, known by its name (string_0).
+	/// A quantity a table's slices are picked by, known by its name (name).
 	/// </summary>
 	internal sealed class Class818
 	{
@@ -22,8 +22,8 @@ namespace ns45
 	}
 
 	/// <summary>
-	/// A selector of a table's slices: its quantity (class818_0) or else its own name
-	/// (string_0), and a value for each slice (double_0) in its unit (string_1).
+	/// A selector of a table's slices: its quantity (quantity) or else its own name
+	/// (name), and a value for each slice (values) in its unit (unit).
 	/// </summary>
 	internal sealed class Class2541
 	{

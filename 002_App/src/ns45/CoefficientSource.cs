@@ -4,7 +4,7 @@ using ns60;
 namespace ns45
 {
 	/// <summary>
-	/// A table of several slices picked by one selector (class2541_2): the slices follow each
+	/// A table of several slices picked by one selector (selector): the slices follow each
 	/// other in memory, each laid out as the table's definition says.
 	/// </summary>
 	internal class CoefficientSource : DataSource

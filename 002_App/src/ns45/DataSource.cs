@@ -5,9 +5,9 @@ namespace ns45
 {
 	/// <summary>
 	/// The definition of a table item: where its values lie in a controller's memory, how they
-	/// are scaled, and its axes. The item database carries it in an EditorRecord; int_0 is the
-	/// id of the item (Holding) it defines, ushort_0 the key it is listed under and bool_0
-	/// whether that key is set, enum116_0 the shape that picks its window.
+	/// are scaled, and its axes. The item database carries it in an EditorRecord; itemId is the
+	/// id of the item (Holding) it defines, key the key it is listed under and isKeySet
+	/// whether that key is set, formKind the shape that picks its window.
 	/// </summary>
 	internal partial class DataSource
 	{
@@ -37,7 +37,7 @@ namespace ns45
 		internal int valueSize;
 
 		/// <summary>
-		/// A value is its stored number times double_0 plus double_1, in the unit string_0.
+		/// A value is its stored number times scale plus offset, in the unit unit.
 		/// </summary>
 		internal double scale = 1.0;
 

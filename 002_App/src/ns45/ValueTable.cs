@@ -4,7 +4,7 @@ using ns60;
 namespace ns45
 {
 	/// <summary>
-	/// A table of slices picked by two selectors (class2541_2, class2541_3): for each value of
+	/// A table of slices picked by two selectors (class2541_2, secondSelector): for each value of
 	/// the first, one slice for each value of the second, following each other in memory.
 	/// </summary>
 	internal sealed class ValueTable : CoefficientSource

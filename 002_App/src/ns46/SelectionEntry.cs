@@ -1,8 +1,8 @@
 namespace ns46
 {
 	/// <summary>
-	/// A pair of tables the torque inverse window offers: a torque table (int_0) and the table
-	/// that inverts it (int_1), shown by string_0.
+	/// A pair of tables the torque inverse window offers: a torque table (torqueTableId) and the table
+	/// that inverts it (inverseTableId), shown by name.
 	/// </summary>
 	internal sealed class SelectionEntry
 	{

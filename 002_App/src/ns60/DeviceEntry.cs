@@ -1,7 +1,7 @@
 namespace ns60
 {
 	/// <summary>
-	/// A controller's VIN, serial and OS as one entry. bool_0 tells whether the VIN and the OS
+	/// A controller's VIN, serial and OS as one entry. isValidPair tells whether the VIN and the OS
 	/// make a pair the controller can carry: the program's data holds no table of such pairs, so
 	/// any complete VIN pairs with a controller that reports an OS.
 	/// </summary>

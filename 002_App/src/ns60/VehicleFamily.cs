@@ -1,7 +1,7 @@
 namespace ns60
 {
 	/// <summary>
-	/// The engine family a VIN belongs to (string_0; empty when the program's data doesn't say).
+	/// The engine family a VIN belongs to (name; empty when the program's data doesn't say).
 	/// </summary>
 	internal sealed class VehicleFamily
 	{

@@ -13,7 +13,7 @@ namespace ns62
 		internal string Category = string.Empty;
 
 		/// <summary>
-		/// Where the setting lies (uint_0), its bytes (int_1, most significant first) and its
+		/// Where the setting lies (Address), its bytes (ByteCount, most significant first) and its
 		/// choices: each stored number with its name.
 		/// </summary>
 		internal uint Address;

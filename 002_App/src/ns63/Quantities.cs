@@ -4,7 +4,7 @@ using ns9;
 namespace ns63
 {
 	/// <summary>
-	/// Temperature, the unit converter's three-way row (class878_3, class878_4, class878_5).
+	/// Temperature, the unit converter's three-way row (Celsius, Fahrenheit, Kelvin).
 	/// Base unit: degree Celsius.
 	/// </summary>
 	internal readonly struct Struct142

@@ -1,8 +1,8 @@
 namespace ns64
 {
 	/// <summary>
-	/// How an export writes its files: at the data's real addresses (bool_0), with gaps filled by
-	/// byte_0.
+	/// How an export writes its files: at the data's real addresses (realOffsets), with gaps filled by
+	/// filler.
 	/// </summary>
 	internal sealed class ConvertOptions
 	{

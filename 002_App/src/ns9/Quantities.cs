@@ -4,9 +4,9 @@ namespace ns9
 {
 	/// <summary>
 	/// Pressure (the callers' name for it). The speed density screen states its default
-	/// barometric pressure, 29.91, in class878_3 (inches of mercury) and its defaults of 5 or 15
-	/// in class878_3 or class878_1 (kilopascals); the unit converter pairs class878_4 (psi) with
-	/// class878_1. Base unit: kilopascal.
+	/// barometric pressure, 29.91, in InchesOfMercury (inches of mercury) and its defaults of 5 or 15
+	/// in InchesOfMercury or Kilopascals (kilopascals); the unit converter pairs Psi (psi) with
+	/// Kilopascals. Base unit: kilopascal.
 	/// </summary>
 	internal readonly struct Frequency
 	{
@@ -20,8 +20,8 @@ namespace ns9
 	}
 
 	/// <summary>
-	/// Engine displacement: vehicle specs give it in class878_1 (litres, e.g. 5.7), the unit
-	/// converter pairs that with class878_5 (cubic inches). Base unit: litre.
+	/// Engine displacement: vehicle specs give it in Litres (litres, e.g. 5.7), the unit
+	/// converter pairs that with CubicInches (cubic inches). Base unit: litre.
 	/// </summary>
 	internal readonly struct EngineType
 	{

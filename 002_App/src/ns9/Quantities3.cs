@@ -3,7 +3,7 @@ using ns11;
 namespace ns9
 {
 	/// <summary>
-	/// A share (the callers' name for it): class878_0 a plain fraction, class878_1 percent. Base
+	/// A share (the callers' name for it): Fraction a plain fraction, Percent percent. Base
 	/// unit: fraction.
 	/// </summary>
 	internal readonly struct Percentage
@@ -15,7 +15,7 @@ namespace ns9
 
 	/// <summary>
 	/// The speed density screen's engine displacement (the callers' name for it), entered in
-	/// class878_4 (litres) as the tune stores it. Base unit: litre.
+	/// Litres (litres) as the tune stores it. Base unit: litre.
 	/// </summary>
 	internal readonly struct Duration
 	{

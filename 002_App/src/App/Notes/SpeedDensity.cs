@@ -12,7 +12,7 @@ namespace App.Notes
 {
 	/// <summary>
 	/// A speed density scenario: its name and its five VE tables (manifold pressure rows by rpm
-	/// columns, in %): int_0 the one the airflow is worked out from, int_1 to int_4 the tables
+	/// columns, in %): firstTableId the one the airflow is worked out from, secondTableId to fifthTableId the tables
 	/// the tune keeps equal to it (written along with it where the tune has them).
 	/// </summary>
 	internal sealed class ScenarioOption
@@ -46,9 +46,9 @@ namespace App.Notes
 	}
 
 	/// <summary>
-	/// The tune's values the speed density screen starts from: int_0 the engine displacement
-	/// (litres), int_1 the VE multiplier (a fraction), int_2 the highest manifold pressure (kPa),
-	/// int_3 whether boost is enabled (a choice: not 0 is "Enabled").
+	/// The tune's values the speed density screen starts from: DisplacementId the engine displacement
+	/// (litres), VeMultiplierId the VE multiplier (a fraction), MaxPressureId the highest manifold pressure (kPa),
+	/// BoostEnabledId whether boost is enabled (a choice: not 0 is "Enabled").
 	/// </summary>
 	internal static class ColumnKeys
 	{
