@@ -18,7 +18,7 @@ namespace Stubs
 	{
 		internal readonly List<string> Log = new List<string>();
 
-		public void imethod_12(string message)
+		public void AddToLog(string message)
 		{
 			this.Log.Add(message);
 		}

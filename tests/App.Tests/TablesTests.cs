@@ -126,8 +126,8 @@ namespace App.Tests
 			ns3.Calculation<object, object> own = new ns3.Calculation<object, object>(new object[] { 0.0 }, new object[] { 0.0 }, new object[,] { { new ns3.Amount(120.0, kpa) } });
 			ns3.Calculation<object, object> other = new ns3.Calculation<object, object>(new object[] { 0.0 }, new object[] { 0.0 }, new object[,] { { new ns3.Amount(100.0, kpa) } });
 			ns3.Amount difference = (ns3.Amount)own.Subtract(other, 1).cells[0, 0];
-			Assert.Equal(20.0, difference.imethod_0());
-			Assert.Same(kpa, difference.imethod_1());
+			Assert.Equal(20.0, difference.GetValue());
+			Assert.Same(kpa, difference.GetUnit());
 		}
 		private static T Open<T>(int id, System.Func<ns2.Holding, DataModel, ns45.DataSource, T> create, out DataModel model)
 		{
@@ -263,9 +263,9 @@ namespace App.Tests
 		{
 			DataModel model = Open(MakeEcmTune()).ilist_0[0].master;
 			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
-			Assert.Equal(5150.0, model.GetValue(limit, false).imethod_0());
+			Assert.Equal(5150.0, model.GetValue(limit, false).GetValue());
 			model.SetValue(limit, new ns3.Amount(5234.0, EditorUtilities.GetUnitBySymbol("rpm")), true);
-			Assert.Equal(5230.0, model.GetValue(limit, false).imethod_0());
+			Assert.Equal(5230.0, model.GetValue(limit, false).GetValue());
 			Assert.True(model.IsValueChanged(limit));
 			EditorUtilities.UndoChanges(limit, model);
 			Assert.False(model.IsValueChanged(limit));
@@ -282,9 +282,9 @@ namespace App.Tests
 			Assert.Equal(-10.0, spark.GetValue(model.device, 1, 3));
 			ns34.FlagEntryB limit = EditorUtilities.FindFlagEntryB(model, 201);
 			model.SetValue(limit, new ns3.Amount(1e9, EditorUtilities.GetUnitBySymbol("rpm")), true);
-			Assert.Equal(655350.0, model.GetValue(limit, false).imethod_0());
+			Assert.Equal(655350.0, model.GetValue(limit, false).GetValue());
 			model.SetValue(limit, new ns3.Amount(-1e9, EditorUtilities.GetUnitBySymbol("rpm")), true);
-			Assert.Equal(0.0, model.GetValue(limit, false).imethod_0());
+			Assert.Equal(0.0, model.GetValue(limit, false).GetValue());
 		}
 
 		[Fact]

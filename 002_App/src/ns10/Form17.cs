@@ -63,14 +63,14 @@ namespace ns10
 				{
 					throw new NotImplementedException();
 				}
-				list.Add(item.imethod_0());
+				list.Add(item.GetValue());
 			}
 			// One decimal count is shared by every line of the list, so the labels line up. It
 			// comes from the whole list with 20 passed as the limit.
 			int decimals = EditorUtilities.GetNeededDecimals(list, 20);
 			foreach (double current2 in list)
 			{
-				this.firstComboBox.Items.Add(current2.ToString("N" + decimals) + " " + (items.items[0] as ISeriesItem).imethod_1());
+				this.firstComboBox.Items.Add(current2.ToString("N" + decimals) + " " + (items.items[0] as ISeriesItem).GetUnit());
 			}
 			// Index 0 is picked without a check, so an empty axis list would throw here.
 			this.firstComboBox.SelectedIndex = 0;
@@ -93,12 +93,12 @@ namespace ns10
 				{
 					throw new NotImplementedException();
 				}
-				list2.Add(item.imethod_0());
+				list2.Add(item.GetValue());
 			}
 			int decimals2 = EditorUtilities.GetNeededDecimals(list2, 20);
 			foreach (double current4 in list2)
 			{
-				this.secondComboBox.Items.Add(current4.ToString("N" + decimals2) + " " + (secondItems.items[0] as ISeriesItem).imethod_1());
+				this.secondComboBox.Items.Add(current4.ToString("N" + decimals2) + " " + (secondItems.items[0] as ISeriesItem).GetUnit());
 			}
 			this.secondComboBox.SelectedIndex = 0;
 			if (this.valueTable.secondSelector.quantity != null && this.valueTable.secondSelector.quantity != DefaultSource.unknown)

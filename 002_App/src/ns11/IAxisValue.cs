@@ -9,17 +9,17 @@ namespace ns11
 		/// <summary>
 		/// The unit's name, e.g. "Kilopascals".
 		/// </summary>
-		string imethod_2();
+		string GetName();
 
 		/// <summary>
 		/// The unit's symbol, e.g. "kPa".
 		/// </summary>
-		string imethod_3();
+		string GetSymbol();
 
 		/// <summary>
 		/// The quantity the unit belongs to (its other units), or null for a unit of its own.
 		/// </summary>
-		ItemGroup imethod_1();
+		ItemGroup GetQuantity();
 
 		double ToBase(double value);
 

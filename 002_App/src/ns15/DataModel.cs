@@ -101,7 +101,7 @@ namespace ns15
 		/// </summary>
 		internal void SetValue(ns34.FlagEntryB entry, ns3.ISeriesItem value, bool quiet)
 		{
-			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(entry.Unit));
+			double number = value.GetUnit() == null ? value.GetValue() : value.GetValueIn(EditorUtilities.GetUnitBySymbol(entry.Unit));
 			WriteNumber(this.device, entry.Address, entry.ByteCount, (uint)System.Math.Max(0.0, System.Math.Min(System.Math.Pow(2, 8 * entry.ByteCount) - 1, System.Math.Round((number - entry.Offset) / entry.Scale))));
 		}
 
@@ -120,7 +120,7 @@ namespace ns15
 		/// </summary>
 		internal void SetCell(ns45.DataSource source, int x, int y, ns3.ISeriesItem value, bool quiet)
 		{
-			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(source.unit));
+			double number = value.GetUnit() == null ? value.GetValue() : value.GetValueIn(EditorUtilities.GetUnitBySymbol(source.unit));
 			source.SetValue(this.device, y, x, number);
 		}
 

@@ -82,7 +82,7 @@ namespace ns15
 		/// </summary>
 		internal class InfoReader
 		{
-			internal virtual Dictionary<InfoKey, object> vmethod_0(IList<ModuleEntry> segments)
+			internal virtual Dictionary<InfoKey, object> ReadIdentifiers(IList<ModuleEntry> segments)
 			{
 				return new Dictionary<InfoKey, object>();
 			}
@@ -91,7 +91,7 @@ namespace ns15
 			/// Writes an identifier into the segments; where the layout isn't known nothing is
 			/// written and the answer is false.
 			/// </summary>
-			internal virtual bool vmethod_1(ICollection<ModuleEntry> segments, InfoKey key, string value)
+			internal virtual bool WriteIdentifier(ICollection<ModuleEntry> segments, InfoKey key, string value)
 			{
 				return false;
 			}

@@ -69,14 +69,14 @@ namespace ns16
 			scaleTarget = EditorUtilities.CreateScaleTarget(project);
 			// When vmethod_0 is true only the multiplier mode exists, so the values radio is
 			// hidden and no value boxes are filled.
-			if(scaleTarget.vmethod_0())
+			if(scaleTarget.UsesMultiplierOnly())
 			{
 				ValuesRadio.Visible = false;
 				MultiplierRadio.Checked = true;
 				return;
 			}
 			ValuesRadio.Checked = true;
-			ScaleParameters parameters = scaleTarget.vmethod_2();
+			ScaleParameters parameters = scaleTarget.ReadParameters();
 			// Each value box is filled only when ScaleRules allows that field for this target;
 			// "N2" displays two decimals, e.g. 1234.5 becomes "1,234.50" in an en-US culture.
 			if(ScaleRules.HasInjectorFlow(scaleTarget.GetControllerKind()))
@@ -139,17 +139,17 @@ namespace ns16
 			else
 			{
 				ScaleParameters parameters = EditorUtilities.ReadScaleParameters(this);
-				string text = scaleTarget.vmethod_3(parameters);
+				string text = scaleTarget.GetParameterFaults(parameters);
 				if(!string.IsNullOrEmpty(text))
 				{
 					MessageBox.Show("Validation of inputs failed." + Environment.NewLine + text, "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					ApplyButton.Enabled = true;
 					return;
 				}
-				scaleTarget.vmethod_1(parameters, MapCheck.Checked, CalibrationCheck.Checked);
+				scaleTarget.ApplyParameters(parameters, MapCheck.Checked, CalibrationCheck.Checked);
 				// Reads the parameters back after applying, so the boxes show the values the
 				// target actually holds.
-				parameters = scaleTarget.vmethod_2();
+				parameters = scaleTarget.ReadParameters();
 				if(ScaleRules.HasInjectorFlow(scaleTarget.GetControllerKind()))
 				{
 					FirstValueBox.Text = parameters.injectorFlow.ToString("N2");
@@ -203,12 +203,12 @@ namespace ns16
 			ScaleParameters parameters = EditorUtilities.ReadScaleParameters(this);
 			// "ERR" is shown in the multiplier box when the inputs fail validation, instead of a
 			// number.
-			if(!string.IsNullOrEmpty(scaleTarget.vmethod_3(parameters)))
+			if(!string.IsNullOrEmpty(scaleTarget.GetParameterFaults(parameters)))
 			{
 				MultiplierBox.Text = "ERR";
 				return;
 			}
-			double num = scaleTarget.vmethod_4(parameters);
+			double num = scaleTarget.GetFlowMultiplier(parameters);
 			// Displays the derived multiplier with three decimals.
 			MultiplierBox.Text = num.ToString("N3");
 		}

@@ -93,7 +93,7 @@ namespace ns16
 		/// True when only the multiplier can be used: the controller kind has no injector values
 		/// or the tune lacks one of their items.
 		/// </summary>
-		internal virtual bool vmethod_0()
+		internal virtual bool UsesMultiplierOnly()
 		{
 			return !ScaleRules.HasInjectorFlow(this.GetControllerKind()) || EditorUtilities.FindTable(this.model, InjectorFlowId) == null || EditorUtilities.FindTable(this.model, RatedPressureId) == null || EditorUtilities.FindTable(this.model, FuelPressureId) == null || EditorUtilities.FindTable(this.model, BoostReferencedId) == null;
 		}
@@ -102,9 +102,9 @@ namespace ns16
 		/// Scales the chosen sections by the multiplier the new values give, then stores the new
 		/// values.
 		/// </summary>
-		internal virtual void vmethod_1(ScaleParameters parameters, bool map, bool calibration)
+		internal virtual void ApplyParameters(ScaleParameters parameters, bool map, bool calibration)
 		{
-			double multiplier = this.vmethod_4(parameters);
+			double multiplier = this.GetFlowMultiplier(parameters);
 			if (calibration)
 			{
 				this.Scale(InjectorFlowTableId, multiplier);
@@ -119,7 +119,7 @@ namespace ns16
 			this.Write(BoostReferencedId, parameters.boostReferenced ? 1.0 : 0.0);
 		}
 
-		internal virtual ScaleParameters vmethod_2()
+		internal virtual ScaleParameters ReadParameters()
 		{
 			ScaleParameters parameters = new ScaleParameters();
 			parameters.injectorFlow = this.Read(InjectorFlowId);
@@ -133,7 +133,7 @@ namespace ns16
 		/// The faults of the values, one a line ("" when none): each must be a number within its
 		/// allowed range.
 		/// </summary>
-		internal virtual string vmethod_3(ScaleParameters parameters)
+		internal virtual string GetParameterFaults(ScaleParameters parameters)
 		{
 			List<string> faults = new List<string>();
 			Check(faults, "Injector flow", parameters.injectorFlow, limits[0], limits[1]);
@@ -153,9 +153,9 @@ namespace ns16
 		/// <summary>
 		/// The new effective injector flow over the tune's.
 		/// </summary>
-		internal virtual double vmethod_4(ScaleParameters parameters)
+		internal virtual double GetFlowMultiplier(ScaleParameters parameters)
 		{
-			ScaleParameters stored = this.vmethod_2();
+			ScaleParameters stored = this.ReadParameters();
 			return GetEffectiveFlow(parameters) / GetEffectiveFlow(stored);
 		}
 

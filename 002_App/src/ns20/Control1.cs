@@ -22,7 +22,7 @@ namespace ns20
             EcuProtocol protocol = EcuProtocolFactory.Create(vehicle.GetItemKind());
             this.InfoGrid[0, 0].Value = "Hardware";
             this.InfoGrid[1, 0].Value = protocol.GetName() + ", " + protocol.GetDescription();
-            Dictionary<InfoKey, object> info = protocol.method_24().vmethod_0(vehicle.ilist_0);
+            Dictionary<InfoKey, object> info = protocol.method_24().ReadIdentifiers(vehicle.ilist_0);
             if(info.ContainsKey(InfoKey.flag_1))
             {
                 this.InfoGrid[0, 1].Value = "VIN";

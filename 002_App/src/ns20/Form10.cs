@@ -170,7 +170,7 @@ namespace ns20
 					Device current = enumerator.Current;
 					EcuProtocol protocol = EcuProtocolFactory.Create(current.GetItemKind());
 					stringBuilder.AppendLine("Hardware: " + protocol.GetName() + ", " + protocol.GetDescription());
-					Dictionary<InfoKey, object> dictionary = protocol.method_24().vmethod_0(current.ilist_0);
+					Dictionary<InfoKey, object> dictionary = protocol.method_24().ReadIdentifiers(current.ilist_0);
 					if(dictionary.ContainsKey(InfoKey.flag_1))
 					{
 						stringBuilder.AppendLine("VIN: " + dictionary[InfoKey.flag_1]);

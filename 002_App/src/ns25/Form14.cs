@@ -158,7 +158,7 @@ namespace ns25
 			}
 			if (model != null)
 			{
-				Dictionary<InfoKey, object> dictionary = EcuProtocolFactory.Create(model.enum23_0).method_24().vmethod_0(model.device.ilist_0);
+				Dictionary<InfoKey, object> dictionary = EcuProtocolFactory.Create(model.enum23_0).method_24().ReadIdentifiers(model.device.ilist_0);
 				if (dictionary != null && dictionary.ContainsKey(InfoKey.flag_12))
 				{
 					foreach (PropertyEntry current in ((IList<PropertyEntry>)dictionary[InfoKey.flag_12]))

@@ -45,7 +45,7 @@ namespace ns3
 		/// Whether another table can be compared with this one cell by cell: it has the same
 		/// number of rows and columns.
 		/// </summary>
-		internal virtual bool vmethod_0(Class1012 other)
+		internal virtual bool HasSameSize(Class1012 other)
 		{
 			return other != null && other.cells.GetLength(0) == this.cells.GetLength(0) && other.cells.GetLength(1) == this.cells.GetLength(1);
 		}
@@ -86,7 +86,7 @@ namespace ns3
 					cells[i, j] = this.cells[i, j];
 				}
 			}
-			IAxisValue unit = (cells.Length != 0 && cells[0, 0] is Amount amount) ? amount.imethod_1() : null;
+			IAxisValue unit = (cells.Length != 0 && cells[0, 0] is Amount amount) ? amount.GetUnit() : null;
 			Class1012 table = new Class1012(rows, columns, cells, unit);
 			table.rowAxis.isEditable = this.rowAxis.isEditable;
 			table.columnAxis.isEditable = this.columnAxis.isEditable;
@@ -123,8 +123,8 @@ namespace ns3
 				{
 					object own = this.cells[i, j];
 					object theirs = other.cells[i, j];
-					double value = Number(own, null) - factor * Number(theirs, own is Amount mine ? mine.imethod_1() : null);
-					cells[i, j] = (TValue)(own is Amount amount ? new Amount(value, amount.imethod_1()) : (object)value);
+					double value = Number(own, null) - factor * Number(theirs, own is Amount mine ? mine.GetUnit() : null);
+					cells[i, j] = (TValue)(own is Amount amount ? new Amount(value, amount.GetUnit()) : (object)value);
 				}
 			}
 			Calculation<TValue, TAxis> result = new Calculation<TValue, TAxis>(this.rowAxis.values, this.columnAxis.values, cells);
@@ -148,7 +148,7 @@ namespace ns3
 				for (int j = 0; j < this.cells.GetLength(1); j++)
 				{
 					object own = this.cells[i, j];
-					if (Math.Abs(Number(own, null) - Number(other.cells[i, j], own is Amount mine ? mine.imethod_1() : null)) > 1E-09)
+					if (Math.Abs(Number(own, null) - Number(other.cells[i, j], own is Amount mine ? mine.GetUnit() : null)) > 1E-09)
 					{
 						return false;
 					}
@@ -161,7 +161,7 @@ namespace ns3
 		{
 			if (cell is Amount amount)
 			{
-				return unit != null && amount.imethod_1() != null ? amount.imethod_2(unit) : amount.imethod_0();
+				return unit != null && amount.GetUnit() != null ? amount.GetValueIn(unit) : amount.GetValue();
 			}
 			return Convert.ToDouble(cell, System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -185,12 +185,12 @@ namespace ns3
 		/// <summary>
 		/// The value in its own unit.
 		/// </summary>
-		public double imethod_0()
+		public double GetValue()
 		{
 			return this.value;
 		}
 
-		public IAxisValue imethod_1()
+		public IAxisValue GetUnit()
 		{
 			return this.unit;
 		}
@@ -198,7 +198,7 @@ namespace ns3
 		/// <summary>
 		/// The value converted into the given unit of the same quantity.
 		/// </summary>
-		public double imethod_2(IAxisValue target)
+		public double GetValueIn(IAxisValue target)
 		{
 			return target == this.unit ? this.value : target.FromBase(this.unit.ToBase(this.value));
 		}
@@ -208,7 +208,7 @@ namespace ns3
 		/// </summary>
 		internal Amount ConvertTo(IAxisValue target)
 		{
-			return new Amount(this.imethod_2(target), target);
+			return new Amount(this.GetValueIn(target), target);
 		}
 
 		/// <summary>
@@ -221,7 +221,7 @@ namespace ns3
 			{
 				return true;
 			}
-			double theirs = amount.unit != null && other.imethod_1() != null ? other.imethod_2(amount.unit) : other.imethod_0();
+			double theirs = amount.unit != null && other.GetUnit() != null ? other.GetValueIn(amount.unit) : other.GetValue();
 			return Math.Abs(amount.value - theirs) > 1E-09;
 		}
 

@@ -242,7 +242,7 @@ namespace ns3
 		internal string GetRowAxisUnitSymbol()
 		{
 			object first = this.table.rowAxis.values.Length != 0 ? this.table.rowAxis.values[0] : null;
-			return first is Amount amount && amount.imethod_1() != null ? amount.imethod_1().imethod_3() : "";
+			return first is Amount amount && amount.GetUnit() != null ? amount.GetUnit().GetSymbol() : "";
 		}
 
 		/// <summary>
@@ -272,7 +272,7 @@ namespace ns3
 		/// </summary>
 		internal IAxisValue GetRowAxisUnit()
 		{
-			return this.table.rowAxis.values.Length != 0 && this.table.rowAxis.values[0] is Amount amount ? amount.imethod_1() : null;
+			return this.table.rowAxis.values.Length != 0 && this.table.rowAxis.values[0] is Amount amount ? amount.GetUnit() : null;
 		}
 
 		/// <summary>
@@ -280,7 +280,7 @@ namespace ns3
 		/// </summary>
 		internal IAxisValue GetColumnAxisUnit()
 		{
-			return this.table.columnAxis.values.Length != 0 && this.table.columnAxis.values[0] is Amount amount ? amount.imethod_1() : null;
+			return this.table.columnAxis.values.Length != 0 && this.table.columnAxis.values[0] is Amount amount ? amount.GetUnit() : null;
 		}
 
 		/// <summary>
@@ -295,7 +295,7 @@ namespace ns3
 			this.compareTable = null;
 			this.history.Clear();
 			this.changed = new bool[values.cells.GetLength(0), values.cells.GetLength(1)];
-			if (markChanges && reference.vmethod_0(values))
+			if (markChanges && reference.HasSameSize(values))
 			{
 				for (int i = 0; i < this.changed.GetLength(0); i++)
 				{
@@ -435,7 +435,7 @@ namespace ns3
 		{
 			if (cell is Amount amount)
 			{
-				return this.table.iaxisValue_0 != null && amount.imethod_1() != null ? amount.imethod_2(this.table.iaxisValue_0) : amount.imethod_0();
+				return this.table.iaxisValue_0 != null && amount.GetUnit() != null ? amount.GetValueIn(this.table.iaxisValue_0) : amount.GetValue();
 			}
 			return cell == null ? 0.0 : System.Convert.ToDouble(cell, CultureInfo.InvariantCulture);
 		}
@@ -447,7 +447,7 @@ namespace ns3
 		{
 			if (old is Amount amount)
 			{
-				return this.table.iaxisValue_0 != null && amount.imethod_1() != null ? new Amount(value, this.table.iaxisValue_0).ConvertTo(amount.imethod_1()) : new Amount(value, amount.imethod_1());
+				return this.table.iaxisValue_0 != null && amount.GetUnit() != null ? new Amount(value, this.table.iaxisValue_0).ConvertTo(amount.GetUnit()) : new Amount(value, amount.GetUnit());
 			}
 			if (old is int)
 			{
@@ -462,7 +462,7 @@ namespace ns3
 
 		private static object Number(object axisValue)
 		{
-			return axisValue is Amount amount ? amount.imethod_0() : axisValue;
+			return axisValue is Amount amount ? amount.GetValue() : axisValue;
 		}
 
 		private static object Convert(object value, Type type)
@@ -473,7 +473,7 @@ namespace ns3
 			}
 			if (value is Amount amount)
 			{
-				value = amount.imethod_0();
+				value = amount.GetValue();
 			}
 			return System.Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
 		}

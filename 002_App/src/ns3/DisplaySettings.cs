@@ -274,19 +274,19 @@ namespace ns3
 			}
 			if (this.calcResult_0.HasValue)
 			{
-				lines.Add("torqueUnit\t" + this.calcResult_0.Value.GetUnit().imethod_3() + "," + this.calcResult_0.Value.decimals.ToString(CultureInfo.InvariantCulture));
+				lines.Add("torqueUnit\t" + this.calcResult_0.Value.GetUnit().GetSymbol() + "," + this.calcResult_0.Value.decimals.ToString(CultureInfo.InvariantCulture));
 			}
 			foreach (KeyValuePair<int, CalcResult> entry in this.tableUnits)
 			{
-				lines.Add(string.Format(CultureInfo.InvariantCulture, "unit:{0}\t{1},{2}", entry.Key, entry.Value.GetUnit().imethod_3(), entry.Value.decimals));
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "unit:{0}\t{1},{2}", entry.Key, entry.Value.GetUnit().GetSymbol(), entry.Value.decimals));
 			}
 			foreach (KeyValuePair<int, IAxisValue> entry in this.rowAxisUnits)
 			{
-				lines.Add(string.Format(CultureInfo.InvariantCulture, "rowUnit:{0}\t{1}", entry.Key, entry.Value.imethod_3()));
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "rowUnit:{0}\t{1}", entry.Key, entry.Value.GetSymbol()));
 			}
 			foreach (KeyValuePair<int, IAxisValue> entry in this.columnAxisUnits)
 			{
-				lines.Add(string.Format(CultureInfo.InvariantCulture, "columnUnit:{0}\t{1}", entry.Key, entry.Value.imethod_3()));
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "columnUnit:{0}\t{1}", entry.Key, entry.Value.GetSymbol()));
 			}
 			foreach (KeyValuePair<int, Tuple<int, int, int, int, int>> entry in this.tableViews)
 			{

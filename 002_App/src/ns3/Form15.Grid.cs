@@ -15,7 +15,7 @@ namespace ns3 {
         /// </summary>
         internal void FillGrid() {
             Class1012 values = this.ResolveGrid();
-            IAxisValue unit = values.cells.Length != 0 && values.cells[0, 0] is Amount amount ? amount.imethod_1() : null;
+            IAxisValue unit = values.cells.Length != 0 && values.cells[0, 0] is Amount amount ? amount.GetUnit() : null;
             this.defaultLocation = new CalcResult(unit, 2);
             CalcResult location;
             if (!EditorUtilities.GetDisplaySettings().TryGetTableUnit(this.Table.id, out location) || (location.GetUnit() != unit && (EditorUtilities.FindUnitGroup(unit) == null || EditorUtilities.FindUnitGroup(location.GetUnit()) != EditorUtilities.FindUnitGroup(unit)))) {
@@ -40,7 +40,7 @@ namespace ns3 {
         }
 
         private static IAxisValue AxisUnit(object[] axis) {
-            return axis.Length != 0 && axis[0] is Amount amount ? amount.imethod_1() : null;
+            return axis.Length != 0 && axis[0] is Amount amount ? amount.GetUnit() : null;
         }
 
         /// <summary>
@@ -127,13 +127,13 @@ namespace ns3 {
             Class1012 table = this.TableView.Table;
             int row = this.TableView.c1FlexGrid_0.Row - 1;
             int column = this.TableView.c1FlexGrid_0.Col - 1;
-            string unit = this.TableView.GetDisplayFormat().GetUnit() == null ? "" : " " + this.TableView.GetDisplayFormat().GetUnit().imethod_3();
+            string unit = this.TableView.GetDisplayFormat().GetUnit() == null ? "" : " " + this.TableView.GetDisplayFormat().GetUnit().GetSymbol();
             if (table == null || row < 0 || column < 0 || row >= table.cells.GetLength(0) || column >= table.cells.GetLength(1)) {
                 return unit.Trim();
             }
             string text = string.Format("{0} / {1}: {2}{3}", table.rowAxis.values[row], table.columnAxis.values[column], Math.Round(this.TableView.GetShownValue(row, column), this.TableView.decimals), unit);
             if (this.ActiveModel != null && this.CurrentGrid != null && this.CurrentGrid.cells[row, column] is Amount other) {
-                text += string.Format(" (comparison {0}{1})", Math.Round(other.imethod_2(this.TableView.GetDisplayFormat().GetUnit() ?? other.imethod_1()), this.TableView.decimals), unit);
+                text += string.Format(" (comparison {0}{1})", Math.Round(other.GetValueIn(this.TableView.GetDisplayFormat().GetUnit() ?? other.GetUnit()), this.TableView.decimals), unit);
             }
             return text;
         }

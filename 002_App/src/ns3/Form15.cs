@@ -159,7 +159,7 @@ namespace ns3 {
                     this.ActiveModel = compareModel;
                     this.CurrentGrid = this.CreateModelGrid();
                     this.TableView.editMode = mode;
-                    if (!this.TableView.Table.vmethod_0(this.CurrentGrid)) {
+                    if (!this.TableView.Table.HasSameSize(this.CurrentGrid)) {
                         this.ActiveModel = null;
                         this.CurrentGrid = null;
                         this.TableView.editMode = EditMode.const_0;
@@ -673,7 +673,7 @@ namespace ns3 {
         private void WriteCellAmount(int x, int y, Amount amount) {
             // The amount is converted to the current value unit before it is written. The true
             // flag and the NaN argument are passed unchanged to WriteCellValue.
-            EditorUtilities.WriteCellValue(this.TableView, x, y, amount.imethod_2(this.TableView.GetDisplayFormat().GetUnit()), true, double.NaN);
+            EditorUtilities.WriteCellValue(this.TableView, x, y, amount.GetValueIn(this.TableView.GetDisplayFormat().GetUnit()), true, double.NaN);
         }
 
 
@@ -705,9 +705,9 @@ namespace ns3 {
             // current value unit. In other modes, both inputs are returned unchanged.
             if (this.TableView.editMode == EditMode.const_3) {
                 Amount amount = this.ComputeValueFunction(x, y);
-                reference = amount.imethod_2(this.TableView.GetDisplayFormat().GetUnit());
+                reference = amount.GetValueIn(this.TableView.GetDisplayFormat().GetUnit());
                 amount = this.ComputeOffsetFunction(x, y);
-                value = amount.imethod_2(this.TableView.GetDisplayFormat().GetUnit()) + value;
+                value = amount.GetValueIn(this.TableView.GetDisplayFormat().GetUnit()) + value;
             }
             return new Tuple<double, double>(value, reference);
         }

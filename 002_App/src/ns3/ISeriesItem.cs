@@ -10,13 +10,13 @@ namespace ns3
 		/// <summary>
 		/// The value in its own unit.
 		/// </summary>
-		double imethod_0();
+		double GetValue();
 
-		IAxisValue imethod_1();
+		IAxisValue GetUnit();
 
 		/// <summary>
 		/// The value converted into the given unit of the same quantity.
 		/// </summary>
-		double imethod_2(IAxisValue target);
+		double GetValueIn(IAxisValue target);
 	}
 }

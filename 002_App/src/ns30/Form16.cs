@@ -62,7 +62,7 @@ namespace ns30
 					// the list.
 					throw new NotImplementedException();
 				}
-				list.Add(item.imethod_0());
+				list.Add(item.GetValue());
 			}
 			// The decimal count is derived from the values, capped by the argument 20, so all
 			// entries share one format.
@@ -71,7 +71,7 @@ namespace ns30
 			{
 				// Every entry takes its unit from the first item, assuming all breakpoints use the
 				// same unit.
-				this.valueBox.Items.Add(current2.ToString("N" + num) + " " + (items.items[0] as ISeriesItem).imethod_1());
+				this.valueBox.Items.Add(current2.ToString("N" + num) + " " + (items.items[0] as ISeriesItem).GetUnit());
 			}
 			this.valueBox.SelectedIndex = 0;
 			// A named source other than the default takes priority; otherwise the plain string is

@@ -120,7 +120,7 @@ namespace ns32
 				{
 					for (int j = 0; j < table.cells.GetLength(1); j++)
 					{
-						values[t][i, j] = table.cells[i, j].imethod_2(Struct147.NewtonMetres);
+						values[t][i, j] = table.cells[i, j].GetValueIn(Struct147.NewtonMetres);
 					}
 				}
 				changed[t] = tables[t].GetChangedCells();

@@ -50,7 +50,7 @@ namespace ns34
 			{
 				for (int j = 0; j < flows.GetLength(1); j++)
 				{
-					gramsPerSecond[i, j] = new Amount(flows[i, j], EditorUtilities.GetUnitBySymbol(flow.unit)).imethod_2(ns63.Struct148.GramsPerSecond);
+					gramsPerSecond[i, j] = new Amount(flows[i, j], EditorUtilities.GetUnitBySymbol(flow.unit)).GetValueIn(ns63.Struct148.GramsPerSecond);
 				}
 			}
 			// Columns in a pressure unit are the manifold pressure, divided by the upstream
@@ -59,7 +59,7 @@ namespace ns34
 			bool pressure = EditorUtilities.FindUnitGroup(EditorUtilities.GetUnitBySymbol(flow.columnAxisUnit)) == Frequency.Group;
 			for (int j = 0; j < ratios.Length; j++)
 			{
-				ratios[j] = pressure ? new Amount(flow.columnAxis[j], EditorUtilities.GetUnitBySymbol(flow.columnAxisUnit)).imethod_2(Frequency.Kilopascals) / UpstreamPressure : flow.columnAxis[j];
+				ratios[j] = pressure ? new Amount(flow.columnAxis[j], EditorUtilities.GetUnitBySymbol(flow.columnAxisUnit)).GetValueIn(Frequency.Kilopascals) / UpstreamPressure : flow.columnAxis[j];
 			}
 			double[] areas = EditorUtilities.CalculateRowEffectiveAreas(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature);
 			double[,] values = new double[area.rowCount, area.columnCount];
@@ -68,7 +68,7 @@ namespace ns34
 				double mm2 = EditorUtilities.Interpolate(flow.rowAxis, areas, area.rowAxis[i]);
 				for (int j = 0; j < area.columnCount; j++)
 				{
-					values[i, j] = new Amount(mm2, Area.SquareMillimetres).imethod_2(EditorUtilities.GetUnitBySymbol(area.unit));
+					values[i, j] = new Amount(mm2, Area.SquareMillimetres).GetValueIn(EditorUtilities.GetUnitBySymbol(area.unit));
 				}
 			}
 			EditorUtilities.WriteTableValues(dataModel, area, values);
@@ -92,11 +92,11 @@ namespace ns34
 			bool pressure = EditorUtilities.FindUnitGroup(EditorUtilities.GetUnitBySymbol(flow.columnAxisUnit)) == Frequency.Group;
 			for (int j = 0; j < flow.columnCount; j++)
 			{
-				gramsPerSecond[0, j] = table.cells[row, j].imethod_2(ns63.Struct148.GramsPerSecond);
-				ratios[j] = pressure ? new Amount(flow.columnAxis[j], EditorUtilities.GetUnitBySymbol(flow.columnAxisUnit)).imethod_2(Frequency.Kilopascals) / UpstreamPressure : flow.columnAxis[j];
+				gramsPerSecond[0, j] = table.cells[row, j].GetValueIn(ns63.Struct148.GramsPerSecond);
+				ratios[j] = pressure ? new Amount(flow.columnAxis[j], EditorUtilities.GetUnitBySymbol(flow.columnAxisUnit)).GetValueIn(Frequency.Kilopascals) / UpstreamPressure : flow.columnAxis[j];
 			}
 			double mm2 = EditorUtilities.CalculateRowEffectiveAreas(gramsPerSecond, ratios, UpstreamPressure, UpstreamTemperature)[0];
-			statusLabel.Text = "Effective area " + Math.Round(mm2, 1) + " " + Area.SquareMillimetres.imethod_3();
+			statusLabel.Text = "Effective area " + Math.Round(mm2, 1) + " " + Area.SquareMillimetres.GetSymbol();
 		}
 	}
 }

@@ -110,7 +110,7 @@ namespace ns35
             }
             if (this.hyper != null)
             {
-                this.hyper.imethod_12(string.Concat(EditorUtilities.GetApplicationName(), " ", EditorUtilities.GetVersion(), ": Controller Writer Write"));
+                this.hyper.AddToLog(string.Concat(EditorUtilities.GetApplicationName(), " ", EditorUtilities.GetVersion(), ": Controller Writer Write"));
             }
 
             Form39.ExecutionResult execution = this.Conn;
@@ -151,7 +151,7 @@ namespace ns35
                 {
                     continue;
                 }
-                Dictionary<InfoKey, object> info = entry.Key.Controller.method_24().vmethod_0(entry.Value.ilist_0);
+                Dictionary<InfoKey, object> info = entry.Key.Controller.method_24().ReadIdentifiers(entry.Value.ilist_0);
                 if (!info.ContainsKey(InfoKey.flag_5))
                 {
                     continue;

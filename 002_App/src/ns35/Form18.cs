@@ -205,7 +205,7 @@ namespace ns35
 			this.editMode = mode;
 			this.referenceValues = comparisonValues;
 			this.Text = title;
-			this.statusLabel.Text = axis.imethod_3();
+			this.statusLabel.Text = axis.GetSymbol();
 			EditorUtilities.FillSeriesGrid(this);
 			EditorUtilities.UpdateSeriesGridEditing(this);
 		}

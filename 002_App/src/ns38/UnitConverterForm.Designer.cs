@@ -230,7 +230,7 @@ namespace ns38
 			{
 				return string.Concat(new object[]
 				{
-					this.Axis.imethod_2(),
+					this.Axis.GetName(),
 					" (",
 					this.Axis.ToString(),
 					")"

@@ -20,14 +20,14 @@ namespace ns39
             {
                 DefaultSelection = new CalcResult(EditorUtilities.GetUnitBySymbol(Record.Unit), (byte)EditorUtilities.GetNeededDecimals(new List<double> { Record.Scale, Record.Offset }, 6));
                 CalcResult stored;
-                Selection = item.id < 50000 && EditorUtilities.GetDisplaySettings().TryGetTableUnit(item.id, out stored) && (stored.GetUnit() == DefaultSelection.GetUnit() || (stored.GetUnit().imethod_1() != null && stored.GetUnit().imethod_1() == DefaultSelection.GetUnit().imethod_1())) ? stored : DefaultSelection;
+                Selection = item.id < 50000 && EditorUtilities.GetDisplaySettings().TryGetTableUnit(item.id, out stored) && (stored.GetUnit() == DefaultSelection.GetUnit() || (stored.GetUnit().GetQuantity() != null && stored.GetUnit().GetQuantity() == DefaultSelection.GetUnit().GetQuantity())) ? stored : DefaultSelection;
             }
             bool comparison = mode == EditMode.const_2 && isRelevant;
             ISeriesItem value = comparison ? baseValue : EditorUtilities.GetItemValue(context, Record, item, false);
-            double shown = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(Selection.GetUnit());
+            double shown = value.GetUnit() == null ? value.GetValue() : value.GetValueIn(Selection.GetUnit());
             ValueTextBox.Text = Math.Round(shown, Selection.decimals).ToString("F" + Selection.decimals, CultureInfo.CurrentCulture);
             ValueTextBox.ReadOnly = comparison;
-            EditLink.Text = Selection.GetUnit().imethod_3();
+            EditLink.Text = Selection.GetUnit().GetSymbol();
             pendingValue = null;
             if (repaint)
             {

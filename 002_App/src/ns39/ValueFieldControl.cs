@@ -355,7 +355,7 @@ namespace ns39
                 CalcResult selection = menuOwner.Selection;
                 (sender as ContextMenuStrip).Items[1].Enabled = EditorUtilities.CanPasteValue(menuOwner);
                 (sender as ContextMenuStrip).Items[3].Enabled = menuOwner.IsSelectable();
-                (sender as ContextMenuStrip).Items[5].Enabled = (selection.GetUnit() != Struct143.plainNumber && selection.GetUnit().imethod_1() != null);
+                (sender as ContextMenuStrip).Items[5].Enabled = (selection.GetUnit() != Struct143.plainNumber && selection.GetUnit().GetQuantity() != null);
                 // Rebuilt on each opening since the units depend on the field that was clicked. If
                 // the group has fewer than two units the menu stays empty and the Decimals and
                 // Favorites states are not updated on this opening.
@@ -369,7 +369,7 @@ namespace ns39
                     }
                     foreach (IAxisValue unit in group.GetUnits())
                     {
-                        ToolStripItem toolStripItem = ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems.Add(unit.imethod_2() + " (" + unit.imethod_3() + ")");
+                        ToolStripItem toolStripItem = ((sender as ContextMenuStrip).Items[5] as ToolStripMenuItem).DropDownItems.Add(unit.GetName() + " (" + unit.GetSymbol() + ")");
                         toolStripItem.Tag = unit;
                         toolStripItem.Click += SharedItemClick ?? (SharedItemClick = Instance.OnUnitSelected);
                         // Compared by reference here, while CycleToNextItem uses Equals.

@@ -78,7 +78,7 @@ namespace ns39
 				// entries; the first entry whose number and first field both match adds its last
 				// field to the detail text.
 				// Where the reader doesn't know the controller's memory, the OS the tune file keeps.
-				System.Collections.Generic.Dictionary<InfoKey, object> found = EcuProtocolFactory.Create(model.enum23_0).method_24().vmethod_0(model.device.ilist_0);
+				System.Collections.Generic.Dictionary<InfoKey, object> found = EcuProtocolFactory.Create(model.enum23_0).method_24().ReadIdentifiers(model.device.ilist_0);
 				int num = (int)EditorUtilities.ParseOperatingSystemNumber(found.ContainsKey(InfoKey.flag_5) ? (string)found[InfoKey.flag_5] : model.device.GetOperatingSystem());
 				foreach (LookupTable.LookupEntry entry in LookupTable.entries)
 				{

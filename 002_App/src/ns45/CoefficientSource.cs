@@ -35,7 +35,7 @@ namespace ns45
 		/// </summary>
 		internal void SetSliceValue(Device device, int x, int y, ISeriesItem value, int index, bool quiet)
 		{
-			double number = value.imethod_1() == null ? value.imethod_0() : value.imethod_2(EditorUtilities.GetUnitBySymbol(this.unit));
+			double number = value.GetUnit() == null ? value.GetValue() : value.GetValueIn(EditorUtilities.GetUnitBySymbol(this.unit));
 			this.GetSlice(index).SetValue(device, y - 1, x - 1, number);
 		}
 	}

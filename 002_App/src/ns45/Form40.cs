@@ -205,7 +205,7 @@ namespace ns45
                 EditorUtilities.ClearStatus(this.statusDisplay);
                 if (this.hyper != null)
                 {
-                    this.hyper.imethod_12(EditorUtilities.GetApplicationName() + " " + EditorUtilities.GetVersion() + ": Controller Reader Gather Info");
+                    this.hyper.AddToLog(EditorUtilities.GetApplicationName() + " " + EditorUtilities.GetVersion() + ": Controller Reader Gather Info");
                 }
                 Form39.ExecutionResult connState = base.Conn;
                 if (connState != Form39.ExecutionResult.Good)
@@ -244,7 +244,7 @@ namespace ns45
             }
             if (this.hyper != null)
             {
-                this.hyper.imethod_12(EditorUtilities.GetApplicationName() + " " + EditorUtilities.GetVersion() + ": Controller Reader Read");
+                this.hyper.AddToLog(EditorUtilities.GetApplicationName() + " " + EditorUtilities.GetVersion() + ": Controller Reader Read");
             }
             Form39.ExecutionResult connState = base.Conn;
             if (connState != Form39.ExecutionResult.Good)

@@ -58,7 +58,7 @@ namespace ns46
 			double[] torques = new double[inverse.columnAxis.Length];
 			for (int k = 0; k < torques.Length; k++)
 			{
-				torques[k] = new Amount(inverse.columnAxis[k], EditorUtilities.GetUnitBySymbol(inverse.columnAxisUnit)).imethod_2(EditorUtilities.GetUnitBySymbol(torque.unit));
+				torques[k] = new Amount(inverse.columnAxis[k], EditorUtilities.GetUnitBySymbol(inverse.columnAxisUnit)).GetValueIn(EditorUtilities.GetUnitBySymbol(torque.unit));
 			}
 			EditorUtilities.WriteTableValues(dataModel, inverse, EditorUtilities.InvertTorqueTable(torque.rowAxis, torque.columnAxis, values, inverse.rowAxis, torques));
 			EditorUtilities.ClearUndoHistory(tableEditor);
@@ -82,7 +82,7 @@ namespace ns46
 					values[i, j] = tableEditor.GetShownValue(i, j);
 				}
 			}
-			statusLabel.Text = EditorUtilities.IsTorqueRising(values) ? tableEditor.GetDisplayFormat().GetUnit().imethod_3() : "Torque falls along a row: the inverse takes the first crossing";
+			statusLabel.Text = EditorUtilities.IsTorqueRising(values) ? tableEditor.GetDisplayFormat().GetUnit().GetSymbol() : "Torque falls along a row: the inverse takes the first crossing";
 		}
 	}
 }

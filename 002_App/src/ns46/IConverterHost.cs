@@ -13,7 +13,7 @@ namespace ns46
 	internal interface IConverterHost
 	{
 		/// <summary>Adds a line to the host's log.</summary>
-		void imethod_12(string message);
+		void AddToLog(string message);
 
 		/// <summary>
 		/// Converts data of one file format into another; the answer holds the resulting files.

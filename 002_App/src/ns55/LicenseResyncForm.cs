@@ -239,10 +239,10 @@ namespace ns55
 							}
 							if (this.Host != null)
 							{
-								this.Host.imethod_12(this.StatusLabel.Text);
+								this.Host.AddToLog(this.StatusLabel.Text);
 								if (response.dictionary_0 != null && response.dictionary_0.ContainsKey(ResponseKey.const_3))
 								{
-									this.Host.imethod_12((string)response.dictionary_0[ResponseKey.const_3]);
+									this.Host.AddToLog((string)response.dictionary_0[ResponseKey.const_3]);
 								}
 							}
 							return false;

@@ -32,7 +32,7 @@ namespace ns60
 			ReadResult result = ns6.AppSession.LicenseServer.imethod_0("calibration", request, CancellationToken.None).Result;
 			if (this.host != null)
 			{
-				this.host.imethod_12("Calibration " + module.GetFileName() + ": " + StatusText.GetText(result.method_0()));
+				this.host.AddToLog("Calibration " + module.GetFileName() + ": " + StatusText.GetText(result.method_0()));
 			}
 			if (result.method_0() != ResultStatus.const_1 || !result.dictionary_0.ContainsKey(ResponseKey.const_39))
 			{

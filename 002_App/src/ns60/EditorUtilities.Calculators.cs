@@ -54,35 +54,35 @@ namespace ns60
 			// Displacement: cubic inches and litres.
 			form.ValueLabel0 = NewCaption("Displacement", 12, 12);
 			form.ValueBox0 = NewBox(100, 12, form.OnValue1KeyDown);
-			form.ValueLabel1 = NewCaption(EngineType.CubicInches.imethod_3(), 194, 12);
+			form.ValueLabel1 = NewCaption(EngineType.CubicInches.GetSymbol(), 194, 12);
 			form.ValueBox1 = NewBox(240, 12, form.OnValue0KeyDown);
-			form.ValueLabel2 = NewCaption(EngineType.Litres.imethod_3(), 334, 12);
+			form.ValueLabel2 = NewCaption(EngineType.Litres.GetSymbol(), 334, 12);
 			// Temperature: degrees Fahrenheit, degrees Celsius and kelvin.
 			form.ValueLabel3 = NewCaption("Temperature", 12, 40);
 			form.ValueBox2 = NewBox(100, 40, form.OnValue4KeyDown);
-			form.ValueLabel4 = NewCaption(Struct142.Fahrenheit.imethod_3(), 194, 40);
+			form.ValueLabel4 = NewCaption(Struct142.Fahrenheit.GetSymbol(), 194, 40);
 			form.ValueBox3 = NewBox(240, 40, form.OnValue3KeyDown);
-			form.ValueLabel5 = NewCaption(Struct142.Celsius.imethod_3(), 334, 40);
+			form.ValueLabel5 = NewCaption(Struct142.Celsius.GetSymbol(), 334, 40);
 			form.ValueBox4 = NewBox(380, 40, form.OnValue2KeyDown);
-			form.ValueLabel6 = NewCaption(Struct142.Kelvin.imethod_3(), 474, 40);
+			form.ValueLabel6 = NewCaption(Struct142.Kelvin.GetSymbol(), 474, 40);
 			// Pressure: kilopascals and psi.
 			form.ValueLabel7 = NewCaption("Pressure", 12, 68);
 			form.ValueBox5 = NewBox(100, 68, form.OnValue6KeyDown);
-			form.ValueLabel8 = NewCaption(Frequency.Kilopascals.imethod_3(), 194, 68);
+			form.ValueLabel8 = NewCaption(Frequency.Kilopascals.GetSymbol(), 194, 68);
 			form.ValueBox6 = NewBox(240, 68, form.OnValue5KeyDown);
-			form.ValueLabel9 = NewCaption(Frequency.Psi.imethod_3(), 334, 68);
+			form.ValueLabel9 = NewCaption(Frequency.Psi.GetSymbol(), 334, 68);
 			// Torque: newton metres and pound-feet.
 			form.ValueLabel10 = NewCaption("Torque", 12, 96);
 			form.ValueBox7 = NewBox(100, 96, form.OnValue8KeyDown);
-			form.ValueLabel11 = NewCaption(Struct147.NewtonMetres.imethod_3(), 194, 96);
+			form.ValueLabel11 = NewCaption(Struct147.NewtonMetres.GetSymbol(), 194, 96);
 			form.ValueBox8 = NewBox(240, 96, form.OnValue7KeyDown);
-			form.ValueLabel12 = NewCaption(Struct147.PoundFeet.imethod_3(), 334, 96);
+			form.ValueLabel12 = NewCaption(Struct147.PoundFeet.GetSymbol(), 334, 96);
 			// Mass flow: grams per second and pounds per hour.
 			form.ValueLabel13 = NewCaption("Mass flow", 12, 124);
 			form.ValueBox9 = NewBox(100, 124, form.OnValue10KeyDown);
-			form.ValueLabel14 = NewCaption(Struct148.GramsPerSecond.imethod_3(), 194, 124);
+			form.ValueLabel14 = NewCaption(Struct148.GramsPerSecond.GetSymbol(), 194, 124);
 			form.ValueBox10 = NewBox(240, 124, form.OnValue9KeyDown);
-			form.ValueLabel15 = NewCaption(Struct148.PoundsPerHour.imethod_3(), 334, 124);
+			form.ValueLabel15 = NewCaption(Struct148.PoundsPerHour.GetSymbol(), 334, 124);
 			// Any two units of one quantity.
 			form.ValueLabel16 = NewCaption("Quantity", 12, 160);
 			form.SourceCombo = new ComboBox();

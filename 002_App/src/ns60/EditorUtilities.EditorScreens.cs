@@ -268,7 +268,7 @@ namespace ns60
 			if (first != null)
 			{
 				ns15.EcuProtocol protocol = ns15.EcuProtocolFactory.Create(first.GetItemKind());
-				Dictionary<ns15.InfoKey, object> info = protocol.method_24().vmethod_0(first.ilist_0);
+				Dictionary<ns15.InfoKey, object> info = protocol.method_24().ReadIdentifiers(first.ilist_0);
 				object value;
 				model = protocol.GetName() + ", " + protocol.GetDescription();
 				vin = info.TryGetValue(ns15.InfoKey.flag_1, out value) ? value.ToString() : first.GetVin();

@@ -67,7 +67,7 @@ namespace ns60
 				foreach (IAxisValue unit in group.GetUnits())
 				{
 					IAxisValue chosen = unit;
-					ToolStripMenuItem item = new ToolStripMenuItem(unit.imethod_2() + " (" + unit.imethod_3() + ")");
+					ToolStripMenuItem item = new ToolStripMenuItem(unit.GetName() + " (" + unit.GetSymbol() + ")");
 					item.Checked = unit == control.GetDisplayFormat().GetUnit();
 					item.Click += (s, a) => selectUnit(chosen);
 					menu.Items.Add(item);
@@ -109,7 +109,7 @@ namespace ns60
 
 		private static double AxisNumber(object value)
 		{
-			return value is Amount amount ? amount.imethod_0() : Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
+			return value is Amount amount ? amount.GetValue() : Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -350,7 +350,7 @@ namespace ns60
 			{
 				foreach (IAxisValue unit in group.GetUnits())
 				{
-					if (unit.imethod_3() == symbol)
+					if (unit.GetSymbol() == symbol)
 					{
 						return unit;
 					}
@@ -447,7 +447,7 @@ namespace ns60
 			{
 				for (int j = 0; j < source.columnCount; j++)
 				{
-					source.SetValue(model.device, i, j, table.cells[i, j].imethod_2(unit));
+					source.SetValue(model.device, i, j, table.cells[i, j].GetValueIn(unit));
 				}
 			}
 		}
@@ -745,13 +745,13 @@ namespace ns60
 		internal static void UpdateUnitStatus(ns46.Form24 form)
 		{
 			form.previousUnitButton.Enabled = form.tableEditor.GetDisplayFormat().decimals > 0;
-			form.statusLabel.Text = form.tableEditor.GetDisplayFormat().GetUnit().imethod_3();
+			form.statusLabel.Text = form.tableEditor.GetDisplayFormat().GetUnit().GetSymbol();
 		}
 
 		internal static void UpdateUnitStatus(ns34.Form25 form)
 		{
 			form.previousUnitButton.Enabled = form.tableEditor.GetDisplayFormat().decimals > 0;
-			form.statusLabel.Text = form.tableEditor.GetDisplayFormat().GetUnit().imethod_3();
+			form.statusLabel.Text = form.tableEditor.GetDisplayFormat().GetUnit().GetSymbol();
 		}
 
 		/// <summary>
@@ -1193,7 +1193,7 @@ namespace ns60
 				};
 				box.Leave += (sender, e) => form.RecalculateTable();
 			}
-			form.ConventionLabel.Text = form.TableGrid.Table.rowAxis.values.Length != 0 ? ((Amount)form.TableGrid.Table.rowAxis.values[0]).imethod_1().imethod_3() : "";
+			form.ConventionLabel.Text = form.TableGrid.Table.rowAxis.values.Length != 0 ? ((Amount)form.TableGrid.Table.rowAxis.values[0]).GetUnit().GetSymbol() : "";
 		}
 
 		internal static void ShowTab(App.Notes.TableEditorForm form, int tab)
@@ -1473,7 +1473,7 @@ namespace ns60
 		internal static void UpdateUnitStatus(ns32.Form13 form)
 		{
 			CalcResult units = form.tables[0].GetDisplayFormat();
-			form.unitLabel.Text = units.GetUnit().imethod_3();
+			form.unitLabel.Text = units.GetUnit().GetSymbol();
 			form.previousUnitButton.Enabled = units.decimals > 0;
 		}
 

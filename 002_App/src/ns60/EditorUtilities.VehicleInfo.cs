@@ -46,7 +46,7 @@ namespace ns60
 		/// </summary>
 		internal static void ShowSecurityKey(Control1 panel)
 		{
-			panel.InfoGrid[1, 5].Value = EcuProtocolFactory.Create(panel.Vehicle.GetItemKind()).method_24().vmethod_0(panel.Vehicle.ilist_0)[InfoKey.flag_4];
+			panel.InfoGrid[1, 5].Value = EcuProtocolFactory.Create(panel.Vehicle.GetItemKind()).method_24().ReadIdentifiers(panel.Vehicle.ilist_0)[InfoKey.flag_4];
 		}
 	}
 }

@@ -34,7 +34,7 @@ namespace ns60
 			{
 				text.Append(" " + note);
 			}
-			this.host.imethod_12(text.ToString());
+			this.host.AddToLog(text.ToString());
 		}
 	}
 }

@@ -24,17 +24,17 @@ namespace ns9
 			this.offset = offset;
 		}
 
-		public string imethod_2()
+		public string GetName()
 		{
 			return this.name;
 		}
 
-		public string imethod_3()
+		public string GetSymbol()
 		{
 			return this.symbol;
 		}
 
-		public ItemGroup imethod_1()
+		public ItemGroup GetQuantity()
 		{
 			return ns60.EditorUtilities.FindUnitGroup(this);
 		}

@@ -107,7 +107,7 @@ namespace App.Indexes
                     bo.AppHelpers.SetFlag(control as Control21, Control21.ItemStatus.None);
                 }
 
-            if (this.hyper != null) this.hyper.imethod_12(string.Concat(bo.AppHelpers.GetAppName(), bo.AppHelpers.GetString(0x63B8DE14), bo.AppHelpers.GetVersion(), bo.AppHelpers.GetString(0x38584B45)));
+            if (this.hyper != null) this.hyper.AddToLog(string.Concat(bo.AppHelpers.GetAppName(), bo.AppHelpers.GetString(0x63B8DE14), bo.AppHelpers.GetVersion(), bo.AppHelpers.GetString(0x38584B45)));
             var status = this.Conn;
             if (status != Form39.ExecutionResult.Good)
             {
@@ -146,7 +146,7 @@ namespace App.Indexes
                 {
                     if (pair.Key.Controller != null)
                     {
-                        var values = pair.Key.Controller.method_24().vmethod_0(pair.Value.ilist_0);
+                        var values = pair.Key.Controller.method_24().ReadIdentifiers(pair.Value.ilist_0);
 
                         if (values.ContainsKey(InfoKey.flag_5))
                         {

@@ -130,7 +130,7 @@ namespace App.Notes
 		internal static void WriteVeTables(DataModel model, ScenarioOption option, bool boost, Measurement<Percentage> multiplier, Measurement<Frequency> barometric, Measurement<Duration> displacement, Calculation<Amount, Amount> airflow, bool[,] changed)
 		{
 			DataSource table = EditorUtilities.FindTable(model, option.firstTableId);
-			double[] pressures = Array.ConvertAll(airflow.rowAxis.values, a => a.imethod_2(Frequency.Kilopascals));
+			double[] pressures = Array.ConvertAll(airflow.rowAxis.values, a => a.GetValueIn(Frequency.Kilopascals));
 			double share = multiplier.GetValueIn(Percentage.Fraction);
 			double litres = displacement.GetValueIn(Duration.Litres);
 			double[,] ve = EditorUtilities.ReadTableValues(model, table);
@@ -139,7 +139,7 @@ namespace App.Notes
 				double[] flows = new double[pressures.Length];
 				for (int i = 0; i < pressures.Length; i++)
 				{
-					flows[i] = airflow.cells[i, j].imethod_2(Struct148.GramsPerSecond);
+					flows[i] = airflow.cells[i, j].GetValueIn(Struct148.GramsPerSecond);
 				}
 				for (int b = 0; b < table.rowCount; b++)
 				{

@@ -155,15 +155,15 @@ namespace App.Notes
 				this.frequencyConvention = (Convention<Frequency>)calcResult.GetUnit();
 			}
 			this.EnabledBox.Checked = (EditorUtilities.GetChoiceText(model, EditorUtilities.FindChoiceItem(model, ColumnKeys.BoostEnabledId), false) == "Enabled");
-			this.DurationBox.Text = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.DisplacementId), null, false).imethod_0().ToString(CultureInfo.CurrentCulture);
+			this.DurationBox.Text = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.DisplacementId), null, false).GetValue().ToString(CultureInfo.CurrentCulture);
 			// The rate default of 29.91 is stated in the default convention and converted into the
 			// active one.
-			this.RateBox.Text = new Amount(29.91, Frequency.InchesOfMercury).imethod_2(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
+			this.RateBox.Text = new Amount(29.91, Frequency.InchesOfMercury).GetValueIn(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
 			Amount storedPercentage = EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.VeMultiplierId), null, false);
 			// The stored value is taken as a plain fraction and shown in the other percentage unit
 			// in the box.
-			Amount percentage = new Amount(storedPercentage.imethod_0(), Percentage.Fraction);
-			this.PercentageBox.Text = percentage.imethod_2(Percentage.Percent).ToString(CultureInfo.CurrentCulture);
+			Amount percentage = new Amount(storedPercentage.GetValue(), Percentage.Fraction);
+			this.PercentageBox.Text = percentage.GetValueIn(Percentage.Percent).ToString(CultureInfo.CurrentCulture);
 			// Fixed defaults of 5 or 15 for the two known conventions; any other convention gets 5
 			// in the default convention converted across.
 			if (this.frequencyConvention == Frequency.InchesOfMercury)
@@ -176,9 +176,9 @@ namespace App.Notes
 			}
 			else
 			{
-				this.FrequencyBox.Text = new Amount(5L, Frequency.InchesOfMercury).imethod_2(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
+				this.FrequencyBox.Text = new Amount(5L, Frequency.InchesOfMercury).GetValueIn(this.frequencyConvention).ToString(CultureInfo.CurrentCulture);
 			}
-			this.ValueBox.Text = Math.Round(EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.MaxPressureId), null, false).imethod_2(this.frequencyConvention)).ToString(CultureInfo.CurrentCulture);
+			this.ValueBox.Text = Math.Round(EditorUtilities.GetItemValue(model, EditorUtilities.FindValueItem(model, ColumnKeys.MaxPressureId), null, false).GetValueIn(this.frequencyConvention)).ToString(CultureInfo.CurrentCulture);
 			// Must run after every input box is filled, because it parses them all.
 			this.RecalculateTable();
 			EditorUtilities.AttachSpeedDensityInputHandlers(this);
@@ -268,7 +268,7 @@ namespace App.Notes
 			Calculation<Amount, Amount> adjusted = Calculator.CalculateAirflowTable(this.model, this.options[this.OptionSelector.SelectedIndex], frequency, value, this.EnabledBox.Checked, percentage, rate, duration, false);
 			// Only the first axis value is checked, so all axis values are taken to share one
 			// convention; they are converted to the form's convention when they differ.
-			if (this.frequencyConvention != adjusted.rowAxis.values[0].imethod_1())
+			if (this.frequencyConvention != adjusted.rowAxis.values[0].GetUnit())
 			{
 				for (int i = 0; i < adjusted.rowAxis.values.Length; i++)
 				{
@@ -278,7 +278,7 @@ namespace App.Notes
 			this.TableGrid.Table = baseline.ToGridTable();
 			// The adjusted table is shown with 3 as the second argument.
 			this.TableGrid.ShowValues(adjusted.ToGridTable(), 3, true, null, null, null, null);
-			this.StatusLabel.Text = adjusted.cells[0, 0].imethod_1().imethod_3();
+			this.StatusLabel.Text = adjusted.cells[0, 0].GetUnit().GetSymbol();
 			// A fresh computation counts as unchanged, so Save turns off.
 			this.SaveButton.Enabled = false;
 			Cursor.Current = current;
