@@ -98,7 +98,7 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void ReadingWithoutAnInterfaceSaysSo()
+		public void ReadingTellsWhenTheInterfaceIsMissingOrItsUpdateFails()
 		{
 			string folder = System.IO.Path.GetTempPath();
 			using (ns52.Form41 form = NewReader(new ns60.ConnectionWrapper(null), folder))
@@ -108,6 +108,33 @@ namespace App.Tests
 				Assert.Equal("No interface connected.", form.statusDisplay.MessageLabel.Text);
 				form.Hide();
 			}
+			using (ns52.Form41 form = NewReader(new ns60.ConnectionWrapper(new DroppingInterface()), folder))
+			{
+				form.Show();
+				form.OnGatherInfoClick(form.gatherButton, EventArgs.Empty);
+				Assert.Equal("Interface update failed.", form.statusDisplay.MessageLabel.Text);
+				form.Hide();
+			}
+		}
+
+		/// <summary>
+		/// An interface whose firmware must be brought up to date, and whose link drops during the update.
+		/// </summary>
+		private sealed class DroppingInterface : ns60.CanProtocolInterface
+		{
+			public override bool imethod_4() => true;
+			public override ns60.ImportMode imethod_5() => ns60.ImportMode.const_5;
+			public override void imethod_6() { }
+			public override string imethod_7() => "20000002";
+			public override string AllowsChecksum() => "1";
+			public override bool FindControllers(ns60.ModuleSet found) => false;
+			public override System.Collections.Generic.IList<ns60.ModuleEntry> ReadMemory(ns60.ModuleDescriptor controller, Action<int> progress, Func<bool> abort) => null;
+			public override bool WriteMemory(ns60.ModuleDescriptor controller, System.Collections.Generic.IList<ns60.ModuleEntry> segments, ns60.IProcessor<ns60.ProcessResult, ns60.ProgressInfo> progress, Func<bool> abort) => false;
+			internal override bool method_14(out ns60.MemoryLayout layout) { layout = null; return false; }
+			internal override bool method_15(out ns60.IAttachment[] attachments) { attachments = null; return false; }
+			internal override bool method_16() => true;
+			internal override void method_17(IProgress<Tuple<int, string>> progress) => throw new System.IO.IOException("The link dropped.");
+			internal override void method_11(ns60.Class914 firmware, IProgress<Tuple<int, string>> progress) { }
 		}
 
 		[Fact]
@@ -224,13 +251,20 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void WritingWithoutAnInterfaceSaysSo()
+		public void WritingTellsWhenTheInterfaceIsMissingOrItsUpdateFails()
 		{
 			using (ns61.Form43 form = NewWriter(new ns60.ConnectionWrapper(null)))
 			{
 				form.Show();
 				form.OnWriteClick(form.startButton, EventArgs.Empty);
 				Assert.Equal("No interface connected.", form.statusPanel.MessageLabel.Text);
+				form.Hide();
+			}
+			using (ns61.Form43 form = NewWriter(new ns60.ConnectionWrapper(new DroppingInterface())))
+			{
+				form.Show();
+				form.OnWriteClick(form.startButton, EventArgs.Empty);
+				Assert.Equal("Interface update failed.", form.statusPanel.MessageLabel.Text);
 				form.Hide();
 			}
 		}

@@ -32,7 +32,9 @@ namespace ns45
 			/// <summary>The interface's licence blocks could not be read.</summary>
 			const_5,
 			/// <summary>The time on the interface's licence has run out.</summary>
-			const_6
+			const_6,
+			/// <summary>Bringing the interface's firmware up to date failed.</summary>
+			UpdateFailed
 		}
 
 		/// <summary>

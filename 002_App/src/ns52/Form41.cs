@@ -64,17 +64,19 @@ namespace ns52
             {
                 // In these modes the work runs on a background worker while a modal progress form
                 // blocks the dialog. The completion handler calls SetProgressDone with true to
-                // release it, and the method then returns without reaching the base operation.
+                // release it, and the method then returns without reaching the base operation:
+                // const_1, or UpdateFailed when the update threw.
                 if (mode == ImportMode.const_4 || mode == ImportMode.const_3 || (mode >= ImportMode.const_5 && (EditorUtilities.IsFirmwareOutdated(ecuConnection) || ecuConnection.method_7())))
                 {
                     ns29.ProgressForm progressForm = new ns29.ProgressForm();
                     EditorUtilities.SetProgressDone(progressForm, false);
+                    Exception error = null;
                     BackgroundWorker backgroundWorker = new BackgroundWorker();
                     backgroundWorker.DoWork += (sender, e) => EditorUtilities.UpdateFirmware(progressForm, ecuConnection);
-                    backgroundWorker.RunWorkerCompleted += (sender, e) => EditorUtilities.SetProgressDone(progressForm, true);
+                    backgroundWorker.RunWorkerCompleted += (sender, e) => { error = e.Error; EditorUtilities.SetProgressDone(progressForm, true); };
                     backgroundWorker.RunWorkerAsync();
                     progressForm.ShowDialog();
-                    return Form39.ExecutionResult.const_1;
+                    return error == null ? Form39.ExecutionResult.const_1 : Form39.ExecutionResult.UpdateFailed;
                 }
                 if (mode >= ImportMode.const_5)
                 {
@@ -139,12 +141,13 @@ namespace ns52
                     {
                         ns29.ProgressForm progressForm = new ns29.ProgressForm();
                         EditorUtilities.SetProgressDone(false, progressForm);
+                        Exception error = null;
                         BackgroundWorker backgroundWorker2 = new BackgroundWorker();
                         backgroundWorker2.DoWork += (sender, e) => EditorUtilities.UpdateFirmware(progressForm, vehicleConnection);
-                        backgroundWorker2.RunWorkerCompleted += (sender, e) => EditorUtilities.SetProgressDone(true, progressForm);
+                        backgroundWorker2.RunWorkerCompleted += (sender, e) => { error = e.Error; EditorUtilities.SetProgressDone(true, progressForm); };
                         backgroundWorker2.RunWorkerAsync();
                         progressForm.ShowDialog();
-                        return Form39.ExecutionResult.const_1;
+                        return error == null ? Form39.ExecutionResult.const_1 : Form39.ExecutionResult.UpdateFailed;
                     }
                     MemoryLayout layout;
                     // The layout may come back null. Its three values are only copied into the

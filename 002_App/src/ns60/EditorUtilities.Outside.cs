@@ -301,6 +301,8 @@ namespace ns60
 				return "Unable to read the interface's licenses.";
 			case ns45.Form39.ExecutionResult.const_6:
 				return "License expired.";
+			case ns45.Form39.ExecutionResult.UpdateFailed:
+				return "Interface update failed.";
 			default:
 				return null;
 			}

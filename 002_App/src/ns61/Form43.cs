@@ -79,7 +79,7 @@ namespace ns61
 					// job ends.
 					backgroundWorker.RunWorkerAsync();
 					exportWorker.progressForm.ShowDialog();
-					return Form39.ExecutionResult.const_1;
+					return exportWorker.error == null ? Form39.ExecutionResult.const_1 : Form39.ExecutionResult.UpdateFailed;
 				}
 				// Modes below const_5 that did not take the threaded path go straight to the base
 				// handling and skip archiving and range checks.
@@ -158,7 +158,7 @@ namespace ns61
 						backgroundWorker2.RunWorkerCompleted += importWorker.FinishImport;
 						backgroundWorker2.RunWorkerAsync();
 						importWorker.progressForm.ShowDialog();
-						return Form39.ExecutionResult.const_1;
+						return importWorker.error == null ? Form39.ExecutionResult.const_1 : Form39.ExecutionResult.UpdateFailed;
 					}
 					MemoryLayout layout;
 					// The layout may be null, and the archive then keeps its default address
@@ -302,10 +302,14 @@ namespace ns61
 			/// </summary>
 			internal void FinishExport(object sender, RunWorkerCompletedEventArgs e)
 			{
+				this.error = e.Error;
 				EditorUtilities.SetProgressDone(this.progressForm, true);
 			}
 
 			public ns29.ProgressForm progressForm;
+
+			/// <summary>What the job threw, if it failed.</summary>
+			public Exception error;
 
 			public ActionContext context;
 		}
@@ -325,12 +329,16 @@ namespace ns61
 
 			internal void FinishImport(object sender, RunWorkerCompletedEventArgs e)
 			{
+				this.error = e.Error;
 				EditorUtilities.SetProgressDone(true, this.progressForm);
 			}
 
 			public ns29.ProgressForm progressForm;
 
 			public ActionContext context;
+
+			/// <summary>What the job threw, if it failed.</summary>
+			public Exception error;
 		}
 	}
 }
