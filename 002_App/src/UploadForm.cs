@@ -63,7 +63,7 @@ internal sealed partial class UploadForm : System.Windows.Forms.Form {
             return;
         }
         // Inputs and both buttons are disabled before the upload so a second click cannot start a
-        // parallel send; they are not re-enabled after the response.
+        // parallel send; they are not re-enabled after a response, only after a failed send.
         nameTextBox.Enabled = false;
         emailTextBox.Enabled = false;
         descriptionTextBox.Enabled = false;
@@ -130,20 +130,31 @@ internal sealed partial class UploadForm : System.Windows.Forms.Form {
                 statusLabel.Text = SecureStrings.Get(157262445) ?? string.Empty;
                 using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient()) {
                     // A non-success status shows only the status code; the response body is not
-                    // read.
-                    System.Net.Http.HttpResponseMessage response = await client.SendAsync(request);
-                    if (!response.IsSuccessStatusCode) {
-                        statusLabel.Text = $"{SecureStrings.Get(459600269)}{response.StatusCode}";
-                    } else {
-                        string json = await response.Content.ReadAsStringAsync();
-                        System.Collections.Generic.Dictionary<string, System.Text.Json.JsonElement> result = System.Text.Json.JsonSerializer.Deserialize<System.Collections.Generic.Dictionary<string, System.Text.Json.JsonElement>>(json);
-                        // Stays 0 when the ticket key is absent or its value is not a 64-bit
-                        // integer, so 0 is shown instead of an error.
-                        long ticketId = 0L;
-                        if (result.ContainsKey(SecureStrings.Get(2046872187))) {
-                            result[StringCache.LookupString(-1645124466)].TryGetInt64(out ticketId);
+                    // read. A send that fails, or a reply that can't be read, shows the error and
+                    // lets the user send again.
+                    try {
+                        System.Net.Http.HttpResponseMessage response = await client.SendAsync(request);
+                        if (!response.IsSuccessStatusCode) {
+                            statusLabel.Text = $"{SecureStrings.Get(459600269)}{response.StatusCode}";
+                        } else {
+                            string json = await response.Content.ReadAsStringAsync();
+                            System.Collections.Generic.Dictionary<string, System.Text.Json.JsonElement> result = System.Text.Json.JsonSerializer.Deserialize<System.Collections.Generic.Dictionary<string, System.Text.Json.JsonElement>>(json);
+                            // Stays 0 when the ticket key is absent or its value is not a 64-bit
+                            // integer, so 0 is shown instead of an error.
+                            long ticketId = 0L;
+                            if (result.ContainsKey(SecureStrings.Get(2046872187))) {
+                                result[StringCache.LookupString(-1645124466)].TryGetInt64(out ticketId);
+                            }
+                            statusLabel.Text = $"{SecureStrings.Get(1961119843)}{ticketId}";
                         }
-                        statusLabel.Text = $"{SecureStrings.Get(1961119843)}{ticketId}";
+                    } catch (System.Exception ex) {
+                        statusLabel.Text = ex.Message;
+                        nameTextBox.Enabled = true;
+                        emailTextBox.Enabled = true;
+                        descriptionTextBox.Enabled = true;
+                        attachmentTextBox.Enabled = true;
+                        browseButton.Enabled = true;
+                        sendButton.Enabled = true;
                     }
                 }
             }
