@@ -116,12 +116,14 @@ internal sealed partial class CertificateDetails
 		{
 			// The heading line is written only when at least one extension exists.
 			IEnumerator<ObjectIdentifier> e = extensions.dzaz().GetEnumerator();
-			if (e.MoveNext())
+			bool hasExtensions = e.MoveNext();
+			if (hasExtensions)
 			{
 				buf.AppendLine(StringResolver2.tec(-1666637197));
 			}
 
-			do
+			// An empty set has no current extension, so the loop runs only when there is one.
+			if (hasExtensions) do
 			{
 				ObjectIdentifier oid = e.Current;
 				TypeHandler ext = extensions.drgf(oid);
